@@ -1,0 +1,4 @@
+namespace RalbeTec.Scripting.LuaApi
+{
+    public delegate object RequestResource(string name);
+}

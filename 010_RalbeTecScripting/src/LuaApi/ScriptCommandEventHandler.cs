@@ -1,0 +1,4 @@
+namespace RalbeTec.Scripting.LuaApi
+{
+    public delegate void ScriptCommandEventHandler(object sender, ScriptCommandEventArgs e);
+}

@@ -1,0 +1,10 @@
+namespace RalbeTec.Scripting.LuaApi
+{
+    public enum ScriptType
+    {
+        Addon,
+        Library,
+        System,
+        Server
+    }
+}

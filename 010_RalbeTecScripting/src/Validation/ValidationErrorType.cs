@@ -1,0 +1,8 @@
+namespace RalbeTec.Scripting.Validation
+{
+    public enum ValidationErrorType
+    {
+        Error,
+        Warning
+    }
+}

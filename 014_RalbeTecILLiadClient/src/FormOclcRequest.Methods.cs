@@ -1,0 +1,3 @@
+using System.Windows.Forms;
+using RalbeTec.ILLiad.DomainLogic;
+using RalbeTec.ILLiad.DomainObjects;
