@@ -662,7 +662,7 @@ namespace RalbeTec.Odyssey
 
             Status status = Networking.ReceiveStatus(remoteClient.NetworkStream);
 
-            if (status.Code != 200)
+            if ((int)status.Code != 200)
             {
                 log.ErrorFormat("GET failed.  Expected 'Ready for Header' status but received '{0}' (Code: {1}).", status.Message, status.Code);
 
@@ -675,7 +675,7 @@ namespace RalbeTec.Odyssey
 
             status = Networking.ReceiveStatus(remoteClient.NetworkStream);
 
-            if (status.Code != 220)
+            if ((int)status.Code != 220)
             {
                 log.ErrorFormat("GET failed.  Expected 'Ready for Document' status but received '{0}' (Code: {1}).", status.Message, status.Code);
 
@@ -685,6 +685,10 @@ namespace RalbeTec.Odyssey
             }
 
             Networking.Send(new FileInfo(sourceHeader.Document.LocalPath), remoteClient.NetworkStream);
+
+            // The client acknowledges the stored document with Received; it is read before the
+            // connection closes, so the acknowledgement does not meet a closed socket.
+            Networking.ReceiveStatus(remoteClient.NetworkStream);
 
             return true;
         }

@@ -1,0 +1,4 @@
+namespace RalbeTec.Odyssey
+{
+    public delegate void TransferCompleteEventHandler(object sender, TransferCompleteEventArgs e);
+}
