@@ -52,6 +52,41 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         /// </summary>
         [EnumValueString("SendingFailed")]
         [EnumDisplayString("Sending Failed")]
-        SendingFailed
+        SendingFailed,
+
+        /// <summary>
+        /// Another name callers use for <see cref="AwaitingRequestSending"/>.
+        /// </summary>
+        [EnumValueString("AwaitingRequestSending")]
+        [EnumDisplayString("Awaiting Request Sending")]
+        Unsent = AwaitingRequestSending,
+
+        /// <summary>
+        /// Another name callers use for <see cref="AwaitingRequestSending"/>.
+        /// </summary>
+        [EnumValueString("AwaitingRequestSending")]
+        [EnumDisplayString("Awaiting Request Sending")]
+        WaitingToBeGeneratedandSent = AwaitingRequestSending,
+
+        /// <summary>
+        /// Another name callers use for <see cref="AwaitingRequestSending"/>.
+        /// </summary>
+        [EnumValueString("AwaitingRequestSending")]
+        [EnumDisplayString("Awaiting Request Sending")]
+        NotRequesting = AwaitingRequestSending,
+
+        /// <summary>
+        /// Another name callers use for <see cref="AwaitingResponse"/>.
+        /// </summary>
+        [EnumValueString("AwaitingResponse")]
+        [EnumDisplayString("Awaiting Response")]
+        SupplierJump = AwaitingResponse,
+
+        /// <summary>
+        /// Another name callers use for <see cref="InProcessing"/>.
+        /// </summary>
+        [EnumValueString("InProcessing")]
+        [EnumDisplayString("In Processing")]
+        Cancalling = InProcessing,
     }
 }

@@ -44,6 +44,20 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         /// </summary>
         [EnumValueString("Not Handled")]
         [EnumDisplayString("Not Handled")]
-        NotHandled
+        NotHandled,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Pending"/>.
+        /// </summary>
+        [EnumValueString("Pending")]
+        [EnumDisplayString("Pending")]
+        Unsent = Pending,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Pending"/>.
+        /// </summary>
+        [EnumValueString("Pending")]
+        [EnumDisplayString("Pending")]
+        None = Pending,
     }
 }

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using RalbeTec.Nlm.Entrez.Enumerations.Extensions;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 
 namespace RalbeTec.Nlm.PubMed
 {

@@ -30,9 +30,10 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions
 
             // Parses every member name to collect its stored string and display text as key/value
             // pairs.
-            var values = from enumValue in field.GetEnumNames()
-                let valueString = ((Enum)Enum.Parse(field, enumValue)).ConvertToString()
-                let displayString = ((Enum)Enum.Parse(field, enumValue)).GetDisplayString()
+            // Names that share one value (another name for a member) are taken once.
+            var values = from enumValue in Enum.GetValues(field).Cast<Enum>().Distinct()
+                let valueString = enumValue.ConvertToString()
+                let displayString = enumValue.GetDisplayString()
                 select new KeyValuePair<string, string>(valueString, displayString);
 
             // ToDictionary throws if two members share the same stored string.
@@ -43,6 +44,25 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions
             context.PropertyDescriptor.SetValue(context.Instance, dict);
             
             return new StandardValuesCollection(dict.Keys);
+        }
+
+        /// <summary>
+        /// Reads a string through <see cref="ConvertFromString(string)"/>, so callers of the
+        /// <see cref="TypeConverter"/> get the stored strings too.
+        /// </summary>
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            var text = value as string;
+            return text != null ? ConvertFromString(text) : base.ConvertFrom(context, culture, value);
+        }
+
+        /// <summary>
+        /// Writes a string through <see cref="ConvertToString(object)"/>, so callers of the
+        /// <see cref="TypeConverter"/> get the stored strings too.
+        /// </summary>
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            return destinationType == typeof(string) && value is Enum ? ConvertToString(value) : base.ConvertTo(context, culture, value, destinationType);
         }
 
         /// <summary>

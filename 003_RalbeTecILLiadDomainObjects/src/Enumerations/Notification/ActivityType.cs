@@ -65,6 +65,63 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Notification
         /// </summary>
         [EnumDisplayString("Request Other")]
         [NotificationRequired(NotificationType.Email)]
-        RequestOther
+        RequestOther,
+
+        /// <summary>
+        /// Another name callers use for <see cref="ClearedUser"/>.
+        /// </summary>
+        [NotificationRequired(NotificationType.Email)]
+        [EnumDisplayString("Cleared User")]
+        UserAccountCleared = ClearedUser,
+
+        /// <summary>
+        /// Another name callers use for <see cref="PasswordReset"/>.
+        /// </summary>
+        [NotificationRequired(NotificationType.Email)]
+        [EnumDisplayString("Password Reset")]
+        UserPasswordReset = PasswordReset,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestPickup"/>.
+        /// </summary>
+        [EnumDisplayString("Request Pickup")]
+        UserItemPickedUp = RequestPickup,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestShipped"/>.
+        /// </summary>
+        [EnumDisplayString("Request Shipped")]
+        UserItemSent = RequestShipped,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestShipped"/>.
+        /// </summary>
+        [EnumDisplayString("Request Shipped")]
+        RequestDelivery = RequestShipped,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestElectronicDelivery"/>.
+        /// </summary>
+        [EnumDisplayString("Request Delivered Electronically")]
+        UserProtectedDelivery = RequestElectronicDelivery,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestOverdue"/>.
+        /// </summary>
+        [EnumDisplayString("Request Overdue")]
+        UserOverdueReminder = RequestOverdue,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestCancelled"/>.
+        /// </summary>
+        [EnumDisplayString("Request Cancelled")]
+        UserRequestCanceled = RequestCancelled,
+
+        /// <summary>
+        /// Another name callers use for <see cref="RequestOther"/>.
+        /// </summary>
+        [NotificationRequired(NotificationType.Email)]
+        [EnumDisplayString("Request Other")]
+        UserOther = RequestOther,
     }
 }

@@ -17,6 +17,13 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Notification
         /// <summary>
         /// Indicates a SMS (text message) notification
         /// </summary>
-        SMS
+        SMS,
+
+        /// <summary>
+        /// Another name callers use for <see cref="SMS"/>.
+        /// </summary>
+        [EnumValueString("SMS")]
+        [EnumDisplayString("SMS")]
+        Sms = SMS,
     }
 }

@@ -20,6 +20,41 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Notification
         /// <summary>
         /// Indicates a reference to Transaction.TransactionNumber
         /// </summary>
-        Transaction
+        Transaction,
+
+        /// <summary>
+        /// Another name callers use for <see cref="User"/>.
+        /// </summary>
+        [EnumValueString("User")]
+        [EnumDisplayString("User")]
+        Username = User,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Symbol"/>.
+        /// </summary>
+        [EnumValueString("Symbol")]
+        [EnumDisplayString("Symbol")]
+        Lender = Symbol,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Symbol"/>.
+        /// </summary>
+        [EnumValueString("Symbol")]
+        [EnumDisplayString("Symbol")]
+        LenderString = Symbol,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Symbol"/>.
+        /// </summary>
+        [EnumValueString("Symbol")]
+        [EnumDisplayString("Symbol")]
+        LenderAddress = Symbol,
+
+        /// <summary>
+        /// Another name callers use for <see cref="Transaction"/>.
+        /// </summary>
+        [EnumValueString("Transaction")]
+        [EnumDisplayString("Transaction")]
+        TransactionId = Transaction,
     }
 }

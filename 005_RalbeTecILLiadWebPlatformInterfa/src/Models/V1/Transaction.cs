@@ -1,5 +1,7 @@
 using System;
 using Newtonsoft.Json;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using Newtonsoft.Json.Converters;
 
 namespace RalbeTec.ILLiad.WebPlatformInterface.Models.V1

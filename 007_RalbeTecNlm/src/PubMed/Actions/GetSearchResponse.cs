@@ -1,6 +1,6 @@
 using System;
 using RalbeTec.Nlm.Entrez;
-using RalbeTec.Nlm.Entrez.Extensions;
+using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.Nlm.Entrez.Models;
 
 namespace RalbeTec.Nlm.PubMed.Actions

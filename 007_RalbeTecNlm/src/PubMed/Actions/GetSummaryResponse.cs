@@ -2,7 +2,7 @@ using RalbeTec.Nlm.Entrez;
 using RalbeTec.Nlm.Entrez.Models;
 using System;
 using System.Net.Http;
-using RalbeTec.Nlm.Entrez.Extensions;
+using RalbeTec.ILLiad.WebPlatformInterface;
 
 namespace RalbeTec.Nlm.PubMed.Actions
 {

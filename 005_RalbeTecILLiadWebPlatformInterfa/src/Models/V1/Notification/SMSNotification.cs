@@ -1,4 +1,6 @@
 using Newtonsoft.Json;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using Newtonsoft.Json.Converters;
 using System;
 
