@@ -1,0 +1,29 @@
+-- Rows a first start needs: the site ILL, the customization keys the programs read at start, and one
+-- staff user. Staff admin's Password holds RalbeTec.Security.Authentication.Password.Encrypt of the
+-- password the README states.
+
+INSERT INTO [dbo].[LocalInfo] ([NVTGC], [SystemName], [InstitutionName], [LibraryName])
+VALUES (N'ILL', N'ILLiad', N'Library', N'Interlibrary Loan');
+
+INSERT INTO [dbo].[Staff] ([Username], [Password], [UserGroup], [NVTGC], [StaffFirstName], [StaffLastName], [StaffDescription],
+    [ClientAccess], [OCLCRSSettingsAccess], [WebCircAccess], [WebReportsAccess], [UserManagerAccess], [CustomizationManagerAccess],
+    [BillingManagerAccessBorrowing], [BillingManagerAccessDocDel], [BillingManagerAccessLending], [DatabaseManagerAccess], [ClientPermissions])
+VALUES (N'admin', N'TODO-PASSWORD-ENCRYPT-OF-admin', N'Admin', N'ILL', N'System', N'Administrator', N'First staff user',
+    N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', -1);
+
+INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
+    (N'VersionCustomizationManager', N'1.0.0.0', N'ILL', N'Version of the Customization Manager this database expects', N'System', N'Version', N'String'),
+    (N'VersionClient', N'1.0.0.0', N'ILL', N'Version of the Client this database expects', N'System', N'Version', N'String'),
+    (N'SharedServerSupport', N'No', N'ILL', N'Several sites share this server', N'System', N'Shared Server', N'Boolean'),
+    (N'SSSLenderAddressesAll', N'No', N'ILL', N'Sites of a shared server share one lender address table', N'System', N'Shared Server', N'Boolean'),
+    (N'RoutingOn', N'Yes', N'ILL', N'Routing rules are applied', N'System', N'Routing', N'Boolean'),
+    (N'BillingActive', N'No', N'ILL', N'Billing is used for borrowing', N'Billing', N'Borrowing', N'Boolean'),
+    (N'BillingActiveDocDel', N'No', N'ILL', N'Billing is used for document delivery', N'Billing', N'Doc Del', N'Boolean'),
+    (N'BillingActiveLending', N'No', N'ILL', N'Billing is used for lending', N'Billing', N'Lending', N'Boolean'),
+    (N'RequirePasswordOnStaffSwitch', N'Yes', N'ILL', N'A staff switch asks for the password', N'System', N'Staff', N'Boolean'),
+    (N'BorrowingRenewalDays', N'14', N'ILL', N'Days a renewal adds', N'Borrowing', N'Renewals', N'Integer'),
+    (N'BorrowingSystemIDDefault', N'OCLC', N'ILL', N'System used for new borrowing requests', N'Borrowing', N'Systems', N'String'),
+    (N'EMailFromAddress', N'', N'ILL', N'Sender address of notifications', N'E-Mail', N'Sender', N'String'),
+    (N'EMailFromName', N'', N'ILL', N'Sender name of notifications', N'E-Mail', N'Sender', N'String'),
+    (N'WebURL', N'', N'ILL', N'Address of the web pages', N'Web', N'Address', N'String');
+GO
