@@ -8,7 +8,7 @@ VALUES (N'ILL', N'ILLiad', N'Library', N'Interlibrary Loan');
 INSERT INTO [dbo].[Staff] ([Username], [Password], [UserGroup], [NVTGC], [StaffFirstName], [StaffLastName], [StaffDescription],
     [ClientAccess], [OCLCRSSettingsAccess], [WebCircAccess], [WebReportsAccess], [UserManagerAccess], [CustomizationManagerAccess],
     [BillingManagerAccessBorrowing], [BillingManagerAccessDocDel], [BillingManagerAccessLending], [DatabaseManagerAccess], [ClientPermissions])
-VALUES (N'admin', N'TODO-PASSWORD-ENCRYPT-OF-admin', N'Admin', N'ILL', N'System', N'Administrator', N'First staff user',
+VALUES (N'admin', N'8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', N'Admin', N'ILL', N'System', N'Administrator', N'First staff user',
     N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', -1);
 
 INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
