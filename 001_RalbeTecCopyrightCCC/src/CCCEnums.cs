@@ -67,6 +67,18 @@ namespace RalbeTec.Copyright.CCC {
         /// write it either; it is a local fallback only.
         /// </summary>
         [XmlIgnore]
-        Unknown
+        Unknown,
+
+        /// <summary>
+        /// An order detail that was added to the order.
+        /// </summary>
+        [System.Xml.Serialization.XmlEnumAttribute("ADD TO ORDER")]
+        AddToOrder,
+
+        /// <summary>
+        /// The catalog's name for <see cref="Granted"/>: a permission that may be ordered.
+        /// </summary>
+        [XmlIgnore]
+        Grant = Granted
     }
 }

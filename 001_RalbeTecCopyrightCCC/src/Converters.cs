@@ -24,7 +24,9 @@ namespace RalbeTec.Copyright.CCC
         {
             if (destinationType == typeof(string) && value != null && value.GetType() == EnumType)
             {
-                var field = EnumType.GetField(Enum.GetName(EnumType, value));
+                // Of members sharing a value (an alias such as Right.Grant), the one with service text wins.
+                var field = EnumType.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => Equals(f.GetValue(null), value))
+                    .OrderBy(f => f.GetCustomAttribute<XmlEnumAttribute>() == null).First();
                 var xmlEnum = field.GetCustomAttribute<XmlEnumAttribute>();
                 return xmlEnum != null && xmlEnum.Name != null ? xmlEnum.Name : field.Name;
             }

@@ -97,4 +97,42 @@ namespace RalbeTec.Copyright.CCC
         /// </summary>
         public CancelledOrderDetail CancelledOrderDetail { get; private set; }
     }
+
+    /// <summary>
+    /// The end of an asynchronous catalog search.
+    /// </summary>
+    public class SearchCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="SearchCompletedEventArgs"/> class.
+        /// </summary>
+        public SearchCompletedEventArgs(SearchResults results, Exception error, bool cancelled, object userState) : base(error, cancelled, userState)
+        {
+            Results = results;
+        }
+
+        /// <summary>
+        /// The works found.
+        /// </summary>
+        public SearchResults Results { get; private set; }
+    }
+
+    /// <summary>
+    /// The end of an asynchronous quick price.
+    /// </summary>
+    public class QuickPriceCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="QuickPriceCompletedEventArgs"/> class.
+        /// </summary>
+        public QuickPriceCompletedEventArgs(PricePermission permission, Exception error, bool cancelled, object userState) : base(error, cancelled, userState)
+        {
+            Permission = permission;
+        }
+
+        /// <summary>
+        /// The priced permission.
+        /// </summary>
+        public PricePermission Permission { get; private set; }
+    }
 }

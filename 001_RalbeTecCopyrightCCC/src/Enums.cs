@@ -15,7 +15,17 @@ namespace RalbeTec.Copyright.CCC
         /// Connect to the RightsConnect Production Servers.
         /// https://rightsconnect.copyright.com/rightsconnect/academicWS
         /// </summary>
-        Production
+        Production,
+
+        /// <summary>
+        /// The catalog's and order processor's name for <see cref="Demo"/>.
+        /// </summary>
+        Test = Demo,
+
+        /// <summary>
+        /// The catalog's name for <see cref="Production"/>.
+        /// </summary>
+        Normal = Production
     }
 
     /// <summary>
@@ -28,7 +38,8 @@ namespace RalbeTec.Copyright.CCC
         /// keys instead.
         /// </summary>
         Ares,
-        ILLiad
+        ILLiad,
+        Catalog
     }
 
     /// <summary>
@@ -42,6 +53,8 @@ namespace RalbeTec.Copyright.CCC
         APS,
         ARS,
         ECC,
-        TRS
+        TRS,
+        RightFAX,
+        XMLOrders
     }
 }

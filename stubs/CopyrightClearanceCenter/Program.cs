@@ -1,6 +1,7 @@
-// Stand-in for the Copyright Clearance Center academic order web service (SOAP) for RalbeTec.Copyright.CCC.
+// Stand-in for the Copyright Clearance Center academic order and catalog web services (SOAP) for RalbeTec.Copyright.CCC.
 // Accounts and works come from ccc-data.xml beside it; orders and their states are kept in orders.xml beside it.
-// Usage: CopyrightClearanceCenter <port>   then academic URL http://127.0.0.1:<port>/rightsconnect/academicWS
+// Usage: CopyrightClearanceCenter <port>   then academic URL http://127.0.0.1:<port>/rightsconnect/academicWS,
+// catalog URL http://127.0.0.1:<port>/rightsconnect/catalogWS (both answer every call; the operation picks the service).
 using System.Globalization;
 using System.Net;
 using System.Text;
@@ -13,11 +14,12 @@ var data = XDocument.Load(Path.Combine(dir, "ccc-data.xml")).Root;
 var ordersFile = Path.Combine(dir, "orders.xml");
 var orders = File.Exists(ordersFile) ? XDocument.Load(ordersFile).Root : new XElement("orders", new XAttribute("next", 1));
 var gate = new object();
+const int MaxResults = 25; // the most works one search returns; totalMatchCount still counts them all
 
 var listener = new HttpListener();
 listener.Prefixes.Add($"http://127.0.0.1:{port}/");
 listener.Start();
-Console.WriteLine($"Copyright Clearance Center stand-in on http://127.0.0.1:{port}/rightsconnect/academicWS");
+Console.WriteLine($"Copyright Clearance Center stand-in on http://127.0.0.1:{port}/rightsconnect/academicWS and /rightsconnect/catalogWS");
 
 while (true)
 {
@@ -30,9 +32,13 @@ while (true)
         XElement result;
         lock (gate)
         {
-            if (!data.Elements("account").Any(a => (string)a.Attribute("username") == P("username") && (string)a.Attribute("password") == P("password")))
+            var operation = call.Name.LocalName;
+            if (operation is "search" or "quickPrice")
+                result = Catalog(operation, P);
+            else if (!data.Elements("account").Any(a => (string)a.Attribute("username") == P("username") && (string)a.Attribute("password") == P("password")))
                 throw new Fault("CCC_002", "Invalid username or password.");
-            result = Academic(call.Name.LocalName, P);
+            else
+                result = Academic(operation, P);
             orders.Save(ordersFile);
         }
         Reply(context, 200, new XElement(ns + (call.Name.LocalName + "Response"), new XElement(ns + "response", result)));
@@ -89,6 +95,28 @@ XElement Academic(string operation, Func<string, string> p)
         default:
             throw new Fault("CCC_001", $"Unknown operation {operation}.");
     }
+}
+
+// Catalog: a search matches works on every field given (title and publisher in part, standard number whole,
+// case and hyphens aside); a quick price prices a permission of one work like an order detail.
+XElement Catalog(string operation, Func<string, string> p)
+{
+    if (operation == "quickPrice")
+    {
+        if (!data.Elements("work").Any(w => (string)w.Attribute("workInst") == p("workInst"))) throw new Fault("CCC_201", "Work not found.");
+        if (int.Parse(p("publicationYear")) <= 0) throw new Fault("CCC_202", "Invalid publication year.");
+        var (right, fee, terms) = Price(long.Parse(p("workInst")), int.Parse(p("publicationYear")), int.Parse(p("pages")), int.Parse(p("copies")));
+        return new XElement(ns + "price", new XElement(ns + "right", right), new XElement(ns + "fee", fee), new XElement(ns + "terms", terms));
+    }
+    static string Norm(string s) => (s ?? "").Replace("-", "").Trim().ToUpperInvariant();
+    bool Part(XElement w, string field) => p(field) == "" || ((string)w.Attribute(field)).Contains(p(field).Trim(), StringComparison.OrdinalIgnoreCase);
+    var found = data.Elements("work").Where(w => Part(w, "title") && Part(w, "publisher")
+        && (p("standardNumber") == "" || Norm((string)w.Attribute("standardNumber")) == Norm(p("standardNumber")))).ToList();
+    return new XElement(ns + "searchResults", new XElement(ns + "totalMatchCount", found.Count), found.Take(MaxResults).Select(w =>
+        new XElement(ns + "work", new[] { "workInst", "title", "author", "standardNumber", "edition", "publisher" }.Select(f => new XElement(ns + f, (string)w.Attribute(f))),
+            w.Elements("permission").Select(r => new XElement(ns + "permission", new XElement(ns + "rightsHolder", (string)r.Attribute("rightsHolder")),
+                new XElement(ns + "year", (string)r.Attribute("year")), new XElement(ns + "right", (string)r.Attribute("right")),
+                new XElement(ns + "terms_flag", (string)r.Attribute("terms") == "" ? "N" : "Y"))))));
 }
 
 XElement Committed(string id)

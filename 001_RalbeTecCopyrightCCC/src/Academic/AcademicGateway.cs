@@ -596,7 +596,12 @@ namespace RalbeTec.Copyright.CCC.Academic
                 }
             }
 
-            this.CompletionMethod(result, exception, this.TaskCancelled(asyncOperation.UserSuppliedState), asyncOperation);
+            bool cancelled = this.TaskCancelled(asyncOperation.UserSuppliedState);
+            lock (this.userStateToLifetime.SyncRoot)
+            {
+                this.userStateToLifetime.Remove(asyncOperation.UserSuppliedState);
+            }
+            asyncOperation.PostOperationCompleted(this.onCheckOrderStatusCompletedDelegate, new CheckOrderDetailEventArgs(result, exception, cancelled, asyncOperation.UserSuppliedState));
         }
 
         public virtual void CheckOrderStatusAsync(long orderDetailId, object taskId)

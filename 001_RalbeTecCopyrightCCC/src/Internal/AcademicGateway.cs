@@ -77,11 +77,18 @@ namespace RalbeTec.Copyright.CCC.Internal {
                 return (Response)this.Invoke(method, parameters)[0];
             }
             catch (SoapException ex) {
-                // The fault detail lists the service's errors as <error><code/><detail/></error>.
-                var errors = ex.Detail == null ? new Error[0] : ex.Detail.SelectNodes("//*[local-name()='error']").Cast<XmlNode>()
-                    .Select(e => new Error(Text(e, "code"), Text(e, "detail"))).ToArray();
-                throw new GatewayException(ex.Message, errors, ex);
+                throw Fault(ex);
             }
+        }
+
+        /// <summary>
+        /// A SOAP fault of a RightsConnect service as a <see cref="GatewayException"/>.
+        /// </summary>
+        internal static GatewayException Fault(SoapException ex) {
+            // The fault detail lists the service's errors as <error><code/><detail/></error>.
+            var errors = ex.Detail == null ? new Error[0] : ex.Detail.SelectNodes("//*[local-name()='error']").Cast<XmlNode>()
+                .Select(e => new Error(Text(e, "code"), Text(e, "detail"))).ToArray();
+            return new GatewayException(ex.Message, errors, ex);
         }
 
         private static string Text(XmlNode node, string name) {

@@ -3,10 +3,14 @@ namespace RalbeTec.Copyright.CCC.Internal {
     using System.Xml.Serialization;
 
     /// <summary>
-    /// The answer of an academic web service call; only the part the call concerns is filled.
+    /// The answer of an academic or catalog web service call; only the part the call concerns is filled.
     /// </summary>
     [XmlType(Namespace = AcademicGateway.Namespace)]
     public class Response {
+        [XmlElement("searchResults")]
+        public searchResults SearchResults;
+        [XmlElement("price")]
+        public price Price;
         [XmlElement("orderHeader")]
         public orderHeader OrderHeader;
         [XmlElement("tempOrderDetail")]
@@ -37,6 +41,32 @@ namespace RalbeTec.Copyright.CCC.Internal {
         public string terms;
         public INVOICED invoiced;
         public CANCELLED cancelled;
+    }
+
+    [XmlType(Namespace = AcademicGateway.Namespace)]
+    public class searchResults {
+        public int totalMatchCount;
+        [XmlElement("work")]
+        public work[] works;
+    }
+
+    [XmlType(Namespace = AcademicGateway.Namespace)]
+    public class work {
+        public long workInst;
+        public string title;
+        public string author;
+        public string standardNumber;
+        public string edition;
+        public string publisher;
+        [XmlElement("permission")]
+        public WorkPermission[] permissions;
+    }
+
+    [XmlType(Namespace = AcademicGateway.Namespace)]
+    public class price {
+        public string right;
+        public decimal fee;
+        public string terms;
     }
 
     [XmlType(Namespace = AcademicGateway.Namespace)]
