@@ -11,7 +11,7 @@ namespace RalbeTec.Oclc.ResourceSharing {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://webservices.oclc.org/resourcesharing/OclcResourceSharing_v2_0")]
-    public class HistoryItem : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class HistoryItem : object, System.ComponentModel.INotifyPropertyChanged {
         
         /// <summary>
         /// One entry in a request's lender history. All four elements are written as nil when null.

@@ -186,7 +186,7 @@ namespace RalbeTec.Oclc.ResourceSharing
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://webservices.oclc.org/resourcesharing/OclcResourceSharing_v2_0")]
-    public class MessageFileResult : object, System.ComponentModel.INotifyPropertyChanged {
+    public class MessageFileResult : System.Web.Services.Protocols.SoapHeader, System.ComponentModel.INotifyPropertyChanged {
         
         /// <summary>
         /// Each count starts at 0 and changes only through its property setter, which also raises

@@ -177,8 +177,6 @@ namespace RalbeTec.Oclc.ResourceSharing {
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "12.0.4439.0")]
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://webservices.oclc.org/resourcesharing/OclcResourceSharing_v2_0")]
     public partial class HistoryItem {
         
         private string historyDateTimeField;
@@ -538,7 +536,7 @@ namespace RalbeTec.Oclc.ResourceSharing {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayAttribute(Order=25)]
+        [System.Xml.Serialization.XmlArrayAttribute()]
         [System.Xml.Serialization.XmlArrayItemAttribute("historyItem", IsNullable=false)]
         public RalbeTec.Oclc.ResourceSharing.HistoryItem[] history {
             get {
@@ -550,7 +548,7 @@ namespace RalbeTec.Oclc.ResourceSharing {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayAttribute(Order=26)]
+        [System.Xml.Serialization.XmlArrayAttribute()]
         [System.Xml.Serialization.XmlArrayItemAttribute("message", IsNullable=false)]
         public RalbeTec.Oclc.ResourceSharing.Message[] messages {
             get {

@@ -188,6 +188,7 @@ namespace RalbeTec.Oclc.WorldCatSearching
 						extraRequestDataField.CustomHoldingsPath = holdingsRequest.Specifier;
 						break;
 					case HoldingsRequested.ProfileGroup:
+					case HoldingsRequested.Preset:
 						if (!string.IsNullOrEmpty(holdingsRequest.Specifier))
 							extraRequestDataField.ElementSet = string.Format("ub:dl=<g>;lhl=<4>;hl=<n>;pg=<{0}>;", holdingsRequest.Specifier);
 						else

@@ -13,6 +13,7 @@ namespace RalbeTec.Oclc.WorldCatSearching {
         Custom,
         UnionList,
         ProfileGroup,
+        Preset,
     }
 
     public delegate void ScanOperationCompletedEventHandler(object sender, ScanOperationCompletedEventArgs e);

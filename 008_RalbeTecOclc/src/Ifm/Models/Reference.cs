@@ -69,6 +69,12 @@ namespace RalbeTec.Oclc.Ifm.Models
         
         /// <remarks/>
         RECONCILED,
+
+        /// <summary>
+        /// Another name for RECONCILED; it never travels on its own.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Accepted = RECONCILED,
     }
     
     /// <remarks/>
@@ -83,5 +89,11 @@ namespace RalbeTec.Oclc.Ifm.Models
         
         /// <remarks/>
         USED,
+
+        /// <summary>
+        /// Another name for USED; it never travels on its own.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        Accepted = USED,
     }
 }
