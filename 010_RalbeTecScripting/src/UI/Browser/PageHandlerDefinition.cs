@@ -1,6 +1,6 @@
 using System.Linq;
 
-namespace RalbeTec.Scripting.UI.Browser
+namespace RalbeTec.Scripting.UI.AddonControls
 {
     /// <summary>
     /// A structure that defines a handler for a specific web page.

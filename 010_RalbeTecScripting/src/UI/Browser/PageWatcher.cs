@@ -1,7 +1,7 @@
 using System;
 using System.Timers;
 
-namespace RalbeTec.Scripting.UI.Browser
+namespace RalbeTec.Scripting.UI.AddonControls
 {
     /// <summary>
     /// PageWatcher wraps the functionality of a timer task in order to provide a simple way 

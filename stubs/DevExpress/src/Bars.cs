@@ -1,0 +1,497 @@
+// Stand-in for DevExpress (DevExpress.XtraBars): bar items shown as WinForms ToolStrip items. Every place an
+// item is linked into (a ribbon group, a popup menu, a sub menu, a status bar) gets its own ToolStripItem,
+// kept in step with the item's Caption/Glyph/Enabled/Visibility; clicking it raises the item's ItemClick.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+    public enum BarMdiMenuMergeStyle { Always, WhenChildActivated, OnlyWhenChildMaximized, Never }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+
+    public class BarShortcut
+    {
+        public BarShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+    }
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    /// <summary>An item of bars, ribbons and menus.</summary>
+    public class BarItem : Component
+    {
+        private string caption = "";
+        private Image glyph, largeGlyph;
+        private bool enabled = true;
+        private BarItemVisibility visibility = BarItemVisibility.Always;
+        internal readonly List<BarItemLink> links = new List<BarItemLink>();
+
+        public string Caption { get { return caption; } set { caption = value; Update(); } }
+        public Image Glyph { get { return glyph; } set { glyph = value; Update(); } }
+        public Image LargeGlyph { get { return largeGlyph; } set { largeGlyph = value; Update(); } }
+        public bool Enabled { get { return enabled; } set { enabled = value; Update(); } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
+        public object Tag { get; set; }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Hint { get; set; }
+        public string Description { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public BarShortcut ItemShortcut { get; set; }
+        public RibbonItemStyles RibbonStyle { get; set; }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarManager Manager { get; set; }
+        internal RibbonControl Ribbon { get; set; }
+        /// <summary>The links that show this item.</summary>
+        public IList<BarItemLink> Links { get { return links.AsReadOnly(); } }
+
+        public event ItemClickEventHandler ItemClick;
+
+        public void PerformClick() { OnClick(links.FirstOrDefault()); }
+
+        protected internal virtual void OnClick(BarItemLink link)
+        {
+            if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+        }
+
+        internal virtual ToolStripItem CreateToolStripItem() { return new ToolStripButton(); }
+
+        /// <summary>Brings the ToolStripItems of all links in step with the item.</summary>
+        protected void Update() { foreach (var link in links) link.Sync(); }
+
+        internal virtual void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            tsi.Text = Caption;
+            Image image = link.Large && LargeGlyph != null ? LargeGlyph : Glyph ?? LargeGlyph;
+            tsi.Image = image;
+            tsi.DisplayStyle = image != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
+            tsi.TextImageRelation = link.Large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
+            tsi.Enabled = Enabled;
+            tsi.Visible = link.Visible && Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
+            tsi.ToolTipText = SuperTip?.ToString() ?? Hint ?? Description;
+            if (tsi is ToolStripMenuItem mi && ItemShortcut != null && ItemShortcut.Key != Keys.None)
+            {
+                try { mi.ShortcutKeys = ItemShortcut.Key; } catch (InvalidEnumArgumentException) { }
+            }
+        }
+
+        /// <summary>Runs the item when its shortcut is pressed in a form; true when it was.</summary>
+        internal bool ProcessShortcut(Keys keyData)
+        {
+            if (ItemShortcut == null || ItemShortcut.Key == Keys.None || ItemShortcut.Key != keyData || !Enabled) return false;
+            OnClick(links.FirstOrDefault());
+            return true;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                foreach (var link in links.ToList()) link.Owner?.Remove(link);
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>Items drawn as buttons.</summary>
+    public class BarBaseButtonItem : BarItem
+    {
+        public BarButtonStyle ButtonStyle { get; set; }
+    }
+
+    public class BarButtonItem : BarBaseButtonItem
+    {
+        private bool down;
+        public BarButtonItem() { }
+        public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
+        public bool ActAsDropDown { get; set; }
+        public int LargeWidth { get; set; }
+        public int SmallWithTextWidth { get; set; }
+        public int SmallWithoutTextWidth { get; set; }
+        /// <summary>A PopupMenu or a PopupControlContainer.</summary>
+        public Component DropDownControl { get; set; }
+        public bool Down { get { return down; } set { down = value; Update(); } }
+        public bool AllowAllUp { get; set; }
+
+        internal override ToolStripItem CreateToolStripItem()
+        {
+            if (ButtonStyle == BarButtonStyle.DropDown && DropDownControl != null)
+            {
+                ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new ToolStripSplitButton();
+                dd.DropDown = new ToolStripDropDownMenu();
+                dd.DropDownOpening += (s, e) => FillDropDown(DropDownControl, dd.DropDown);
+                dd.DropDownItems.Add(new ToolStripSeparator());
+                return dd;
+            }
+            return new ToolStripButton();
+        }
+
+        protected internal override void OnClick(BarItemLink link)
+        {
+            if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
+                Down = AllowAllUp || !Down ? !Down : Down;
+            base.OnClick(link);
+        }
+
+        internal override void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            base.Sync(tsi, link);
+            if (tsi is ToolStripButton b) b.Checked = Down;
+        }
+
+        private static void FillDropDown(Component source, ToolStripDropDown target)
+        {
+            if (source is PopupMenu menu) menu.FillDropDown(target);
+            else if (source is PopupControlContainer container) container.FillDropDown(target);
+        }
+    }
+
+    /// <summary>A check item; items with the same GroupIndex (above 0) in one ribbon or manager act as radio buttons.</summary>
+    public class BarCheckItem : BarBaseButtonItem
+    {
+        private bool isChecked;
+        public int GroupIndex { get; set; }
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (value && GroupIndex > 0)
+                    foreach (BarCheckItem other in GroupMates()) other.Checked = false;
+                Update();
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
+        public bool BindableChecked { get { return Checked; } set { Checked = value; } }
+        public event ItemClickEventHandler CheckedChanged;
+
+        private IEnumerable<BarCheckItem> GroupMates()
+        {
+            IEnumerable<BarItem> pool = Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? Enumerable.Empty<BarItem>();
+            return pool.OfType<BarCheckItem>().Where(i => i != this && i.GroupIndex == GroupIndex).ToList();
+        }
+
+        protected internal override void OnClick(BarItemLink link)
+        {
+            if (!Enabled) return;
+            Checked = GroupIndex > 0 ? true : !Checked;
+            base.OnClick(link);
+        }
+
+        internal override ToolStripItem CreateToolStripItem() { return new ToolStripButton(); }
+        internal override void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            base.Sync(tsi, link);
+            if (tsi is ToolStripButton b) b.Checked = Checked;
+            if (tsi is ToolStripMenuItem m) m.Checked = Checked;
+        }
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        public StringAlignment TextAlignment { get; set; }
+        public bool AutoSize { get; set; } = true;
+        internal override ToolStripItem CreateToolStripItem() { return new ToolStripLabel(); }
+        protected internal override void OnClick(BarItemLink link) { }
+    }
+
+    /// <summary>A menu item whose own links open as its drop-down.</summary>
+    public class BarSubItem : BarItem
+    {
+        public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); ItemLinks.Changed += (s, e) => Update(); }
+        public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; manager?.Items.Add(this); }
+        public BarItemLinkCollection ItemLinks { get; }
+        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void ClearLinks() { ItemLinks.Clear(); }
+        internal override ToolStripItem CreateToolStripItem() { return new ToolStripDropDownButton(); }
+        internal override void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            base.Sync(tsi, link);
+            if (tsi is ToolStripDropDownItem dd) ItemLinks.Fill(dd.DropDownItems, true);
+        }
+    }
+
+    /// <summary>An editor in a bar: the editor for the repository item in Edit, hosted in the strip.</summary>
+    public class BarEditItem : BarItem
+    {
+        private object editValue;
+        public RepositoryItem Edit { get; set; }
+        public int EditWidth { get; set; } = 100;
+        public event EventHandler EditValueChanged;
+        public object EditValue
+        {
+            get { return editValue; }
+            set
+            {
+                if (Equals(editValue, value)) return;
+                editValue = value;
+                foreach (var link in links) if (link.ToolStripItem is ToolStripControlHost h && h.Control is BaseEdit be) be.EditValue = value;
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        internal override ToolStripItem CreateToolStripItem()
+        {
+            BaseEdit editor = Edit?.CreateEditor() ?? new TextEdit();
+            editor.Width = EditWidth;
+            editor.EditValue = editValue;
+            editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
+            return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
+        }
+
+        protected internal override void OnClick(BarItemLink link) { }
+
+        internal override void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            tsi.Enabled = Enabled;
+            tsi.Visible = link.Visible && Visibility != BarItemVisibility.Never;
+            tsi.ToolTipText = SuperTip?.ToString() ?? Hint;
+        }
+    }
+
+    /// <summary>One appearance of an item in a container.</summary>
+    public class BarItemLink
+    {
+        private bool visible = true;
+        private ToolStripItem tsi;
+
+        internal BarItemLink(BarItem item, BarItemLinkCollection owner) { Item = item; Owner = owner; }
+        public BarItem Item { get; }
+        internal BarItemLinkCollection Owner { get; set; }
+        public string Caption { get { return Item.Caption; } }
+        public string KeyTip { get; set; }
+        public bool BeginGroup { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Sync(); } }
+        internal bool Large { get { return Owner != null && Owner.LargeItems && (Item.RibbonStyle & RibbonItemStyles.Large) != 0 || Owner != null && Owner.LargeItems && Item.LargeGlyph != null; } }
+
+        /// <summary>The strip item that shows this link (created on first use).</summary>
+        public ToolStripItem ToolStripItem
+        {
+            get
+            {
+                if (tsi == null)
+                {
+                    tsi = Owner != null && Owner.AsMenu && !(Item is BarEditItem) && !(Item is BarStaticItem) ? new ToolStripMenuItem() : Item.CreateToolStripItem();
+                    if (tsi is ToolStripSplitButton split) split.ButtonClick += (s, e) => Item.OnClick(this);
+                    else if (tsi is ToolStripMenuItem mi && Item is BarSubItem) { }
+                    else if (!(tsi is ToolStripDropDownButton)) tsi.Click += (s, e) => Item.OnClick(this);
+                    tsi.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) Owner?.RaiseItemRightClick(this); };
+                    Item.Sync(tsi, this);
+                }
+                return tsi;
+            }
+        }
+
+        internal void Sync() { if (tsi != null) Item.Sync(tsi, this); }
+        internal void Detach() { Item.links.Remove(this); tsi?.Dispose(); tsi = null; }
+    }
+
+    /// <summary>The links of a container; Changed tells the container to rebuild its strip.</summary>
+    public class BarItemLinkCollection : IEnumerable<BarItemLink>
+    {
+        private readonly List<BarItemLink> list = new List<BarItemLink>();
+        internal BarItemLinkCollection(object owner) { OwnerObject = owner; }
+        internal object OwnerObject { get; }
+        internal bool AsMenu { get; set; }
+        internal bool LargeItems { get; set; }
+        internal event EventHandler Changed;
+        internal event Action<BarItemLink> ItemRightClick;
+
+        public int Count { get { return list.Count; } }
+        public BarItemLink this[int index] { get { return list[index]; } }
+
+        public BarItemLink Add(BarItem item) { return Add(item, false); }
+        public BarItemLink Add(BarItem item, string keyTip) { var link = Add(item, false); link.KeyTip = keyTip; return link; }
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            var link = new BarItemLink(item, this) { BeginGroup = beginGroup };
+            item.links.Add(link);
+            list.Add(link);
+            OnChanged();
+            return link;
+        }
+
+        public void Remove(BarItemLink link)
+        {
+            if (!list.Remove(link)) return;
+            link.Detach();
+            OnChanged();
+        }
+
+        public void Remove(BarItem item) { foreach (var link in list.Where(l => l.Item == item).ToList()) Remove(link); }
+        public bool Contains(BarItemLink link) { return list.Contains(link); }
+        public void Clear() { foreach (var link in list.ToList()) Remove(link); }
+        internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseItemRightClick(BarItemLink link) { ItemRightClick?.Invoke(link); }
+        public IEnumerator<BarItemLink> GetEnumerator() { return list.ToList().GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+
+        /// <summary>Puts the strip items of the links into a strip's item collection.</summary>
+        internal void Fill(ToolStripItemCollection target, bool asMenu)
+        {
+            AsMenu = asMenu;
+            target.Clear();
+            foreach (var link in list)
+            {
+                if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                target.Add(link.ToolStripItem);
+            }
+        }
+    }
+
+
+    /// <summary>A context menu of item links.</summary>
+    public class PopupMenu : Component, ISupportInitialize
+    {
+        private ContextMenuStrip menu;
+        public PopupMenu() { ItemLinks = new BarItemLinkCollection(this) { AsMenu = true }; }
+        public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public BarItemLinkCollection ItemLinks { get; }
+        public string Name { get; set; }
+        public BarManager Manager { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        public bool Visible { get { return menu != null && menu.Visible; } }
+        public event CancelEventHandler BeforePopup;
+        public event EventHandler CloseUp;
+
+        public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        public void RemoveLink(BarItemLink link) { ItemLinks.Remove(link); }
+        public void ClearLinks() { ItemLinks.Clear(); }
+
+        internal void FillDropDown(ToolStripDropDown dropDown) { ItemLinks.Fill(dropDown.Items, true); }
+
+        /// <summary>Shows the menu at a screen point.</summary>
+        public void ShowPopup(Point screenPoint)
+        {
+            var args = new CancelEventArgs();
+            BeforePopup?.Invoke(this, args);
+            if (args.Cancel) return;
+            if (menu == null)
+            {
+                menu = new ContextMenuStrip();
+                menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+            }
+            FillDropDown(menu);
+            menu.Show(screenPoint);
+        }
+
+        public void HidePopup() { menu?.Close(); }
+
+        internal ContextMenuStrip ContextMenu
+        {
+            get
+            {
+                if (menu == null) { menu = new ContextMenuStrip(); menu.Opening += (s, e) => FillDropDown(menu); }
+                return menu;
+            }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+        protected override void Dispose(bool disposing) { if (disposing) menu?.Dispose(); base.Dispose(disposing); }
+    }
+
+    /// <summary>A panel of controls shown as a drop-down.</summary>
+    [Designer("System.Windows.Forms.Design.ParentControlDesigner, System.Design")]
+    public class PopupControlContainer : Panel, ISupportInitialize
+    {
+        private ToolStripDropDown dropDown;
+        public PopupControlContainer() { Visible = false; }
+        public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
+        public BarManager Manager { get; set; }
+        public RibbonControl Ribbon { get; set; }
+        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+
+        public void ShowPopup(Point screenPoint)
+        {
+            EnsureDropDown();
+            Popup?.Invoke(this, EventArgs.Empty);
+            dropDown.Show(screenPoint);
+        }
+
+        public void HidePopup() { dropDown?.Close(); }
+
+        private void EnsureDropDown()
+        {
+            if (dropDown != null) return;
+            Size size = Size;
+            Visible = true;
+            var host = new ToolStripControlHost(this) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
+            dropDown.Items.Add(host);
+            dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal void FillDropDown(ToolStripDropDown target)
+        {
+            target.Items.Clear();
+            Visible = true;
+            Popup?.Invoke(this, EventArgs.Empty);
+            target.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size });
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class BarDockControl : Control
+    {
+        public BarManager Manager { get; set; }
+    }
+
+    /// <summary>Owns items and context menus of a form without a ribbon.</summary>
+    public class BarManager : Component, ISupportInitialize
+    {
+        private Form form;
+        public BarManager() { }
+        public BarManager(IContainer container) { container?.Add(this); }
+        public Control Form
+        {
+            get { return form; }
+            set { form = value as Form; }
+        }
+        public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
+        public BarManagerItems Items { get; } = new BarManagerItems();
+        public int MaxItemId { get; set; }
+        public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
+        public PopupMenu GetPopupContextMenu(Control control) { return menus.TryGetValue(control, out var m) ? m : null; }
+        private readonly Dictionary<Control, PopupMenu> menus = new Dictionary<Control, PopupMenu>();
+
+        /// <summary>Makes the menu the control's right-click menu.</summary>
+        public void SetPopupContextMenu(Control control, PopupMenu menu)
+        {
+            menus[control] = menu;
+            control.ContextMenuStrip = menu?.ContextMenu;
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { foreach (var i in Items) i.Manager = this; }
+    }
+
+    public class BarManagerItems : List<BarItem>
+    {
+        public new void AddRange(IEnumerable<BarItem> items) { base.AddRange(items); }
+    }
+}

@@ -1,0 +1,985 @@
+// Stand-in for DevExpress (DevExpress.XtraGrid): GridControl shows its MainView in a plain WinForms
+// DataGridView. A row handle is the index of the row in the data source's list (DataTable -> its DataView);
+// values are read and written through the list's property descriptors, so edits land in the bound data.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+
+namespace DevExpress.XtraGrid
+{
+    public class ControlNavigator
+    {
+        public string Name { get; set; }
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); }
+    }
+
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+        internal readonly DataGridView Grid;
+        private readonly InfoCollection available = new InfoCollection();
+        private BaseView mainView;
+        private object dataSource;
+        private string dataMember = "";
+        private IBindingList hookedList;
+        private CurrencyManager currency;
+        private int lockCount;
+
+        public GridControl()
+        {
+            Grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, MultiSelect = false,
+                BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
+            };
+            Grid.DoubleClick += (s, e) => OnDoubleClick(e);
+            Grid.Click += (s, e) => OnClick(e);
+            Grid.MouseUp += (s, e) => OnMouseUp(e);
+            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            Grid.KeyDown += (s, e) => OnKeyDown(e);
+            Controls.Add(Grid);
+            RegisterAvailableViewsCore(available);
+            MainView = CreateDefaultView();
+        }
+
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public event KeyEventHandler EditorKeyDown;
+        internal void RaiseEditorKeyDown(KeyEventArgs e) { EditorKeyDown?.Invoke(this, e); }
+        internal bool IsUpdateLocked { get { return lockCount > 0; } }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                if (mainView == value) return;
+                mainView = value;
+                if (value == null) return;
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                if (value.GridControl != this) value.GridControl = this;
+                value.OnDataSourceChanged();
+            }
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { dataSource = value; OnDataSourceChanged(); }
+        }
+
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { dataMember = value ?? ""; OnDataSourceChanged(); }
+        }
+
+        private void OnDataSourceChanged()
+        {
+            if (hookedList != null) hookedList.ListChanged -= OnListChanged;
+            hookedList = ResolveList() as IBindingList;
+            if (hookedList != null) hookedList.ListChanged += OnListChanged;
+            HookCurrency();
+            mainView?.OnDataSourceChanged();
+        }
+
+        /// <summary>The form's position in the data source follows the focused row, and the other way round.</summary>
+        private void HookCurrency()
+        {
+            if (currency != null) currency.PositionChanged -= OnPositionChanged;
+            currency = dataSource != null && BindingContext != null ? BindingContext[dataSource, dataMember] as CurrencyManager : null;
+            if (currency != null) currency.PositionChanged += OnPositionChanged;
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            HookCurrency();
+        }
+
+        private void OnPositionChanged(object sender, EventArgs e)
+        {
+            if (mainView is GridView view && currency.Position >= 0 && currency.Position < view.DataRowCount) view.FocusedRowHandle = currency.Position;
+        }
+
+        internal void SyncPosition(int rowHandle)
+        {
+            if (currency != null && rowHandle >= 0 && rowHandle < currency.Count && currency.Position != rowHandle) currency.Position = rowHandle;
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (lockCount == 0) mainView?.OnListChanged(e);
+        }
+
+        /// <summary>The list the data source stands for (a DataTable gives its DataView).</summary>
+        internal IList ResolveList()
+        {
+            if (dataSource == null) return null;
+            return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+        }
+
+        protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
+        protected virtual BaseView CreateDefaultView() { return CreateView("GridView"); }
+
+        public BaseView CreateView(string viewName)
+        {
+            GridInfoRegistrator registrator = available.FirstOrDefault(r => r.ViewName == viewName);
+            return registrator?.CreateView(this);
+        }
+
+        public virtual void BeginUpdate() { lockCount++; }
+
+        public virtual void EndUpdate()
+        {
+            if (lockCount > 0 && --lockCount == 0) mainView?.Reload();
+        }
+
+        /// <summary>Reads the data source anew.</summary>
+        public virtual void RefreshDataSource() { mainView?.Reload(); }
+
+        void ISupportInitialize.BeginInit() { lockCount++; }
+        void ISupportInitialize.EndInit() { EndUpdate(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Registrator
+{
+    /// <summary>Makes a view of a given name.</summary>
+    public class GridInfoRegistrator
+    {
+        public virtual string ViewName { get { return "GridView"; } }
+        public virtual BaseView CreateView(GridControl grid) { return new GridView(grid); }
+    }
+
+    public class InfoCollection : Collection<GridInfoRegistrator> { }
+}
+
+namespace DevExpress.XtraGrid.Localization
+{
+    /// <summary>Ids of the grid's own texts (its menus).</summary>
+    public enum GridStringId { }
+
+    public class GridLocalizer
+    {
+        public static GridLocalizer Active { get; set; } = new GridLocalizer();
+        public virtual string GetLocalizedString(GridStringId id) { return id.ToString(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+    }
+
+    public class GridColumn : Component
+    {
+        private string caption, fieldName = "", name = "";
+        private int visibleIndex = -1, width = 75;
+        private RepositoryItem columnEdit;
+
+        public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
+        public string Name { get { return string.IsNullOrEmpty(name) ? fieldName : name; } set { name = value; } }
+        public string Caption { get { return caption; } set { caption = value; Changed(); } }
+        public int Width { get { return width; } set { width = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public ColumnSortOrder SortOrder { get; set; }
+        public object Tag { get; set; }
+        public GridView View { get; internal set; }
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+
+        public bool Visible
+        {
+            get { return visibleIndex >= 0; }
+            set
+            {
+                if (value == Visible) return;
+                visibleIndex = value ? (View == null ? 0 : View.Columns.Count(c => c.Visible)) : -1;
+                Changed();
+            }
+        }
+
+        public int VisibleIndex { get { return visibleIndex; } set { visibleIndex = value < 0 ? -1 : value; Changed(); } }
+
+        /// <summary>The type of the bound field's values (object when not bound).</summary>
+        public Type ColumnType { get { return View?.FindProperty(fieldName)?.PropertyType ?? typeof(object); } }
+
+        public string GetCaption()
+        {
+            if (!string.IsNullOrEmpty(caption)) return caption;
+            var sb = new StringBuilder();
+            for (int i = 0; i < fieldName.Length; i++)
+            {
+                if (i > 0 && char.IsUpper(fieldName[i]) && !char.IsUpper(fieldName[i - 1])) sb.Append(' ');
+                sb.Append(fieldName[i]);
+            }
+            return sb.ToString();
+        }
+
+        private void Changed() { View?.LayoutChanged(); }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly GridView view;
+        internal GridColumnCollection(GridView view) { this.view = view; }
+        /// <summary>The column bound to a field.</summary>
+        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
+        public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
+        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName, string caption = null) { var c = AddField(fieldName); c.Caption = caption; c.Visible = true; return c; }
+        protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.LayoutChanged(); }
+        protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.LayoutChanged(); }
+        protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.LayoutChanged(); }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    /// <summary>A view of a grid's data.</summary>
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        private GridControl gridControl;
+        public string Name { get; set; }
+        protected virtual string ViewName { get { return "BaseView"; } }
+
+        public GridControl GridControl
+        {
+            get { return gridControl; }
+            set
+            {
+                if (gridControl == value) return;
+                GridControl prev = gridControl;
+                gridControl = value;
+                OnGridControlChanged(prev);
+            }
+        }
+
+        protected virtual void OnGridControlChanged(GridControl prevControl) { }
+        internal abstract void OnDataSourceChanged();
+        internal abstract void OnListChanged(ListChangedEventArgs e);
+        internal abstract void Reload();
+        public virtual void RefreshData() { Reload(); }
+        public virtual void LayoutChanged() { }
+        protected internal int InitCount { get; set; }
+        void ISupportInitialize.BeginInit() { InitCount++; }
+        void ISupportInitialize.EndInit() { if (InitCount > 0 && --InitCount == 0) LayoutChanged(); }
+    }
+
+    public class ColumnViewOptionsBehavior
+    {
+        public virtual bool Editable { get; set; } = true;
+        public virtual bool ReadOnly { get; set; }
+    }
+
+    public class ColumnViewOptionsSelection
+    {
+        public virtual bool MultiSelect { get; set; }
+        public virtual bool EnableAppearanceFocusedCell { get; set; } = true;
+        public virtual bool EnableAppearanceFocusedRow { get; set; } = true;
+        public virtual bool EnableAppearanceHideSelection { get; set; } = true;
+    }
+
+    public class ColumnViewOptionsView
+    {
+        public virtual bool ShowIndicator { get; set; } = true;
+        public virtual bool ColumnAutoWidth { get; set; } = true;
+        public virtual bool RowAutoHeight { get; set; }
+        public virtual bool ShowGroupPanel { get; set; } = true;
+        public virtual bool ShowColumnHeaders { get; set; } = true;
+    }
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+
+    public class GridOptionsBehavior : ColumnViewOptionsBehavior { }
+    public class GridOptionsSelection : ColumnViewOptionsSelection { }
+    public class GridOptionsView : ColumnViewOptionsView { }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+    }
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+
+    /// <summary>Rows and columns of the grid's data, shown in the grid control's DataGridView.</summary>
+    public class GridView : BaseView
+    {
+        private IList list;
+        private PropertyDescriptorCollection props;
+        private ColumnViewOptionsBehavior optionsBehavior;
+        private ColumnViewOptionsSelection optionsSelection;
+        private ColumnViewOptionsView optionsView;
+        private int focusedRowHandle = GridControl.InvalidRowHandle;
+        private GridColumn focusedColumn;
+        private BaseEdit activeEditor;
+        private int dataLock, shownRowCount;
+        private bool filling, editorSyncing;
+        private DataGridView hookedGrid;
+
+        public GridView() : this(null) { }
+        public GridView(GridControl grid)
+        {
+            Columns = new GridColumnCollection(this);
+            GridControl = grid;
+        }
+
+        protected override string ViewName { get { return "GridView"; } }
+        public GridColumnCollection Columns { get; }
+        public GridOptionsBehavior OptionsBehavior { get { return (GridOptionsBehavior)(optionsBehavior ?? (optionsBehavior = CreateOptionsBehavior())); } }
+        public GridOptionsSelection OptionsSelection { get { return (GridOptionsSelection)(optionsSelection ?? (optionsSelection = CreateOptionsSelection())); } }
+        public GridOptionsView OptionsView { get { return (GridOptionsView)(optionsView ?? (optionsView = CreateOptionsView())); } }
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public virtual DrawFocusRectStyle FocusRectStyle { get; set; } = DrawFocusRectStyle.CellFocus;
+        public Color BackColor { get { return Grid?.DefaultCellStyle.BackColor ?? SystemColors.Window; } }
+        public bool IsLockUpdate { get { return dataLock > 0 || (GridControl?.IsUpdateLocked ?? false); } }
+        public BaseEdit ActiveEditor { get { return activeEditor; } }
+        public bool IsEditing { get { return activeEditor != null; } }
+
+        protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior() { return new GridOptionsBehavior(); }
+        protected virtual ColumnViewOptionsSelection CreateOptionsSelection() { return new GridOptionsSelection(); }
+        protected virtual ColumnViewOptionsView CreateOptionsView() { return new GridOptionsView(); }
+
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event EventHandler FocusedColumnChanged;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event RowObjectEventHandler RowUpdated;
+        public event EventHandler RowCountChanged;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler SelectionChanged;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event EventHandler DoubleClick;
+
+        private DataGridView Grid { get { return GridControl?.MainView == this ? GridControl.Grid : null; } }
+
+        protected override void OnGridControlChanged(GridControl prevControl)
+        {
+            base.OnGridControlChanged(prevControl);
+            if (GridControl != null && GridControl.MainView == null) GridControl.MainView = this;
+        }
+
+        #region data
+        public int DataRowCount { get { return list?.Count ?? 0; } }
+        public int RowCount { get { return DataRowCount; } }
+        public int GetRowHandle(int listSourceIndex) { return listSourceIndex >= 0 && listSourceIndex < DataRowCount ? listSourceIndex : GridControl.InvalidRowHandle; }
+        public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
+        public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rowHandle] : null; }
+        public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row; }
+        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
+        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
+
+        internal PropertyDescriptor FindProperty(string fieldName)
+        {
+            return string.IsNullOrEmpty(fieldName) ? null : props?.Find(fieldName, true);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            object row = GetRow(rowHandle);
+            PropertyDescriptor pd = FindProperty(fieldName);
+            return row == null || pd == null ? null : pd.GetValue(row);
+        }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
+
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return column == null ? "" : FormatValue(column, GetRowCellValue(rowHandle, column)); }
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
+        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
+        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
+
+        private static string FormatValue(GridColumn column, object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            string format = column.DisplayFormat.FormatString;
+            IFormatProvider provider = column.DisplayFormat.Format ?? CultureInfo.CurrentCulture;
+            if (!string.IsNullOrEmpty(format) && value is IFormattable f) return f.ToString(format, provider);
+            return Convert.ToString(value, provider);
+        }
+
+        /// <summary>Writes a value into the bound row (a DataRowView's edit is ended so the DataRow gets it).</summary>
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            object row = GetRow(rowHandle);
+            PropertyDescriptor pd = FindProperty(column?.FieldName);
+            if (row == null || pd == null || pd.IsReadOnly) return;
+            pd.SetValue(row, ConvertTo(value, pd.PropertyType));
+            (row as IEditableObject)?.EndEdit();
+            RefreshRowCell(rowHandle, column);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
+        }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
+
+        private static object ConvertTo(object value, Type type)
+        {
+            if (value == null || value == DBNull.Value)
+                return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? (type == typeof(object) ? value : DBNull.Value) : null;
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (target.IsInstanceOfType(value) || target == typeof(object)) return value;
+            if (value is string s && s.Length == 0) return Nullable.GetUnderlyingType(type) != null || !type.IsValueType ? null : (object)DBNull.Value;
+            TypeConverter converter = TypeDescriptor.GetConverter(target);
+            return converter.CanConvertFrom(value.GetType()) ? converter.ConvertFrom(null, CultureInfo.CurrentCulture, value) : Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
+        }
+
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
+        {
+            for (int h = Math.Max(0, startRowHandle); h < DataRowCount; h++)
+                if (GetRowCellDisplayText(h, column) == text) return h;
+            return GridControl.InvalidRowHandle;
+        }
+
+        public int LocateByValue(string fieldName, object value)
+        {
+            for (int h = 0; h < DataRowCount; h++)
+                if (Equals(GetRowCellValue(h, fieldName), value)) return h;
+            return GridControl.InvalidRowHandle;
+        }
+
+        /// <summary>Removes the row from the data source.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle) || list.IsFixedSize || list.IsReadOnly) return;
+            dataLock++;
+            try { list.RemoveAt(rowHandle); }
+            finally { dataLock--; }
+            Reload();
+        }
+
+        public void DeleteSelectedRows()
+        {
+            dataLock++;
+            try { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) if (IsValidRowHandle(h) && !list.IsFixedSize) list.RemoveAt(h); }
+            finally { dataLock--; }
+            Reload();
+        }
+
+        public void AddNewRow()
+        {
+            if (list is IBindingList bl && bl.AllowNew)
+            {
+                object row = bl.AddNew();
+                (row as IEditableObject)?.EndEdit();
+                Reload();
+                FocusedRowHandle = list.IndexOf(row) >= 0 ? list.IndexOf(row) : DataRowCount - 1;
+            }
+        }
+
+        public void BeginDataUpdate() { dataLock++; }
+        public void EndDataUpdate() { if (dataLock > 0 && --dataLock == 0) Reload(); }
+        public void BeginUpdate() { BeginDataUpdate(); }
+        public void EndUpdate() { EndDataUpdate(); }
+
+        internal override void OnDataSourceChanged()
+        {
+            Reload();
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        internal override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (dataLock > 0 || filling) return;
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < DataRowCount && Grid != null && e.NewIndex < Grid.Rows.Count) RefreshRow(e.NewIndex);
+            else Reload();
+        }
+
+        /// <summary>Reads the list and its fields anew and shows them.</summary>
+        internal override void Reload()
+        {
+            if (GridControl == null || IsLockUpdate || InitCount > 0) return;
+            list = GridControl.ResolveList();
+            props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+            if (Columns.Count == 0 && props != null) PopulateColumns();
+            Fill();
+        }
+
+        /// <summary>Makes a visible column for each field of the data source.</summary>
+        public void PopulateColumns()
+        {
+            if (props == null) { list = GridControl?.ResolveList(); props = list == null ? null : ListBindingHelper.GetListItemProperties(list); }
+            if (props == null) return;
+            filling = true;
+            try
+            {
+                Columns.Clear();
+                int i = 0;
+                foreach (PropertyDescriptor pd in props)
+                    if (pd.IsBrowsable && !typeof(IList).IsAssignableFrom(pd.PropertyType) || pd.PropertyType == typeof(string))
+                        Columns.Add(new GridColumn { FieldName = pd.Name, Caption = pd.DisplayName, VisibleIndex = i++ });
+            }
+            finally { filling = false; }
+        }
+        #endregion
+
+        #region showing
+        public override void LayoutChanged() { if (!filling) Fill(); }
+
+        private void Fill()
+        {
+            DataGridView grid = Grid;
+            if (grid == null || InitCount > 0 || filling) return;
+            HookGrid(grid);
+            filling = true;
+            int previousFocus = focusedRowHandle;
+            try
+            {
+                grid.SuspendLayout();
+                grid.Rows.Clear();
+                grid.Columns.Clear();
+                grid.MultiSelect = OptionsSelection.MultiSelect;
+                grid.RowHeadersVisible = OptionsView.ShowIndicator;
+                grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+                grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                grid.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
+                foreach (GridColumn column in VisibleColumns)
+                {
+                    Type type = column.ColumnType;
+                    var checkEdit = column.ColumnEdit as RepositoryItemCheckEdit;
+                    DataGridViewColumn dgc = checkEdit != null || type == typeof(bool) || type == typeof(bool?)
+                        ? new DataGridViewCheckBoxColumn { TrueValue = checkEdit?.ValueChecked ?? true, FalseValue = checkEdit?.ValueUnchecked ?? false }
+                        : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                    dgc.Name = column.Name;
+                    dgc.HeaderText = column.GetCaption();
+                    dgc.Width = Math.Max(column.Width, 5);
+                    dgc.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    dgc.ReadOnly = !CanEdit(column);
+                    dgc.Tag = column;
+                    if (!string.IsNullOrEmpty(column.DisplayFormat.FormatString)) dgc.DefaultCellStyle.Format = column.DisplayFormat.FormatString;
+                    if (column.DisplayFormat.Format != null) dgc.DefaultCellStyle.FormatProvider = column.DisplayFormat.Format;
+                    if (column.AppearanceHeader.Options.UseTextOptions)
+                        dgc.HeaderCell.Style.Alignment = column.AppearanceHeader.TextOptions.HAlignment == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+                            : column.AppearanceHeader.TextOptions.HAlignment == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+                    grid.Columns.Add(dgc);
+                }
+                if (grid.Columns.Count > 0)
+                    for (int h = 0; h < DataRowCount; h++) grid.Rows.Add(RowValues(h, grid));
+                grid.ResumeLayout();
+            }
+            finally { filling = false; }
+
+            int count = DataRowCount;
+            int newFocus = count == 0 ? GridControl.InvalidRowHandle : previousFocus < 0 ? 0 : Math.Min(previousFocus, count - 1);
+            focusedRowHandle = GridControl.InvalidRowHandle;
+            SetFocusedRow(newFocus, previousFocus);
+            if (count != shownRowCount)
+            {
+                shownRowCount = count;
+                RowCountChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private IEnumerable<GridColumn> VisibleColumns { get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); } }
+
+        private bool CanEdit(GridColumn column)
+        {
+            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly && !(FindProperty(column.FieldName)?.IsReadOnly ?? true);
+        }
+
+        private object[] RowValues(int rowHandle, DataGridView grid)
+        {
+            var values = new object[grid.Columns.Count];
+            for (int i = 0; i < values.Length; i++)
+            {
+                object v = GetRowCellValue(rowHandle, (GridColumn)grid.Columns[i].Tag);
+                values[i] = v == DBNull.Value ? null : v;
+            }
+            return values;
+        }
+
+        private void HookGrid(DataGridView grid)
+        {
+            if (hookedGrid == grid) return;
+            hookedGrid = grid;
+            grid.CurrentCellChanged += (s, e) =>
+            {
+                if (filling || grid.CurrentCell == null || GridControl?.MainView != this) return;
+                SetFocusedRow(grid.CurrentCell.RowIndex, focusedRowHandle);
+                var column = grid.CurrentCell.OwningColumn.Tag as GridColumn;
+                if (column != focusedColumn) { focusedColumn = column; FocusedColumnChanged?.Invoke(this, EventArgs.Empty); }
+            };
+            grid.SelectionChanged += (s, e) => { if (!filling) SelectionChanged?.Invoke(this, EventArgs.Empty); };
+            grid.CellBeginEdit += (s, e) =>
+            {
+                if (filling) return;
+                SetFocusedRow(e.RowIndex, focusedRowHandle);
+                focusedColumn = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                if (!OpenEditor()) e.Cancel = true;
+            };
+            grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (grid.CurrentCell is DataGridViewCheckBoxCell && grid.IsCurrentCellDirty) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            grid.CellValueChanged += (s, e) =>
+            {
+                if (filling || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                focusedColumn = column;
+                if (activeEditor == null && !OpenEditor()) { RefreshRow(e.RowIndex); return; }
+                activeEditor.EditValue = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            };
+            grid.CellEndEdit += (s, e) => { if (!filling) CloseActiveEditor(); };
+            grid.DataError += (s, e) => { e.ThrowException = false; e.Cancel = true; };
+            grid.EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyDown -= EditingControlKeyDown;
+                e.Control.KeyDown += EditingControlKeyDown;
+            };
+            grid.CellFormatting += (s, e) =>
+            {
+                if (filling || e.RowIndex < 0 || e.ColumnIndex < 0 || (RowCellStyle == null && CustomDrawCell == null)) return;
+                var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                var appearance = new AppearanceObject();
+                appearance.Font = e.CellStyle.Font ?? grid.Font;
+                appearance.Options.UseFont = false;
+                RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
+                CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column), appearance));
+                if (appearance.Options.UseBackColor) e.CellStyle.BackColor = appearance.BackColor;
+                if (appearance.Options.UseForeColor) e.CellStyle.ForeColor = appearance.ForeColor;
+                if (appearance.Options.UseFont && appearance.Font != null) e.CellStyle.Font = appearance.Font;
+            };
+            grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+        }
+
+        private void EditingControlKeyDown(object sender, KeyEventArgs e) { GridControl?.RaiseEditorKeyDown(e); }
+
+        private void SetFocusedRow(int rowHandle, int previous)
+        {
+            if (focusedRowHandle == rowHandle) return;
+            focusedRowHandle = rowHandle;
+            DataGridView grid = Grid;
+            if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count && grid.Columns.Count > 0 && !filling)
+            {
+                filling = true;
+                try
+                {
+                    int col = grid.CurrentCell?.ColumnIndex ?? 0;
+                    grid.CurrentCell = grid.Rows[rowHandle].Cells[Math.Max(0, col)];
+                    if (!grid.MultiSelect) { grid.ClearSelection(); grid.Rows[rowHandle].Selected = true; }
+                }
+                catch (InvalidOperationException) { }
+                finally { filling = false; }
+            }
+            GridControl?.SyncPosition(rowHandle);
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return focusedRowHandle; }
+            set { if (value == focusedRowHandle) return; CloseEditor(); SetFocusedRow(value, focusedRowHandle); }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return focusedColumn ?? VisibleColumns.FirstOrDefault(); }
+            set
+            {
+                focusedColumn = value;
+                DataGridView grid = Grid;
+                if (grid != null && value != null && grid.Columns.Contains(value.Name) && IsValidRowHandle(focusedRowHandle) && focusedRowHandle < grid.Rows.Count)
+                {
+                    try { grid.CurrentCell = grid.Rows[focusedRowHandle].Cells[value.Name]; } catch (InvalidOperationException) { }
+                }
+                FocusedColumnChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void MoveFirst() { FocusedRowHandle = GetRowHandle(0); }
+        public void MoveLast() { FocusedRowHandle = GetRowHandle(DataRowCount - 1); }
+
+        public void RefreshRow(int rowHandle)
+        {
+            DataGridView grid = Grid;
+            if (grid == null || !IsValidRowHandle(rowHandle) || rowHandle >= grid.Rows.Count) return;
+            filling = true;
+            try
+            {
+                object[] values = RowValues(rowHandle, grid);
+                for (int i = 0; i < values.Length; i++) grid.Rows[rowHandle].Cells[i].Value = values[i];
+            }
+            finally { filling = false; }
+            grid.InvalidateRow(rowHandle);
+        }
+
+        public void RefreshRowCell(int rowHandle, GridColumn column) { RefreshRow(rowHandle); }
+        public void InvalidateRow(int rowHandle) { var grid = Grid; if (grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count) grid.InvalidateRow(rowHandle); }
+        public void UpdateCurrentRow() { RefreshRow(focusedRowHandle); }
+
+        public void BestFitColumns()
+        {
+            DataGridView grid = Grid;
+            if (grid == null) return;
+            try { grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); } catch (InvalidOperationException) { }
+            filling = true;
+            try { foreach (DataGridViewColumn c in grid.Columns) ((GridColumn)c.Tag).Width = c.Width; }
+            finally { filling = false; }
+        }
+        #endregion
+
+        #region selection
+        public void SelectRow(int rowHandle)
+        {
+            DataGridView grid = Grid;
+            if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count) grid.Rows[rowHandle].Selected = true;
+        }
+
+        public void UnselectRow(int rowHandle)
+        {
+            DataGridView grid = Grid;
+            if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count) grid.Rows[rowHandle].Selected = false;
+        }
+
+        public void ClearSelection() { Grid?.ClearSelection(); }
+
+        /// <summary>The selected rows; without multiselect, the focused row.</summary>
+        public int[] GetSelectedRows()
+        {
+            DataGridView grid = Grid;
+            if (!OptionsSelection.MultiSelect || grid == null)
+                return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];
+            return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+        public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
+        #endregion
+
+        #region editor
+        /// <summary>Opens the editor of the focused cell; false when ShowingEditor cancelled it.</summary>
+        private bool OpenEditor()
+        {
+            if (activeEditor != null) return true;
+            GridColumn column = FocusedColumn;
+            if (!IsValidRowHandle(focusedRowHandle) || column == null || !CanEdit(column)) return false;
+            var args = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, args);
+            if (args.Cancel) return false;
+            BaseEdit editor = column.ColumnEdit?.CreateEditor() ?? new TextEdit();
+            editorSyncing = true;
+            editor.EditValue = GetRowCellValue(focusedRowHandle, column);
+            editorSyncing = false;
+            int rowHandle = focusedRowHandle;
+            editor.EditValueChanging += (s, e) =>
+            {
+                if (!editorSyncing) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, e.NewValue));
+            };
+            editor.EditValueChanged += (s, e) => { if (!editorSyncing) SetRowCellValue(rowHandle, column, editor.EditValue); };
+            activeEditor = editor;
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+            return true;
+        }
+
+        public void ShowEditor() { OpenEditor(); }
+
+        private void CloseActiveEditor()
+        {
+            if (activeEditor == null) return;
+            BaseEdit editor = activeEditor;
+            activeEditor = null;
+            editor.Dispose();
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Drops the editor without saving what the grid's cell editor holds.</summary>
+        public void HideEditor()
+        {
+            DataGridView grid = Grid;
+            if (grid != null && grid.IsCurrentCellInEditMode) grid.CancelEdit();
+            CloseActiveEditor();
+        }
+
+        /// <summary>Saves the editor's value into the row and closes it.</summary>
+        public void CloseEditor()
+        {
+            PostEditor();
+            CloseActiveEditor();
+        }
+
+        public bool PostEditor()
+        {
+            DataGridView grid = Grid;
+            if (grid != null && grid.IsCurrentCellInEditMode) grid.EndEdit();
+            return true;
+        }
+        #endregion
+
+        #region export
+        private List<GridColumn> ExportColumns { get { return VisibleColumns.ToList(); } }
+
+        public void ExportToText(string path, TextExportOptions options)
+        {
+            string sep = options?.Separator ?? "\t";
+            var sb = new StringBuilder();
+            var cols = ExportColumns;
+            sb.AppendLine(string.Join(sep, cols.Select(c => Quote(c.GetCaption(), sep))));
+            for (int h = 0; h < DataRowCount; h++)
+                sb.AppendLine(string.Join(sep, cols.Select(c => Quote(GetRowCellDisplayText(h, c), sep))));
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+        }
+
+        public void ExportToText(string path) { ExportToText(path, new TextExportOptions()); }
+
+        private static string Quote(string text, string sep)
+        {
+            return text.Contains(sep) || text.Contains("\"") || text.Contains("\n") ? "\"" + text.Replace("\"", "\"\"") + "\"" : text;
+        }
+
+        public void ExportToHtml(string path, HtmlExportOptions options)
+        {
+            var sb = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + WebUtility.HtmlEncode(options?.Title ?? "") + "</title></head><body><table border=\"1\">");
+            var cols = ExportColumns;
+            sb.Append("<tr>");
+            foreach (var c in cols) sb.Append("<th").Append(OptionsPrint.AutoWidth ? "" : " width=\"" + c.Width + "\"").Append('>').Append(WebUtility.HtmlEncode(c.GetCaption())).Append("</th>");
+            sb.Append("</tr>");
+            for (int h = 0; h < DataRowCount; h++)
+            {
+                sb.Append("<tr>");
+                foreach (var c in cols) sb.Append("<td>").Append(WebUtility.HtmlEncode(GetRowCellDisplayText(h, c))).Append("</td>");
+                sb.Append("</tr>");
+            }
+            sb.Append("</table></body></html>");
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+        }
+
+        public void ExportToHtml(string path) { ExportToHtml(path, new HtmlExportOptions()); }
+
+        /// <summary>Writes an Excel XML spreadsheet (SpreadsheetML) of the shown rows and columns.</summary>
+        public void ExportToXls(string path)
+        {
+            var sb = new StringBuilder("<?xml version=\"1.0\"?>\n<?mso-application progid=\"Excel.Sheet\"?>\n<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\"><Worksheet ss:Name=\"Sheet1\"><Table>");
+            var cols = ExportColumns;
+            Action<IEnumerable<string>> row = cells =>
+            {
+                sb.Append("<Row>");
+                foreach (string cell in cells) sb.Append("<Cell><Data ss:Type=\"String\">").Append(WebUtility.HtmlEncode(cell)).Append("</Data></Cell>");
+                sb.Append("</Row>");
+            };
+            row(cols.Select(c => c.GetCaption()));
+            for (int h = 0; h < DataRowCount; h++) row(cols.Select(c => GetRowCellDisplayText(h, c)));
+            sb.Append("</Table></Worksheet></Workbook>");
+            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+        }
+        #endregion
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+
+    public class HtmlExportOptions
+    {
+        public HtmlExportMode ExportMode { get; set; }
+        public string Title { get; set; } = "";
+    }
+
+    public class TextExportOptions
+    {
+        public TextExportOptions() : this("\t") { }
+        public TextExportOptions(string separator) { Separator = separator; }
+        public string Separator { get; set; }
+    }
+}

@@ -1,0 +1,490 @@
+// Stand-in for DevExpress (DevExpress.XtraBars.Ribbon): the ribbon is a control docked at the top of its form
+// with two WinForms ToolStrips: one of page headers (and the quick access toolbar), one showing the groups of
+// the selected page. A ribbon form that is an MDI parent merges the ribbon of the active MDI child into its own.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
+    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+
+    public class RibbonForm : XtraForm
+    {
+        private RibbonControl ribbon;
+        private RibbonControl mergedRibbon;
+
+        public RibbonControl Ribbon
+        {
+            get { return ribbon; }
+            set { ribbon = value; if (value != null) value.Dock = DockStyle.Top; }
+        }
+        public RibbonStatusBar StatusBar { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowFormGlass { get; set; }
+
+        protected override void OnMdiChildActivate(EventArgs e)
+        {
+            base.OnMdiChildActivate(e);
+            if (ribbon == null || ribbon.MdiMergeStyle == RibbonMdiMergeStyle.Never) return;
+            RibbonControl childRibbon = (ActiveMdiChild as RibbonForm)?.Ribbon;
+            if (childRibbon == mergedRibbon) return;
+            if (mergedRibbon != null) ribbon.UnMergeRibbon();
+            mergedRibbon = childRibbon;
+            if (childRibbon != null) ribbon.MergeRibbon(childRibbon);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (ribbon != null && ribbon.ProcessShortcut(keyData)) return true;
+            if (mergedRibbon != null && mergedRibbon.ProcessShortcut(keyData)) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    public class RibbonPageGroup : Component
+    {
+        private string text = "";
+        private bool visible = true;
+        public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this) { LargeItems = true }; ItemLinks.Changed += (s, e) => Page?.OnChanged(); }
+        public RibbonPageGroup(string text) : this() { this.text = text; }
+        public BarItemLinkCollection ItemLinks { get; }
+        public string Text { get { return text; } set { text = value; Page?.OnChanged(); } }
+        public string Name { get; set; }
+        public string KeyTip { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Page?.OnChanged(); } }
+        public bool ShowCaptionButton { get; set; } = true;
+        public bool AllowTextClipping { get; set; } = true;
+        public object Tag { get; set; }
+        public RibbonPage Page { get; internal set; }
+    }
+
+    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+    {
+        private readonly RibbonPage page;
+        internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
+        public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
+        public RibbonPageGroup GetGroupByName(string name) { return this.FirstOrDefault(g => g.Name == name); }
+        public RibbonPageGroup this[string text] { get { return this.FirstOrDefault(g => g.Text == text); } }
+        protected override void InsertItem(int index, RibbonPageGroup item) { base.InsertItem(index, item); item.Page = page; page.OnChanged(); }
+        protected override void RemoveItem(int index) { this[index].Page = null; base.RemoveItem(index); page.OnChanged(); }
+        protected override void ClearItems() { foreach (var g in this) g.Page = null; base.ClearItems(); page.OnChanged(); }
+    }
+
+    public class RibbonPage : Component
+    {
+        private string text = "";
+        private bool visible = true;
+        public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
+        public RibbonPage(string text) : this() { this.text = text; }
+        public RibbonPageGroupCollection Groups { get; }
+        public string Text { get { return text; } set { text = value; OnChanged(); } }
+        public string Name { get; set; }
+        public string KeyTip { get; set; }
+        public object Tag { get; set; }
+        public Image Image { get; set; }
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; Ribbon?.OnPagesChanged(); }
+        }
+        public RibbonPageCategory Category { get; internal set; }
+        public RibbonControl Ribbon { get { return Category?.Ribbon; } }
+        internal void OnChanged() { Ribbon?.OnPageContentChanged(this); }
+        public RibbonPageGroup GetGroupByName(string name) { return Groups.GetGroupByName(name); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Category != null) Category.Pages.Remove(this);
+            base.Dispose(disposing);
+        }
+    }
+
+    public class RibbonPageCollection : Collection<RibbonPage>
+    {
+        private readonly RibbonPageCategory category;
+        internal RibbonPageCollection(RibbonPageCategory category) { this.category = category; }
+        public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
+        public RibbonPage this[string text] { get { return this.FirstOrDefault(p => p.Text == text); } }
+        public RibbonPage GetPageByName(string name) { return this.FirstOrDefault(p => p.Name == name); }
+        protected override void InsertItem(int index, RibbonPage item)
+        {
+            item.Category?.Pages.Remove(item);
+            base.InsertItem(index, item);
+            item.Category = category;
+            category.Ribbon?.OnPagesChanged();
+        }
+        protected override void RemoveItem(int index)
+        {
+            RibbonPage page = this[index];
+            base.RemoveItem(index);
+            page.Category = null;
+            category.Ribbon?.OnPagesChanged();
+        }
+    }
+
+    /// <summary>A set of pages; a ribbon's own Pages are its default category.</summary>
+    public class RibbonPageCategory : Component
+    {
+        private bool visible = true;
+        public RibbonPageCategory() { Pages = new RibbonPageCollection(this); }
+        public RibbonPageCategory(string text, Color color) : this() { Text = text; Color = color; }
+        public RibbonPageCategory(string text, Color color, bool visible) : this(text, color) { this.visible = visible; }
+        public RibbonPageCollection Pages { get; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; }
+        public Color Color { get; set; }
+        public bool Visible { get { return visible; } set { visible = value; Ribbon?.OnPagesChanged(); } }
+        public RibbonControl Ribbon { get; internal set; }
+    }
+
+    public class RibbonPageCategoryCollection : Collection<RibbonPageCategory>
+    {
+        private readonly RibbonControl ribbon;
+        internal RibbonPageCategoryCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
+        public void AddRange(RibbonPageCategory[] categories) { foreach (var c in categories) Add(c); }
+        public RibbonPageCategory this[string text] { get { return this.FirstOrDefault(c => c.Text == text); } }
+        public RibbonPageCategory GetCategoryByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
+        protected override void InsertItem(int index, RibbonPageCategory item)
+        {
+            base.InsertItem(index, item);
+            if (ribbon != null) { item.Ribbon = ribbon; ribbon.OnPagesChanged(); }
+        }
+        protected override void RemoveItem(int index)
+        {
+            var c = this[index];
+            base.RemoveItem(index);
+            if (ribbon != null) { c.Ribbon = null; ribbon.OnPagesChanged(); }
+        }
+    }
+
+    /// <summary>The items a ribbon owns.</summary>
+    public class RibbonBarItems : Collection<BarItem>
+    {
+        private readonly RibbonControl ribbon;
+        internal RibbonBarItems(RibbonControl ribbon) { this.ribbon = ribbon; }
+        public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        public BarButtonItem CreateButton(string caption)
+        {
+            var item = new BarButtonItem { Caption = caption, Id = ribbon.MaxItemId++ };
+            Add(item);
+            return item;
+        }
+        protected override void InsertItem(int index, BarItem item) { base.InsertItem(index, item); item.Ribbon = ribbon; }
+        protected override void RemoveItem(int index) { this[index].Ribbon = null; base.RemoveItem(index); }
+    }
+
+    public class RibbonQuickAccessToolbar
+    {
+        internal RibbonQuickAccessToolbar(RibbonControl ribbon) { ItemLinks = new BarItemLinkCollection(ribbon); }
+        public BarItemLinkCollection ItemLinks { get; }
+    }
+
+    public class RibbonMergeEventArgs : EventArgs
+    {
+        public RibbonMergeEventArgs(RibbonControl mergedChild) { MergedChild = mergedChild; }
+        public RibbonControl MergedChild { get; }
+    }
+    public delegate void RibbonMergeEventHandler(object sender, RibbonMergeEventArgs e);
+
+    public class RibbonCustomizationMenuEventArgs : EventArgs
+    {
+        public RibbonCustomizationMenuEventArgs(ViewInfo.RibbonHitInfo hitInfo, PopupMenu menu) { HitInfo = hitInfo; CustomizationMenu = menu; }
+        public ViewInfo.RibbonHitInfo HitInfo { get; }
+        public PopupMenu CustomizationMenu { get; }
+        public bool ShowCustomizationMenu { get; set; } = true;
+    }
+    public delegate void RibbonCustomizationMenuEventHandler(object sender, RibbonCustomizationMenuEventArgs e);
+
+    /// <summary>The application button's menu.</summary>
+    public class ApplicationMenu : PopupMenu
+    {
+        public ApplicationMenu() { }
+        public ApplicationMenu(IContainer container) : base(container) { }
+    }
+
+    public class RibbonControl : Control, ISupportInitialize
+    {
+        private readonly ToolStrip headerStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
+        private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true };
+        private readonly RibbonPageCategory defaultCategory;
+        private readonly List<RibbonControl> mergedRibbons = new List<RibbonControl>();
+        private RibbonPage selectedPage;
+        private RibbonStatusBar statusBar;
+        private bool minimized, initializing;
+        private ShowPageHeadersMode showPageHeadersMode;
+        private readonly PopupMenu customizationMenu = new PopupMenu();
+        private readonly BarButtonItem minimizeItem = new BarButtonItem { Caption = "Minimize the Ribbon" };
+        private readonly BarButtonItem addToToolbarItem = new BarButtonItem { Caption = "Add to Quick Access Toolbar" };
+        private BarItemLink customizedLink;
+
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top;
+            defaultCategory = new RibbonPageCategory { Ribbon = this };
+            PageCategories = new RibbonPageCategoryCollection(this);
+            MergedCategories = new RibbonPageCategoryCollection(null);
+            Items = new RibbonBarItems(this);
+            Toolbar = new RibbonQuickAccessToolbar(this);
+            PageHeaderItemLinks = new BarItemLinkCollection(this);
+            Toolbar.ItemLinks.Changed += (s, e) => BuildHeader();
+            PageHeaderItemLinks.Changed += (s, e) => BuildHeader();
+            Toolbar.ItemLinks.ItemRightClick += OnItemRightClick;
+            Controls.Add(pageStrip);
+            Controls.Add(headerStrip);
+            pageStrip.SizeChanged += (s, e) => UpdateHeight();
+            headerStrip.SizeChanged += (s, e) => UpdateHeight();
+            customizationMenu.ItemLinks.Add(minimizeItem);
+            customizationMenu.ItemLinks.Add(addToToolbarItem);
+            minimizeItem.ItemClick += (s, e) => Minimized = !Minimized;
+            addToToolbarItem.ItemClick += (s, e) => { if (customizedLink != null && !Toolbar.ItemLinks.Any(l => l.Item == customizedLink.Item)) Toolbar.ItemLinks.Add(customizedLink.Item); };
+            ExpandCollapseItem = new BarButtonItem { Caption = "Minimize the Ribbon" };
+            ExpandCollapseItem.ItemClick += (s, e) => Minimized = !Minimized;
+            BuildHeader();
+        }
+
+        public RibbonPageCollection Pages { get { return defaultCategory.Pages; } }
+        public RibbonPageCategory DefaultPageCategory { get { return defaultCategory; } }
+        public RibbonPageCategoryCollection PageCategories { get; }
+        /// <summary>The categories of the ribbons merged into this one (a child's own pages form its category with empty text).</summary>
+        public RibbonPageCategoryCollection MergedCategories { get; }
+        public RibbonBarItems Items { get; }
+        public RibbonQuickAccessToolbar Toolbar { get; }
+        public BarItemLinkCollection PageHeaderItemLinks { get; }
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public BarButtonItem ExpandCollapseItem { get; }
+        public BarManager Manager { get; set; }
+        public int MaxItemId { get; set; }
+        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
+        public bool AutoSizeItems { get; set; }
+        public Image ApplicationIcon { get; set; }
+        public string ApplicationButtonText { get; set; }
+        public Component ApplicationButtonDropDownControl { get; set; }
+        public int ApplicationButtonAnimationLength { get; set; }
+        public int GalleryAnimationLength { get; set; }
+        public int GroupAnimationLength { get; set; }
+        public int ItemAnimationLength { get; set; }
+        public int PageAnimationLength { get; set; }
+        public ShowPageHeadersMode ShowPageHeadersMode { get { return showPageHeadersMode; } set { showPageHeadersMode = value; BuildHeader(); } }
+        public event EventHandler ApplicationButtonDoubleClick;
+        public event EventHandler ApplicationButtonClick;
+        public event EventHandler SelectedPageChanged;
+        public event RibbonMergeEventHandler Merge;
+        public event RibbonMergeEventHandler UnMerge;
+        public event RibbonCustomizationMenuEventHandler ShowCustomizationMenu;
+
+        public RibbonStatusBar StatusBar
+        {
+            get { return statusBar; }
+            set { statusBar = value; if (value != null) value.Ribbon = this; }
+        }
+
+        /// <summary>Shows only the page headers while true.</summary>
+        public bool Minimized { get { return minimized; } set { minimized = value; pageStrip.Visible = !value; minimizeItem.Caption = value ? "Expand the Ribbon" : "Minimize the Ribbon"; UpdateHeight(); } }
+
+        /// <summary>Pages shown as headers: visible pages of the own and merged categories.</summary>
+        public IEnumerable<RibbonPage> VisiblePages
+        {
+            get
+            {
+                var cats = new[] { defaultCategory }.Concat(PageCategories).Concat(MergedCategories);
+                return cats.Where(c => c.Visible).SelectMany(c => c.Pages).Where(p => p.Visible).ToList();
+            }
+        }
+
+        public RibbonPage SelectedPage
+        {
+            get { return selectedPage; }
+            set
+            {
+                if (value != null && !value.Visible) return;
+                if (selectedPage == value) return;
+                selectedPage = value;
+                BuildHeader();
+                BuildPage();
+                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public RibbonPage GetPageByName(string name) { return VisiblePages.FirstOrDefault(p => p.Name == name); }
+
+        /// <summary>Shows the pages of another ribbon in this one.</summary>
+        public void MergeRibbon(RibbonControl child)
+        {
+            if (child == null || mergedRibbons.Contains(child)) return;
+            mergedRibbons.Add(child);
+            child.Visible = false;
+            MergedCategories.Add(child.defaultCategory);
+            foreach (var c in child.PageCategories) MergedCategories.Add(c);
+            OnPagesChanged();
+            Merge?.Invoke(this, new RibbonMergeEventArgs(child));
+        }
+
+        public void UnMergeRibbon()
+        {
+            foreach (var child in mergedRibbons.ToList())
+            {
+                mergedRibbons.Remove(child);
+                MergedCategories.Clear();
+                OnPagesChanged();
+                child.Visible = true;
+                child.OnPagesChanged();
+                UnMerge?.Invoke(this, new RibbonMergeEventArgs(child));
+            }
+        }
+
+        internal bool ProcessShortcut(Keys keyData) { return Items.Any(i => i.ProcessShortcut(keyData)); }
+
+        internal void OnPagesChanged()
+        {
+            if (initializing) return;
+            var pages = VisiblePages;
+            if (selectedPage == null || !pages.Contains(selectedPage))
+            {
+                selectedPage = pages.FirstOrDefault();
+                if (IsHandleCreated) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            }
+            BuildHeader();
+            BuildPage();
+        }
+
+        internal void OnPageContentChanged(RibbonPage page)
+        {
+            if (page == selectedPage && !initializing) BuildPage();
+        }
+
+        private void BuildHeader()
+        {
+            if (initializing) return;
+            headerStrip.SuspendLayout();
+            headerStrip.Items.Clear();
+            var appButton = new ToolStripButton(ApplicationButtonText ?? "", ApplicationIcon) { DisplayStyle = ApplicationIcon != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, Visible = ApplicationIcon != null || !string.IsNullOrEmpty(ApplicationButtonText) || ApplicationButtonDropDownControl != null };
+            appButton.Click += (s, e) =>
+            {
+                ApplicationButtonClick?.Invoke(this, EventArgs.Empty);
+                if (ApplicationButtonDropDownControl is PopupMenu menu) menu.ShowPopup(PointToScreen(new Point(0, headerStrip.Height)));
+            };
+            appButton.DoubleClickEnabled = true;
+            appButton.DoubleClick += (s, e) => ApplicationButtonDoubleClick?.Invoke(this, EventArgs.Empty);
+            headerStrip.Items.Add(appButton);
+            foreach (var link in Toolbar.ItemLinks) headerStrip.Items.Add(link.ToolStripItem);
+            var pages = VisiblePages.ToList();
+            bool showHeaders = ShowPageHeadersMode != ShowPageHeadersMode.Hide && (ShowPageHeadersMode != ShowPageHeadersMode.ShowOnMultiplePages || pages.Count > 1);
+            if (headerStrip.Items.Count > 1 && showHeaders) headerStrip.Items.Add(new ToolStripSeparator());
+            if (showHeaders)
+                foreach (var page in pages)
+                {
+                    var header = new ToolStripButton(page.Text) { Checked = page == selectedPage, Tag = page };
+                    if (page.Category != null && page.Category != defaultCategory && page.Category.Color != Color.Transparent && !page.Category.Color.IsEmpty) header.BackColor = page.Category.Color;
+                    header.Click += (s, e) => SelectedPage = page;
+                    header.DoubleClick += (s, e) => Minimized = !Minimized;
+                    headerStrip.Items.Add(header);
+                }
+            foreach (var link in PageHeaderItemLinks)
+            {
+                var tsi = link.ToolStripItem;
+                tsi.Alignment = ToolStripItemAlignment.Right;
+                headerStrip.Items.Add(tsi);
+            }
+            headerStrip.ResumeLayout();
+        }
+
+        private void BuildPage()
+        {
+            if (initializing) return;
+            pageStrip.SuspendLayout();
+            pageStrip.Items.Clear();
+            if (selectedPage != null)
+                foreach (var group in selectedPage.Groups.Where(g => g.Visible))
+                {
+                    if (pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
+                    group.ItemLinks.ItemRightClick -= OnItemRightClick;
+                    group.ItemLinks.ItemRightClick += OnItemRightClick;
+                    group.ItemLinks.AsMenu = false;
+                    foreach (var link in group.ItemLinks)
+                    {
+                        if (link.BeginGroup && pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
+                        pageStrip.Items.Add(link.ToolStripItem);
+                    }
+                }
+            pageStrip.ResumeLayout();
+            UpdateHeight();
+        }
+
+        private void UpdateHeight()
+        {
+            Height = headerStrip.Height + (pageStrip.Visible ? pageStrip.Height : 0);
+        }
+
+        private void OnItemRightClick(BarItemLink link)
+        {
+            customizedLink = link;
+            var hitInfo = new ViewInfo.RibbonHitInfo(ViewInfo.RibbonHitTest.ItemLink, link);
+            var e = new RibbonCustomizationMenuEventArgs(hitInfo, customizationMenu);
+            addToToolbarItem.Enabled = !Toolbar.ItemLinks.Any(l => l.Item == link.Item);
+            ShowCustomizationMenu?.Invoke(this, e);
+            if (e.ShowCustomizationMenu) customizationMenu.ShowPopup(Cursor.Position);
+        }
+
+        void ISupportInitialize.BeginInit() { initializing = true; }
+        void ISupportInitialize.EndInit()
+        {
+            initializing = false;
+            OnPagesChanged();
+        }
+    }
+
+    /// <summary>A status strip at the bottom of the form showing its item links (and those of a merged status bar).</summary>
+    public class RibbonStatusBar : Control
+    {
+        private readonly StatusStrip strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+        private RibbonStatusBar merged;
+
+        public RibbonStatusBar()
+        {
+            Dock = DockStyle.Bottom;
+            Height = 24;
+            ItemLinks = new BarItemLinkCollection(this);
+            ItemLinks.Changed += (s, e) => Build();
+            Controls.Add(strip);
+        }
+
+        public BarItemLinkCollection ItemLinks { get; }
+        public RibbonControl Ribbon { get; set; }
+
+        public void MergeStatusBar(RibbonStatusBar other) { merged = other; other.Visible = false; Build(); }
+        public void UnMergeStatusBar()
+        {
+            if (merged != null) { merged.Visible = true; merged.Build(); }
+            merged = null;
+            Build();
+        }
+
+        private void Build()
+        {
+            strip.Items.Clear();
+            foreach (var link in ItemLinks) strip.Items.Add(link.ToolStripItem);
+            if (merged != null) foreach (var link in merged.ItemLinks) strip.Items.Add(link.ToolStripItem);
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon.ViewInfo
+{
+    public enum RibbonHitTest { None, Item, ItemLink, PageHeader, Group }
+
+    public class RibbonHitInfo
+    {
+        public RibbonHitInfo(RibbonHitTest hitTest, BarItemLink item) { HitTest = hitTest; Item = item; }
+        public RibbonHitTest HitTest { get; }
+        /// <summary>The link under the mouse.</summary>
+        public BarItemLink Item { get; }
+    }
+}
