@@ -45,7 +45,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             // The request type filter and its parameter are both added only when a type is chosen.
             // The two checks must stay in step, or the query will reference a missing
             // @requestType.
-            if (request.RequestType != CancellationReasonsRequest.ReportRequestType.noChoice)
+            if (request.RequestType != CancellationReasonsRequest.ReportRequestType.Both)
             {
                 queryString.AppendLine(" and t.RequestType = @requestType");
             }
@@ -76,7 +76,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
                 adapter.SelectCommand.Parameters.Add(new SqlParameter("endDate", SqlDbType.DateTime)).Value =
                     request.EndDate.Date;
 
-                if (request.RequestType != CancellationReasonsRequest.ReportRequestType.noChoice)
+                if (request.RequestType != CancellationReasonsRequest.ReportRequestType.Both)
                 {
                     adapter.SelectCommand.Parameters.Add(new SqlParameter("requestType", SqlDbType.NVarChar)).Value =
                     request.RequestType;
@@ -969,7 +969,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             // A cancelled request is counted here regardless of its exact cancelled status.
             // Grouping by status can split one reason over several rows.
             queryString.AppendLine(" and (t.transactionstatus LIKE N'Cancelled%') ");
-            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.noChoice)
+            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.Both)
             {
                 // The chosen request type is written into the SQL as text rather than passed as a
                 // parameter.
@@ -990,7 +990,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             queryString1.AppendLine(" from Transactions t, Users u ");
             queryString1.AppendLine(" where t.Username = u.Username ");
             queryString1.AppendLine(" AND t.ProcessType = 'Doc Del' ");
-            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.noChoice)
+            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.Both)
             {
                 queryString1.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
             }
@@ -998,7 +998,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             // variant and checked out. This set differs slightly from the one used in the fill
             // rate report.
             queryString1.AppendLine(" AND ((t.TransactionStatus = N'Request Finished') OR (t.TransactionStatus = N'Delivered to Web') OR (t.TransactionStatus LIKE N'Customer Notified%') OR (t.TransactionStatus = N'Checked Out to Customer'))");
-            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.noChoice)
+            if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.Both)
             {
                 queryString1.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using RalbeTec.ILLiad.Reporting;
-using RalbeTec.Utility.Logging;
 using RalbeTec.Utility;
 using DevExpress.XtraCharts;
 
