@@ -52,7 +52,7 @@ CREATE TABLE [dbo].[ZServerConfig] ([ServerConfigNumber] int IDENTITY(1,1) NOT N
     [SearchCallNumber] nvarchar(50) NULL, [SearchDate] nvarchar(50) NULL, [SearchKeywordAuthor] nvarchar(50) NULL, [SearchKeywordTitle] nvarchar(50) NULL,
     [SearchSystemNumber] nvarchar(50) NULL, [DefaultSearch] nvarchar(50) NULL);
 CREATE TABLE [dbo].[ZSearches] ([SearchNumber] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [SearchName] nvarchar(100) NULL,
-    [ServerConfigNumbers] nvarchar(255) NULL, [SortOrder] int NULL);
+    [ServerConfigNumbers] nvarchar(255) NULL, [SortOrder] int NULL, [DefaultSearch] nvarchar(50) NULL);
 CREATE TABLE [dbo].[ZProfiles] ([ProfileName] nvarchar(100) NOT NULL PRIMARY KEY, [Settings] nvarchar(max) NULL);
 GO
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Xml;
 using RalbeTec.Marc21;
 using RalbeTec.Configuration;
-using RalbeTec.Data;
 
 namespace RalbeTec.Z3950 {
     /// <summary>

@@ -3,10 +3,7 @@ using System.Reflection;
 using System.Data;
 using System.ComponentModel;
 using RalbeTec.Configuration;
-using RalbeTec.Data;
-using RalbeTec.Utilities;
 using System.Data.SqlClient;
-using RalbeTec.Logging;
 using log4net;
 using System.Collections.Generic;
 
