@@ -322,7 +322,8 @@ CREATE TABLE [dbo].[Routing] (
     [MatchString] nvarchar(max) NULL,
     [NewTransactionStatus] nvarchar(255) NULL,
     [NewProcessType] nvarchar(255) NULL,
-    [RuleDescription] nvarchar(255) NULL
+    [RuleDescription] nvarchar(255) NULL,
+    [RuleActive] nvarchar(3) NULL
 );
 GO
 

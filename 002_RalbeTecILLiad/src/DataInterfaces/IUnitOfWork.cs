@@ -1,5 +1,6 @@
 using System;
 using System.Transactions;
+using RalbeTec.ILLiad.DomainObjects;
 
 namespace RalbeTec.ILLiad.DataInterfaces
 {

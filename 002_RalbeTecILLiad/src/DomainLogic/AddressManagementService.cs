@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.QueryObjects;
 using RalbeTec.ILLiad.DomainObjects;
 using System.Text.RegularExpressions;
 using log4net;

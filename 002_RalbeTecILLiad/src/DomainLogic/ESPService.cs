@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Contracts;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using log4net;
 

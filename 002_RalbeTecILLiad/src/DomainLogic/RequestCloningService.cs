@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DomainLogic.Integrations.Odyssey;
 using RalbeTec.ILLiad.DomainLogic.Properties;
-using RalbeTec.ILLiad.DomainLogic.Routing;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Contracts;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using log4net;
 

@@ -5,7 +5,6 @@ using System.Reflection;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic.Properties;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Contracts;
 using log4net;
 
 namespace RalbeTec.ILLiad.DomainLogic

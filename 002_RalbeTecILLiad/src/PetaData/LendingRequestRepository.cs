@@ -5,6 +5,7 @@ using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
 using log4net;
 using PetaPoco;
+using Transaction = RalbeTec.ILLiad.DomainObjects.Transaction;
 
 namespace RalbeTec.ILLiad.PetaData
 {

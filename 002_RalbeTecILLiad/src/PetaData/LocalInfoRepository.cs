@@ -4,6 +4,7 @@ using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
 using log4net;
 using PetaPoco;
+using Transaction = RalbeTec.ILLiad.DomainObjects.Transaction;
 
 namespace RalbeTec.ILLiad.PetaData
 {
@@ -19,7 +20,7 @@ namespace RalbeTec.ILLiad.PetaData
         {
             // For lending requests the transaction's Username holds the site key for LocalInfo;
             // other requests use the patron's site code.
-            if (transaction.ProcessType == Enumerations.ProcessType.Lending)
+            if (transaction.ProcessType == DomainObjects.Enumerations.ProcessType.Lending)
             {
                 _log.DebugFormat("Transaction {0} is a lending request. Using {0} for LocalInfo.", transaction.Username);
                 // Returns null when no LocalInfo row has that key.

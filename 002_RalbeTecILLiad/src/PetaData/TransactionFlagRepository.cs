@@ -5,6 +5,7 @@ using log4net;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
 using PetaPoco;
+using Transaction = RalbeTec.ILLiad.DomainObjects.Transaction;
 using System.Reflection;
 
 

@@ -5,6 +5,7 @@ using System.Data;
 using System.Reflection;
 using log4net;
 using PetaPoco;
+using Transaction = RalbeTec.ILLiad.DomainObjects.Transaction;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DataInterfaces;
 

@@ -199,6 +199,16 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         public const string CancelledViaIsoIll = "Cancelled via ISO ILL";
 
         /// <summary>
+        /// The prefix of every Cancelled status.
+        /// </summary>
+        public const string Cancelled = "Cancelled";
+
+        /// <summary>
+        /// The prefix of every Checked Out status.
+        /// </summary>
+        public const string CheckedOut = "Checked Out";
+
+        /// <summary>
         /// The Checked In from Borrowing Library status.
         /// </summary>
         public const string CheckedInFromBorrowingLibrary = "Checked In from Borrowing Library";

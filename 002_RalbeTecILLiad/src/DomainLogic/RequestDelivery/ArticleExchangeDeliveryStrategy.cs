@@ -48,6 +48,11 @@ namespace RalbeTec.ILLiad.DomainLogic.RequestDelivery
 		/// </summary>
 		public string OclcResourceSharingWebServiceUrl = string.Empty;
 
+		/// <summary>
+		/// Article Exchange service URL; a setting may point it at another server (for instance one on this machine).
+		/// </summary>
+		public string ArticleExchangeServiceUrl = "https://ill.sd00.worldcat.org/articleexchange/";
+
 		private string _staffUsername = "System";
 		/// <summary>
 		/// The staff username to use when recording the delivery event for an order.
@@ -156,7 +161,7 @@ namespace RalbeTec.ILLiad.DomainLogic.RequestDelivery
 
 			// The service endpoint is fixed here; AlternateBaseUrl and the resource sharing URL
 			// fields are not consulted.
-			var articleExchangeService = new ArticleExchangeService(apiKey, apiSecret, string.Format("https://ill.sd00.worldcat.org/articleexchange/"))
+			var articleExchangeService = new ArticleExchangeService(apiKey, apiSecret, ArticleExchangeServiceUrl)
 			{
 				OclcAuthorizationNumber = oclcIllAuthorizationCode,
 				OclcPassword = oclcIllPasswordCode

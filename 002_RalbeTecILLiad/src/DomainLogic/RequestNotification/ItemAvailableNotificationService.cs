@@ -1,5 +1,6 @@
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using log4net;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using RalbeTec.ILLiad.DomainLogic.Templates.Notification;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
-using RalbeTec.ILLiad.DomainObjects.Enumerations.Transaction;
 using RalbeTec.ILLiad.DomainObjects.Models;
 using log4net;
 using System;

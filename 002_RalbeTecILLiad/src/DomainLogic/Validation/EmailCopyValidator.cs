@@ -27,12 +27,12 @@ namespace RalbeTec.ILLiad.DomainLogic.Validation
 			RuleFor(email => email.EMailTo)
 				.NotEmpty()
 				.Must(BeAValidEmailAddress)
-				.WithMessage("{0} is not a valid e-mail addres", email => email.EMailTo);
+				.WithMessage(email => string.Format("{0} is not a valid e-mail addres", email.EMailTo));
 
 			RuleFor(email => email.EMailFrom)
 				.NotEmpty()
 				.Must(BeAValidEmailAddress)
-				.WithMessage("{0} is not a valid e-mail addres", email => email.EMailFrom);
+				.WithMessage(email => string.Format("{0} is not a valid e-mail addres", email.EMailFrom));
 
 			// CC and BCC are optional; when blank the rule is skipped entirely, but any non-blank
 			// value must parse as addresses.

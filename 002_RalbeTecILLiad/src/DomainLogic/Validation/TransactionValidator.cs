@@ -26,7 +26,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Validation
 			RuleFor(transaction => transaction.Username)
 				.NotEmpty()
 				.Must(BeAValidUser)
-				.WithMessage("{0} is not a valid username.", transaction => transaction.Username);
+				.WithMessage(transaction => string.Format("{0} is not a valid username.", transaction.Username));
 
 			RuleFor(transaction => transaction.LendingLibrary)
 				.NotEmpty()

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Text;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DomainLogic.Actions;
 using RalbeTec.ILLiad.DomainLogic.Exceptions;
-using RalbeTec.ILLiad.DomainLogic.Exceptions.Transaction;
 using RalbeTec.ILLiad.DomainLogic.Templates.Notification;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 using RalbeTec.ILLiad.DomainObjects.Models;
-using RalbeTec.ILLiad.DomainObjects.Validations;
 
 namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
 {
@@ -181,9 +178,9 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
 
             if (!string.IsNullOrWhiteSpace(templateName))
             {
-                // allowDefault lets a template without a site-specific version fall back to the
-                // default one.
-                template = _templateService.RetrieveNotificationTemplate(templateName, parentNvtgc, allowDefault: true);
+                // tryParentSite lets a template without a site-specific version fall back to the
+                // parent site's one.
+                template = _templateService.RetrieveNotificationTemplate(templateName, parentNvtgc, tryParentSite: true);
             }
             else
             {

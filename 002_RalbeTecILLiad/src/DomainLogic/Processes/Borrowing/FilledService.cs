@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.DataProviders;
-using RalbeTec.ILLiad.DataInterfaces.Repositories;
 using RalbeTec.ILLiad.DomainLogic.Exceptions;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;

@@ -1,6 +1,6 @@
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Enumerations.Transaction;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using System;
 using System.Collections.Generic;
 
@@ -86,7 +86,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Circulation
         public override bool IsProcessValid(Transaction request)
         {
             return string.Equals(request.TransactionStatus, TransactionStatus.CheckedOutToCustomer, StringComparison.OrdinalIgnoreCase) ||
-                   request.TransactionStatus.StartsWith(TransactionStatus.RenewedByCustomer, StringComparison.OrdinalIgnoreCase) ||
+                   request.TransactionStatus.StartsWith(TransactionStatus.RenewedByCustomerPrefix, StringComparison.OrdinalIgnoreCase) ||
                    string.Equals(request.TransactionStatus, TransactionStatus.RenewalRequested, StringComparison.OrdinalIgnoreCase) ||
                    string.Equals(request.TransactionStatus, TransactionStatus.LoansRecalledFromPatrons, StringComparison.OrdinalIgnoreCase) ||
                    string.Equals(request.TransactionStatus, TransactionStatus.InTransitFromCustomer, StringComparison.OrdinalIgnoreCase);

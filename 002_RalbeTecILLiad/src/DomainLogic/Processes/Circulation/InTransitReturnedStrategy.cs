@@ -1,6 +1,6 @@
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Enumerations.Transaction;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using System;
 using System.Collections.Generic;
 
@@ -64,8 +64,8 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Circulation
             return string.Equals(request.TransactionStatus, TransactionStatus.CheckedOutToCustomer, StringComparison.OrdinalIgnoreCase) ||
                    string.Equals(request.TransactionStatus, TransactionStatus.RenewalRequested, StringComparison.OrdinalIgnoreCase) ||
                    string.Equals(request.TransactionStatus, TransactionStatus.LoansRecalledFromPatrons, StringComparison.OrdinalIgnoreCase) ||
-                   request.TransactionStatus.StartsWith(TransactionStatus.RenewedByCustomer, StringComparison.OrdinalIgnoreCase) ||
-                   request.TransactionStatus.StartsWith(TransactionStatus.CustomerNotifiedVia, StringComparison.OrdinalIgnoreCase);
+                   request.TransactionStatus.StartsWith(TransactionStatus.RenewedByCustomerPrefix, StringComparison.OrdinalIgnoreCase) ||
+                   request.TransactionStatus.StartsWith(TransactionStatus.CustomerNotifiedPrefix, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.DataProviders;
-using RalbeTec.ILLiad.DataInterfaces.Repositories;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects.Models;

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using RalbeTec.ValdaNo.DataInterfaces;
-using RalbeTec.ValdaNo.DomainObjects;
-using RalbeTec.ValdaNo.DomainObjects.Enumerations.Extensions;
-using RalbeTec.ValdaNo.DomainObjects.Enumerations.Notification;
+using RalbeTec.ILLiad.DataInterfaces;
+using RalbeTec.ILLiad.DomainObjects;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using log4net;
 using System.Linq;
 
-namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
+namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 {
     /// <summary>
     /// Resolves template tags written as "Table.Field" or as a bare name from staff data,

@@ -1,13 +1,13 @@
 using System;
-using RalbeTec.ValdaNo.DataInterfaces;
-using RalbeTec.ValdaNo.DomainObjects;
-using RalbeTec.ValdaNo.DomainObjects.Enumerations.Notification;
+using RalbeTec.ILLiad.DataInterfaces;
+using RalbeTec.ILLiad.DomainObjects;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using log4net;
 using System.Reflection;
-using RalbeTec.ValdaNo.DomainLogic.Extensions;
+using RalbeTec.ILLiad.DomainLogic.Extensions;
 using System.Linq;
 
-namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
+namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 {
     public class LenderNotificationTemplateData : BaseNotificationTemplateData, INotificationTemplateData
     {

@@ -1,13 +1,12 @@
 using System;
-using RalbeTec.ValdaNo.DataInterfaces;
-using RalbeTec.ValdaNo.DomainObjects;
-using RalbeTec.ValdaNo.DomainObjects.Enumerations.Notification;
-using RalbeTec.ValdaNo.DomainObjects.Exceptions;
-using RalbeTec.ValdaNo.DomainObjects.Enumerations.Extensions;
+using RalbeTec.ILLiad.DataInterfaces;
+using RalbeTec.ILLiad.DomainObjects;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 using log4net;
 using System.Text.RegularExpressions;
 
-namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
+namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 {
     public class NotificationTemplateService
     {
@@ -67,7 +66,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
             if (cancelMatch.Success)
             {
                 // "Borrowing" and "Doc Del" names map to a user notification; "Lending" names
-                // match the same pattern but yield ActivityType.False.
+                // match the same pattern but yield ActivityType.Invalid.
                 if (cancelMatch.Groups["BorrowingPT"].Success)
                 {
                     log.DebugFormat("{0} produces a RequestCancelled notification.", templateName);
@@ -75,7 +74,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
                 }
 
                 log.WarnFormat("{0} is invalid for user notifications.", templateName);
-                return ActivityType.False;
+                return ActivityType.Invalid;
             }
 
             //Evaluate RequestElectronicDelivery
@@ -91,7 +90,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
                 }
 
                 log.WarnFormat("{0} is invalid for electronic delivery notifications.", templateName);
-                return ActivityType.False;
+                return ActivityType.Invalid;
             }
 
             //Evaluate delivery or pickup ready
@@ -111,7 +110,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
                 }
 
                 log.WarnFormat("{0} is invalid for user notifications.", templateName);
-                return ActivityType.False;
+                return ActivityType.Invalid;
             }
 
             //Evaluate for overdue request
@@ -126,7 +125,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
                 }
 
                 log.WarnFormat("{0} is invalid for user notifications.", templateName);
-                return ActivityType.False;
+                return ActivityType.Invalid;
             }
 
             //Evaluate exclusions
@@ -134,7 +133,7 @@ namespace RalbeTec.ValdaNo.DomainLogic.Templates.Notification
                 templateName.Equals("Lending Password Reset", StringComparison.OrdinalIgnoreCase))
             {
                 log.WarnFormat("{0} is invalid for user notifications.", templateName);
-                return ActivityType.False;
+                return ActivityType.Invalid;
             }
 
             //Evaluate ClearedUser
