@@ -54,6 +54,8 @@ CREATE TABLE [dbo].[ZServerConfig] ([ServerConfigNumber] int IDENTITY(1,1) NOT N
 CREATE TABLE [dbo].[ZSearches] ([SearchNumber] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [SearchName] nvarchar(100) NULL,
     [ServerConfigNumbers] nvarchar(255) NULL, [SortOrder] int NULL, [DefaultSearch] nvarchar(50) NULL);
 CREATE TABLE [dbo].[ZProfiles] ([ProfileName] nvarchar(100) NOT NULL PRIMARY KEY, [Settings] nvarchar(max) NULL);
+CREATE TABLE [dbo].[CustomDropDown] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [CustDropDown] nvarchar(50) NULL, [NVTGC] nvarchar(20) NULL,
+    [LabelName] nvarchar(255) NULL, [LabelValue] nvarchar(255) NULL, [SortOrder] int NULL);
 GO
 
 -- On a shared server each site reads its own Users/LenderAddresses; the ALL views show every site's rows.

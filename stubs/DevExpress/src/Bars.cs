@@ -37,6 +37,17 @@ namespace DevExpress.XtraBars
     /// <summary>An item of bars, ribbons and menus.</summary>
     public class BarItem : Component
     {
+        public Guid CategoryGuid { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public Image GlyphDisabled { get; set; }
+        public string ShortcutKeyDisplayString { get; set; }
+        public bool CloseSubMenuOnClick { get; set; } = true;
+        public bool CausesValidation { get; set; }
+        public BarMenuMerge MergeType { get; set; }
+        public int MergeOrder { get; set; }
+        public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
+        /// <summary>The other items of the ribbon or bar manager that owns this one.</summary>
+        internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? Enumerable.Empty<BarItem>()).Where(i => i != this); } }
         private string caption = "";
         private Image glyph, largeGlyph;
         private bool enabled = true;
@@ -116,6 +127,14 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarBaseButtonItem
     {
+
+        public int GroupIndex { get; set; }
+
+        public event ItemClickEventHandler DownChanged;
+
+        /// <summary>Flips Down, as a click on a check button does.</summary>
+
+        public void Toggle() { Down = !Down; }
         private bool down;
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
@@ -125,7 +144,20 @@ namespace DevExpress.XtraBars
         public int SmallWithoutTextWidth { get; set; }
         /// <summary>A PopupMenu or a PopupControlContainer.</summary>
         public Component DropDownControl { get; set; }
-        public bool Down { get { return down; } set { down = value; Update(); } }
+        /// <summary>Pressed state of a check button; buttons with the same GroupIndex (above 0) release when one goes down.</summary>
+        public bool Down
+        {
+            get { return down; }
+            set
+            {
+                if (down == value) return;
+                down = value;
+                if (value && GroupIndex > 0)
+                    foreach (BarButtonItem other in Mates.OfType<BarButtonItem>().Where(i => i.GroupIndex == GroupIndex)) other.Down = false;
+                Update();
+                DownChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
         public bool AllowAllUp { get; set; }
 
         internal override ToolStripItem CreateToolStripItem()
@@ -144,7 +176,7 @@ namespace DevExpress.XtraBars
         protected internal override void OnClick(BarItemLink link)
         {
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown)
-                Down = AllowAllUp || !Down ? !Down : Down;
+                Down = GroupIndex > 0 && !AllowAllUp ? true : !Down;
             base.OnClick(link);
         }
 
@@ -164,6 +196,7 @@ namespace DevExpress.XtraBars
     /// <summary>A check item; items with the same GroupIndex (above 0) in one ribbon or manager act as radio buttons.</summary>
     public class BarCheckItem : BarBaseButtonItem
     {
+        public bool AllowAllUp { get; set; }
         private bool isChecked;
         public int GroupIndex { get; set; }
         public bool Checked
@@ -215,6 +248,9 @@ namespace DevExpress.XtraBars
     /// <summary>A menu item whose own links open as its drop-down.</summary>
     public class BarSubItem : BarItem
     {
+        /// <summary>The links as the designer writes them; setting it replaces the item links.</summary>
+        public LinkPersistInfo[] LinksPersistInfo { get { return ItemLinks.Select(l => new LinkPersistInfo(l.Item, l.BeginGroup)).ToArray(); } set { ItemLinks.Clear(); foreach (var i in value) ItemLinks.Add(i.Item, i.BeginGroup); } }
+        public MenuDrawMode MenuDrawMode { get; set; }
         public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); ItemLinks.Changed += (s, e) => Update(); }
         public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
@@ -232,6 +268,11 @@ namespace DevExpress.XtraBars
     /// <summary>An editor in a bar: the editor for the repository item in Edit, hosted in the strip.</summary>
     public class BarEditItem : BarItem
     {
+        public int Width { get { return EditWidth; } set { EditWidth = value; } }
+        public bool AutoHideEdit { get; set; } = true;
+        public HorzAlignment CaptionAlignment { get; set; }
+        public event ItemClickEventHandler ShownEditor;
+        internal void RaiseShownEditor(BarItemLink link) { ShownEditor?.Invoke(this, new ItemClickEventArgs(this, link)); }
         private object editValue;
         public RepositoryItem Edit { get; set; }
         public int EditWidth { get; set; } = 100;
@@ -270,6 +311,9 @@ namespace DevExpress.XtraBars
     /// <summary>One appearance of an item in a container.</summary>
     public class BarItemLink
     {
+        public object Data { get; set; }
+        /// <summary>Gives the strip item the focus (an editor link focuses its editor).</summary>
+        public void Focus() { if (ToolStripItem is ToolStripControlHost h) h.Control.Focus(); else ToolStripItem.Select(); }
         private bool visible = true;
         private ToolStripItem tsi;
 
@@ -307,6 +351,9 @@ namespace DevExpress.XtraBars
     /// <summary>The links of a container; Changed tells the container to rebuild its strip.</summary>
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
+        public void RemoveAt(int index) { Remove(list[index]); }
+        public int IndexOf(BarItemLink link) { return list.IndexOf(link); }
+        public BarItemLink Insert(int index, BarItem item) { var link = Add(item); list.Remove(link); list.Insert(index, link); OnChanged(); return link; }
         private readonly List<BarItemLink> list = new List<BarItemLink>();
         internal BarItemLinkCollection(object owner) { OwnerObject = owner; }
         internal object OwnerObject { get; }
@@ -322,7 +369,8 @@ namespace DevExpress.XtraBars
         public BarItemLink Add(BarItem item, string keyTip) { var link = Add(item, false); link.KeyTip = keyTip; return link; }
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            var link = new BarItemLink(item, this) { BeginGroup = beginGroup };
+            var link = item is BarEditItem edit ? new BarEditItemLink(edit, this) : new BarItemLink(item, this);
+            link.BeginGroup = beginGroup;
             item.links.Add(link);
             list.Add(link);
             OnChanged();
@@ -359,11 +407,15 @@ namespace DevExpress.XtraBars
 
 
     /// <summary>A context menu of item links.</summary>
-    public class PopupMenu : Component, ISupportInitialize
+    public class PopupMenuBase : Component, ISupportInitialize
     {
+        public MenuDrawMode MenuDrawMode { get; set; }
+        public LinkPersistInfo[] LinksPersistInfo { get { return ItemLinks.Select(l => new LinkPersistInfo(l.Item, l.BeginGroup)).ToArray(); } set { ItemLinks.Clear(); foreach (var i in value) ItemLinks.Add(i.Item, i.BeginGroup); } }
+        public event EventHandler Opened;
+        internal void RaiseOpened() { Opened?.Invoke(this, EventArgs.Empty); }
         private ContextMenuStrip menu;
-        public PopupMenu() { ItemLinks = new BarItemLinkCollection(this) { AsMenu = true }; }
-        public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this) { AsMenu = true }; }
+        public PopupMenuBase(IContainer container) : this() { container?.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
         public string Name { get; set; }
         public BarManager Manager { get; set; }
@@ -377,7 +429,7 @@ namespace DevExpress.XtraBars
         public void RemoveLink(BarItemLink link) { ItemLinks.Remove(link); }
         public void ClearLinks() { ItemLinks.Clear(); }
 
-        internal void FillDropDown(ToolStripDropDown dropDown) { ItemLinks.Fill(dropDown.Items, true); }
+        internal virtual void FillDropDown(ToolStripDropDown dropDown) { ItemLinks.Fill(dropDown.Items, true); }
 
         /// <summary>Shows the menu at a screen point.</summary>
         public void ShowPopup(Point screenPoint)
@@ -392,6 +444,7 @@ namespace DevExpress.XtraBars
             }
             FillDropDown(menu);
             menu.Show(screenPoint);
+            RaiseOpened();
         }
 
         public void HidePopup() { menu?.Close(); }
@@ -410,10 +463,19 @@ namespace DevExpress.XtraBars
         protected override void Dispose(bool disposing) { if (disposing) menu?.Dispose(); base.Dispose(disposing); }
     }
 
+    public class PopupMenu : PopupMenuBase
+    {
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) : base(container) { }
+        public PopupMenu(BarManager manager) { Manager = manager; }
+    }
+
     /// <summary>A panel of controls shown as a drop-down.</summary>
     [Designer("System.Windows.Forms.Design.ParentControlDesigner, System.Design")]
     public class PopupControlContainer : Panel, ISupportInitialize
     {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool CloseOnLostFocus { get; set; } = true;
         private ToolStripDropDown dropDown;
         public PopupControlContainer() { Visible = false; }
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
@@ -464,6 +526,11 @@ namespace DevExpress.XtraBars
     /// <summary>Owns items and context menus of a form without a ribbon.</summary>
     public class BarManager : Component, ISupportInitialize
     {
+        public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
+        public BarAndDockingController Controller { get; set; }
+        public bool AllowCustomization { get; set; }
+        public bool AllowQuickCustomization { get; set; }
+        public bool AllowShowToolbarsPopup { get; set; }
         private Form form;
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
@@ -488,6 +555,141 @@ namespace DevExpress.XtraBars
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { foreach (var i in Items) i.Manager = this; }
+    }
+
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarMenuMerge { Add, MergeItems, Remove, Replace, MergeReplace }
+    public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText, LargeImagesTextDescription }
+
+    /// <summary>An item with the place it takes in a menu, as the designer lists them.</summary>
+    public class LinkPersistInfo
+    {
+        public LinkPersistInfo(BarItem item) : this(item, false) { }
+        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; }
+    }
+
+    public class BarItemAppearance
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+
+    public class BarManagerProperties
+    {
+        public bool AllowLinkLighting { get; set; } = true;
+        public Size DefaultGlyphSize { get; set; }
+        public Size DefaultLargeGlyphSize { get; set; }
+    }
+
+    public class BarManagerCategory
+    {
+        public BarManagerCategory() { }
+        public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
+        public string Name { get; set; }
+        public Guid Guid { get; set; }
+    }
+
+    public class BarManagerCategoryCollection : List<BarManagerCategory>
+    {
+        public new void AddRange(IEnumerable<BarManagerCategory> items) { base.AddRange(items); }
+    }
+
+    /// <summary>Look-and-feel settings shared by bars; nothing a user sees in the stand-in.</summary>
+    public class BarAndDockingController : Component, ISupportInitialize
+    {
+        public BarAndDockingController() { }
+        public BarAndDockingController(IContainer container) { container?.Add(this); }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>The link of an editor item: its hosted editor.</summary>
+    public class BarEditItemLink : BarItemLink
+    {
+        internal BarEditItemLink(BarEditItem item, BarItemLinkCollection owner) : base(item, owner) { }
+        public BaseEdit ActiveEditor { get { return (ToolStripItem as ToolStripControlHost)?.Control as BaseEdit; } }
+        /// <summary>Focuses the hosted editor.</summary>
+        public void ShowEditor() { ActiveEditor?.Focus(); ((BarEditItem)Item).RaiseShownEditor(this); }
+    }
+
+    public class ListItemClickEventArgs : EventArgs
+    {
+        public ListItemClickEventArgs(int index) { Index = index; }
+        public int Index { get; }
+    }
+    public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
+
+    /// <summary>A sub menu listing Strings; choosing one sets ItemIndex and raises ListItemClick.</summary>
+    public class BarListItem : BarItem
+    {
+        public System.Collections.Specialized.StringCollection Strings { get; } = new System.Collections.Specialized.StringCollection();
+        public int ItemIndex { get; set; } = -1;
+        public bool ShowChecks { get; set; }
+        public event ListItemClickEventHandler ListItemClick;
+        internal override ToolStripItem CreateToolStripItem()
+        {
+            var dd = new ToolStripDropDownButton();
+            dd.DropDownOpening += (s, e) =>
+            {
+                dd.DropDownItems.Clear();
+                for (int i = 0; i < Strings.Count; i++)
+                {
+                    int index = i;
+                    var mi = new ToolStripMenuItem(Strings[i]) { Checked = ShowChecks && i == ItemIndex };
+                    mi.Click += (s2, e2) => { ItemIndex = index; ListItemClick?.Invoke(this, new ListItemClickEventArgs(index)); };
+                    dd.DropDownItems.Add(mi);
+                }
+            };
+            dd.DropDownItems.Add(new ToolStripSeparator());
+            return dd;
+        }
+        protected internal override void OnClick(BarItemLink link) { }
+    }
+
+    /// <summary>A sub menu listing the MDI children of the form; choosing one activates it.</summary>
+    public class BarMdiChildrenListItem : BarItem
+    {
+        internal override ToolStripItem CreateToolStripItem()
+        {
+            var dd = new ToolStripDropDownButton();
+            dd.DropDownOpening += (s, e) =>
+            {
+                dd.DropDownItems.Clear();
+                Form parent = (Ribbon?.FindForm() ?? Manager?.Form as Form);
+                if (parent?.MdiParent != null) parent = parent.MdiParent;
+                foreach (Form child in parent?.MdiChildren ?? new Form[0])
+                {
+                    Form f = child;
+                    var mi = new ToolStripMenuItem(f.Text) { Checked = parent.ActiveMdiChild == f };
+                    mi.Click += (s2, e2) => f.Activate();
+                    dd.DropDownItems.Add(mi);
+                }
+            };
+            dd.DropDownItems.Add(new ToolStripSeparator());
+            return dd;
+        }
+        protected internal override void OnClick(BarItemLink link) { }
+    }
+
+    /// <summary>Buttons shown together; its own links are shown in a row in the strip.</summary>
+    public class BarButtonGroup : BarItem
+    {
+        public BarButtonGroup() { ItemLinks = new BarItemLinkCollection(null); }
+        public BarItemLinkCollection ItemLinks { get; }
+        public void AddItem(BarItem item) { ItemLinks.Add(item); }
+        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
+        internal override ToolStripItem CreateToolStripItem() { return new ToolStripDropDownButton(); }
+        internal override void Sync(ToolStripItem tsi, BarItemLink link)
+        {
+            base.Sync(tsi, link);
+            if (tsi is ToolStripDropDownItem dd) ItemLinks.Fill(dd.DropDownItems, true);
+        }
     }
 
     public class BarManagerItems : List<BarItem>

@@ -22,6 +22,25 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
+    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
+    public enum SplitCollapsePanel { None, Panel1, Panel2 }
+    public enum SplitFixedPanel { None, Panel1, Panel2 }
+
+    /// <summary>A panel that scrolls its controls.</summary>
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>The panel a PopupContainerEdit drops down.</summary>
+    public class PopupContainerControl : PanelControl
+    {
+        public PopupContainerControl() { Visible = false; }
+        public PopupContainerEdit OwnerEdit { get; internal set; }
+    }
+
     public class XtraUserControl : UserControl
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -46,6 +65,10 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public ImageLocation ImageLocation { get; set; }
+        public IStyleController StyleController { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public bool AllowFocus { get; set; } = true;
     }
 
     public class LabelControl : Label
@@ -57,6 +80,11 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
         public SuperToolTip SuperTip { get; set; }
+        public IStyleController StyleController { get; set; }
+        public new BorderStyles BorderStyle { get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Simple; } set { base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        private ToolTip tip;
+        private string toolTip;
+        public string ToolTip { get { return toolTip; } set { toolTip = value; if (tip == null && !string.IsNullOrEmpty(value)) tip = new ToolTip(); tip?.SetToolTip(this, value); } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode
         {
@@ -89,6 +117,11 @@ namespace DevExpress.XtraEditors
 
     public class GroupControl : GroupBox, ISupportInitialize
     {
+        private bool showCaption = true;
+        private string caption = "";
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
+        public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -125,12 +158,65 @@ namespace DevExpress.XtraEditors
             get { return split.SplitterDistance; }
             set { if (value > 0) split.SplitterDistance = value; }
         }
+        public new BorderStyles BorderStyle { get; set; }
+        public SplitCollapsePanel CollapsePanel { get; set; }
+        public SplitFixedPanel FixedPanel { get; set; }
+        /// <summary>Which panels show: Panel1 or Panel2 alone collapses the other.</summary>
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
+            set { split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
+        public bool Collapsed
+        {
+            get { return CollapsePanel == SplitCollapsePanel.Panel1 ? split.Panel1Collapsed : CollapsePanel == SplitCollapsePanel.Panel2 && split.Panel2Collapsed; }
+            set { if (CollapsePanel == SplitCollapsePanel.Panel1) split.Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) split.Panel2Collapsed = value; }
+        }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
 
+    public class ListBoxDrawItemEventArgs : EventArgs
+    {
+        public ListBoxDrawItemEventArgs(Graphics graphics, AppearanceObject appearance, Rectangle bounds, object item, int index, DrawItemState state) { Graphics = graphics; Appearance = appearance; Bounds = bounds; Item = item; Index = index; State = state; }
+        public Graphics Graphics { get; }
+        public AppearanceObject Appearance { get; }
+        public Rectangle Bounds { get; }
+        public object Item { get; }
+        public int Index { get; }
+        public DrawItemState State { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
+
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        private ListBoxDrawItemEventHandler drawItem;
+        public IStyleController StyleController { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int ItemCount { get { return Items.Count; } }
+        public bool HotTrackItems { get; set; }
+        public void MakeItemVisible(int index) { if (index >= 0 && index < Items.Count) TopIndex = Math.Min(index, TopIndex); }
+        public void SelectAll() { if (SelectionMode == SelectionMode.MultiSimple || SelectionMode == SelectionMode.MultiExtended) for (int i = 0; i < Items.Count; i++) SetSelected(i, true); }
+        public void UnSelectAll() { ClearSelected(); }
+        /// <summary>Lets handlers draw the items (colors through Appearance, or all of it when Handled).</summary>
+        public new event ListBoxDrawItemEventHandler DrawItem
+        {
+            add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; }
+            remove { drawItem -= value; }
+        }
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (drawItem == null || e.Index < 0) { base.OnDrawItem(e); return; }
+            var appearance = new AppearanceObject();
+            var args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, Items[e.Index], e.Index, e.State);
+            drawItem(this, args);
+            if (args.Handled) return;
+            bool selected = (e.State & DrawItemState.Selected) != 0;
+            using (var back = new SolidBrush(selected ? SystemColors.Highlight : appearance.Options.UseBackColor ? appearance.BackColor : BackColor))
+                e.Graphics.FillRectangle(back, e.Bounds);
+            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), appearance.Font ?? Font, e.Bounds, selected ? SystemColors.HighlightText : appearance.Options.UseForeColor ? appearance.ForeColor : ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+        }
         public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -147,8 +233,26 @@ namespace DevExpress.XtraEditors
     /// Base of all editors: a control hosting one WinForms control. EditValue is the edited value;
     /// EditValueChanging (cancelable) and EditValueChanged are raised around every change, by code or by the user.
     /// </summary>
+    /// <summary>Something that gives editors their look (a layout control, a style controller).</summary>
+    public interface IStyleController { }
+
+    /// <summary>Base of the editors: the style controller and the tool tip they show.</summary>
+    public abstract class BaseControl : Control
+    {
+        private string toolTip;
+        private ToolTip tip;
+        public IStyleController StyleController { get; set; }
+        public string ToolTip
+        {
+            get { return toolTip; }
+            set { toolTip = value; if (tip == null && !string.IsNullOrEmpty(value)) tip = new ToolTip(); tip?.SetToolTip(this, value); foreach (Control c in Controls) tip?.SetToolTip(c, value); }
+        }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+    }
+
     [DefaultBindingProperty("EditValue")]
-    public abstract class BaseEdit : Control, ISupportInitialize
+    public abstract class BaseEdit : BaseControl, ISupportInitialize
     {
         private object editValue;
         private bool syncing;
@@ -158,7 +262,7 @@ namespace DevExpress.XtraEditors
         {
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties.Changed += (s, e) => { OnPropertiesChanged(); PropertiesChanged?.Invoke(this, EventArgs.Empty); };
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             BackColor = SystemColors.Window;
             Size = new Size(100, 20);
@@ -188,6 +292,7 @@ namespace DevExpress.XtraEditors
             if (Equals(editValue, value)) return true;
             var changing = new ChangingEventArgs(editValue, value);
             EditValueChanging?.Invoke(this, changing);
+            properties.RaiseEditValueChanging(this, changing);
             if (changing.Cancel)
             {
                 if (!updateInner) ShowValue();
@@ -200,7 +305,12 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
-        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); properties.RaiseEditValueChanged(this); }
+        public event EventHandler PropertiesChanged;
+        public string EditorTypeName { get { return GetType().Name; } }
+        public bool IsModified { get; set; }
+        protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
+        protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
 
         /// <summary>Runs the Validating / Validated events; false when a handler cancelled.</summary>
         public bool DoValidate()
@@ -222,7 +332,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Called by the hosted control when the user changed it.</summary>
         protected void InnerChanged()
         {
-            if (!syncing) SetEditValue(ValueFromInner(), false);
+            if (!syncing) { IsModified = true; SetEditValue(properties.Parse(ValueFromInner()), false); }
         }
 
         protected abstract void ValueToInner(object value);
@@ -297,6 +407,8 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
+
+        public bool UseOptimizedRendering { get; set; }
         internal override TextBoxBase CreateBox() { return new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = System.Windows.Forms.ScrollBars.Vertical }; }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
@@ -458,6 +570,9 @@ namespace DevExpress.XtraEditors
     /// <summary>Editor on a drop-down list bound to Properties.DataSource; EditValue is the ValueMember of the chosen row.</summary>
     public class LookUpEdit : BaseEdit
     {
+        public event ProcessNewValueEventHandler ProcessNewValue;
+        /// <summary>Offers a typed text that matches no row to ProcessNewValue handlers; true when one took it.</summary>
+        internal bool RaiseProcessNewValue(object text) { var e = new ProcessNewValueEventArgs(text); ProcessNewValue?.Invoke(this, e); return e.Handled; }
         private readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
 
         public LookUpEdit()
@@ -597,5 +712,200 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnPropertiesChanged() { foreach (Control c in panel.Controls) c.Enabled = !Properties.ReadOnly; }
+    }
+
+    /// <summary>Date editor on a DateTimePicker (with a check box for "no date"); EditValue is a DateTime or null.</summary>
+    public class DateEdit : BaseEdit
+    {
+        private readonly DateTimePicker picker = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true };
+
+        public DateEdit()
+        {
+            picker.ValueChanged += (s, e) => InnerChanged();
+            Host(picker);
+            Height = picker.Height;
+            ValueToInner(null);
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
+        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        public DateTime DateTime { get { return EditValue is DateTime d ? d : DateTime.MinValue; } set { EditValue = value; } }
+        public override string Text { get { return EditValue is DateTime d ? d.ToString(string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "d" : Properties.DisplayFormat.FormatString) : ""; } set { EditValue = DateTime.TryParse(value, out DateTime d) ? (object)d : null; } }
+
+        protected override void ValueToInner(object value)
+        {
+            DateTime? d = value is DateTime dt ? dt : value is string s && DateTime.TryParse(s, out DateTime parsed) ? parsed : (DateTime?)null;
+            if (d.HasValue && d.Value >= picker.MinDate && d.Value <= picker.MaxDate) { picker.Value = d.Value; picker.Checked = true; }
+            else picker.Checked = false;
+        }
+
+        protected override object ValueFromInner() { return picker.Checked ? (object)picker.Value.Date.Add(EditValue is DateTime old ? old.TimeOfDay : TimeSpan.Zero) : null; }
+
+        protected override void OnPropertiesChanged()
+        {
+            picker.Enabled = !Properties.ReadOnly;
+            string format = Properties.DisplayFormat.FormatString;
+            if (!string.IsNullOrEmpty(format) && format.Length > 1) { picker.Format = DateTimePickerFormat.Custom; picker.CustomFormat = format; }
+        }
+    }
+
+    /// <summary>Number editor on a NumericUpDown; EditValue is a decimal.</summary>
+    public class SpinEdit : BaseEdit
+    {
+        private readonly NumericUpDown box = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue };
+
+        public SpinEdit()
+        {
+            box.ValueChanged += (s, e) => InnerChanged();
+            Host(box);
+            Height = box.Height;
+            base.EditValue = 0m;
+        }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
+        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+        public decimal Value { get { return Convert.ToDecimal(EditValue ?? 0m); } set { EditValue = value; } }
+
+        protected override void ValueToInner(object value)
+        {
+            decimal d = value == null || value == DBNull.Value ? 0m : Convert.ToDecimal(value);
+            box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, d));
+        }
+
+        protected override object ValueFromInner() { return box.Value; }
+
+        protected override void OnPropertiesChanged()
+        {
+            var p = Properties;
+            box.ReadOnly = p.ReadOnly;
+            box.Minimum = p.MinValue == 0 && p.MaxValue == 0 ? decimal.MinValue : p.MinValue;
+            box.Maximum = p.MinValue == 0 && p.MaxValue == 0 ? decimal.MaxValue : p.MaxValue;
+            box.DecimalPlaces = p.IsFloatValue ? 2 : 0;
+            box.Increment = p.Increment;
+        }
+    }
+
+    /// <summary>A button editor whose drop-down shows Properties.PopupControl; closing it asks QueryResultValue for the new value.</summary>
+    public class PopupContainerEdit : ButtonEdit
+    {
+        private ToolStripDropDown dropDown;
+
+        public PopupContainerEdit() { ButtonClick += (s, e) => ShowPopup(); }
+
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
+        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
+        public bool IsPopupOpen { get { return dropDown != null && dropDown.Visible; } }
+        public event EventHandler Popup;
+        public event EventHandler Closed;
+
+        public void ShowPopup()
+        {
+            PopupContainerControl control = Properties.PopupControl;
+            if (control == null) return;
+            control.OwnerEdit = this;
+            control.Visible = true;
+            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty });
+            dropDown.Closed += (s, e) => ClosePopup();
+            Popup?.Invoke(this, EventArgs.Empty);
+            dropDown.Show(this, new Point(0, Height));
+        }
+
+        public void ClosePopup()
+        {
+            if (dropDown == null) return;
+            ToolStripDropDown shown = dropDown;
+            dropDown = null;
+            EditValue = Properties.RaiseQueryResultValue(this, EditValue);
+            if (shown.Visible) shown.Close();
+            Closed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ValueToInner(object value) { base.ValueToInner(Properties.RaiseQueryDisplayText(this, value, value == null ? "" : Convert.ToString(value))); }
+        protected override object ValueFromInner() { return EditValue; }
+    }
+
+    public class CheckedListBoxItemCollection : NotifyingList<CheckedListBoxItem>
+    {
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); Add(i); return i; }
+        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
+        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
+        public void Insert(int index, object value) { Insert(index, value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+    }
+
+    /// <summary>A list of check boxes on a CheckedListBox; the items (value, description, check state) live in Items.</summary>
+    public class CheckedListBoxControl : Control, ISupportInitialize
+    {
+        private readonly CheckedListBox box = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+        private bool filling;
+
+        public CheckedListBoxControl()
+        {
+            Items.CollectionChanged += (s, e) => Fill();
+            box.ItemCheck += (s, e) =>
+            {
+                if (filling) return;
+                Items[e.Index].CheckState = e.NewValue;
+                BeginInvoke((Action)(() => ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue))));
+            };
+            box.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
+            box.KeyDown += (s, e) => OnKeyDown(e);
+            box.MouseDown += (s, e) => OnMouseDown(e);
+            box.MouseClick += (s, e) => OnMouseClick(e);
+            box.DoubleClick += (s, e) => OnDoubleClick(e);
+            Controls.Add(box);
+        }
+
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public IStyleController StyleController { get; set; }
+        public event DevExpress.XtraEditors.Controls.ItemCheckEventHandler ItemCheck;
+        public event EventHandler SelectedIndexChanged;
+        public int ItemCount { get { return Items.Count; } }
+        public int SelectedIndex { get { return box.SelectedIndex; } set { box.SelectedIndex = value; } }
+        public object SelectedItem { get { return SelectedIndex < 0 ? null : Items[SelectedIndex]; } }
+        public object SelectedValue { get { return SelectedIndex < 0 ? null : Items[SelectedIndex].Value; } }
+        public SelectionMode SelectionMode { get { return box.SelectionMode; } set { box.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; } }
+        public bool CheckOnClick { get { return box.CheckOnClick; } set { box.CheckOnClick = value; } }
+        public bool MultiColumn { get { return box.MultiColumn; } set { box.MultiColumn = value; } }
+        public SortOrder SortOrder { get; set; }
+        public System.Collections.Generic.List<int> SelectedIndices { get { return box.SelectedIndices.Cast<int>().ToList(); } }
+        public System.Collections.Generic.List<CheckedListBoxItem> SelectedItems { get { return SelectedIndices.Select(i => Items[i]).ToList(); } }
+        public void UnSelectAll() { box.ClearSelected(); }
+        public event ListBoxDrawItemEventHandler DrawItem;
+        /// <summary>The checked items (CheckedListBoxItem).</summary>
+        public System.Collections.Generic.List<CheckedListBoxItem> CheckedItems { get { return Items.Where(i => i.CheckState == CheckState.Checked).ToList(); } }
+        public System.Collections.Generic.List<int> CheckedIndices { get { return Enumerable.Range(0, Items.Count).Where(i => Items[i].CheckState == CheckState.Checked).ToList(); } }
+
+        public bool GetItemChecked(int index) { return Items[index].CheckState == CheckState.Checked; }
+        public CheckState GetItemCheckState(int index) { return Items[index].CheckState; }
+        public object GetItemValue(int index) { return Items[index].Value; }
+        public string GetItemText(int index) { return Items[index].ToString(); }
+        public void SetItemChecked(int index, bool value) { SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked); }
+        public void SetItemCheckState(int index, CheckState state) { Items[index].CheckState = state; box.SetItemCheckState(index, state); }
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
+        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
+        public int FindString(string text) { return box.FindString(text); }
+        public int IndexFromPoint(Point p) { return box.IndexFromPoint(p); }
+        public void SetSelected(int index, bool value) { box.SetSelected(index, value); }
+        public void BeginUpdate() { box.BeginUpdate(); }
+        public void EndUpdate() { box.EndUpdate(); }
+
+        private void Fill()
+        {
+            filling = true;
+            try
+            {
+                box.Items.Clear();
+                foreach (CheckedListBoxItem item in Items) box.Items.Add(item, item.CheckState);
+            }
+            finally { filling = false; }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { Fill(); }
     }
 }

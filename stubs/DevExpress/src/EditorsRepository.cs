@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors.Controls
     public class LookUpColumnInfoCollection : NotifyingList<LookUpColumnInfo> { }
 }
 
-namespace DevExpress.XtraEditors
+namespace DevExpress.XtraEditors.Controls
 {
     public class ChangingEventArgs : CancelEventArgs
     {
@@ -141,7 +141,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem() { Appearance.Changed += (s, e) => OnChanged(); }
         internal BaseEdit OwnerEdit { get; set; }
         internal event EventHandler Changed;
-        protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+        protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); PropertiesChanged?.Invoke(this, EventArgs.Empty); }
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
@@ -154,6 +154,34 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler EditValueChanged;
         internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
+        public event ChangingEventHandler EditValueChanging;
+        internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
+        public event EventHandler PropertiesChanged;
+        public event EventHandler Enter;
+        public event EventHandler Leave;
+        public event ConvertEditValueEventHandler ParseEditValue;
+        public event ConvertEditValueEventHandler FormatEditValue;
+        internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
+        internal void RaiseLeave(object sender) { Leave?.Invoke(sender, EventArgs.Empty); }
+        /// <summary>Lets ParseEditValue handlers turn what the user entered into the value to store.</summary>
+        internal object Parse(object value)
+        {
+            if (ParseEditValue == null) return value;
+            var e = new ConvertEditValueEventArgs(value);
+            ParseEditValue(OwnerEdit ?? (object)this, e);
+            return e.Handled ? e.Value : value;
+        }
+        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
+        public bool AllowFocused { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; }
+        public string NullValuePrompt { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public bool Enabled { get; set; } = true;
+        public void BeginUpdate() { }
+        public void EndUpdate() { OnChanged(); }
 
         internal void ApplyAppearance(Control inner)
         {
@@ -198,6 +226,12 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
+
+        public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } = new DevExpress.XtraEditors.Mask.MaskProperties();
+
+        private CharacterCasing characterCasing;
+
+        public CharacterCasing CharacterCasing { get { return characterCasing; } set { characterCasing = value; OnChanged(); } }
         protected override void AssignTo(RepositoryItem target)
         {
             base.AssignTo(target);
@@ -212,6 +246,12 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+
+        public bool AcceptsReturn { get; set; } = true;
+
+        public bool AcceptsTab { get; set; }
+
+        public bool WordWrap { get; set; } = true;
         protected override BaseEdit NewEditor() { return new MemoEdit(); }
         private ScrollBars scrollBars = ScrollBars.Vertical;
         public ScrollBars ScrollBars { get { return scrollBars; } set { scrollBars = value; OnChanged(); } }
@@ -236,11 +276,17 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
+
+        public bool SingleClick { get; set; }
+
+        public Color LinkColor { get; set; }
         protected override BaseEdit NewEditor() { return new HyperLinkEdit(); }
     }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
+
+        public bool Sorted { get; set; }
         private int dropDownRows;
         public RepositoryItemComboBox() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
@@ -288,10 +334,8 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit
     {
-        private string caption = "";
-        public string Caption { get { return caption; } set { caption = value; OnChanged(); } }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         protected override BaseEdit NewEditor() { return new CheckEdit(); }
@@ -305,6 +349,10 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
+
+        public int Columns { get; set; }
+
+        public bool EnableFocusRect { get; set; }
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         protected override BaseEdit NewEditor() { return new RadioGroup(); }
@@ -318,5 +366,176 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum StyleIndeterminate { Unchecked, Checked, Grayed, Inactive, InactiveChecked }
+    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
+
+    /// <summary>A value to convert (ParseEditValue / FormatEditValue); a handler sets Value and Handled.</summary>
+    public class ConvertEditValueEventArgs : EventArgs
+    {
+        public ConvertEditValueEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
+
+    /// <summary>A text typed into a look-up that matches no row; a handler may add it (Handled) to the data source.</summary>
+    public class ProcessNewValueEventArgs : EventArgs
+    {
+        public ProcessNewValueEventArgs(object value) { DisplayValue = value; }
+        public object DisplayValue { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
+
+    public class QueryResultValueEventArgs : EventArgs
+    {
+        public object Value { get; set; }
+    }
+    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
+
+    public class QueryDisplayTextEventArgs : EventArgs
+    {
+        public QueryDisplayTextEventArgs(object editValue, string displayText) { EditValue = editValue; DisplayText = displayText; }
+        public object EditValue { get; }
+        public string DisplayText { get; set; }
+    }
+    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
+
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem() { }
+        public CheckedListBoxItem(object value) { Value = value; }
+        public CheckedListBoxItem(object value, bool isChecked) : this(value) { CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
+        public CheckedListBoxItem(object value, string description) : this(value) { Description = description; }
+        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { CheckState = checkState; }
+        public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+        public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
+        public override string ToString() { return Description ?? Convert.ToString(Value); }
+    }
+
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; }
+        public int Index { get; }
+        public CheckState State { get; }
+    }
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+
+    /// <summary>The input mask of a text editor; the stand-in keeps it as settings only.</summary>
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; } = "";
+        public bool UseMaskAsDisplayFormat { get; set; }
+        public AutoCompleteType AutoComplete { get; set; }
+        public bool IgnoreMaskBlank { get; set; } = true;
+        public bool SaveLiteral { get; set; } = true;
+        public bool ShowPlaceHolders { get; set; } = true;
+        public char PlaceHolder { get; set; } = '_';
+        public bool BeepOnError { get; set; }
+        public System.Globalization.CultureInfo Culture { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+
+    /// <summary>Settings of check editors; NullStyle is how a null value shows.</summary>
+    public class BaseRepositoryItemCheckEdit : RepositoryItem
+    {
+        public StyleIndeterminate NullStyle { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+        public object ValueGrayed { get; set; }
+        public bool AutoWidth { get; set; }
+        public CheckStyles CheckStyle { get; set; }
+        public bool AllowGrayed { get; set; }
+        private string caption = "";
+        public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemDateEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemDateEdit CalendarTimeProperties { get { return this; } }
+        public RepositoryItemDateEdit VistaTimeProperties { get { return this; } }
+        public DateTime NullDate { get; set; } = DateTime.MinValue;
+        public DateTime MinValue { get; set; } = DateTime.MinValue;
+        public DateTime MaxValue { get; set; } = DateTime.MinValue;
+        public DefaultBoolean VistaDisplayMode { get; set; }
+        public DefaultBoolean VistaEditTime { get; set; }
+        public bool ShowClear { get; set; } = true;
+        public bool ShowToday { get; set; } = true;
+        protected override BaseEdit NewEditor() { return new DateEdit(); }
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        public decimal MaxValue { get; set; }
+        public decimal MinValue { get; set; }
+        public decimal Increment { get; set; } = 1;
+        public bool IsFloatValue { get; set; } = true;
+        protected override BaseEdit NewEditor() { return new SpinEdit(); }
+    }
+
+    public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemPopupContainerEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public PopupContainerControl PopupControl { get; set; }
+        public bool ShowPopupCloseButton { get; set; } = true;
+        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public bool CloseOnLostFocus { get; set; } = true;
+        public bool PopupSizeable { get; set; } = true;
+        public event QueryResultValueEventHandler QueryResultValue;
+        public event QueryDisplayTextEventHandler QueryDisplayText;
+        internal object RaiseQueryResultValue(object sender, object value) { var e = new QueryResultValueEventArgs { Value = value }; QueryResultValue?.Invoke(sender, e); return e.Value; }
+        internal string RaiseQueryDisplayText(object sender, object value, string text) { var e = new QueryDisplayTextEventArgs(value, text); QueryDisplayText?.Invoke(sender, e); return e.DisplayText; }
+        protected override BaseEdit NewEditor() { return new PopupContainerEdit(); }
+    }
+
+    /// <summary>Settings of editors that only show a value (progress, pictures); in a grid the value shows as text.</summary>
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+        public int Minimum { get; set; }
+        public int Maximum { get; set; } = 100;
+        public bool ShowTitle { get; set; }
+        public bool PercentView { get; set; } = true;
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
+    }
+    public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
+    {
+        public int MarqueeAnimationSpeed { get; set; }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        public PictureBoxSizeMode SizeMode { get; set; }
+        public bool ShowMenu { get; set; }
+        public object PictureStoreMode { get; set; }
+        public HorzAlignment PictureAlignment { get; set; }
+    }
+
+    public class RepositoryItemImageEdit : RepositoryItemButtonEdit
+    {
+        public PictureBoxSizeMode SizeMode { get; set; }
+        public bool ShowIcon { get; set; }
+        public object Images { get; set; }
     }
 }

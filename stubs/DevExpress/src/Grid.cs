@@ -27,6 +27,9 @@ namespace DevExpress.XtraGrid
 {
     public class ControlNavigator
     {
+        public System.Windows.Forms.Padding Margin { get; set; }
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public bool Visible { get; set; }
         public string Name { get; set; }
     }
 
@@ -39,6 +42,26 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
+        public const int AutoFilterRowHandle = int.MinValue + 2;
+        private DevExpress.Utils.ToolTipController toolTipController;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler DefaultViewChanged;
+        public event DevExpress.XtraGrid.ViewOperationEventHandler ViewRegistered;
+        public GridLevelTree LevelTree { get; } = new GridLevelTree();
+        public object MenuManager { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public BaseView DefaultView { get { return MainView; } }
+        public BaseView FocusedView { get { return MainView; } set { } }
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public void ForceInitialize() { mainView?.Reload(); }
+        /// <summary>The view shown at a point (the main view; the stand-in shows no detail views).</summary>
+        public BaseView GetViewAt(Point point) { return MainView; }
+        public DevExpress.Utils.ToolTipController ToolTipController
+        {
+            get { return toolTipController; }
+            set { toolTipController = value; value?.Attach(this); }
+        }
         internal readonly DataGridView Grid;
         private readonly InfoCollection available = new InfoCollection();
         private BaseView mainView;
@@ -102,6 +125,7 @@ namespace DevExpress.XtraGrid
 
         private void OnDataSourceChanged()
         {
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
             if (hookedList != null) hookedList.ListChanged -= OnListChanged;
             hookedList = ResolveList() as IBindingList;
             if (hookedList != null) hookedList.ListChanged += OnListChanged;
@@ -113,7 +137,9 @@ namespace DevExpress.XtraGrid
         private void HookCurrency()
         {
             if (currency != null) currency.PositionChanged -= OnPositionChanged;
-            currency = dataSource != null && BindingContext != null ? BindingContext[dataSource, dataMember] as CurrencyManager : null;
+            // The form's binding context, shared with the form's other bound controls (a UserControl would make its own).
+            BindingContext context = FindForm()?.BindingContext;
+            currency = dataSource != null && context != null ? context[dataSource, dataMember] as CurrencyManager : null;
             if (currency != null) currency.PositionChanged += OnPositionChanged;
         }
 
@@ -123,13 +149,20 @@ namespace DevExpress.XtraGrid
             HookCurrency();
         }
 
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            HookCurrency();
+        }
+
         private void OnPositionChanged(object sender, EventArgs e)
         {
-            if (mainView is GridView view && currency.Position >= 0 && currency.Position < view.DataRowCount) view.FocusedRowHandle = currency.Position;
+            if (mainView is ColumnView view && currency.Position >= 0 && currency.Position < view.DataRowCount) view.FocusedRowHandle = currency.Position;
         }
 
         internal void SyncPosition(int rowHandle)
         {
+            if (currency == null) HookCurrency();
             if (currency != null && rowHandle >= 0 && rowHandle < currency.Count && currency.Position != rowHandle) currency.Position = rowHandle;
         }
 
@@ -201,6 +234,28 @@ namespace DevExpress.XtraGrid.Columns
         public bool ReadOnly { get; set; }
         public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowFilter { get; set; }
+        public bool AllowShowHide { get; set; } = true;
+    }
+
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
+    }
+
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        public void AddRange(GridColumnSortInfo[] items) { base.AddRange(items); }
+        public void ClearAndAddRange(GridColumnSortInfo[] items) { Clear(); AddRange(items); }
+        public void ClearAndAddRange(GridColumnSortInfo[] items, int groupCount) { ClearAndAddRange(items); }
     }
 
     public class GridColumn : Component
@@ -220,7 +275,21 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public ColumnSortOrder SortOrder { get; set; }
         public object Tag { get; set; }
-        public GridView View { get; internal set; }
+        public ColumnView View { get; internal set; }
+        public int GroupIndex { get; set; } = -1;
+        public int SortIndex { get; set; } = -1;
+        public int MinWidth { get; set; }
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+        public string ToolTip { get; set; }
+        public UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ColumnFilterInfo FilterInfo { get; set; } = new DevExpress.XtraGrid.Views.Base.ColumnFilterInfo();
+        private DevExpress.XtraGrid.GridColumnSummaryItem summaryItem;
+        /// <summary>The footer summary of this column's values.</summary>
+        public DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get { return summaryItem ?? (summaryItem = new DevExpress.XtraGrid.GridColumnSummaryItem { Column = this }); } }
+        public DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get; } = new DevExpress.XtraGrid.GridColumnSummaryItemCollection();
+        public DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs LastSort { get; internal set; }
+        public void BestFit() { View?.BestFitColumns(); }
         public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         public bool Visible
@@ -256,8 +325,8 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : Collection<GridColumn>
     {
-        private readonly GridView view;
-        internal GridColumnCollection(GridView view) { this.view = view; }
+        private readonly ColumnView view;
+        internal GridColumnCollection(ColumnView view) { this.view = view; }
         /// <summary>The column bound to a field.</summary>
         public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
         public GridColumn ColumnByFieldName(string fieldName) { return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)); }
@@ -353,6 +422,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
+
+        public Graphics Graphics { get; internal set; }
+
+        public Rectangle Bounds { get; internal set; }
+
+        public string DisplayText { get; set; }
         public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
@@ -361,15 +436,237 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public enum ScrollVisibility { Auto, Always, Never }
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRowIndex; Value = value; IsGetData = isGet; }
+        public GridColumn Column { get; }
+        public int ListSourceRowIndex { get; }
+        public object Value { get; set; }
+        public bool IsGetData { get; }
+        public bool IsSetData { get { return !IsGetData; } }
+        public object Row { get; internal set; }
+    }
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int rowHandle) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = rowHandle; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow { get { return false; } }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, int row1, int row2) { Column = column; Value1 = value1; Value2 = value2; ListSourceRowIndex1 = row1; ListSourceRowIndex2 = row2; }
+        public GridColumn Column { get; }
+        public object Value1 { get; }
+        public object Value2 { get; }
+        public int ListSourceRowIndex1 { get; }
+        public int ListSourceRowIndex2 { get; }
+        public int Result { get; set; }
+        public bool Handled { get; set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get { return Column?.SortOrder ?? DevExpress.Data.ColumnSortOrder.None; } }
+    }
+    public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+
+    public class RowAllowEventArgs : RowEventArgs
+    {
+        public RowAllowEventArgs(int rowHandle, bool allow) : base(rowHandle) { Allow = allow; }
+        public bool Allow { get; set; }
+    }
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+
+    public class ValidateRowEventArgs : RowObjectEventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public class ViewColumnFilterInfo
+    {
+        public ViewColumnFilterInfo(GridColumn column, ColumnFilterInfo filter) { Column = column; Filter = filter; }
+        public GridColumn Column { get; }
+        public ColumnFilterInfo Filter { get; }
+    }
+
+    /// <summary>The filters of a view's columns, combined into one criteria expression.</summary>
+    public class ViewFilter
+    {
+        private readonly List<ViewColumnFilterInfo> columns = new List<ViewColumnFilterInfo>();
+        private string expression;
+        public string Expression
+        {
+            get { return expression ?? string.Join(" And ", columns.Where(c => !string.IsNullOrEmpty(c.Filter.FilterString)).Select(c => "(" + c.Filter.FilterString + ")")); }
+            set { expression = string.IsNullOrEmpty(value) ? null : value; if (expression == null) columns.Clear(); }
+        }
+        public ViewColumnFilterInfo this[GridColumn column] { get { return columns.FirstOrDefault(c => c.Column == column); } }
+        public int Count { get { return columns.Count; } }
+        public void Remove(GridColumn column) { columns.RemoveAll(c => c.Column == column); }
+        public bool IsEmpty { get { return string.IsNullOrEmpty(Expression); } }
+        public void Clear() { expression = null; columns.Clear(); }
+        public DevExpress.Data.Filtering.CriteriaOperator Criteria { get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(Expression); } set { Expression = value?.ToString() ?? ""; } }
+        public void Add(GridColumn column, ColumnFilterInfo info)
+        {
+            Remove(column);
+            if (info == null) return;
+            columns.Add(new ViewColumnFilterInfo(column, info));
+            if (column != null) column.FilterInfo = info;
+        }
+    }
+
+    public enum ColumnFilterType { None, Value, AutoFilter, Custom }
+
+    /// <summary>A column's filter, kept as a criteria string.</summary>
+    public class ColumnFilterInfo
+    {
+        public ColumnFilterInfo() { }
+        public ColumnFilterInfo(string filterString) { FilterString = filterString; Type = ColumnFilterType.Custom; }
+        public ColumnFilterInfo(DevExpress.Data.Filtering.CriteriaOperator criteria) : this(criteria?.ToString()) { }
+        public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { DisplayText = displayText; }
+        public static ColumnFilterInfo Empty { get { return new ColumnFilterInfo(); } }
+        public string FilterString { get; set; }
+        public string DisplayText { get; set; }
+        public ColumnFilterType Type { get; set; }
+        public DevExpress.Data.Filtering.CriteriaOperator FilterCriteria { get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(FilterString); } }
+    }
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public PopupMenuShowingEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo) { Menu = menu; HitInfo = hitInfo; }
+        public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; }
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; }
+        public DevExpress.XtraGrid.Menu.GridMenuType MenuType { get { return DevExpress.XtraGrid.Menu.GridMenuType.Row; } }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 
-    public class GridOptionsBehavior : ColumnViewOptionsBehavior { }
-    public class GridOptionsSelection : ColumnViewOptionsSelection { }
-    public class GridOptionsView : ColumnViewOptionsView { }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum NewItemRowPosition { None, Top, Bottom }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+    }
+    public class GridOptionsDetail { public bool AllowOnlyOneMasterRowExpanded { get; set; } public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; public bool EnableDetailToolTip { get; set; } }
+    public class GridOptionsFilter { public bool ShowAllTableValuesInFilterPopup { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool AllowMultiSelectInCheckedFilterPopup { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
+    public class GridOptionsLayout { public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; public string LayoutVersion { get; set; } }
+    public class OptionsColumnLayout { public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } }
+    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; }
+
+    public class RowStyleEventArgs : RowEventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) : base(rowHandle) { Appearance = appearance; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class InitNewRowEventArgs : RowEventArgs { public InitNewRowEventArgs(int rowHandle) : base(rowHandle) { } }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public delegate void CustomRowCellEditEventHandler(object sender, DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs e);
+
+    public class MasterRowEmptyEventArgs : EventArgs { public MasterRowEmptyEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public bool IsEmpty { get; set; } }
+    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
+    public class MasterRowGetChildListEventArgs : EventArgs { public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public IList ChildList { get; set; } }
+    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
+    public class MasterRowGetRelationNameEventArgs : EventArgs { public MasterRowGetRelationNameEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public string RelationName { get; set; } }
+    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
+    public class MasterRowGetRelationCountEventArgs : EventArgs { public MasterRowGetRelationCountEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } public int RelationCount { get; set; } }
+    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+    public class CustomMasterRowEventArgs : EventArgs { public CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } }
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
+
+    public class GridMenuEventArgs : EventArgs
+    {
+        public GridMenuEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, ViewInfo.GridHitInfo hitInfo) { Menu = menu; HitInfo = hitInfo; }
+        public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; }
+        public ViewInfo.GridHitInfo HitInfo { get; }
+        public DevExpress.XtraGrid.Menu.GridMenuType MenuType { get { return DevExpress.XtraGrid.Menu.GridMenuType.Row; } }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void GridMenuEventHandler(object sender, GridMenuEventArgs e);
+
+
+    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    {
+        public DefaultBoolean AllowPixelScrolling { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AllowDeleteRows { get; set; } = true;
+        public bool AllowAddRows { get; set; } = true;
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+    }
+    public class GridOptionsSelection : ColumnViewOptionsSelection
+    {
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public bool InvertSelection { get; set; }
+    }
+    public class GridOptionsView : ColumnViewOptionsView
+    {
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowFooter { get; set; }
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool ShowChildrenInGroupPanel { get; set; }
+        public DefaultBoolean ShowHorzLines { get; set; }
+        public DefaultBoolean ShowVertLines { get; set; }
+    }
 
     public class GridOptionsCustomization
     {
@@ -394,9 +691,128 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
-    /// <summary>Rows and columns of the grid's data, shown in the grid control's DataGridView.</summary>
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
+        public GridView() { }
+        public GridView(GridControl grid) : base(grid) { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+    /// <summary>Rows and columns of the grid's data, shown in the grid control's DataGridView.</summary>
+    public class ColumnView : BaseView
+    {
+        #region members of the client
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomColumnSortEventHandler CustomColumnSort;
+        public event RowStyleEventHandler RowStyle;
+        public event ValidateRowEventHandler ValidateRow;
+        public event RowAllowEventHandler BeforeLeaveRow;
+        public event InitNewRowEventHandler InitNewRow;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event RowEventHandler GroupRowExpanded;
+        public event RowEventHandler GroupRowCollapsed;
+        public event EventHandler EndGrouping;
+        public event EventHandler ColumnFilterChanged;
+        public event DevExpress.Utils.LayoutUpgradeEventHandler LayoutUpgrade;
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        public event GridMenuEventHandler ShowGridMenu;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event MouseEventHandler MouseWheel;
+        public event EventHandler Click;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsFilter OptionsFilter { get; } = new GridOptionsFilter();
+        public GridOptionsLayout OptionsLayout { get; } = new GridOptionsLayout();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridColumnSortInfoCollection SortInfo { get; } = new GridColumnSortInfoCollection();
+        public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public string GroupFormat { get; set; }
+        public string ChildGridLevelName { get; set; }
+        public int DetailHeight { get; set; }
+        public int FixedLineWidth { get; set; }
+        public int LevelIndent { get; set; }
+        public int RowHeight { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public string ViewCaption { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ColumnView SourceView { get; set; }
+        /// <summary>The grid's data source (the grid control's).</summary>
+        public object DataSource { get { return GridControl?.DataSource; } }
+        /// <summary>The filter the user set (kept as criteria; the stand-in shows every row).</summary>
+        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get; set; }
+        public ViewFilter ActiveFilter { get; } = new ViewFilter();
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public string ActiveFilterString { get { return ActiveFilter.Expression; } set { ActiveFilter.Expression = value ?? ""; } }
+        public void ClearColumnsFilter() { ActiveFilter.Clear(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+        public void Focus() { GridControl?.Grid.Focus(); }
+        public bool IsFocusedView { get { return GridControl?.ContainsFocus ?? false; } }
+        public void MoveNext() { if (FocusedRowHandle + 1 < DataRowCount) FocusedRowHandle = FocusedRowHandle + 1; }
+        public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
+        public void MakeRowVisible(int rowHandle) { var grid = GridControl?.Grid; if (grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count && grid.Rows[rowHandle].Visible) try { grid.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { MakeRowVisible(rowHandle); }
+        public int TopRowIndex { get { return GridControl?.Grid.FirstDisplayedScrollingRowIndex ?? 0; } set { MakeRowVisible(value); } }
+        // The stand-in shows no group rows: grouped columns only order nothing, every row is a data row at level 0.
+        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        public bool IsGroupRow(int rowHandle) { return false; }
+        public bool IsMasterRow(int rowHandle) { return false; }
+        public int GetRowLevel(int rowHandle) { return 0; }
+        public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex >= 0 && visibleIndex < DataRowCount ? visibleIndex : GridControl.InvalidRowHandle; }
+        public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
+        public int GetNextVisibleRow(int visibleIndex) { return visibleIndex + 1 < DataRowCount ? visibleIndex + 1 : GridControl.InvalidRowHandle; }
+        public int GetPrevVisibleRow(int visibleIndex) { return visibleIndex > 0 ? visibleIndex - 1 : GridControl.InvalidRowHandle; }
+        public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
+        public int GetChildRowCount(int rowHandle) { return 0; }
+        public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) { return groupRowHandle; }
+        public object GetGroupRowValue(int rowHandle) { return null; }
+        public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ExpandGroupRow(int rowHandle) { GroupRowExpanded?.Invoke(this, new RowEventArgs(rowHandle)); }
+        public void CollapseGroupRow(int rowHandle) { GroupRowCollapsed?.Invoke(this, new RowEventArgs(rowHandle)); }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void CollapseAllDetails() { }
+        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
+        public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
+        public object GetViewInfo() { return new GridViewInfo(GridControl?.Grid); }
+        /// <summary>The row, column and kind of place at a point of the grid control.</summary>
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+        var info = new GridHitInfo { HitPoint = point };
+        DataGridView grid = GridControl?.Grid;
+        if (grid == null) return info;
+        DataGridView.HitTestInfo hit = grid.HitTest(point.X, point.Y);
+        switch (hit.Type)
+        {
+        case DataGridViewHitTestType.Cell: info.HitTest = GridHitTest.RowCell; info.RowHandle = hit.RowIndex; info.Column = grid.Columns[hit.ColumnIndex].Tag as GridColumn; break;
+        case DataGridViewHitTestType.RowHeader: info.HitTest = GridHitTest.RowIndicator; info.RowHandle = hit.RowIndex; break;
+        case DataGridViewHitTestType.ColumnHeader: info.HitTest = GridHitTest.Column; info.Column = grid.Columns[hit.ColumnIndex].Tag as GridColumn; break;
+        case DataGridViewHitTestType.TopLeftHeader: info.HitTest = GridHitTest.ColumnPanel; break;
+        default: info.HitTest = point.Y > grid.ColumnHeadersHeight ? GridHitTest.EmptyRow : GridHitTest.ColumnEmptyArea; break;
+        }
+        return info;
+        }
+        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        internal void RaiseLayoutUpgrade(string previousVersion) { LayoutUpgrade?.Invoke(this, new DevExpress.Utils.LayoutUpgradeEventArgs(previousVersion)); }
+        #endregion
         private IList list;
         private PropertyDescriptorCollection props;
         private ColumnViewOptionsBehavior optionsBehavior;
@@ -409,8 +825,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool filling, editorSyncing;
         private DataGridView hookedGrid;
 
-        public GridView() : this(null) { }
-        public GridView(GridControl grid)
+        public ColumnView() : this(null) { }
+        public ColumnView(GridControl grid)
         {
             Columns = new GridColumnCollection(this);
             GridControl = grid;
@@ -443,7 +859,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowObjectEventHandler RowUpdated;
         public event EventHandler RowCountChanged;
         public event EventHandler DataSourceChanged;
-        public event EventHandler SelectionChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowCellStyleEventHandler RowCellStyle;
         public event EventHandler DoubleClick;
@@ -474,9 +890,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             return string.IsNullOrEmpty(fieldName) ? null : props?.Find(fieldName, true);
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            if (column == null) return null;
+            if (column.UnboundType != UnboundColumnType.Bound && FindProperty(column.FieldName) == null)
+            {
+                if (!IsValidRowHandle(rowHandle)) return null;
+                var e = new CustomColumnDataEventArgs(column, rowHandle, null, true);
+                CustomUnboundColumnData?.Invoke(this, e);
+                return e.Value;
+            }
+            return GetRowCellValue(rowHandle, column.FieldName);
+        }
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
+            GridColumn unbound = FindProperty(fieldName) == null ? Columns.ColumnByFieldName(fieldName) : null;
+            if (unbound != null && unbound.UnboundType != UnboundColumnType.Bound) return GetRowCellValue(rowHandle, unbound);
             object row = GetRow(rowHandle);
             PropertyDescriptor pd = FindProperty(fieldName);
             return row == null || pd == null ? null : pd.GetValue(row);
@@ -484,7 +913,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return column == null ? "" : FormatValue(column, GetRowCellValue(rowHandle, column)); }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            object value = GetRowCellValue(rowHandle, column);
+            string text = FormatValue(column, value);
+            if (CustomColumnDisplayText == null) return text;
+            var e = new CustomColumnDisplayTextEventArgs(column, value, text, rowHandle);
+            CustomColumnDisplayText(this, e);
+            return e.DisplayText;
+        }
         public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }); }
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
         public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
@@ -503,6 +941,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             object row = GetRow(rowHandle);
             PropertyDescriptor pd = FindProperty(column?.FieldName);
+            if (row != null && pd == null && column != null && column.UnboundType != UnboundColumnType.Bound)
+            {
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, value, false));
+                RefreshRowCell(rowHandle, column);
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+                return;
+            }
             if (row == null || pd == null || pd.IsReadOnly) return;
             pd.SetValue(row, ConvertTo(value, pd.PropertyType));
             (row as IEditableObject)?.EndEdit();
@@ -700,7 +1145,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var column = grid.CurrentCell.OwningColumn.Tag as GridColumn;
                 if (column != focusedColumn) { focusedColumn = column; FocusedColumnChanged?.Invoke(this, EventArgs.Empty); }
             };
-            grid.SelectionChanged += (s, e) => { if (!filling) SelectionChanged?.Invoke(this, EventArgs.Empty); };
+            grid.SelectionChanged += (s, e) => { if (!filling) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); };
             grid.CellBeginEdit += (s, e) =>
             {
                 if (filling) return;
@@ -729,8 +1174,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.CellFormatting += (s, e) =>
             {
-                if (filling || e.RowIndex < 0 || e.ColumnIndex < 0 || (RowCellStyle == null && CustomDrawCell == null)) return;
+                if (filling || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                if (CustomColumnDisplayText != null && !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = GetRowCellDisplayText(e.RowIndex, column); e.FormattingApplied = true; }
+                if (RowStyle != null)
+                {
+                    var rowAppearance = new AppearanceObject();
+                    RowStyle(this, new RowStyleEventArgs(e.RowIndex, rowAppearance));
+                    if (rowAppearance.Options.UseBackColor) e.CellStyle.BackColor = rowAppearance.BackColor;
+                    if (rowAppearance.Options.UseForeColor) e.CellStyle.ForeColor = rowAppearance.ForeColor;
+                    if (rowAppearance.Options.UseFont && rowAppearance.Font != null) e.CellStyle.Font = rowAppearance.Font;
+                }
+                if (RowCellStyle == null && CustomDrawCell == null) return;
                 var appearance = new AppearanceObject();
                 appearance.Font = e.CellStyle.Font ?? grid.Font;
                 appearance.Options.UseFont = false;
@@ -741,6 +1196,30 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (appearance.Options.UseFont && appearance.Font != null) e.CellStyle.Font = appearance.Font;
             };
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
+            grid.MouseDown += (s, e) => MouseDown?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
+            grid.MouseUp += (s, e) => MouseUp?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
+            grid.MouseMove += (s, e) => MouseMove?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
+            grid.MouseWheel += (s, e) => MouseWheel?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
+            grid.Click += (s, e) => Click?.Invoke(this, e);
+            grid.KeyDown += (s, e) => KeyDown?.Invoke(this, e);
+            grid.KeyUp += (s, e) => KeyUp?.Invoke(this, e);
+            grid.KeyPress += (s, e) => KeyPress?.Invoke(this, e);
+            grid.RowValidating += (s, e) =>
+            {
+                if (filling || ValidateRow == null || e.RowIndex < 0 || e.RowIndex >= DataRowCount) return;
+                var args = new ValidateRowEventArgs(e.RowIndex, GetRow(e.RowIndex));
+                ValidateRow(this, args);
+                if (!args.Valid) { e.Cancel = true; if (!string.IsNullOrEmpty(args.ErrorText)) MessageBox.Show(args.ErrorText); }
+            };
+            grid.CellMouseClick += (s, e) =>
+            {
+                if (e.Button != MouseButtons.Right || PopupMenuShowing == null || e.RowIndex < 0) return;
+                var menu = new DevExpress.XtraGrid.Menu.GridViewMenu(this as GridView);
+                var hit = CalcHitInfo(grid.PointToClient(Cursor.Position));
+                var args = new PopupMenuShowingEventArgs(menu, hit);
+                PopupMenuShowing(this, args);
+                if (args.Allow && menu.Items.Count > 0) menu.ShowPopup(grid, grid.PointToClient(Cursor.Position));
+            };
         }
 
         private void EditingControlKeyDown(object sender, KeyEventArgs e) { GridControl?.RaiseEditorKeyDown(e); }
@@ -966,6 +1445,188 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 }
 
+namespace DevExpress.XtraGrid
+{
+    using DevExpress.XtraGrid.Views.Base;
+
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>A summary of a column's values (Count, Sum, Min, Max, Average) shown in footers and group rows.</summary>
+    public class GridSummaryItem
+    {
+        public GridSummaryItem() { }
+        public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat; }
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+
+        /// <summary>The summary of the rows' values of the field.</summary>
+        public object Calculate(ColumnView view, IEnumerable<int> rowHandles) { return Calculate(view, rowHandles, FieldName); }
+        internal object Calculate(ColumnView view, IEnumerable<int> rowHandles, string fieldName)
+        {
+            var values = rowHandles.Select(h => view.GetRowCellValue(h, fieldName)).Where(v => v != null && v != DBNull.Value).ToList();
+            switch (SummaryType)
+            {
+                case SummaryItemType.Count: return values.Count;
+                case SummaryItemType.Sum: return values.Sum(v => Convert.ToDecimal(v));
+                case SummaryItemType.Min: return values.Count == 0 ? null : values.Min();
+                case SummaryItemType.Max: return values.Count == 0 ? null : values.Max();
+                case SummaryItemType.Average: return values.Count == 0 ? (object)null : values.Average(v => Convert.ToDecimal(v));
+                default: return null;
+            }
+        }
+    }
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        internal DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        /// <summary>The summary over all rows of the column's view.</summary>
+        public object SummaryValue { get { var view = Column?.View; return view == null ? null : Calculate(view, Enumerable.Range(0, view.DataRowCount), FieldName ?? Column.FieldName); } }
+        public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat) : base(type, fieldName, displayFormat) { }
+    }
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem() { }
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, DevExpress.XtraGrid.Columns.GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
+        public DevExpress.XtraGrid.Columns.GridColumn ShowInGroupColumnFooter { get; set; }
+    }
+    public class GridSummaryItemCollection : List<GridSummaryItem>
+    {
+        public void AddRange(GridSummaryItem[] items) { base.AddRange(items); }
+    }
+    public class GridGroupSummaryItemCollection : GridSummaryItemCollection { }
+    public class GridColumnSummaryItemCollection : GridSummaryItemCollection { }
+
+    /// <summary>A master-detail level of a grid (a relation name and the view that shows it).</summary>
+    public class GridLevelNode
+    {
+        public GridLevelNode() { Nodes = new GridLevelNodeCollection(); }
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public GridLevelNodeCollection Nodes { get; }
+    }
+    public class GridLevelNodeCollection : List<GridLevelNode>
+    {
+        public void AddRange(GridLevelNode[] nodes) { base.AddRange(nodes); }
+    }
+    public class GridLevelTree : GridLevelNode { }
+
+    public class ViewOperationEventArgs : EventArgs
+    {
+        public ViewOperationEventArgs(BaseView view) { View = view; }
+        public BaseView View { get; }
+    }
+    public delegate void ViewOperationEventHandler(object sender, ViewOperationEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    using DevExpress.XtraGrid.Columns;
+
+    public enum GridHitTest { None, ColumnButton, ColumnEdge, ColumnFilterButton, Column, ColumnPanel, ColumnEmptyArea, RowIndicator, RowCell, Row, RowCellEmptyArea, EmptyRow, GroupPanel, Footer, RowFooter, VScrollBar, HScrollBar, FilterPanel, RowDetail, RowPreview, RowGroupButton, RowEdge }
+
+    /// <summary>What lies at a point of a grid: the row and column, and the kind of place.</summary>
+    public class GridHitInfo
+    {
+        public GridHitInfo() { HitTest = GridHitTest.None; RowHandle = GridControl.InvalidRowHandle; }
+        public GridHitTest HitTest { get; set; }
+        public int RowHandle { get; set; }
+        public GridColumn Column { get; set; }
+        public Point HitPoint { get; set; }
+        public bool IsValid { get { return HitTest != GridHitTest.None; } }
+        public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.RowCellEmptyArea; } }
+        public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
+        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
+        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
+        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel || HitTest == GridHitTest.ColumnEmptyArea; } }
+        public bool InGroupRow { get { return InRow && RowHandle < 0; } }
+    }
+
+    /// <summary>Drawing information of a grid (row bounds); the stand-in knows the rows' rectangles.</summary>
+    public class GridViewInfo
+    {
+        private readonly DataGridView grid;
+        internal GridViewInfo(DataGridView grid) { this.grid = grid; }
+        public Rectangle ViewRects { get { return grid?.ClientRectangle ?? Rectangle.Empty; } }
+        public GridRowInfo GetGridRowInfo(int rowHandle) { return grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count ? new GridRowInfo(rowHandle, grid.GetRowDisplayRectangle(rowHandle, false)) : null; }
+    }
+
+    public class GridRowInfo
+    {
+        internal GridRowInfo(int rowHandle, Rectangle bounds) { RowHandle = rowHandle; Bounds = bounds; DataBounds = bounds; }
+        public int RowHandle { get; }
+        public Rectangle Bounds { get; }
+        public Rectangle DataBounds { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    using DevExpress.Utils.Menu;
+    public enum GridMenuType { Column, Group, Summary, Row, User }
+
+    /// <summary>A grid's context menu (its items are DXMenuItems).</summary>
+    public class GridViewMenu : DXPopupMenu
+    {
+        public GridViewMenu(DevExpress.XtraGrid.Views.Grid.GridView view) { View = view; }
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get; }
+    }
+    public class GridViewColumnMenu : GridViewMenu { public GridViewColumnMenu(DevExpress.XtraGrid.Views.Grid.GridView view) : base(view) { } }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    /// <summary>A card-like view; shown as the grid's rows in the stand-in.</summary>
+    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public LayoutView() { }
+        public LayoutView(GridControl grid) : base(grid) { }
+        public DevExpress.XtraLayout.LayoutControlGroup TemplateCard { get; set; }
+        public Size CardMinSize { get; set; }
+        public LayoutViewOptionsView OptionsView2 { get; } = new LayoutViewOptionsView();
+    }
+    public class LayoutViewOptionsView { public bool ShowCardCaption { get; set; } public bool ShowHeaderPanel { get; set; } }
+    public class LayoutViewColumn : DevExpress.XtraGrid.Columns.GridColumn
+    {
+        public LayoutViewField LayoutViewField { get; set; }
+    }
+    public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem { }
+    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public CardView() { }
+        public CardView(GridControl grid) : base(grid) { }
+        public int CardWidth { get; set; }
+        public string CardCaptionFormat { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
+    {
+        public BandedGridView() { }
+        public BandedGridView(GridControl grid) : base(grid) { }
+        public GridBandCollection Bands { get; } = new GridBandCollection();
+    }
+    public class AdvBandedGridView : BandedGridView { }
+    public class GridBand
+    {
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>();
+    }
+    public class GridBandCollection : List<GridBand> { public void AddRange(GridBand[] bands) { base.AddRange(bands); } }
+    public class BandedGridColumn : DevExpress.XtraGrid.Columns.GridColumn { }
+}
+
 namespace DevExpress.XtraPrinting
 {
     public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
@@ -981,5 +1642,18 @@ namespace DevExpress.XtraPrinting
         public TextExportOptions() : this("\t") { }
         public TextExportOptions(string separator) { Separator = separator; }
         public string Separator { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 }

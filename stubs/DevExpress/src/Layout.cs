@@ -1,7 +1,10 @@
-// Stand-in for DevExpress (DevExpress.XtraLayout): a layout control that places the controls of its items one
-// below the other, each with its caption to the left, in the order of the items.
+// Stand-in for DevExpress (DevExpress.XtraLayout): a layout control that places the controls of its items.
+// Items the designer gave a Location and Size keep those proportions, stretched to the control's size; items
+// without them are placed one below the other. Each item shows its caption beside its control; a group with
+// borders shows its caption above its items; a tabbed group shows a row of page buttons and its selected page.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -9,9 +12,12 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+
     public struct Padding
     {
         public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
@@ -21,33 +27,123 @@ namespace DevExpress.XtraLayout.Utils
         public int Top { get; set; }
         public int Bottom { get; set; }
     }
+
+    /// <summary>Items of a group (or of a control's hidden items); an item added is given its parent.</summary>
+    public class BaseItemCollection : Collection<BaseLayoutItem>
+    {
+        private readonly LayoutGroup owner;
+        internal BaseItemCollection(LayoutGroup owner) { this.owner = owner; }
+        public void AddRange(IEnumerable<BaseLayoutItem> items) { foreach (var i in items.ToList()) Add(i); }
+        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
+        protected override void InsertItem(int index, BaseLayoutItem item)
+        {
+            if (owner != null) { item.Parent?.Items.Remove(item); item.Parent = owner; }
+            base.InsertItem(index, item);
+            owner?.Changed();
+        }
+        protected override void RemoveItem(int index)
+        {
+            BaseLayoutItem item = this[index];
+            base.RemoveItem(index);
+            if (owner != null && item.Parent == owner) item.Parent = null;
+            owner?.Changed();
+        }
+        protected override void ClearItems()
+        {
+            if (owner != null) foreach (var i in this) if (i.Parent == owner) i.Parent = null;
+            base.ClearItems();
+            owner?.Changed();
+        }
+    }
 }
+
+namespace DevExpress.XtraLayout.Converter
+{
+    /// <summary>Converts forms to layout controls at design time; nothing at run time.</summary>
+    public class LayoutConverter : Component
+    {
+        public LayoutConverter() { }
+        public LayoutConverter(IContainer container) { container?.Add(this); }
+        public Control LayoutControl { get; set; }
+    }
+}
+
+namespace DevExpress.XtraLayout.Helpers { internal static class NamespaceMarker { } }
 
 namespace DevExpress.XtraLayout
 {
+    public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, CustomSize, AutoSize }
+    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, CustomSize, AutoSize }
+    public enum TextAlignModeItem { UseParentOptions, CustomSize, AutoSize }
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+
     public class OptionsItemText
     {
         public bool AlignControlsWithHiddenText { get; set; }
         public int TextToControlDistance { get; set; } = 5;
+        public TextAlignMode TextAlignMode { get; set; }
     }
 
-    /// <summary>An entry of a layout: a caption and a control.</summary>
+    public class OptionsItemTextGroup
+    {
+        public bool AlignControlsWithHiddenText { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public TextAlignModeGroup TextAlignMode { get; set; }
+    }
+
+    public class OptionsToolTip
+    {
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public bool ShowPropertyGrid { get; set; }
+    }
+
+    /// <summary>An entry of a layout: a caption and (for a control item) a control.</summary>
     public class BaseLayoutItem : Component, ISupportInitialize
     {
         private string text = "";
         private bool textVisible = true;
+        private LayoutVisibility visibility = LayoutVisibility.Always;
         public string Name { get; set; }
         public string CustomizationFormText { get; set; }
         public virtual string TypeName { get { return "LayoutControlItem"; } }
-        public string Text { get { return text; } set { text = value; Owner?.ArrangeItems(); } }
-        public bool TextVisible { get { return textVisible; } set { textVisible = value; Owner?.ArrangeItems(); } }
+        public string Text { get { return text; } set { text = value ?? ""; Changed(); } }
+        public bool TextVisible { get { return textVisible; } set { textVisible = value; Changed(); } }
+        public LayoutVisibility Visibility { get { return visibility; } set { visibility = value; Changed(); } }
         public Point Location { get; set; }
         public Size Size { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
         public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
-        internal LayoutControl Owner { get; set; }
+        public Locations TextLocation { get; set; }
+        public Size TextSize { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool AllowHide { get; set; } = true;
+        public object Tag { get; set; }
+        /// <summary>The group the item stands in (null when hidden or not placed).</summary>
+        public LayoutGroup Parent { get; internal set; }
+        public string ParentName { get { return Parent?.Name; } }
+        internal LayoutControl OwnerControl { get; set; }
+        internal LayoutControl Owner { get { return OwnerControl ?? Parent?.Owner; } set { OwnerControl = value; } }
+        /// <summary>True when the item is not placed in the layout (or its Visibility is Never).</summary>
+        public bool IsHidden { get { return Visibility == LayoutVisibility.Never || Visibility == LayoutVisibility.OnlyInCustomization || (Parent == null && Owner?.Root != this) || (Parent != null && Parent.IsHidden); } }
+        public bool IsInTabbedGroup { get { return Parent?.ParentTabbedGroup != null; } }
+        public bool IsGroup { get { return this is LayoutGroup; } }
+        internal virtual void Changed() { Owner?.ArrangeItems(); }
         public void BeginInit() { }
-        public void EndInit() { Owner?.ArrangeItems(); }
+        public void EndInit() { Changed(); }
     }
 
     public class LayoutControlItem : BaseLayoutItem
@@ -56,53 +152,176 @@ namespace DevExpress.XtraLayout
         public Control Control
         {
             get { return control; }
-            set { control = value; Owner?.ArrangeItems(); }
+            set { control = value; Changed(); }
         }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; } = true;
     }
 
-    public class LayoutControlGroup : LayoutControlItem
+    public class EmptySpaceItem : BaseLayoutItem
     {
-        public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>();
-        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
-        public bool GroupBordersVisible { get; set; } = true;
-        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public override string TypeName { get { return "LayoutGroup"; } }
-        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) AddItem(i); }
-        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); item.Owner = Owner; Owner?.ArrangeItems(); return item; }
+        public bool AllowHotTrack { get; set; }
+        public override string TypeName { get { return "EmptySpaceItem"; } }
     }
 
-    public class LayoutControl : ScrollableControl, ISupportInitialize
+    /// <summary>Items placed together.</summary>
+    public abstract class LayoutGroup : LayoutControlItem
+    {
+        private int updateCount;
+        protected LayoutGroup() { Items = new BaseItemCollection(this); }
+        public BaseItemCollection Items { get; }
+        public override string TypeName { get { return "LayoutGroup"; } }
+        public bool GroupBordersVisible { get; set; } = true;
+        public Image CaptionImage { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool ExpandButtonVisible { get; set; }
+        public bool ExpandOnDoubleClick { get; set; }
+        public bool Expanded { get; set; } = true;
+        public GroupElementLocation HeaderButtonsLocation { get; set; }
+        public bool AllowCustomizeChildren { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public OptionsItemTextGroup OptionsItemText { get; } = new OptionsItemTextGroup();
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) Changed(); }
+        internal override void Changed() { if (updateCount == 0) base.Changed(); }
+        public void AddRange(BaseLayoutItem[] items) { Items.AddRange(items); }
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public LayoutControlItem AddItem(string text, Control control) { var item = new LayoutControlItem { Text = text, Control = control }; Items.Add(item); return item; }
+        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
+        public void Remove(BaseLayoutItem item) { Items.Remove(item); }
+        /// <summary>The tabbed group whose page this group is (null when it is not a page).</summary>
+        public TabbedControlGroup ParentTabbedGroup { get; internal set; }
+    }
+
+    public class LayoutControlGroup : LayoutGroup { }
+
+    public class LayoutTabPageChangingEventArgs : CancelEventArgs
+    {
+        public LayoutTabPageChangingEventArgs(LayoutGroup prevPage, LayoutGroup page) { PrevPage = prevPage; Page = page; }
+        public LayoutGroup PrevPage { get; }
+        public LayoutGroup Page { get; }
+    }
+    public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
+
+    public class LayoutTabPageChangedEventArgs : EventArgs
+    {
+        public LayoutTabPageChangedEventArgs(LayoutGroup prevPage, LayoutGroup page) { PrevPage = prevPage; Page = page; }
+        public LayoutGroup PrevPage { get; }
+        public LayoutGroup Page { get; }
+    }
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+
+    public class TabbedGroupPageCollection : Collection<LayoutGroup>
+    {
+        private readonly TabbedControlGroup owner;
+        internal TabbedGroupPageCollection(TabbedControlGroup owner) { this.owner = owner; }
+        public void AddRange(BaseLayoutItem[] pages) { foreach (var p in pages.OfType<LayoutGroup>()) Add(p); }
+        protected override void InsertItem(int index, LayoutGroup item)
+        {
+            base.InsertItem(index, item);
+            item.ParentTabbedGroup = owner;
+            item.Parent = owner;
+            owner.Changed();
+        }
+        protected override void RemoveItem(int index) { this[index].ParentTabbedGroup = null; base.RemoveItem(index); owner.Changed(); }
+    }
+
+    /// <summary>Pages (groups) of which the selected one shows.</summary>
+    public class TabbedControlGroup : LayoutGroup
+    {
+        private LayoutGroup selected;
+        public TabbedControlGroup() { TabPages = new TabbedGroupPageCollection(this); }
+        public TabbedGroupPageCollection TabPages { get; }
+        public override string TypeName { get { return "TabbedGroup"; } }
+        public event LayoutTabPageChangingEventHandler SelectedPageChanging;
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+
+        public LayoutGroup SelectedTabPage
+        {
+            get { return selected ?? TabPages.FirstOrDefault(p => !p.IsHidden); }
+            set
+            {
+                LayoutGroup previous = SelectedTabPage;
+                if (value == null || value == previous && selected != null) return;
+                var e = new LayoutTabPageChangingEventArgs(previous, value);
+                SelectedPageChanging?.Invoke(this, e);
+                if (e.Cancel) return;
+                selected = value;
+                Changed();
+                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(previous, value));
+            }
+        }
+
+        public int SelectedTabPageIndex
+        {
+            get { return TabPages.IndexOf(SelectedTabPage); }
+            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
+        }
+
+        public DefaultBoolean ShowTabHeader { get; set; }
+        /// <summary>Puts the group back into the layout after a user hid it (nothing to undo in the stand-in).</summary>
+        public void RestoreFromCustomization() { Changed(); }
+        public LayoutControlGroup AddTabPage(string text) { var p = new LayoutControlGroup { Text = text }; TabPages.Add(p); return p; }
+    }
+
+    /// <summary>Places the controls of its Root group's items (see the file comment).</summary>
+    public class LayoutControl : ScrollableControl, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         private LayoutControlGroup root;
-        private readonly List<Label> captions = new List<Label>();
-        private bool initializing;
+        private readonly Dictionary<BaseLayoutItem, Control> decorations = new Dictionary<BaseLayoutItem, Control>();
+        private bool initializing, arranging;
+        private int updateCount;
 
-        public LayoutControl() { Root = new LayoutControlGroup { Name = "Root" }; AutoScroll = true; }
+        public LayoutControl()
+        {
+            HiddenItems = new BaseItemCollection(null);
+            Root = new LayoutControlGroup { Name = "Root", TextVisible = false, GroupBordersVisible = false };
+            AutoScroll = true;
+        }
 
         public LayoutControlGroup Root
         {
             get { return root; }
             set
             {
+                if (root != null) root.OwnerControl = null;
                 root = value;
                 if (value == null) return;
-                value.Owner = this;
-                foreach (var i in value.Items) i.Owner = this;
+                value.OwnerControl = this;
                 ArrangeItems();
             }
         }
 
-        public IEnumerable<LayoutControlItem> Items { get { return root?.Items.OfType<LayoutControlItem>() ?? Enumerable.Empty<LayoutControlItem>(); } }
+        /// <summary>Every item of the layout (groups and their items, tab pages included).</summary>
+        public List<BaseLayoutItem> Items { get { var all = new List<BaseLayoutItem>(); if (root != null) Collect(root, all); return all; } }
+        public BaseItemCollection HiddenItems { get; }
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public bool AllowCustomization { get; set; } = true;
+        public string LayoutVersion { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        private static void Collect(LayoutGroup group, List<BaseLayoutItem> all)
+        {
+            all.Add(group);
+            foreach (var i in group.Items) { if (i is LayoutGroup g) Collect(g, all); else all.Add(i); }
+            if (group is TabbedControlGroup t) foreach (var p in t.TabPages) Collect(p, all);
+        }
 
         public BaseLayoutItem AddItem(BaseLayoutItem item) { return root.AddItem(item); }
-
         public LayoutControlItem AddItem(string text, Control control)
         {
-            var item = new LayoutControlItem { Text = text, Control = control };
             if (!Controls.Contains(control)) Controls.Add(control);
-            AddItem(item);
-            return item;
+            return root.AddItem(text, control);
         }
+        public LayoutControlItem GetItemByControl(Control control) { return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control); }
+
+        public void BeginUpdate() { updateCount++; }
+        public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) ArrangeItems(); }
+        public void BestFit() { ArrangeItems(); }
+        public void ShowCustomizationForm() { }
+        public void HideCustomizationForm() { }
+        public void HideCustomization() { }
 
         /// <summary>
         /// Reads a saved layout: the items named in the file (by a Name attribute or a Name child element)
@@ -124,41 +343,128 @@ namespace DevExpress.XtraLayout
                 order.Add(item);
             }
             var rest = root.Items.Where(i => !order.Contains(i)).ToList();
+            root.BeginUpdate();
             root.Items.Clear();
             root.Items.AddRange(order.Concat(rest));
-            ArrangeItems();
+            root.EndUpdate();
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); ArrangeItems(); }
 
         internal void ArrangeItems()
         {
-            if (initializing || root == null) return;
-            foreach (var l in captions) { Controls.Remove(l); l.Dispose(); }
-            captions.Clear();
-            var items = Items.Where(i => i.Control != null).ToList();
-            bool align = root.OptionsItemText.AlignControlsWithHiddenText;
+            if (initializing || arranging || updateCount > 0 || root == null) return;
+            arranging = true;
+            SuspendLayout();
+            try
+            {
+                var used = new HashSet<Control>();
+                Arrange(root, new Rectangle(2, 2, Math.Max(20, ClientSize.Width - 4), Math.Max(20, ClientSize.Height - 4)), used, true);
+                foreach (var pair in decorations.Where(p => !used.Contains(p.Value)).ToList()) { Controls.Remove(pair.Value); pair.Value.Dispose(); decorations.Remove(pair.Key); }
+            }
+            finally { ResumeLayout(); arranging = false; }
+        }
+
+        private static bool Shown(BaseLayoutItem item) { return item.Visibility != LayoutVisibility.Never && item.Visibility != LayoutVisibility.OnlyInCustomization; }
+
+        private void Hide(BaseLayoutItem item)
+        {
+            if (item is LayoutControlItem ci && ci.Control != null && !(item is LayoutGroup)) ci.Control.Visible = false;
+            if (item is LayoutGroup g) { foreach (var i in g.Items) Hide(i); if (g is TabbedControlGroup t) foreach (var p in t.TabPages) Hide(p); }
+        }
+
+        private T Decoration<T>(BaseLayoutItem item, HashSet<Control> used) where T : Control, new()
+        {
+            if (!decorations.TryGetValue(item, out Control c) || !(c is T)) { c?.Dispose(); c = new T(); decorations[item] = c; Controls.Add(c); }
+            used.Add(c);
+            return (T)c;
+        }
+
+        private void Arrange(LayoutGroup group, Rectangle area, HashSet<Control> used, bool isRoot)
+        {
+            if (group is TabbedControlGroup tabbed)
+            {
+                var strip = Decoration<FlowLayoutPanel>(group, used);
+                strip.Bounds = new Rectangle(area.X, area.Y, area.Width, 24);
+                LayoutGroup selectedPage = tabbed.SelectedTabPage;
+                strip.Controls.Clear();
+                foreach (LayoutGroup page in tabbed.TabPages.Where(Shown))
+                {
+                    LayoutGroup p = page;
+                    var header = new RadioButton { Appearance = System.Windows.Forms.Appearance.Button, Text = page.Text, AutoSize = true, Checked = page == selectedPage, Margin = new System.Windows.Forms.Padding(0, 0, 2, 0) };
+                    header.Click += (s, e) => tabbed.SelectedTabPage = p;
+                    strip.Controls.Add(header);
+                }
+                strip.BringToFront();
+                var inner = new Rectangle(area.X, area.Y + 26, area.Width, Math.Max(10, area.Height - 26));
+                foreach (var page in tabbed.TabPages) if (page != selectedPage) Hide(page);
+                if (selectedPage != null) Arrange(selectedPage, inner, used, false);
+                return;
+            }
+            if (!isRoot && group.GroupBordersVisible && group.TextVisible && !string.IsNullOrEmpty(group.Text) && group.ParentTabbedGroup == null)
+            {
+                var header = Decoration<Label>(group, used);
+                header.Text = group.Text;
+                header.Font = new Font(Font, FontStyle.Bold);
+                header.BorderStyle = BorderStyle.None;
+                header.Bounds = new Rectangle(area.X, area.Y, area.Width, 18);
+                area = new Rectangle(area.X + 4, area.Y + 20, Math.Max(10, area.Width - 8), Math.Max(10, area.Height - 22));
+            }
+            var items = group.Items.Where(Shown).ToList();
+            foreach (var hidden in group.Items.Where(i => !Shown(i))) Hide(hidden);
+            int designW = items.Count == 0 ? 0 : items.Max(i => i.Location.X + i.Size.Width);
+            int designH = items.Count == 0 ? 0 : items.Max(i => i.Location.Y + i.Size.Height);
+            bool positional = designW > 0 && designH > 0 && items.All(i => i.Size.Width > 0 && i.Size.Height > 0);
             int captionWidth = 0;
-            foreach (var i in items.Where(i => (i.TextVisible || align) && !string.IsNullOrEmpty(i.Text)))
-                captionWidth = Math.Max(captionWidth, TextRenderer.MeasureText(i.Text + ":", Font).Width);
-            int y = 4, gap = root.OptionsItemText.TextToControlDistance;
+            foreach (var i in items.OfType<LayoutControlItem>().Where(i => !(i is LayoutGroup) && i.TextVisible && !string.IsNullOrEmpty(i.Text) && i.TextLocation != Locations.Top && i.TextLocation != Locations.Bottom))
+                captionWidth = Math.Max(captionWidth, i.TextAlignMode == TextAlignModeItem.CustomSize && i.TextSize.Width > 0 ? i.TextSize.Width : TextRenderer.MeasureText(i.Text + ":", Font).Width);
+            int y = area.Y;
             foreach (var item in items)
             {
-                Control c = item.Control;
-                if (!Controls.Contains(c)) Controls.Add(c);
-                int x = 4;
-                if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
+                Rectangle r;
+                if (positional)
                 {
-                    var caption = new Label { Text = item.Text + ":", AutoSize = false, Location = new Point(x, y + 3), Size = new Size(captionWidth, c.Height), TextAlign = ContentAlignment.TopLeft };
-                    captions.Add(caption);
-                    Controls.Add(caption);
+                    double sx = area.Width / (double)designW, sy = area.Height / (double)designH;
+                    r = new Rectangle(area.X + (int)(item.Location.X * sx), area.Y + (int)(item.Location.Y * sy), Math.Max(4, (int)(item.Size.Width * sx)), Math.Max(4, (int)(item.Size.Height * sy)));
                 }
-                if (item.TextVisible || align) x += captionWidth + gap;
-                c.Location = new Point(x, y);
-                c.Width = Math.Max(20, ClientSize.Width - x - 4);
-                item.Location = c.Location;
-                item.Size = c.Size;
-                y += c.Height + 4;
+                else
+                {
+                    int h = item is LayoutGroup ? Math.Max(60, item.Size.Height) : Math.Max(20, (item as LayoutControlItem)?.Control?.Height ?? 20);
+                    r = new Rectangle(area.X, y, area.Width, h + 4);
+                    y += r.Height;
+                }
+                if (item is LayoutGroup child) { Arrange(child, r, used, false); continue; }
+                if (!(item is LayoutControlItem ctlItem) || ctlItem.Control == null) continue;
+                Control c = ctlItem.Control;
+                if (!Controls.Contains(c)) Controls.Add(c);
+                c.Visible = true;
+                Rectangle box = Rectangle.Inflate(r, -2, -2);
+                if (ctlItem.TextVisible && !string.IsNullOrEmpty(ctlItem.Text))
+                {
+                    var caption = Decoration<Label>(item, used);
+                    caption.Text = ctlItem.Text + ":";
+                    caption.AutoSize = false;
+                    caption.TextAlign = ContentAlignment.MiddleLeft;
+                    if (ctlItem.AppearanceItemCaption.Options.UseFont && ctlItem.AppearanceItemCaption.Font != null) caption.Font = ctlItem.AppearanceItemCaption.Font;
+                    int distance = ctlItem.TextToControlDistance;
+                    if (ctlItem.TextLocation == Locations.Top || ctlItem.TextLocation == Locations.Bottom)
+                    {
+                        int th = Font.Height + 2;
+                        caption.Bounds = new Rectangle(box.X, ctlItem.TextLocation == Locations.Top ? box.Y : box.Bottom - th, box.Width, th);
+                        box = new Rectangle(box.X, ctlItem.TextLocation == Locations.Top ? box.Y + th : box.Y, box.Width, Math.Max(4, box.Height - th));
+                    }
+                    else
+                    {
+                        int w = Math.Min(captionWidth, box.Width / 2);
+                        caption.Bounds = new Rectangle(box.X, box.Y, w, Math.Min(box.Height, Math.Max(c.Height, Font.Height + 4)));
+                        box = new Rectangle(box.X + w + distance, box.Y, Math.Max(4, box.Width - w - distance), box.Height);
+                    }
+                }
+                // Single-line editors keep their height at the top of the item; other controls fill it.
+                c.Bounds = c is DevExpress.XtraEditors.TextEdit && !(c is DevExpress.XtraEditors.MemoEdit) || c is DevExpress.XtraEditors.CheckEdit || c is DevExpress.XtraEditors.ComboBoxEdit || c is DevExpress.XtraEditors.LookUpEdit || c is DevExpress.XtraEditors.DateEdit || c is DevExpress.XtraEditors.SimpleButton || c is DevExpress.XtraEditors.LabelControl
+                    ? new Rectangle(box.X, box.Y, box.Width, Math.Min(box.Height, Math.Max(c.Height, 20)))
+                    : box;
+                item.Size = item.Size.IsEmpty ? r.Size : item.Size;
             }
         }
 

@@ -16,6 +16,31 @@ namespace DevExpress.XtraBars.Ribbon
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
+
+    public class RibbonPageGroupEventArgs : EventArgs
+    {
+        public RibbonPageGroupEventArgs(RibbonPageGroup group) { PageGroup = group; }
+        public RibbonPageGroup PageGroup { get; }
+    }
+    public delegate void RibbonPageGroupEventHandler(object sender, RibbonPageGroupEventArgs e);
+
+    /// <summary>A clickable label of the application menu (a recent file, a staff user...).</summary>
+    public class AppMenuFileLabel : DevExpress.XtraEditors.LabelControl
+    {
+        public AppMenuFileLabel() { AutoSize = false; Height = 22; Cursor = Cursors.Hand; TextAlign = ContentAlignment.MiddleLeft; }
+        /// <summary>The short caption (a mnemonic) shown before the text.</summary>
+        public string Caption { get; set; }
+        public bool AutoHeight { get; set; }
+        public override string Text { get { return base.Text; } set { base.Text = value; } }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            string caption = Caption?.Replace("&", "");
+            if (string.IsNullOrEmpty(caption)) { base.OnPaint(e); return; }
+            e.Graphics.Clear(BackColor);
+            TextRenderer.DrawText(e.Graphics, caption + "  " + Text, Font, ClientRectangle, ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+        }
+    }
 
     public class RibbonForm : XtraForm
     {
@@ -51,6 +76,18 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageGroup : Component
     {
+
+        public bool AllowMinimize { get; set; } = true;
+
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+
+        public Image Glyph { get; set; }
+
+        public event RibbonPageGroupEventHandler CaptionButtonClick;
+
+        /// <summary>Raises CaptionButtonClick, as a click on the group's caption button does.</summary>
+
+        public void PerformCaptionButtonClick() { CaptionButtonClick?.Invoke(this, new RibbonPageGroupEventArgs(this)); }
         private string text = "";
         private bool visible = true;
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this) { LargeItems = true }; ItemLinks.Changed += (s, e) => Page?.OnChanged(); }
@@ -133,6 +170,9 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>A set of pages; a ribbon's own Pages are its default category.</summary>
     public class RibbonPageCategory : Component
     {
+        public bool AutoStretchPageHeaders { get; set; }
+        /// <summary>The pages of merged ribbons shown in this category (in the stand-in, this category's own pages).</summary>
+        public RibbonPageCollection MergedPages { get { return Pages; } }
         private bool visible = true;
         public RibbonPageCategory() { Pages = new RibbonPageCollection(this); }
         public RibbonPageCategory(string text, Color color) : this() { Text = text; Color = color; }
@@ -183,6 +223,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonQuickAccessToolbar
     {
+
+        public bool ShowCustomizeItem { get; set; } = true;
         internal RibbonQuickAccessToolbar(RibbonControl ribbon) { ItemLinks = new BarItemLinkCollection(ribbon); }
         public BarItemLinkCollection ItemLinks { get; }
     }
@@ -206,12 +248,43 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The application button's menu.</summary>
     public class ApplicationMenu : PopupMenu
     {
+        public Control BottomPaneControlContainer { get; set; }
+        public Control RightPaneControlContainer { get; set; }
+        public bool ShowRightPane { get; set; }
+        public int RightPaneWidth { get; set; }
+
+        /// <summary>The item links, then the right pane (when shown) and the bottom pane.</summary>
+        internal override void FillDropDown(ToolStripDropDown dropDown)
+        {
+            base.FillDropDown(dropDown);
+            foreach (Control pane in new[] { ShowRightPane ? RightPaneControlContainer : null, BottomPaneControlContainer })
+            {
+                if (pane == null) continue;
+                pane.Visible = true;
+                if (dropDown.Items.Count > 0) dropDown.Items.Add(new ToolStripSeparator());
+                dropDown.Items.Add(new ToolStripControlHost(pane) { AutoSize = false, Size = pane.Size });
+            }
+        }
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
     }
 
     public class RibbonControl : Control, ISupportInitialize
     {
+
+        public string ApplicationButtonKeyTip { get; set; }
+
+        public string ApplicationCaption { get; set; }
+
+        public string ApplicationDocumentCaption { get; set; }
+
+        public bool ShowToolbarCustomizeItem { get; set; } = true;
+
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+
+        public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
+
+        public BarAndDockingController Controller { get; set; }
         private readonly ToolStrip headerStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
         private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true };
         private readonly RibbonPageCategory defaultCategory;

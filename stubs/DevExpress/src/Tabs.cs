@@ -15,6 +15,24 @@ namespace DevExpress.XtraTab
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InActiveTabPageAndTabControlHeader }
     [Flags] public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
 
+    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class TabPageChangingEventArgs : CancelEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
     public class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
@@ -38,6 +56,8 @@ namespace DevExpress.XtraTab
         public override string Text { get { return Tab.Text; } set { Tab.Text = value; } }
         public Image Image { get; set; }
         public XtraTabControl TabControl { get; internal set; }
+        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
+        public string Tooltip { get; set; }
         public bool PageVisible
         {
             get { return pageVisible; }
@@ -63,13 +83,34 @@ namespace DevExpress.XtraTab
         public XtraTabControl()
         {
             TabPages = new XtraTabPageCollection(this);
-            tabs.SelectedIndexChanged += (s, e) => SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            tabs.Selecting += (s, e) =>
+            {
+                var page = e.TabPage?.Controls.OfType<XtraTabPage>().FirstOrDefault();
+                var args = new TabPageChangingEventArgs(shownPage, page);
+                SelectedPageChanging?.Invoke(this, args);
+                e.Cancel = args.Cancel || (page != null && !page.PageEnabled);
+            };
+            tabs.SelectedIndexChanged += (s, e) =>
+            {
+                XtraTabPage previous = shownPage;
+                shownPage = SelectedTabPage;
+                SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, shownPage));
+            };
             Controls.Add(tabs);
         }
 
         public XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public event EventHandler SelectedPageChanged;
+        private XtraTabPage shownPage;
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+        public TabHeaderLocation HeaderLocation
+        {
+            get { return tabs.Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : tabs.Alignment == TabAlignment.Left ? TabHeaderLocation.Left : tabs.Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top; }
+            set { tabs.Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; }
+        }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public TabButtons HeaderButtons { get; set; }
 
         public XtraTabPage SelectedTabPage
         {
@@ -113,11 +154,35 @@ namespace DevExpress.XtraTabbedMdi
     public class XtraMdiTabPage
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
+        public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
+        public string Tooltip { get; set; }
         public Form MdiChild { get; }
         public string Text { get { return MdiChild.Text; } }
         public Image Image { get; set; }
         internal ToolStripButton Header { get; set; }
     }
+
+    public class FloatingEventArgs : EventArgs
+    {
+        public FloatingEventArgs(Form childForm) { ChildForm = childForm; ParentForm = childForm?.MdiParent; }
+        public Form ChildForm { get; }
+        public Form ParentForm { get; internal set; }
+    }
+    public delegate void FloatingEventHandler(object sender, FloatingEventArgs e);
+
+    public class FloatingCancelEventArgs : CancelEventArgs
+    {
+        public FloatingCancelEventArgs(Form childForm) { ChildForm = childForm; }
+        public Form ChildForm { get; }
+    }
+    public delegate void FloatingCancelEventHandler(object sender, FloatingCancelEventArgs e);
+
+    public class FloatMDIChildDraggingEventArgs : FloatingEventArgs
+    {
+        public FloatMDIChildDraggingEventArgs(Form childForm, Point screenPoint) : base(childForm) { ScreenPoint = screenPoint; }
+        public Point ScreenPoint { get; }
+    }
+    public delegate void FloatMDIChildDraggingEventHandler(object sender, FloatMDIChildDraggingEventArgs e);
 
     public class MdiTabPageEventArgs : EventArgs
     {
@@ -140,6 +205,46 @@ namespace DevExpress.XtraTabbedMdi
     /// <summary>Shows the MDI children of MdiParent maximized, with a strip of tabs to switch and close them.</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
+        // Floating: a child taken out of the tabs becomes an ordinary top-level form; Dock takes it back.
+        private readonly List<Form> floatForms = new List<Form>();
+        public DevExpress.Utils.DefaultBoolean AllowDragDrop { get; set; }
+        public DevExpress.Utils.DefaultBoolean FloatOnDoubleClick { get; set; }
+        public DevExpress.Utils.DefaultBoolean FloatOnDrag { get; set; }
+        public DevExpress.Utils.DefaultBoolean FloatPageDragMode { get; set; }
+        public DevExpress.XtraBars.BarAndDockingController Controller { get; set; }
+        public event FloatingCancelEventHandler BeginFloating;
+        public event FloatingEventHandler EndFloating;
+        public event FloatingCancelEventHandler BeginDocking;
+        public event FloatingEventHandler EndDocking;
+        public event FloatMDIChildDraggingEventHandler FloatMDIChildDragging;
+        public Form[] FloatForms { get { return floatForms.Where(f => !f.IsDisposed).ToArray(); } }
+        /// <summary>Takes the page's form out of the tabs as a top-level form at a screen point.</summary>
+        public void Float(XtraMdiTabPage page, Point location)
+        {
+        if (page == null) return;
+        Form child = page.MdiChild;
+        var e = new FloatingCancelEventArgs(child);
+        BeginFloating?.Invoke(this, e);
+        if (e.Cancel) return;
+        child.MdiParent = null;
+        child.StartPosition = FormStartPosition.Manual;
+        child.Location = location;
+        child.Show();
+        floatForms.Add(child);
+        EndFloating?.Invoke(this, new FloatingEventArgs(child));
+        }
+        /// <summary>Puts a floating form back into the tabs of the manager's form.</summary>
+        public void Dock(Form form, XtraTabbedMdiManager manager)
+        {
+        if (form == null || (manager ?? this).MdiParent == null) return;
+        var e = new FloatingCancelEventArgs(form);
+        BeginDocking?.Invoke(this, e);
+        if (e.Cancel) return;
+        floatForms.Remove(form);
+        form.MdiParent = (manager ?? this).MdiParent;
+        form.Show();
+        EndDocking?.Invoke(this, new FloatingEventArgs(form));
+        }
         private Form mdiParent;
         private readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
         private XtraMdiTabPage selectedPage;

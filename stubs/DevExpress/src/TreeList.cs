@@ -294,7 +294,11 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public class TreeListNode
     {
-        private readonly object[] values;
+        public void SetValue(object column, object value) { int index = column is TreeListColumn c ? c.AbsoluteIndex : column is int i ? i : TreeList.Columns[(string)column]?.AbsoluteIndex ?? -1; SetValue(index, value); }
+        public int ImageIndex { get { return TreeNode.ImageIndex; } set { TreeNode.ImageIndex = value; TreeNode.SelectedImageIndex = value; } }
+        public int SelectImageIndex { get { return TreeNode.SelectedImageIndex; } set { TreeNode.SelectedImageIndex = value; } }
+        public int StateImageIndex { get { return TreeNode.ImageIndex; } set { TreeNode.ImageIndex = value; } }
+        private object[] values;
         internal readonly TreeNode TreeNode;
 
         internal TreeListNode(TreeList tree, object[] values)
@@ -324,7 +328,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < values.Length ? values[columnIndex] : null; }
         public object GetValue(object column) { return column is TreeListColumn c ? GetValue(c.AbsoluteIndex) : column is int i ? GetValue(i) : GetValue(TreeList.Columns[(string)column]?.AbsoluteIndex ?? -1); }
-        public void SetValue(int columnIndex, object value) { if (columnIndex >= 0 && columnIndex < values.Length) { values[columnIndex] = value; UpdateText(); } }
+        public void SetValue(int columnIndex, object value) { if (columnIndex < 0) return; if (columnIndex >= values.Length) Array.Resize(ref values, columnIndex + 1); values[columnIndex] = value; UpdateText(); }
         public string GetDisplayText(int columnIndex) { return Convert.ToString(GetValue(columnIndex)) ?? ""; }
         public string GetDisplayText(object column) { return Convert.ToString(GetValue(column)) ?? ""; }
 

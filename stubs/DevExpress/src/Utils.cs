@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils
@@ -12,6 +13,12 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
     /// <summary>Format of displayed values: FormatString applied through string.Format("{0:fmt}").</summary>
     public class FormatInfo
@@ -27,6 +34,7 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
 
         internal ContentAlignment ToContentAlignment()
         {
@@ -60,6 +68,9 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
 
         private void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>The size of a text in this appearance's font, wrapped at a width.</summary>
+        public SizeF CalcTextSize(Graphics g, string text, int width) { return g.MeasureString(text ?? "", font ?? Control.DefaultFont, width); }
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
@@ -83,6 +94,7 @@ namespace DevExpress.Utils
             set { if (value?.Stream != null) list.ImageStream = value.Stream; }
         }
         public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
+        public Color TransparentColor { get { return list.TransparentColor; } set { list.TransparentColor = value; } }
         internal ImageList ImageList { get { return list; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -100,14 +112,140 @@ namespace DevExpress.Utils
     {
         public string Text { get; set; }
         public int LeftIndent { get; set; }
+        public Image Image { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public class ToolTipTitleItem : ToolTipItem { }
+    public class ToolTipSeparatorItem : ToolTipItem { }
+
+    public class ToolTipItemCollection : List<ToolTipItem>
+    {
+        public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; Add(i); return i; }
+        public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
+        public ToolTipSeparatorItem AddSeparator() { var i = new ToolTipSeparatorItem(); Add(i); return i; }
+    }
+
+    /// <summary>Title and contents that SuperToolTip.Setup turns into items.</summary>
+    public class SuperToolTipSetupArgs
+    {
+        public ToolTipItem Title { get; } = new ToolTipTitleItem();
+        public ToolTipItem Contents { get; } = new ToolTipItem();
+        public bool ShowFooterSeparator { get; set; }
+        public ToolTipItem Footer { get; } = new ToolTipItem();
+    }
 
     /// <summary>A tool tip of title and text items; shown as the plain text of its items.</summary>
     public class SuperToolTip
     {
-        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
-        public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public int MaxWidth { get; set; }
+        public void Setup(SuperToolTipSetupArgs args)
+        {
+            Items.Clear();
+            if (!string.IsNullOrEmpty(args.Title.Text)) Items.AddTitle(args.Title.Text);
+            if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(args.Contents.Text);
+            if (!string.IsNullOrEmpty(args.Footer.Text)) { if (args.ShowFooterSeparator) Items.AddSeparator(); Items.Add(args.Footer.Text); }
+        }
+        public override string ToString() { return string.Join(Environment.NewLine, Items.Where(i => i.Text != null).Select(i => i.Text)); }
+    }
+
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) { return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta); }
+    }
+
+    public class LayoutUpgradeEventArgs : EventArgs
+    {
+        public LayoutUpgradeEventArgs(string previousVersion) { PreviousVersion = previousVersion; }
+        public string PreviousVersion { get; }
+    }
+    public delegate void LayoutUpgradeEventHandler(object sender, LayoutUpgradeEventArgs e);
+
+    /// <summary>What a tool tip shows for an object under the mouse.</summary>
+    public class ToolTipControlInfo
+    {
+        public ToolTipControlInfo() { }
+        public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
+        public ToolTipControlInfo(object obj, string text, string title) : this(obj, text) { Title = title; }
+        public object Object { get; set; }
+        public string Text { get; set; }
+        public string Title { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public ToolTipIconType IconType { get; set; }
+        public bool ImmediateToolTip { get; set; }
+        public ToolTipLocation ToolTipLocation { get; set; }
+        internal string ShownText { get { return SuperTip != null ? SuperTip.ToString() : string.IsNullOrEmpty(Title) ? Text : Title + Environment.NewLine + Text; } }
+    }
+
+    public class ToolTipControllerShowEventArgs : EventArgs
+    {
+        public string Title { get; set; }
+        public string ToolTip { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public ToolTipType ToolTipType { get; set; }
+        public ToolTipIconType IconType { get; set; }
+    }
+
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, Point position) { SelectedControl = control; ControlMousePosition = position; }
+        public Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
+    /// <summary>Shows a WinForms tool tip over the controls that use it, with what GetActiveObjectInfo answers for the mouse position.</summary>
+    public class ToolTipController : Component
+    {
+        private readonly ToolTip tip = new ToolTip();
+        private Control shownOn;
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+        public bool AllowHtmlText { get; set; }
+        public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
+        public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
+        public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
+        public ToolTipControlInfo ActiveObjectInfo { get; private set; }
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
+
+        /// <summary>Listens to the mouse over a control (and its children).</summary>
+        internal void Attach(Control control)
+        {
+            MouseEventHandler move = (s, e) =>
+            {
+                Point p = control.PointToClient(((Control)s).PointToScreen(e.Location));
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, p);
+                GetActiveObjectInfo?.Invoke(this, args);
+                if (args.Info == null) { if (ActiveObjectInfo != null) HideHint(); return; }
+                if (ActiveObjectInfo != null && Equals(ActiveObjectInfo.Object, args.Info.Object)) return;
+                ActiveObjectInfo = args.Info;
+                shownOn = (Control)s;
+                tip.SetToolTip(shownOn, args.Info.ShownText);
+            };
+            control.MouseMove += move;
+            foreach (Control child in control.Controls) child.MouseMove += move;
+        }
+
+        public ToolTipControllerShowEventArgs CreateShowArgs() { return new ToolTipControllerShowEventArgs(); }
+
+        public void ShowHint(ToolTipControllerShowEventArgs args)
+        {
+            string text = args.SuperTip != null ? args.SuperTip.ToString() : string.IsNullOrEmpty(args.Title) ? args.ToolTip : args.Title + Environment.NewLine + args.ToolTip;
+            if (shownOn != null) tip.SetToolTip(shownOn, text);
+        }
+
+        public void HideHint()
+        {
+            ActiveObjectInfo = null;
+            if (shownOn != null) tip.SetToolTip(shownOn, null);
+        }
+
+        protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 }
 
@@ -120,23 +258,87 @@ namespace DevExpress.Utils.Serializing
 
 namespace DevExpress.Utils.Menu
 {
+    /// <summary>A menu command; shown as a ToolStripMenuItem whose click raises Click.</summary>
     public class DXMenuItem
     {
+        public DXMenuItem() { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
+        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool BeginGroup { get; set; }
+        public Image Image { get; set; }
+        public object Tag { get; set; }
+        public event EventHandler Click;
+        public void OnClick() { Click?.Invoke(this, EventArgs.Empty); }
+
+        internal virtual ToolStripItem ToToolStripItem()
+        {
+            var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible };
+            item.Click += (s, e) => OnClick();
+            return item;
+        }
+    }
+
+    public class DXMenuCheckItem : DXMenuItem
+    {
+        public bool Checked { get; set; }
+        internal override ToolStripItem ToToolStripItem() { var i = (ToolStripMenuItem)base.ToToolStripItem(); i.Checked = Checked; i.Click += (s, e) => Checked = !Checked; return i; }
     }
 
     public class DXSubMenuItem : DXMenuItem
     {
+        public DXSubMenuItem() { }
+        public DXSubMenuItem(string caption) : base(caption) { }
         public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
+
+        internal override ToolStripItem ToToolStripItem()
+        {
+            var item = new ToolStripMenuItem(Caption, Image) { Enabled = Enabled, Visible = Visible };
+            Fill(item.DropDownItems);
+            return item;
+        }
+
+        internal void Fill(ToolStripItemCollection target)
+        {
+            foreach (DXMenuItem child in Items.Where(i => i.Visible))
+            {
+                if (child.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+                target.Add(child.ToToolStripItem());
+            }
+        }
     }
 
-    public class DXPopupMenu : DXSubMenuItem { }
+    public class DXPopupMenu : DXSubMenuItem
+    {
+        /// <summary>Shows the items as a context menu at a point of a control.</summary>
+        public void ShowPopup(Control control, Point point)
+        {
+            var menu = new ContextMenuStrip();
+            Fill(menu.Items);
+            menu.Closed += (s, e) => menu.BeginInvoke((Action)menu.Dispose);
+            menu.Show(control, point);
+        }
+    }
 }
 
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum CollectionChangeActionEx { Add, Remove, Refresh }
+
+    public class SelectionChangedEventArgs : EventArgs
+    {
+        public SelectionChangedEventArgs() : this(System.ComponentModel.CollectionChangeAction.Refresh, -1) { }
+        public SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public System.ComponentModel.CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 // Namespaces the parts import without using a name from them (a namespace exists in an assembly only with a type in it).
@@ -153,7 +355,47 @@ namespace DevExpress.XtraGrid.Printing { internal static class NamespaceMarker {
 namespace DevExpress.XtraGrid.Translation { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.EditForm.Helpers { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Views.Grid.Drawing { internal static class NamespaceMarker { } }
-namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal static class NamespaceMarker { } }
+
 namespace DevExpress.XtraTreeList.Menu { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraTreeList.StyleFormatConditions { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraLayout.Customization { internal static class NamespaceMarker { } }
+namespace DevExpress.Data.IO.ZipUtils { internal static class NamespaceMarker { } }
+namespace DevExpress.Utils.Extensions { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Docking { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Navigation { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Drawing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.Container { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.Popup { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Labels { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Repository { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Grid.EditForm.Helpers { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Layout.Events { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Drawing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrinting.Preview { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraPrintingLinks { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.API.Native { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Commands { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraRichEdit.Internal { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraSpellChecker { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraSpellChecker.Native { internal static class NamespaceMarker { } }
+
+namespace DevExpress.XtraRichEdit
+{
+    public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Mht }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>Settings of a rich text cell; the grid shows the value as text.</summary>
+    public class RepositoryItemRichTextEdit : RepositoryItem
+    {
+        public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
+        public bool ShowCaretInReadOnly { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
+        public int MaxHeight { get; set; }
+    }
+}
