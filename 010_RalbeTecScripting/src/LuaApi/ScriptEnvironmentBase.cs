@@ -240,14 +240,15 @@ namespace RalbeTec.Scripting.LuaApi
                 var arguments = new List<object>();
                 while (argsValueEnumerator.MoveNext())
                 {
-                    arguments.Add(argsValueEnumerator.Current);
+                    // Lua 5.4 hands whole numbers over as long; the commands take numbers as double.
+                    arguments.Add(argsValueEnumerator.Current is long l ? (object)(double)l : argsValueEnumerator.Current);
                 }
 
                 argsArray = arguments.ToArray();
             }
             else
             {
-                argsArray = new[] { args };
+                argsArray = new[] { args is long n ? (object)(double)n : args };
             }
             return argsArray;
         }
