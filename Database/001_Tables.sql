@@ -99,7 +99,7 @@ CREATE TABLE [dbo].[EmailCopies] (
 );
 GO
 
-CREATE TABLE [dbo].[EmailRouting] (
+CREATE TABLE [dbo].[EMailRouting] (
     [ProcessType] nvarchar(255) NOT NULL,
     [NVTGC] nvarchar(255) NOT NULL,
     [Name] nvarchar(255) NOT NULL,

@@ -13,7 +13,7 @@ CREATE TABLE [dbo].[Invoices] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [Inv
 CREATE TABLE [dbo].[Citation] ([TransactionNumber] int NOT NULL PRIMARY KEY, [Citation] nvarchar(max) NULL);
 CREATE TABLE [dbo].[CopyrightSessions] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [TransactionNumber] int NULL, [OrderDetail] nvarchar(255) NULL, [SessionDate] datetime NULL);
 CREATE TABLE [dbo].[ElecDelAddresses] ([Address] nvarchar(255) NOT NULL, [Symbol] nvarchar(50) NULL, [SystemID] nvarchar(20) NULL);
-CREATE TABLE [dbo].[EmailImport] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [EMailImportName] nvarchar(50) NULL, [TableName] nvarchar(50) NULL,
+CREATE TABLE [dbo].[EMailImport] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [EMailImportName] nvarchar(50) NULL, [TableName] nvarchar(50) NULL,
     [FieldName] nvarchar(50) NULL, [Tag] nvarchar(255) NULL);
 CREATE TABLE [dbo].[GroupsLink] ([GroupNumber] int NOT NULL, [LenderString] nvarchar(50) NOT NULL, CONSTRAINT [PK_GroupsLink] PRIMARY KEY ([GroupNumber], [LenderString]));
 CREATE TABLE [dbo].[ISOControl] ([ISONumber] nvarchar(50) NOT NULL, [TransactionNumber] int NULL, [ISOStatus] nvarchar(50) NULL, [DateTime] datetime NULL);
@@ -56,9 +56,50 @@ CREATE TABLE [dbo].[ZSearches] ([SearchNumber] int IDENTITY(1,1) NOT NULL PRIMAR
 CREATE TABLE [dbo].[ZProfiles] ([ProfileName] nvarchar(100) NOT NULL PRIMARY KEY, [Settings] nvarchar(max) NULL);
 CREATE TABLE [dbo].[CustomDropDown] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [CustDropDown] nvarchar(50) NULL, [NVTGC] nvarchar(20) NULL,
     [LabelName] nvarchar(255) NULL, [LabelValue] nvarchar(255) NULL, [SortOrder] int NULL);
+-- Customization tables that 012 lists for editing (FormCustomization.2.cs) and reads with SELECT *; a table
+-- whose rows start filtered by work group has an NVTGC column.
+CREATE TABLE [dbo].[ReasonsForCancellation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
+CREATE TABLE [dbo].[DocDelNotFoundReasons] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
+CREATE TABLE [dbo].[LendingReasonsForCancellation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
+CREATE TABLE [dbo].[LendingReasonsForCond] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
+CREATE TABLE [dbo].[OdysseyAccess] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [IPAddress] nvarchar(50) NULL, [Description] nvarchar(255) NULL);
+CREATE TABLE [dbo].[GAC] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [GroupSymbol] nvarchar(50) NULL, [Description] nvarchar(255) NULL);
+CREATE TABLE [dbo].[OCLCStatusOverride] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [OCLCStatus] nvarchar(50) NULL, [TransactionStatus] nvarchar(50) NULL);
+CREATE TABLE [dbo].[CustomQueues] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [QueueName] nvarchar(50) NULL, [ProcessType] nvarchar(20) NULL);
+CREATE TABLE [dbo].[BillingAdditions] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Description] nvarchar(255) NULL, [Amount] money NULL);
+CREATE TABLE [dbo].[BillingServiceLevels] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [ProcessType] nvarchar(20) NULL, [ServiceLevel] nvarchar(50) NULL, [Fee] money NULL);
+CREATE TABLE [dbo].[BillingServiceType] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [ProcessType] nvarchar(20) NULL, [ServiceType] nvarchar(50) NULL, [Fee] money NULL);
+CREATE TABLE [dbo].[BillingShippingFees] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [ProcessType] nvarchar(20) NULL, [ShippingMethod] nvarchar(50) NULL, [Fee] money NULL);
+CREATE TABLE [dbo].[UserValidation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [FieldName] nvarchar(50) NULL, [Required] bit NULL);
+CREATE TABLE [dbo].[WebFormValues] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [FieldName] nvarchar(50) NULL, [FieldValue] nvarchar(255) NULL);
+CREATE TABLE [dbo].[OpenURLMapping] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [OpenURLField] nvarchar(50) NULL, [ILLiadField] nvarchar(50) NULL);
+CREATE TABLE [dbo].[WebValidation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [FieldName] nvarchar(50) NULL, [Required] bit NULL);
+CREATE TABLE [dbo].[DisplayStatuses] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [TransactionStatus] nvarchar(50) NULL, [DisplayStatus] nvarchar(255) NULL);
 GO
 
 -- On a shared server each site reads its own Users/LenderAddresses; the ALL views show every site's rows.
 CREATE VIEW [dbo].[UsersALL] AS SELECT * FROM Users;
 CREATE VIEW [dbo].[LenderAddressesALL] AS SELECT * FROM LenderAddresses;
+GO
+
+-- The lenders' reasons for saying no to a request's OCLC request (the request's history shows them).
+CREATE TABLE [dbo].[ReasonForNoHistory] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [TransactionNumber] int NULL, [RequestID] int NULL,
+    [OCLCNumber] nvarchar(50) NULL, [Lender] nvarchar(50) NULL, [ReasonForNo] nvarchar(255) NULL, [ReasonDate] datetime NULL);
+GO
+
+-- The reasons staff pick when cancelling or conditionalizing a request, with the code each external system takes.
+CREATE TABLE [dbo].[ReasonForCancellation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [ProcessType] nvarchar(20) NULL, [NVTGC] nvarchar(20) NULL,
+    [Reason] nvarchar(255) NULL, [DefaultNote] nvarchar(max) NULL, [OCLCCode] nvarchar(50) NULL, [DoclineCode] nvarchar(50) NULL);
+CREATE TABLE [dbo].[ReasonForConditional] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL,
+    [Reason] nvarchar(255) NULL, [DefaultNote] nvarchar(max) NULL, [OCLCCode] nvarchar(50) NULL, [DoclineCode] nvarchar(50) NULL);
+GO
+
+-- The citation of a request as the patron first sent it, kept when staff edit the citation.
+CREATE TABLE [dbo].[OriginalRequest] ([TransactionNumber] int NOT NULL PRIMARY KEY, [OriginalPhotoJournalTitle] nvarchar(255) NULL,
+    [OriginalLoanTitle] nvarchar(255) NULL, [OriginalLoanAuthor] nvarchar(255) NULL);
+GO
+
+-- The lender's invoice of a borrowing request, as the request window enters it.
+CREATE TABLE [dbo].[BorrowingInvoices] ([TransactionNumber] int NOT NULL PRIMARY KEY, [InvoiceNumber] nvarchar(50) NULL, [ItemAmount] money NULL,
+    [OtherFees] money NULL, [InvoiceDate] datetime NULL, [EntryDate] datetime NULL);
 GO

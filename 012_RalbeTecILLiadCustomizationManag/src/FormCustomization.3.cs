@@ -6,24 +6,12 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;
-using RalbeTec.ILLiad.CustomizationManager.DataAccess;
-using RalbeTec.ILLiad.CustomizationManager.Import;
-using RalbeTec.ILLiad.CustomizationManager.UserInterface.Enumerations;
 using RalbeTec.ILLiad.CustomizationManager.Wizards;
-using RalbeTec.ILLiad.CustomizationManager.Wizards.CustomizationSetup;
-using RalbeTec.ILLiad.Dialog;
-using RalbeTec.ILLiad.Dialog.Theming;
-using RalbeTec.ILLiad.DomainLogic.DataAccess;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.UserInterface;
 using RalbeTec.ILLiad.EventArguments;
 using RalbeTec.ILLiad.Interfaces;
-using RalbeTec.ILLiad.UserInterface;
 using RalbeTec.ILLiad.CustomizationManager.Properties;
-using RalbeTec.ILLiad.CustomizationManager.UserInterface.Controls.Subforms;
-using RalbeTec.ILLiad.CustomizationManager.UserInterface.PopupPanels;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainObjects.Definitions;
 using DevExpress.XtraEditors;
 
 namespace RalbeTec.ILLiad.CustomizationManager
@@ -207,17 +195,5 @@ namespace RalbeTec.ILLiad.CustomizationManager
         }
 
         #endregion
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

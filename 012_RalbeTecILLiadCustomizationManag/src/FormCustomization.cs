@@ -413,7 +413,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
                         // create object by AdminType
                         if (!String.IsNullOrEmpty(customization.AdminTypeString))
                         {
-                            if (customization.AdminType.Equals(AdminType.Boolean))
+                            if ("Boolean".Equals(customization.AdminTypeString, StringComparison.OrdinalIgnoreCase))
                             {
                                 item = new CustomizationKeyBoolItem(customization.Key, customization.Value, customization.Description, customization.AdminCat, customization.AdminKey);
                             }

@@ -8,6 +8,7 @@ using log4net;
 
 using RalbeTec.ILLiad.CustomizationManager.Properties;
 using RalbeTec.Security.Authentication;
+using RalbeTec.ILLiad.DomainLogic;
 
 namespace RalbeTec.ILLiad.CustomizationManager
 {
@@ -103,7 +104,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
                           {
                             if (nvtgcResult.ToLower() != "all")
                             {
-                              Sites sites = new Sites();
+                              Sites sites = new Sites(new RalbeTec.ILLiad.PetaData.UnitOfWork(RalbeTec.Configuration.Settings.CreateConnection()));
                               FormMain.AuthorizedNVTGC = sites.GetParent(nvtgcResult);
                             }
                             else

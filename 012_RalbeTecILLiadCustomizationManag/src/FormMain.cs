@@ -8,14 +8,11 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Diagnostics;
-using RalbeTec.ILLiad.DomainObjects.Customization;
-using RalbeTec.ILLiad.DomainLogic.Customization;
 using log4net;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.Interfaces;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.CustomizationManager.Utility;
-using RalbeTec.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
@@ -87,7 +84,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
 			{
 				if (sharedSites == null)
 				{
-					sharedSites = new Sites();
+					sharedSites = new Sites(new RalbeTec.ILLiad.PetaData.UnitOfWork(Settings.CreateConnection()));
 					log.DebugFormat("Shared Server Sites Initialized. Count = {0}", sharedSites.Parents.Count);
 				}
 				return sharedSites;

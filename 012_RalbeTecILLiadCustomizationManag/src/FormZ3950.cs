@@ -6,6 +6,7 @@ using RalbeTec;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.CustomizationManager.Controls;
 using RalbeTec.ILLiad.CustomizationManager.Utility;
+using RalbeTec.ILLiad.CustomizationManager.Z3950;
 using RalbeTec.ILLiad.Interfaces;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

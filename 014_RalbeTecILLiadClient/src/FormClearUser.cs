@@ -7,15 +7,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
-using RalbeTec.DataAccess;
-using RalbeTec.ILLiad.Client.FormSkins;
 using RalbeTec.ILLiad.Client.Providers;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.Notification;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainLogic.Notification;
-using RalbeTec.ILLiad.DomainData;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Models;
 using RalbeTec.ILLiad.DomainLogic.Exceptions;
@@ -90,7 +86,7 @@ namespace RalbeTec.ILLiad.Client {
 
                     // The template is looked up for the parent site of the user's NVTGC, not for
                     // the NVTGC itself.
-                    var template = _templateService.RetrieveNotificationTemplate("Cleared User", RalbeTec.ILLiad.DomainLogic.Sites.GetParentSiteCode(_unitOfWork, dataUser.NVTGC), isUser: true);
+                    var template = _templateService.RetrieveNotificationTemplate("Cleared User", RalbeTec.ILLiad.DomainLogic.Sites.GetParentSiteCode(_unitOfWork, dataUser.NVTGC), tryParentSite: true);
                     if(template == null) {
                         log.ErrorFormat("The {0} notification template could not be found for site {1}", "Cleared User", dataUser.NVTGC);
                         XtraMessageBox.Show(this, string.Format("User {0} has been cleared but was not notified. The ClearedCustomer notification template could not be found.", currentUser.Username), "Missing Notification Template", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -682,7 +678,7 @@ namespace RalbeTec.ILLiad.Client {
             if(hitInfo.InRow && gridView.IsDataRow(hitInfo.RowHandle) && gridView.IsDataRow(hitInfo.RowHandle)) {
                 System.Data.DataRow row = gridView.GetDataRow(hitInfo.RowHandle);
                 try {
-                    FormUser form = (FormUser)Utility.FormUtility.OpenUser(row["Username"].ToString());
+                    FormUser form = (FormUser)FormUtility.OpenUser(row["Username"].ToString());
                 } finally {
                     Cursor.Current = Cursors.Default;
                 }

@@ -307,10 +307,10 @@ namespace RalbeTec.ILLiad.Client
                 // Only AddToOrder counts as ordered. The order cell then shows the order header
                 // and detail id, and the fee is taken from the order because it can differ from
                 // the refreshed fee.
-                if (e.OrderDetail.Right == Right.AddToOrder)
+                if (e.OrderDetail.Right == RalbeTec.Copyright.CCC.Right.AddToOrder)
                 {
                     UpdateCopyrightOrderSubmitted(e.Row, true);
-                    gridViewPendingCopyright.SetRowCellValue(rowHandle, gridColumnOrderNumber, string.Format("{0} / {1}", e.OrderDetail.OriginalRequest.OrderHeader, e.OrderDetail.Id));
+                    gridViewPendingCopyright.SetRowCellValue(rowHandle, gridColumnOrderNumber, string.Format("{0} / {1}", e.OrderDetail.AcademicRequest.OrderHeader, e.OrderDetail.Id));
                     if ((decimal)gridViewPendingCopyright.GetRowCellValue(rowHandle, gridColumnTotalFees) != e.OrderDetail.Fee)
                     {
                         gridViewPendingCopyright.SetRowCellValue(rowHandle, gridColumnTotalFees, e.OrderDetail.Fee);

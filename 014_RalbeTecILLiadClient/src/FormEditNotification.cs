@@ -7,6 +7,7 @@ using RalbeTec.ILLiad.DomainLogic.Notification;
 using log4net;
 using System.Net.Mail;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using Notification = RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using RalbeTec.ILLiad.Client.Utility;
 
 namespace RalbeTec.ILLiad.Client
@@ -17,7 +18,7 @@ namespace RalbeTec.ILLiad.Client
 
 		private RalbeTec.ILLiad.DomainObjects.Models.Notification _notification;
 
-		public EmailRouting EmailRouting { get; private set; }
+		public DomainObjects.EmailRouting EmailRouting { get; private set; }
 		public NotificationService EmailNotificationService { get; private set; }
 
 		public bool EmailVisible
@@ -103,7 +104,7 @@ namespace RalbeTec.ILLiad.Client
 		/// initialNotification must be non-null, because it is dereferenced here and in the
 		/// visibility setters. routing may be null, and then status change is never offered.
 		/// </summary>
-		public FormEditNotification(NotificationService notificationService, RalbeTec.ILLiad.DomainObjects.Models.Notification inititialNotification, EmailRouting routing = null, bool allowTransactionChange = false)
+		public FormEditNotification(NotificationService notificationService, RalbeTec.ILLiad.DomainObjects.Models.Notification inititialNotification, DomainObjects.EmailRouting routing = null, bool allowTransactionChange = false)
 		{
 			InitializeComponent();
 

@@ -11,7 +11,6 @@ using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Client.Scanning;
 using HiComponents.IEvolution;
 using RalbeTec.Odyssey;
-using RalbeTec.ILLiad.Client.NewClient;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -539,7 +538,7 @@ namespace RalbeTec.ILLiad.Client
                 } 
                 else 
                 {
-                    Utility.AddEventLogEntry("Odyssey", "No records to import.", GlobalSettings.StaffUser.Username);
+                    RalbeTec.ILLiad.Utility.AddEventLogEntry("Odyssey", "No records to import.", GlobalSettings.StaffUser.Username);
                 }
             }
 
@@ -602,7 +601,7 @@ namespace RalbeTec.ILLiad.Client
                 }
                 else
                 {
-                    Utility.AddEventLogEntry("Odyssey", "No unmatched records to import.", GlobalSettings.StaffUser.Username);
+                    RalbeTec.ILLiad.Utility.AddEventLogEntry("Odyssey", "No unmatched records to import.", GlobalSettings.StaffUser.Username);
                 }
             }
 
@@ -854,7 +853,7 @@ namespace RalbeTec.ILLiad.Client
 
             // The update for the external system uses the SystemID and ILLNumber read before the
             // status change. Empty strings are passed when those fields are null.
-            Utility.AddEspUpdate(transactionNumber, ProcessType.Borrowing, systemId, ILLtransactionNumber, "Received");
+            RalbeTec.ILLiad.Utility.AddEspUpdate(transactionNumber, ProcessType.Borrowing, systemId, ILLtransactionNumber, "Received");
         }
 
         private void ProcessElecDelFiles(ElectronicDeliveryProcessFilesState state)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RalbeTec.ILLiad.DomainObjects;
 
 using nsoftware.IPWorks;
-using system = nsoftware.IPWorksZip;
 
 using log4net;
 using System.Reflection;
@@ -14,8 +13,6 @@ namespace RalbeTec.ILLiad.Client
 {
     public partial class FormElectronicDelivery : RibbonForm
     {
-        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-
         #region Delivery Processing
         /// <summary>
         /// Upload progress for one transaction within a queue of documents; the status text is

@@ -13,6 +13,7 @@ using DevExpress.XtraBars;
 using log4net;
 
 #endregion
+using Settings = RalbeTec.Configuration.Settings;
 
 namespace RalbeTec.ILLiad.Client
 {

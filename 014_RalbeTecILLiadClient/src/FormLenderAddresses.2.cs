@@ -468,7 +468,7 @@ namespace RalbeTec.ILLiad.Client
                     if (_customization.ReadBoolean("OdysseyEnabledForManualRequests", false))
                     {
                         _log.Debug("Initializing new transaction as Odyssey enabled");
-                        transaction.BorrowerNvtgc = RalbeTec.ILLiad.Properties.Resources.DefaultSite;
+                        transaction.BorrowerNvtgc = RalbeTec.ILLiad.Client.Properties.Resources.DefaultSite;
                         transaction.BorrowerTransactionNumber = -1;
                     }
                     else
@@ -519,7 +519,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 // The delete also passes the address's NVTGC. The form closes only when the delete
                 // succeeds, so on failure it stays open with its data.
-                RalbeTec.ILLiad.Lender.Delete(_lenderAddress.LenderString, _lenderAddress.AddressNumber, _lenderAddress.Nvtgc);
+                RalbeTec.ILLiad.Client.Lender.Delete(_lenderAddress.LenderString, _lenderAddress.AddressNumber, _lenderAddress.Nvtgc);
                 _log.Debug("Lender deleted.  Closing lender details form.");
                 this.Close();
             }

@@ -22,6 +22,7 @@ using DevExpress.XtraEditors;
 using RalbeTec.ILLiad.Processes;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Releases;
+using RalbeTec.Security;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -187,7 +188,7 @@ namespace RalbeTec.ILLiad.Client
                         }
 
                         FormSplash.SetStatus("Loading Forms...");
-                        Utility.FormUtility.InitializeRequestForms(2);
+                        FormUtility.InitializeRequestForms(2);
 
                         LoadPersistedSearchSettings();
 
@@ -314,7 +315,7 @@ namespace RalbeTec.ILLiad.Client
                 // int.MinValue is the default when the key is missing, and it is passed to
                 // SingleOrDefault. External field mapping profiles are loaded only when a
                 // configuration is found.
-                GlobalSettings.ILLiadWebPlatformConfig = unitOfWork.WebPlatformConfigs.SingleOrDefault(unitOfWork.CustomizationKeys.ReadInteger("ILLiadWebPlatformConfig", int.MinValue, RalbeTec.ILLiad.Properties.Resources.DefaultSite));
+                GlobalSettings.ILLiadWebPlatformConfig = unitOfWork.WebPlatformConfigs.SingleOrDefault(unitOfWork.CustomizationKeys.ReadInteger("ILLiadWebPlatformConfig", int.MinValue, Properties.Resources.DefaultSite));
                 if (GlobalSettings.ILLiadWebPlatformConfig != null)
                 {
                     // On a shared server only the current site's mapping profiles are listed.
@@ -419,7 +420,7 @@ namespace RalbeTec.ILLiad.Client
             }
 
             // The parent site is resolved from the user's Location.
-            return Sites.GetParentSiteCode(user.Location);
+            return Sites.GetParentSiteCode(new UnitOfWork(Settings.CreateConnection()), user.Location);
         }
 
         /// <summary>
@@ -439,7 +440,7 @@ namespace RalbeTec.ILLiad.Client
                 throw new ArgumentException("The transaction number provided does not have a valid user associated.");
             }
 
-            return Sites.GetParentSiteCode(requestData.User.Location);
+            return Sites.GetParentSiteCode(new UnitOfWork(Settings.CreateConnection()), requestData.User.Location);
         }
 
         /// <summary>
@@ -450,7 +451,7 @@ namespace RalbeTec.ILLiad.Client
         {
             // Only loan requests raise the check-out event. Article requests marked as found raise
             // nothing.
-            if (args.RequestType == RequestType.Loan)
+            if (args.RequestType == RalbeTec.ILLiad.DomainObjects.Enumerations.RequestType.Loan)
             {
                 // Scripts receive the full request data (RequestDataInfo.All) along with the
                 // original event args.
@@ -508,11 +509,11 @@ namespace RalbeTec.ILLiad.Client
         {
             try
             {
-                Printing.Print(table, dataSource, templateDocs, true, false);
+                Utility.Printing.Print(table, dataSource, templateDocs, true, false);
             }
             catch (PrintException ex)
             {
-                Printing.ShowInvalidTemplateErrors(ex);
+                Utility.Printing.ShowInvalidTemplateErrors(ex);
             }
             catch (FileNotFoundException ex)
             {

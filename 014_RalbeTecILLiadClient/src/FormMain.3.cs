@@ -320,7 +320,7 @@ namespace RalbeTec.ILLiad.Client {
                 // Standard, held and renewed statuses open a request list. The tag selects the
                 // form type, and a missing or non-RequestFormType tag falls back to read-only
                 // View.
-                if (e.StatusType == StatusType.Standard || e.StatusType == StatusType.HeldRequests || e.StatusType == StatusType.RenewedRequests) {
+                if (e.StatusType == StatusType.Requests || e.StatusType == StatusType.HeldRequests || e.StatusType == StatusType.RenewedRequests) {
                     if (e.Tag != null && e.Tag is RequestFormType) {
                         if ((RequestFormType)e.Tag == RequestFormType.Processing) {
                             // Processing clicks on certain statuses go straight to the matching
@@ -838,6 +838,38 @@ namespace RalbeTec.ILLiad.Client {
 
         private void repositoryItemSearchAddressesAddress_EditValueChanged(object sender, System.EventArgs e) {
             barEditSearchAddressesAddress.EditValue = ((DevExpress.XtraEditors.BaseEdit)sender).EditValue;
+        }
+        #endregion
+
+        #region Search Keys
+
+        // Enter in a search field runs that toolbar's search.
+        private void repositoryItemSearchRequestsNumber_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonItemSearchRequests.PerformClick();
+        }
+
+        private void repositoryItemSearchRequestsUserInfo_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonItemSearchRequests.PerformClick();
+        }
+
+        private void repositoryItemSearchRequestsCitationInfo_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonItemSearchRequests.PerformClick();
+        }
+
+        private void repositoryItemSearchUsersUsername_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonSearchUsers.PerformClick();
+        }
+
+        private void repositoryItemSearchUsersName_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonSearchUsers.PerformClick();
+        }
+
+        private void repositoryItemSearchUsersId_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonSearchUsers.PerformClick();
+        }
+
+        private void lenderSearchControl_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) barButtonSearchLenders.PerformClick();
         }
         #endregion
 

@@ -10,23 +10,15 @@ using System.Web;
 using System.Windows.Forms;
 
 using RalbeTec.Configuration;
-using RalbeTec.Documents;
 using RalbeTec.ILLiad.Client.BatchProcessing;
 using RalbeTec.ILLiad.Client.Borrowing;
 using RalbeTec.ILLiad.Client.Components;
 using RalbeTec.ILLiad.Client.CustomSearch;
-using RalbeTec.ILLiad.Client.DocumentDelivery;
 using RalbeTec.ILLiad.Client.Lending;
-using RalbeTec.ILLiad.Client.Oclc;
 using RalbeTec.ILLiad.Client.Scanning;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.ILLiad.DataConversion;
-using RalbeTec.ILLiad.Dll4;
-using RalbeTec.Oclc.Services.events;
 using RalbeTec.Scripting;
-using RalbeTec.Scripting.Server.Odyssey;
 using RalbeTec.Scripting.UI;
-using RalbeTec.Threading;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -34,8 +26,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
-using IEvolution2;
 using log4net;
+using RalbeTec.Security;
 
 namespace RalbeTec.ILLiad.Client {
     public partial class FormMain : DevExpress.XtraBars.Ribbon.RibbonForm {

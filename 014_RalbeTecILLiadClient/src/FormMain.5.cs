@@ -17,7 +17,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using RalbeTec;
 using RalbeTec.Configuration;
-using RalbeTec.Core;
 using RalbeTec.ILLiad;
 using RalbeTec.ILLiad.Client.Components;
 using RalbeTec.ILLiad.Client.Properties;
@@ -37,9 +36,8 @@ using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
-using IEvolution2;
 using log4net;
-using nsoftware.IPWorks;
+using Settings = RalbeTec.Configuration.Settings;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -349,7 +347,7 @@ namespace RalbeTec.ILLiad.Client
 
 		private void barButtonLendingScanning_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			var scanningForm = Utility.FormUtility.InitializeScanningForm(ProcessType.Lending);
+			var scanningForm = FormUtility.InitializeScanningForm(ProcessType.Lending);
 			scanningForm.BringToFront();
 			scanningForm.Show();
 		}
@@ -381,7 +379,7 @@ namespace RalbeTec.ILLiad.Client
 
 		private void barButtonItemProcessElectronicDelivery_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			var ed = (FormElectronicDelivery)Utility.FormUtility.InitializeForm(typeof(FormElectronicDelivery));
+			var ed = (FormElectronicDelivery)FormUtility.InitializeForm(typeof(FormElectronicDelivery));
 			ed.BringToFront();
 			ed.Show();
 		}
@@ -621,7 +619,7 @@ namespace RalbeTec.ILLiad.Client
 
 		private void barButtonItemDocDelScanning_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			var scanningForm = Utility.FormUtility.InitializeScanningForm(ProcessType.DocumentDelivery);
+			var scanningForm = FormUtility.InitializeScanningForm(ProcessType.DocumentDelivery);
 			scanningForm.BringToFront();
 			scanningForm.Show();
 		}

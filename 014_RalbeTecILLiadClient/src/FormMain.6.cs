@@ -9,22 +9,11 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.BatchProcessing;
-using RalbeTec.ILLiad.Client.CustomizationContracts.LoggingEvents;
-using RalbeTec.ILLiad.Client.CustomizationProviders;
 using RalbeTec.ILLiad.Client.CustomSearch;
-using RalbeTec.ILLiad.Client.Menu;
 using RalbeTec.ILLiad.Client.Properties;
-using RalbeTec.ILLiad.Client.ReportScoreboard;
-using RalbeTec.ILLiad.Client.ReportScoreboard.Automation;
-using RalbeTec.ILLiad.Client.ReportScoreboard.Charts;
-using RalbeTec.ILLiad.Client.ReportScoreboard.Data;
-using RalbeTec.ILLiad.Client.ReportScoreboard.ToolTips;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.UtilityClasses.Plugin;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Metadata;
-using RalbeTec.ILLiad.DomainObjects.SearchClasses.OCLC.OCLCPolicies;
 using RalbeTec.ILLiad.PetaData;
 using RalbeTec.Scripting;
 using RalbeTec.Scripting.UI;
@@ -42,10 +31,10 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTreeList;
-using IEvolution2;
 using log4net;
 using SpreadsheetGear;
 using Settings = RalbeTec.Configuration.Settings;
+using RalbeTec.Security;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -515,8 +504,8 @@ namespace RalbeTec.ILLiad.Client
 
                 //---Lender Address Searches---
                 log.Debug("Adding custom course search entries.");
-                AddSearchEntriesToPopup<FormLenderAddresses>(customizationSearches, "Lender Address", popupMenuSearchAddresses);
-                AddSearchEntriesToPopup<FormLenderAddresses>(localSearches, "Lender Address", popupMenuSearchAddresses);                
+                AddSearchEntriesToPopup<CustomSearch.FormLenderAddresses>(customizationSearches, "Lender Address", popupMenuSearchAddresses);
+                AddSearchEntriesToPopup<CustomSearch.FormLenderAddresses>(localSearches, "Lender Address", popupMenuSearchAddresses);                
             }
             catch (Exception ex)
             {
@@ -528,9 +517,9 @@ namespace RalbeTec.ILLiad.Client
 
         private void AddSearchEntriesToPopup<TSearchFormType>(List<SearchData> searchEntries, string searchName, PopupMenu menu) where TSearchFormType : FormBase, new()
         {
-            // Only entries whose SearchType exactly equals searchName are used; an empty match
+            // Only entries whose SearchName exactly equals searchName are used; an empty match
             // adds nothing and sets no group separator.
-            var collection = searchEntries.Where(c => c.SearchType == searchName).ToList();
+            var collection = searchEntries.Where(c => c.SearchName == searchName).ToList();
 
             for (var i = 0; i < collection.Count; i++)
             {
@@ -575,7 +564,7 @@ namespace RalbeTec.ILLiad.Client
 
             // FormUtility.OpenForm is handed the factory; the returned form then loads the saved
             // search.
-            var form = RalbeTec.ILLiad.Client.Utility.FormUtility.OpenForm(newForm);
+            var form = RalbeTec.ILLiad.Client.FormUtility.OpenForm(newForm);
             form.LoadSearch(search);
         }        
 
@@ -596,7 +585,7 @@ namespace RalbeTec.ILLiad.Client
             var unitOfWork = new UnitOfWork(Settings.CreateConnection());
 
             //OCLC WebServices V2 API key
-            var oclcWsKey = unitOfWork.CustomizationKeys.ReadString("OCLCWebServiceV2APIKey", string.IsNullOrWhiteSpace(Settings.Site) ? RalbeTec.ILLiad.Properties.Resources.DefaultSite : Settings.Site);
+            var oclcWsKey = unitOfWork.CustomizationKeys.ReadString("OCLCWebServiceV2APIKey", string.IsNullOrWhiteSpace(Settings.Site) ? Properties.Resources.DefaultSite : Settings.Site);
             // Only warns; the client keeps running. The dialog name lets the user opt out of
             // seeing it again.
             if (string.IsNullOrEmpty(oclcWsKey))
@@ -805,7 +794,7 @@ namespace RalbeTec.ILLiad.Client
                                                                     return form.ProcessType == processType;
                                                                 };
 
-            var inTransitForm = RalbeTec.ILLiad.Client.Utility.FormUtility.OpenForm(newForm, reuseCondition);
+            var inTransitForm = RalbeTec.ILLiad.Client.FormUtility.OpenForm(newForm, reuseCondition);
             inTransitForm.Show();
         }
 
@@ -831,7 +820,7 @@ namespace RalbeTec.ILLiad.Client
                 return form.ProcessType == processType;
             };
 
-            var customerContactForm = RalbeTec.ILLiad.Client.Utility.FormUtility.OpenForm(newForm, reuseCondition);
+            var customerContactForm = RalbeTec.ILLiad.Client.FormUtility.OpenForm(newForm, reuseCondition);
             customerContactForm.Show();
         }
         #endregion

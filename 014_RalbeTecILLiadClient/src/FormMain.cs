@@ -1,34 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using RalbeTec.Addons;
-using RalbeTec.Addons.Ribbon;
-using RalbeTec.Core;
-using RalbeTec.Data;
 using RalbeTec.ILLiad.Client.Borrowing;
-using RalbeTec.ILLiad.Client.Controllers.Interfaces;
-using RalbeTec.ILLiad.Client.Core;
-using RalbeTec.ILLiad.Client.Core.Utilities;
 using RalbeTec.ILLiad.Client.Lending;
-using RalbeTec.ILLiad.Client.ViewModels;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.Oclc.ResourceSharing;
-using RalbeTec.Threading;
 using RalbeTec.ILLiad.Client.Controls;
-using RalbeTec.ILLiad.Client.Core.Assemblers.IEvolution;
-using RalbeTec.ILLiad.Client.Core.Commanding;
-using RalbeTec.ILLiad.Client.Core.Utilities.Keyboard;
-using RalbeTec.ILLiad.Client.Core.Web.RestClients;
-using RalbeTec.ILLiad.Client.Dispatch;
-using RalbeTec.ILLiad.Client.Dialogs;
 using RalbeTec.ILLiad.Client.Properties;
-using RalbeTec.ILLiad.Client.Services;
-using RalbeTec.ILLiad.Connect;
-using RalbeTec.ILLiad.Core;
-using RalbeTec.ILLiad.Core.Utilities;
-using RalbeTec.ILLiad.Core.Utilities.Calendars;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.Dto.Core;
 using DevExpress.Data.Filtering;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
@@ -40,35 +19,7 @@ using log4net;
 using Microsoft.Win32;
 using StructureMap;
 using System.Windows.Forms;
-using ILLPrintDocument = RalbeTec.ILLiad.Client.Utility.ILLPrintDocument;
-using RalbeTec.ILLiad.Client.Controls.Controllers;
-using RalbeTec.ILLiad.Client.Dashboard;
-using RalbeTec.ILLiad.Client.DependencyInjection;
-using RalbeTec.ILLiad.Client.DocumentDelivery;
-using RalbeTec.ILLiad.Client.Logging;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Addons;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Addons.AddonMenuService;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Addons.AddonRequestFormHandlerService;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Addons.AddonTaskService;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Builders;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Clients;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Data;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Data.DatabaseQueries;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Pipes;
-using RalbeTec.ILLiad.Client.Services.Interfaces.Providers;
-using RalbeTec.ILLiad.Client.Services.Interfaces.SearchService;
-using RalbeTec.ILLiad.Client.Services.Management.Interfaces;
-using RalbeTec.ILLiad.Client.Shipping;
-using RalbeTec.ILLiad.Client.TestHarness.Components;
-using RalbeTec.ILLiad.Client.Utility.Dispatch;
-using RalbeTec.ILLiad.Core.Utilities.Communications;
-using RalbeTec.ILLiad.Dto;
-using RalbeTec.ILLiad.Dto.Data;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Components;
-using RalbeTec.ILLiad.DomainObjects.Factories.DataSearchCore;
-using RalbeTec.ILLiad.Odyssey;
-using Filter = RalbeTec.ILLiad.Dto.Filter;
 using Release = RalbeTec.ILLiad.Releases.Release;
 
 namespace RalbeTec.ILLiad.Client
@@ -77,6 +28,7 @@ namespace RalbeTec.ILLiad.Client
     public partial class FormMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         #region Fields
+        private static readonly ILog log = LogManager.GetLogger(typeof(FormMain));
         private FormStatuses transactionStatuses;
         /// <summary>
         /// Fully qualified so it does not clash with other types named ResourceSharingService in
@@ -441,7 +393,7 @@ namespace RalbeTec.ILLiad.Client
             InitializeComponent();
             // Runs after the ribbon exists and before the form is shown, so page changes made from
             // here on are not animated.
-            Utility.FormUtility.DisableRibbonAnimations(ribbon);
+            FormUtility.DisableRibbonAnimations(ribbon);
 
             // Forces the Home page to be selected at startup, whatever page the designer last left
             // selected.

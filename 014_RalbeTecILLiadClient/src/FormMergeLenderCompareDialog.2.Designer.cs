@@ -505,7 +505,7 @@ namespace RalbeTec.ILLiad.Client
             ((DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlGroupNewLenderDetails).Text = "New Lender Details";
             this.layoutControlItemNewSymbol.Control = (System.Windows.Forms.Control)this.textEditNewSymbol;
             ((DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItemNewSymbol).CustomizationFormText = "New Symbol";
-            this.layoutFieldCustomizationProvider.SetFieldCustomizationName((DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItemNewSymbol, "LenderString");
+            this.layoutFieldCustomizationProvider.SetFieldCustomizationName(this.layoutControlItemNewSymbol, "LenderString");
             ((DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItemNewSymbol).Location = new System.Drawing.Point(0, 0);
             ((DevExpress.XtraLayout.BaseLayoutItem)this.layoutControlItemNewSymbol).Name = "layoutControlItemNewSymbol";
         }

@@ -359,7 +359,7 @@ namespace RalbeTec.ILLiad.Client
             // 
             // bindingSourceNew
             // 
-            this.bindingSourceNew.DataSource = typeof(RalbeTec.ILLiad.DomainObjects.Lender);
+            this.bindingSourceNew.DataSource = typeof(RalbeTec.ILLiad.Client.Lender);
             // 
             // layoutControlGroup1
             // 
@@ -469,7 +469,7 @@ namespace RalbeTec.ILLiad.Client
             // 
             // bindingSourceExisting
             // 
-            this.bindingSourceExisting.DataSource = typeof(RalbeTec.ILLiad.DomainObjects.Lender);
+            this.bindingSourceExisting.DataSource = typeof(RalbeTec.ILLiad.Client.Lender);
             // 
             // textEditNewLoanBillingCategory
             // 

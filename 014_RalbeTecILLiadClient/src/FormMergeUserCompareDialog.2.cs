@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RalbeTec.ILLiad.Client.Extensions;
 using RalbeTec.ILLiad.Client.Providers;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.Shared;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.Client.Properties;
-using RalbeTec.ILLiad.Client.Scripting;
 using System.Diagnostics.CodeAnalysis;
 
 namespace RalbeTec.ILLiad.Client
@@ -35,14 +32,6 @@ namespace RalbeTec.ILLiad.Client
 			layoutControlItemExistingUserInfo4.Text = ILLiadClient.Settings.CustomUserInfo4Label + ":";
 			layoutControlItemExistingUserInfo5.Text = ILLiadClient.Settings.CustomUserInfo5Label + ":";
 
-			// This must run before the providers are nulled below, because the cast reads
-			// layoutFieldCustomizationProvider.
-			customizationForm = new LayoutControlCustomizationForm(layoutControlMergeUser, this);
-			((ItemValueFieldCustomizationProvider)layoutFieldCustomizationProvider).ValueSources = ScriptingVariableBuilder.GetKeyValuePairCollection(new User());
-
-			// Clear out refs to anything other than control container we don't need
-			formActivationProvider = null;
-			layoutFieldCustomizationProvider = null;
 		}
 
 		private void InitializeComponent()
@@ -781,82 +770,6 @@ namespace RalbeTec.ILLiad.Client
 			{
 				layoutControlNewMobilePhone.Visibility = LayoutVisibility.Always;
 			}
-		}
-
-		private void simpleButtonCancelMerge_Click(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.Cancel;
-		}
-
-		/// <summary>
-		/// Returns false only when staff cancel the notification editor. An unchecked Send box, a
-		/// null user or an empty email address skips the notice and still returns true.
-		/// </summary>
-		private bool SendEmail(User userToEmail)
-		{
-			if (checkEditSendEmail.Checked && userToEmail != null && !string.IsNullOrEmpty(userToEmail.EmailAddress))
-			{
-				if (checkEditCustomizeEmail.Checked)
-				{
-					var customizeNotification = new FormEditEmail(EmailHelper.USER_MERGED_TO);
-					// The retired user's name comes first, then the kept account's username. Which
-					// side is which is decided by reference equality with _existingUser.
-					customizeNotification.SetMsgField("<<AckMsg>>", string.Format("{0} was merged to {1}", userToEmail.Username, (userToEmail == _existingUser ? _newUser.Username : _existingUser.Username)));
-					if (customizeNotification.ShowDialog() == DialogResult.Cancel)
-					{
-						return false;
-					}
-				}
-				else
-				{
-					EmailHelper.SendEmail(EmailHelper.USER_MERGED_TO, userToEmail.EmailAddress, string.Format("{0} was merged to {1}",
-					                      userToEmail.Username, (userToEmail == _existingUser ? _newUser.Username : _existingUser.Username)));
-				}
-			}
-			return true;
-		}
-
-		/// <summary>
-		/// Keeping the new user retires the existing one, so the existing user gets the notice. OK
-		/// tells the caller this choice was made.
-		/// </summary>
-		private void simpleButtonKeepNewUser_Click(object sender, EventArgs e)
-		{
-			if (SendEmail(_existingUser))
-			{
-				Close();
-				DialogResult = DialogResult.OK;
-			}
-			else {
-				Close();
-				DialogResult = DialogResult.Cancel;
-			}
-		}
-
-		/// <summary>
-		/// No tells the caller the existing user was kept. Cancelling the notification editor turns
-		/// either choice into Cancel.
-		/// </summary>
-		private void simpleButtonKeepOldUser_Click(object sender, EventArgs e)
-		{
-			if (SendEmail(_newUser)) {
-				Close();
-				DialogResult = DialogResult.No;
-			} else {
-				Close();
-				DialogResult = DialogResult.Cancel;
-			}
-		}
-
-		private User _existingUser;
-		private User _newUser;
-
-		/// <summary>
-		/// SendEmail ignores the Edit box unless Send is checked, which matches this enabling.
-		/// </summary>
-		private void checkEditSendEmail_CheckedChanged(object sender, EventArgs e)
-		{
-			checkEditCustomizeEmail.Enabled = checkEditSendEmail.Checked;
 		}
 	}
 }

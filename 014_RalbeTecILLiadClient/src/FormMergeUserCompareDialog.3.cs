@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RalbeTec.ILLiad.Client.IEvolution2;
 
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.LookAndFeel;

@@ -15,10 +15,13 @@ using DevExpress.XtraEditors;
 using Microsoft.Win32;
 using DevExpress.XtraLayout;
 using RalbeTec.ILLiad.DomainLogic.Exceptions;
+using log4net;
 
 namespace RalbeTec.ILLiad.Client {
     public partial class FormMergeUserCompareDialog : XtraForm
     {
+        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
         /// <summary>
         /// The older of the two users.
         /// </summary>
@@ -58,11 +61,11 @@ namespace RalbeTec.ILLiad.Client {
         /// Request counts are loaded once, when the dialog opens, so staff can see how many
         /// requests each account holds before choosing which one to keep.
         /// </summary>
-        public FormMergeUserCompareDialog(User oldUser, User newUser)
+        public FormMergeUserCompareDialog(User oldUser, User newUser) : this()
         {
-            this.InitializeComponent();
             this.oldUser = oldUser;
             this.newUser = newUser;
+            this.LoadUserDetails(oldUser, newUser);
             this.textEditNewRequestsInSystem.Text = this.GetRequestsInSystem(newUser.Username).ToString();
             this.textEditExistingRequestsInSystem.Text = this.GetRequestsInSystem(oldUser.Username).ToString();
         }
@@ -149,7 +152,7 @@ namespace RalbeTec.ILLiad.Client {
 
                     // The audit entry records both usernames and the staff member who did the
                     // merge.
-                    Utility.AddEventLogEntry("Customer", string.Format("Merged from {0} to {1}", mergeFrom.Username, mergeTo.Username), GlobalSettings.StaffUser.Username);
+                    RalbeTec.ILLiad.Utility.AddEventLogEntry("Customer", string.Format("Merged from {0} to {1}", mergeFrom.Username, mergeTo.Username), GlobalSettings.StaffUser.Username);
                 }
             }
 

@@ -1,18 +1,14 @@
+using RalbeTec.ILLiad.DomainLogic.Templates;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using RalbeTec.ILLiad.Client.Messages;
 using RalbeTec.ILLiad.Client.Providers;
-using RalbeTec.ILLiad.Common;
-using RalbeTec.ILLiad.Client.Messages.AtlasHolding;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainLogic.AtlasHolding;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.Oclc;
-using RalbeTec.Oclc.Exceptions;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
@@ -21,11 +17,8 @@ using DevExpress.Data;
 using log4net;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Controls;
-using RalbeTec.ILLiad.DomainLogic.OclcResource;
-using RalbeTec.ILLiad.ObjectModel.OclcHolding;
 using System.Management;
 using RalbeTec.ILLiad.Client.Properties;
-using TaskDialogInterop;
 
 namespace RalbeTec.ILLiad.Client
 {

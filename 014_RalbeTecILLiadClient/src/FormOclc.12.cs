@@ -12,18 +12,9 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Menu;
-using RalbeTec.Addons.Tools;
-using RalbeTec.Addons;
-using RalbeTec.Core;
-using RalbeTec.Core.Interfaces;
-using RalbeTec.Global;
-using RalbeTec.Global.Interfaces;
 using RalbeTec.ILLiad.Client.Controls;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainLogic.Search;
-using RalbeTec.ILLiad.DomainLogic.TransactionGrid;
 using RalbeTec.Oclc.WorldCatSearching;
-using WebPlatform = RalbeTec.ILLiad.WebPlatformInterface.Core;
 
 namespace RalbeTec.ILLiad.Client
 {

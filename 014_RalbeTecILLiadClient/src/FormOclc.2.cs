@@ -1,3 +1,4 @@
+using RequestType = RalbeTec.ILLiad.DomainObjects.Enumerations.RequestType;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -19,21 +20,15 @@ using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainLibrary.Logging;
 using RalbeTec.ILLiad.DomainLogic.Utility;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.PetaData;
 using RalbeTec.ILLiad.WebPlatformInterface;
-using RalbeTec.ILLiad.WebPlatformInterface.Models.V1.ResourceSharing.LenderAddressDirectory;
 using RalbeTec.Oclc.ResourceSharing;
 using RalbeTec.Configuration;
 using RalbeTec.Oclc.WorldCatSearching;
-using RalbeTec.ServiceModel.Oclc.WorldCatRegistrySearch;
 using RalbeTec.Utility;
-using FormUtility = RalbeTec.ILLiad.Client.Utility.FormUtility;
-using RalbeTec.ILLiad.DomainObjects.Extensions;
 using RalbeTec.ILLiad.WebPlatformInterface.Models.V1.Oclc.PoliciesDirectory;
-using GetCommentsArrivedExRequest = RalbeTec.Oclc.ResourceSharing.GetCommentsArrivedExRequest;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -526,7 +521,7 @@ namespace RalbeTec.ILLiad.Client
         {
             // Only refreshes that include the transaction rebuild the searches. Other refreshed
             // parts leave the search fields as they are.
-            if ((e.RefreshedInfo & RequestDataRefreshedInfo.Transaction) == RequestDataRefreshedInfo.Transaction)
+            if ((e.RefreshedInfo & RequestDataInfo.Transaction) == RequestDataInfo.Transaction)
             {
                 // InitializeSearches must run before InitializeDefaultSearch, because the default
                 // search is chosen from the edit values that InitializeSearches has just filled.
@@ -603,10 +598,10 @@ namespace RalbeTec.ILLiad.Client
             }
 
             // OCLC Number Search
-            if (!string.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
+            if (!string.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
             {
-                barEditOclcNumber.EditValue = currentRequest.Transaction.EspNumber.Trim();
-                repositoryItemOclcNumber.Items.Add(currentRequest.Transaction.EspNumber.Trim());
+                barEditOclcNumber.EditValue = currentRequest.Transaction.ESPNumber.Trim();
+                repositoryItemOclcNumber.Items.Add(currentRequest.Transaction.ESPNumber.Trim());
             }
             else
             {
@@ -617,9 +612,9 @@ namespace RalbeTec.ILLiad.Client
 
             // ISxN Search
             string isxn;
-            if (!string.IsNullOrEmpty(currentRequest.Transaction.Isxn))
+            if (!string.IsNullOrEmpty(currentRequest.Transaction.ISSN))
             {
-                isxn = RalbeTec.Utility.Isxn.CleanIsxn(currentRequest.Transaction.Isxn);
+                isxn = RalbeTec.Utility.Isxn.CleanIsxn(currentRequest.Transaction.ISSN);
             }
             else
             {

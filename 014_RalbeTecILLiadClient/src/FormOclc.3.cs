@@ -163,7 +163,7 @@ namespace RalbeTec.ILLiad.Client
 		{
 			if (currentRequest == null || currentRequest.Transaction == null) return;
 			// A resubmission is an OCLC transaction awaiting unfilled processing.
-			isResubmission = currentRequest.Transaction.TransactionStatus.Equals("Awaiting Unfilled Processing") && currentRequest.Transaction.SystemId == "OCLC";
+			isResubmission = currentRequest.Transaction.TransactionStatus.Equals("Awaiting Unfilled Processing") && currentRequest.Transaction.SystemID == "OCLC";
 		}
 
 		private void tabControlOclcSearch_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
@@ -267,13 +267,13 @@ namespace RalbeTec.ILLiad.Client
 
 		private void barButtonSearchIsxn_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			var isxn = Utility.Isxn.CleanIsxn(barEditIsxn.EditValue as string);
+			var isxn = RalbeTec.Utility.Isxn.CleanIsxn(barEditIsxn.EditValue as string);
 			var query = string.Empty;
-			if (Utility.Isxn.IsValidIsbn(isxn))
+			if (RalbeTec.Utility.Isxn.IsValidIsbn(isxn))
 			{
 				query = string.Format(SearchQueryIsbn, isxn);
 			}
-			else if (Utility.Isxn.IsValidIssn(isxn))
+			else if (RalbeTec.Utility.Isxn.IsValidIssn(isxn))
 			{
 				query = string.Format(SearchQueryIssn, isxn);
 			}

@@ -1,5 +1,3 @@
-using Atlas.Core.WinForms;
-using RalbeTec.ILLiad.Client.Controls.GridControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

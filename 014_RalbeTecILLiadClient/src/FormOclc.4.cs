@@ -16,13 +16,9 @@ using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.DomainLogic.Utility;
 using RalbeTec.ILLiad.WebPlatformInterface;
-using RalbeTec.ILLiad.WebPlatformInterface.Actions.ILLiad;
-using RalbeTec.ILLiad.WebPlatformInterface.Actions.Oclc.ResourceSharing;
 using RalbeTec.ILLiad.WebPlatformInterface.Actions.Oclc;
 using RalbeTec.ILLiad.WebPlatformInterface.Actions.Oclc.PoliciesDirectory;
 using RalbeTec.ILLiad.WebPlatformInterface.Models.V1.Oclc.PoliciesDirectory;
-using RalbeTec.ILLiad.WebPlatformInterface.Models.Request;
-using RalbeTec.ILLiad.WebPlatformInterface.Models.V1.Oclc.ResourceSharing;
 using RalbeTec.Oclc;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.Utils;
@@ -34,7 +30,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Strings = RalbeTec.ILLiad.Client.Properties.Resources;
-using WebPlatformResources = RalbeTec.ILLiad.WebPlatformInterface.Properties.Resources;
 using RalbeTec.Oclc.WorldCatSearching;
 using log4net;
 using LuaInterface;
@@ -581,7 +576,7 @@ namespace RalbeTec.ILLiad.Client
             // template.
             if (File.Exists(Path.Combine(Application.StartupPath, "WorldCatCitation.html")))
             {
-                templateProcessorWorldCatCitation.LoadTemplate(Path.Combine(Application.StartupPath, "WorldCatCitation.html"));
+                templateProcessorWorldCatCitation.Text = File.ReadAllText(Path.Combine(Application.StartupPath, "WorldCatCitation.html"));
             }
             else
             {

@@ -1,3 +1,4 @@
+using RalbeTec.ILLiad.DomainLogic.Templates;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,5 +1,6 @@
 #region Using Directives
 
+using RequestType = RalbeTec.ILLiad.DomainObjects.Enumerations.RequestType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -163,7 +164,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 HoldingsRequest customHoldingsRequest = new HoldingsRequest();
 
-                customHoldingsRequest.HoldingsRequested = HoldingsRequested.CustomHoldings;
+                customHoldingsRequest.HoldingsRequested = HoldingsRequested.Custom;
                 // The menu item's Tag carries the custom holdings path; only its Name is sent.
                 // Items without a Tag do nothing.
                 customHoldingsRequest.Specifier = ( (CustomHoldingsPath) e.Item.Tag ).Name;
@@ -181,7 +182,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 HoldingsRequest customHoldingsRequest = new HoldingsRequest();
 
-                customHoldingsRequest.HoldingsRequested = HoldingsRequested.CustomHoldings;
+                customHoldingsRequest.HoldingsRequested = HoldingsRequested.Custom;
                 customHoldingsRequest.Specifier = ( (CustomHoldingsPath) e.Item.Tag ).Name;
                 customHoldingsRequest.Volume = this.GetSearchVolume();
                 customHoldingsRequest.Year = this.GetSearchYear();
@@ -471,7 +472,7 @@ namespace RalbeTec.ILLiad.Client
                         this.currentItemRequest.Dissertation = this.currentRecord.Dissertation;
                         this.currentItemRequest.Edition = this.currentRecord.Edition;
                         this.currentItemRequest.Imprint = this.currentRecord.Imprint;
-                        this.currentItemRequest.UniformTitle = this.currentRecord.RecordData.UniformTitle;
+                        this.currentItemRequest.UniformTitle = this.currentRecord.UniformTitle;
                         this.currentItemRequest.Series = this.currentRecord.Series;
                         this.currentItemRequest.Isbn = this.currentRecord.Isbn;
                         this.currentItemRequest.Issn = this.currentRecord.Issn;
@@ -642,7 +643,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 this.textWorkFormMaxCost.Text = itemRequest.MaxCost.Amount;
                 // Checked only when a payment type is set and it is IFM.
-                this.checkEditIfm.Checked = ( itemRequest.MaxCost.PaymentType.HasValue && itemRequest.MaxCost.PaymentType.Value == PaymentType.IFM );
+                this.checkEditIfm.Checked = ( itemRequest.MaxCost.PaymentType.HasValue && itemRequest.MaxCost.PaymentType.Value == PaymentType.Ifm );
             }
             else
             {
@@ -700,11 +701,11 @@ namespace RalbeTec.ILLiad.Client
 
                 if( this.checkEditIfm.Checked )
                 {
-                    itemRequest.MaxCost.PaymentType = PaymentType.IFM;
+                    itemRequest.MaxCost.PaymentType = PaymentType.Ifm;
                 }
                 else
                 {
-                    itemRequest.MaxCost.PaymentType = PaymentType.P;
+                    itemRequest.MaxCost.PaymentType = PaymentType.Other;
                 }
             }
 
@@ -747,8 +748,8 @@ namespace RalbeTec.ILLiad.Client
         {
             // The ILL number and lending string come from the request, the lenders joined with
             // commas.
-            this.currentRequest.Transaction.IllNumber = itemRequest.ID.ToString();
-            this.currentRequest.Transaction.EspNumber = itemRequest.OclcNumber.ToString();
+            this.currentRequest.Transaction.ILLNumber = itemRequest.ID.ToString();
+            this.currentRequest.Transaction.ESPNumber = itemRequest.OclcNumber.ToString();
             this.currentRequest.Transaction.LendingString = string.Join( ",", itemRequest.Lenders.ToArray() );
 
             // Original title and author are copied only while still empty, so the values from
@@ -801,7 +802,7 @@ namespace RalbeTec.ILLiad.Client
 
             // Everything above is persisted by this one save. WorldCat info is saved only after
             // it, and only when asked.
-            this.currentRequest.Transaction.SystemId = "OCLC";
+            this.currentRequest.Transaction.SystemID = "OCLC";
             this.currentRequest.Transaction.Save();
 
             if( saveWorldCatInfo )

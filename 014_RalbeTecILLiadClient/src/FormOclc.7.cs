@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using RalbeTec.Oclc.SearchAndRetrieve;
 using RalbeTec.Oclc.WorldCatSearching;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -20,9 +19,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using RalbeTec.ILLiad.Client;
-using RalbeTec.ILLiad.ClientBase;
-using RalbeTec.Skins;
-using RalbeTec.ILLiad.Client.Entities;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -52,7 +48,7 @@ namespace RalbeTec.ILLiad.Client
             RalbeTec.Oclc.ResourceSharing.ItemRequest result = null;
             try
             {
-                result = resourceSharingService.CreateRequest(RalbeTec.Oclc.ResourceSharing.CreateType.RequestItem, currentItemRequest);
+                result = resourceSharingService.CreateRequest(RalbeTec.Oclc.ResourceSharing.CreateType.Produce, currentItemRequest);
 
                 // A null result is turned into an exception so the generic handler shows it and
                 // the method returns before UpdateTransaction runs.
@@ -119,7 +115,7 @@ namespace RalbeTec.ILLiad.Client
             // Stays 0 unless the parse succeeds. A non-numeric ILL number on a resubmission skips
             // the previous-request handling without any message.
             int illNumber = 0;
-            if (isResubmission && int.TryParse(currentRequest.Transaction.IllNumber, out illNumber))
+            if (isResubmission && int.TryParse(currentRequest.Transaction.ILLNumber, out illNumber))
             {
                 RalbeTec.Oclc.ResourceSharing.ItemRequest itemRequest = null;
                 try
@@ -171,7 +167,7 @@ namespace RalbeTec.ILLiad.Client
                 {
                     try
                     {
-                        resourceSharingService.UpdateRequest(RalbeTec.Oclc.ResourceSharing.UpdateType.UPDATE_STATUS, itemRequest);
+                        resourceSharingService.UpdateRequest(RalbeTec.Oclc.ResourceSharing.UpdateType.Produce, itemRequest);
 
                         // These run only if the remote status update returned without throwing, so
                         // on failure the local status is left as it was.
@@ -284,7 +280,7 @@ namespace RalbeTec.ILLiad.Client
         {
             string message = string.Empty;
 
-            if (currentRequest == null || currentRequest.Transaction == null || string.IsNullOrEmpty(currentRequest.Transaction.IllNumber))
+            if (currentRequest == null || currentRequest.Transaction == null || string.IsNullOrEmpty(currentRequest.Transaction.ILLNumber))
             {
                 return false;
             }
@@ -292,7 +288,7 @@ namespace RalbeTec.ILLiad.Client
             int illNumber;
             // Zero and negative numbers are treated as invalid and reported in the prompt rather
             // than looked up.
-            if (int.TryParse(currentRequest.Transaction.IllNumber, out illNumber) && illNumber > 0)
+            if (int.TryParse(currentRequest.Transaction.ILLNumber, out illNumber) && illNumber > 0)
             {
                 try
                 {
@@ -320,7 +316,7 @@ namespace RalbeTec.ILLiad.Client
             }
             else
             {
-                message = string.Format("Unable to determine if a request already exists:\n\nThe ILL Number ({0}) is not valid.", currentRequest.Transaction.IllNumber.Trim());
+                message = string.Format("Unable to determine if a request already exists:\n\nThe ILL Number ({0}) is not valid.", currentRequest.Transaction.ILLNumber.Trim());
             }
 
             var result = XtraMessageBox.Show(this, string.Format("{0}\n\nSending this request will replace the OCLC request information currently in ILLiad.\nAre you sure you want to continue?", message), "Confirm Replace", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Providers;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.Oclc.WorldCatSearching;
+using RalbeTec.ILLiad.DomainLogic.Templates;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -17,7 +17,6 @@ using DevExpress.XtraLayout;
 using log4net;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad;
-using RalbeTec.Core;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -125,7 +124,7 @@ namespace RalbeTec.ILLiad.Client
         }
 
         // Conditional Yes/No
-        if (itemRequest.Status.HasValue && itemRequest.Status.Value == RequestStatus.ReceivedViaDocumentDelivery)
+        if (itemRequest.Status.HasValue && itemRequest.Status.Value == RequestStatus.Conditional)
         {
           barButtonConditionalYes.Enabled = isBorrowingRequest;
           barButtonConditionalNo.Enabled = isBorrowingRequest;
@@ -363,7 +362,7 @@ namespace RalbeTec.ILLiad.Client
 
     private void barButtonConditionalYes_ItemClick(object sender, ItemClickEventArgs e)
     {
-      ConditionalReply(UpdateType.ConditionalYes);
+      ConditionalReply(UpdateType.ComplyYes);
     }
 
     private void ConditionalReply(UpdateType updateType)
@@ -415,18 +414,18 @@ namespace RalbeTec.ILLiad.Client
             // Local status only changes when the reply was accepted and a transaction is known.
             if (transactionNumber > -1)
             {
-              if (itemRequest != null && updateType == UpdateType.ConditionalYes)
+              if (itemRequest != null && updateType == UpdateType.ComplyYes)
               {
                 Transaction.SetStatus(transactionNumber, "Request Sent", Settings.StaffUsername, true);
 
                 DoOnConditionalYes();
               }
-              else if (itemRequest != null && updateType == UpdateType.ConditionalNo)
+              else if (itemRequest != null && updateType == UpdateType.ComplyNo)
               {
                 Transaction.SetStatus(transactionNumber, "Awaiting Request Processing", Settings.StaffUsername, true);
 
                 // record reason for no
-                if (itemRequest.Status.HasValue && itemRequest.Status == RequestStatus.CancelledWithoutBeingAbleToSupply)
+                if (itemRequest.Status.HasValue && itemRequest.Status == RequestStatus.Unfilled)
                 {
                   for (int i = 0; i < itemRequest.History.Count; i++)
                   {
@@ -478,7 +477,7 @@ namespace RalbeTec.ILLiad.Client
 
     private void barButtonConditionalNo_ItemClick(object sender, ItemClickEventArgs e)
     {
-      ConditionalReply(UpdateType.ConditionalNo);
+      ConditionalReply(UpdateType.ComplyNo);
     }
 
     private void barButtonShowTransaction_ItemClick(object sender, ItemClickEventArgs e)

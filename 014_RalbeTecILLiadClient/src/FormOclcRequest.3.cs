@@ -76,7 +76,7 @@ namespace RalbeTec.ILLiad.Client
                         // that the request can still be read; the local edits are what get sent as
                         // the mandatory update.
                         fetchItemRequest = this.itemRequest;
-                        this.itemRequest = oclcService.UpdateRequest(UpdateType.UpdateMandatory, fetchItemRequest);
+                        this.itemRequest = oclcService.UpdateRequest(UpdateType.Edit, fetchItemRequest);
 
                         // Set the data source again to get the modified state reset
                         this.modifiedFieldExtenderProvider.SuspendMonitoring();
@@ -91,7 +91,7 @@ namespace RalbeTec.ILLiad.Client
                         // so no history entry is written.
                         if (this.transactionNumber > -1)
                         {
-                            History.Add(new HistoryEntry(this.transactionNumber, "OCLC Request Edited", Configuration.Settings.StaffUsername));
+                            History.Add(new HistoryEntry(this.transactionNumber, "OCLC Request Edited", RalbeTec.Configuration.Settings.StaffUsername));
                         }
                     }
                     catch (Exception ex)
@@ -186,9 +186,9 @@ namespace RalbeTec.ILLiad.Client
 
                             if (this.transactionNumber > -1)
                             {
-                                History.Add(new HistoryEntry(this.transactionNumber, "Undo Shipped", Configuration.Settings.StaffUsername));
+                                History.Add(new HistoryEntry(this.transactionNumber, "Undo Shipped", RalbeTec.Configuration.Settings.StaffUsername));
                                 //Check to see if there is Lending Billing Information
-                                using (SqlConnection conn = Configuration.Settings.CreateConnection())
+                                using (SqlConnection conn = RalbeTec.Configuration.Settings.CreateConnection())
                                 {
                                     conn.Open();
                                     //Check to see if there is Lending Billing Information
@@ -218,7 +218,7 @@ namespace RalbeTec.ILLiad.Client
                                             checkBilling.Parameters.Clear();
                                             checkBilling.Parameters.Add("TN", SqlDbType.Int).Value = this.transactionNumber;
                                             checkBilling.ExecuteNonQuery();
-                                            History.Add(new HistoryEntry(this.transactionNumber, "Billing charges removed.", Configuration.Settings.StaffUsername));
+                                            History.Add(new HistoryEntry(this.transactionNumber, "Billing charges removed.", RalbeTec.Configuration.Settings.StaffUsername));
                                         }
                                         catch (Exception ex)
                                         {
@@ -309,7 +309,7 @@ namespace RalbeTec.ILLiad.Client
                 // that position only if none remain, so the handler repeats once for each
                 // occurrence.
                 this.textEditMaxCostAmount.Text = this.textEditMaxCostAmount.Text.Remove(flag, 3).Trim();
-                this.comboBoxMaxCostType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.IFM;
+                this.comboBoxMaxCostType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.Ifm;
             }
 
             ValidateCostFields();
@@ -328,7 +328,7 @@ namespace RalbeTec.ILLiad.Client
             if (flag >= 0)
             {
                 this.textEditLendingChargeAmount.Text = this.textEditLendingChargeAmount.Text.Remove(flag, 3).Trim();
-                this.comboBoxLendingChargeType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.IFM;
+                this.comboBoxLendingChargeType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.Ifm;
             }
 
             ValidateCostFields();

@@ -1,5 +1,3 @@
-using RalbeTec.Scripting.Attributes;
-using RalbeTec.Scripting.Controls;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Web.Services;
 using System.Windows.Forms;
-using RalbeTec.AppFeedback;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
 using DevExpress.XtraBars;
@@ -14,7 +13,6 @@ using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
-using OclcAddresses = RalbeTec.ILLiad.DomainObjects.OclcAddresses;
 
 namespace RalbeTec.ILLiad.Client
 {

@@ -2,11 +2,8 @@ namespace RalbeTec.ILLiad.Client
 {
   using System.Windows.Forms;
   using RalbeTec.Scripting;
-  using RalbeTec.Scripting.Enums;
   using RalbeTec.ILLiad.Client.Controls;
-  using RalbeTec.ILLiad.Client.Controls.Editors;
   using RalbeTec.ILLiad.DomainLogic.Extensions;
-  using Extensions;
   using Microsoft.Win32;
   using RalbeTec.ILLiad.DomainObjects;
 

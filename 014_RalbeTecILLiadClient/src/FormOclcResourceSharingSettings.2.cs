@@ -7,7 +7,6 @@ using System.Management;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using RalbeTec.ILLiad.Dal;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
@@ -18,9 +17,6 @@ using RalbeTec.Configuration;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.XtraVerticalGrid.Rows;
 using RalbeTec.Oclc;
-using RalbeTec.Oclc.Responses;
-using RalbeTec.Web.Service;
-using RalbeTec.Web.Client;
 using log4net;
 
 namespace RalbeTec.ILLiad.Client

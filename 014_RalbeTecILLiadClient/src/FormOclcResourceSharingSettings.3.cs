@@ -1,3 +1,6 @@
+using ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType;
+using RequestType = RalbeTec.Oclc.ResourceSharing.RequestType;
+using FormatType = RalbeTec.Oclc.ResourceSharing.FormatType;
 using RalbeTec.Configuration;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.XtraBars;

@@ -1,3 +1,6 @@
+using ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType;
+using RequestType = RalbeTec.Oclc.ResourceSharing.RequestType;
+using FormatType = RalbeTec.Oclc.ResourceSharing.FormatType;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -73,7 +76,7 @@ namespace RalbeTec.ILLiad.Client
                     if (this.listBoxDirectRequestFormats.FindString("Archival/Mixed Materials") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[
                             this.listBoxDirectRequestFormats.FindString("Archival/Mixed Materials")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.ArchivalMixedMaterials);
+                        formatTypes.Add(FormatType.MixedMaterials);
 
                     if (this.listBoxDirectRequestFormats.FindString("Books") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Books")].CheckState == CheckState.Checked)
@@ -85,19 +88,19 @@ namespace RalbeTec.ILLiad.Client
 
                     if (this.listBoxDirectRequestFormats.FindString("E-Audio") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("E-Audio")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.EAudio);
+                        formatTypes.Add(FormatType.ElectronicAudio);
 
                     if (this.listBoxDirectRequestFormats.FindString("E-Serials") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("E-Serials")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.ESerials);
+                        formatTypes.Add(FormatType.ElectronicSerial);
 
                     if (this.listBoxDirectRequestFormats.FindString("E-Texts") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("E-Texts")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.ETexts);
+                        formatTypes.Add(FormatType.ElectronicText);
 
                     if (this.listBoxDirectRequestFormats.FindString("Government Documents") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Government Documents")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.GovernmentDocuments);
+                        formatTypes.Add(FormatType.GovernmentDocument);
 
                     if (this.listBoxDirectRequestFormats.FindString("Integrated Resource") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Integrated Resource")].CheckState == CheckState.Checked)
@@ -109,11 +112,11 @@ namespace RalbeTec.ILLiad.Client
 
                     if (this.listBoxDirectRequestFormats.FindString("Kits") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Kits")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.Kits);
+                        formatTypes.Add(FormatType.Kit);
 
                     if (this.listBoxDirectRequestFormats.FindString("Manuscripts") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Manuscripts")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.Manuscripts);
+                        formatTypes.Add(FormatType.Manuscript);
 
                     if (this.listBoxDirectRequestFormats.FindString("Maps") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Maps")].CheckState == CheckState.Checked)
@@ -121,11 +124,11 @@ namespace RalbeTec.ILLiad.Client
 
                     if (this.listBoxDirectRequestFormats.FindString("Microforms") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Microforms")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.Microforms);
+                        formatTypes.Add(FormatType.Microform);
 
                     if (this.listBoxDirectRequestFormats.FindString("Newspapers") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Newspapers")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.Newspapers);
+                        formatTypes.Add(FormatType.Newspaper);
 
                     if (this.listBoxDirectRequestFormats.FindString("Music Scores") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Music Scores")].CheckState == CheckState.Checked)
@@ -141,15 +144,15 @@ namespace RalbeTec.ILLiad.Client
 
                     if (this.listBoxDirectRequestFormats.FindString("Sound Recordings - Cassettes") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Sound Recordings - Cassettes")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.SoundRecordingCassettes);
+                        formatTypes.Add(FormatType.SoundRecordingCasette);
 
                     if (this.listBoxDirectRequestFormats.FindString("Sound Recordings - CDs") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Sound Recordings - CDs")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.SoundRecordingCDs);
+                        formatTypes.Add(FormatType.SoundRecordingCd);
 
                     if (this.listBoxDirectRequestFormats.FindString("Sound Recordings - LPs") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Sound Recordings - LPs")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.SoundRecordingLPs);
+                        formatTypes.Add(FormatType.SoundRecordingLp);
 
                     if (this.listBoxDirectRequestFormats.FindString("Visual Materials") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Visual Materials")].CheckState == CheckState.Checked)
@@ -157,11 +160,11 @@ namespace RalbeTec.ILLiad.Client
 
                     if (this.listBoxDirectRequestFormats.FindString("Visual Materials - DVDs") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Visual Materials - DVDs")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.VisualMaterialsDVDs);
+                        formatTypes.Add(FormatType.VisualMaterialDvd);
 
                     if (this.listBoxDirectRequestFormats.FindString("Visual Materials - VHSs") >= 0 &&
                         this.listBoxDirectRequestFormats.Items[this.listBoxDirectRequestFormats.FindString("Visual Materials - VHSs")].CheckState == CheckState.Checked)
-                        formatTypes.Add(FormatType.VisualMaterialsVHSs);
+                        formatTypes.Add(FormatType.VisualMaterialVhs);
 
                     this.currentDirectRequestProfile.Formats = formatTypes;
                 }
@@ -197,13 +200,13 @@ namespace RalbeTec.ILLiad.Client
                     switch (this.comboBoxEditDirectRequestElectronicPriority.Text)
                     {
                         case "No":
-                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.None;
+                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.NoPriority;
                             break;
                         case "E within group":
-                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.EWithinGroup;
+                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.WithinChg;
                             break;
                         case "E across groups":
-                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.EAcrossGroups;
+                            this.currentDirectRequestProfile.ElectronicPriority = ElectronicPriority.AcrossChgs;
                             break;
                     }
                 }
@@ -261,7 +264,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 // The outer catch only logs, so errors before the service call give no message to
                 // the user.
-                this.log.Error(ex);
+                log.Error(ex);
             }
         }
 
@@ -550,7 +553,7 @@ namespace RalbeTec.ILLiad.Client
                     }
                     catch (Exception ex)
                     {
-                        this.log.Error(ex);
+                        log.Error(ex);
                     }
                     finally
                     {

@@ -1,5 +1,8 @@
 #pragma warning disable 1591
 
+using ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType;
+using RequestType = RalbeTec.Oclc.ResourceSharing.RequestType;
+using FormatType = RalbeTec.Oclc.ResourceSharing.FormatType;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -87,13 +90,13 @@ namespace RalbeTec.ILLiad.Client
                     {
                         switch (currentDirectRequestProfile.ElectronicPriority.Value)
                         {
-                            case ElectronicPriority.No:
+                            case ElectronicPriority.NoPriority:
                                 comboBoxEditDirectRequestElectronicPriority.Text = "No";
                                 break;
-                            case ElectronicPriority.IfNotPhysicalInGroup:
+                            case ElectronicPriority.WithinChg:
                                 comboBoxEditDirectRequestElectronicPriority.Text = "E within group";
                                 break;
-                            case ElectronicPriority.IfNotPhysicalInLocalSystem:
+                            case ElectronicPriority.AcrossChgs:
                                 comboBoxEditDirectRequestElectronicPriority.Text = "E across groups";
                                 break;
                         }
@@ -122,49 +125,49 @@ namespace RalbeTec.ILLiad.Client
                         // form for this to select the intended item.
                         switch (format)
                         {
-                            case FormatType.Book:
+                            case FormatType.Books:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Books") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Books")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Computer:
+                            case FormatType.ComputerFiles:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Computer Files") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Computer Files")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.EAudioBook:
+                            case FormatType.ElectronicAudio:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("E-Audio") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("E-Audio")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.EBookSerial:
+                            case FormatType.ElectronicSerial:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("E-Serials") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("E-Serials")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.EBookMonograph:
+                            case FormatType.ElectronicText:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("E-Texts") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("E-Texts")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.GovDocs:
+                            case FormatType.GovernmentDocument:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Government Documents") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Government Documents")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.IntegratingResource:
+                            case FormatType.IntegratedResource:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Integrated Resources") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Integrated Resources")].CheckState =
@@ -192,7 +195,7 @@ namespace RalbeTec.ILLiad.Client
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Map:
+                            case FormatType.Maps:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Maps") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Maps")].CheckState =
@@ -206,14 +209,14 @@ namespace RalbeTec.ILLiad.Client
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Mixed:
+                            case FormatType.MixedMaterials:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Archival/Mixed Materials") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Archival/Mixed Materials")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Music:
+                            case FormatType.MusicScores:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Music Scores") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Music Scores")].CheckState =
@@ -227,56 +230,56 @@ namespace RalbeTec.ILLiad.Client
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Periodical:
+                            case FormatType.Serials:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Serials") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Serials")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Sound:
+                            case FormatType.SoundRecordings:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Sound Recordings") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Sound Recordings")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Cassette:
+                            case FormatType.SoundRecordingCasette:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Sound Recordings - Cassettes") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Sound Recordings - Cassettes")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.CD:
+                            case FormatType.SoundRecordingCd:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Sound Recordings - CDs") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Sound Recordings - CDs")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.LP:
+                            case FormatType.SoundRecordingLp:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Sound Recordings - LPs") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Sound Recordings - LPs")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.Visual:
+                            case FormatType.VisualMaterials:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Visual Materials") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Visual Materials")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.DVD:
+                            case FormatType.VisualMaterialDvd:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Visual Materials - DVDs") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Visual Materials - DVDs")].CheckState =
                                             CheckState.Checked;
                                     break;
                                 }
-                            case FormatType.VHS:
+                            case FormatType.VisualMaterialVhs:
                                 {
                                     if (listBoxDirectRequestFormats.FindString("Visual Materials - VHSs") >= 0)
                                         listBoxDirectRequestFormats.Items[listBoxDirectRequestFormats.FindString("Visual Materials - VHSs")].CheckState =
@@ -304,7 +307,7 @@ namespace RalbeTec.ILLiad.Client
                 }
                 catch (Exception ex)
                 {
-                    this.log.Error(ex);
+                    log.Error(ex);
                 }
             }
         }

@@ -3,16 +3,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client;
-using RalbeTec.ILLiad.Client.Core;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainObjects.CustomHoldings;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest.Common;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest.Common.Criteria;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest.Common.Enumerators;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest.Oclc;
-using RalbeTec.ILLiad.DomainObjects.DirectRequest.Oclc.Enumerators;
-using RalbeTec.ILLiad.DomainObjects.RequestChooser;
 using RalbeTec.ILLiad.WebPlatformInterface;
 
 #endregion

@@ -336,7 +336,7 @@ namespace RalbeTec.ILLiad.Client
             // This call needs the ribbon created by InitializeComponent, so it has to stay after
             // that call. It acts on this form's ribbon only, so each new instance has to make the
             // call again.
-            RalbeTec.ILLiad.Client.Utility.FormUtility.DisableRibbonAnimations(this.ribbon);
+            FormUtility.DisableRibbonAnimations(this.ribbon);
         }
     }
 }

@@ -1,5 +1,6 @@
 #region
 
+using Settings = RalbeTec.Configuration.Settings;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -122,7 +123,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 barButtonSearch.Enabled = false;
             }
-            else if (barSubItemSearchType.Tag == null || (SearchType)barSubItemSearchType.Tag == SearchType.TransactionNumber)
+            else if (barSubItemSearchType.Tag == null || (SearchType)barSubItemSearchType.Tag == SearchType.ReferenceId)
             {
                 int dummy;
                 barButtonSearch.Enabled = int.TryParse(barEditSearchText.EditValue as string, out dummy);
@@ -191,7 +192,7 @@ namespace RalbeTec.ILLiad.Client
             if (verified.Contains("<TN:"))
             {
                 var message = Regex.Match(verified, @"<TN:\s*(?<MatchText>\d+)>", RegexOptions.IgnoreCase).Groups["MatchText"].ToString().Trim();
-                retValue = global::RalbeTec.ILLiad.Utility.TryParseNullInt(message);
+                int parsed; retValue = int.TryParse(message, out parsed) ? parsed : (int?)null;
             }
 
             return retValue;
@@ -724,7 +725,7 @@ namespace RalbeTec.ILLiad.Client
 
                 SetStatus("Searching...");
 
-                if (searchType == SearchType.TransactionNumber)
+                if (searchType == SearchType.ReferenceId)
                 {
                     key = string.Format("TN:{0}", key.Trim());
                 }
@@ -951,7 +952,7 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
-            currentMessageFile = e.Result;
+            currentMessageFile = ((ResourceSharingService)sender).messageFileResult;
 
             try
             {
@@ -1185,7 +1186,7 @@ namespace RalbeTec.ILLiad.Client
         private void barButtonSearchPatronId_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             barSubItemSearchType.Caption = e.Item.Caption;
-            barSubItemSearchType.Tag = SearchType.PatronID;
+            barSubItemSearchType.Tag = SearchType.PatronId;
         }
 
         private void barButtonSearchPatronName_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -1203,7 +1204,7 @@ namespace RalbeTec.ILLiad.Client
         private void barButtonSearchTransactionNumber_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             barSubItemSearchType.Caption = e.Item.Caption;
-            barSubItemSearchType.Tag = SearchType.TransactionNumber;
+            barSubItemSearchType.Tag = SearchType.ReferenceId;
         }
         
         private void barButtonSearchClear_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

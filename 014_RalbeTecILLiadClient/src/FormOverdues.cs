@@ -34,7 +34,7 @@ namespace RalbeTec.ILLiad.Client
         public FormOverdues(ProcessType processType)
         {
             InitializeComponent();
-            Client.Utility.FormUtility.DisableRibbonAnimations(ribbon);
+            FormUtility.DisableRibbonAnimations(ribbon);
 
             InitializeProcessType(processType);
         }
@@ -209,7 +209,7 @@ namespace RalbeTec.ILLiad.Client
                     // system queues already added stay in the menu.
                     try
                     {
-                        customQueues = RalbeTec.ILLiad.DomainObjects.Queues.GetCustomQueues(processType.Value);
+                        customQueues = Queues.GetCustomQueues(processType.Value);
                     }
                     catch (Exception ex)
                     {

@@ -5,12 +5,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
-using RalbeTec.ILLiad.Client.Configuration;
 using RalbeTec.Nlm.PubMed;
 using RalbeTec.ILLiad.DomainLogic.Utility;
 using DevExpress.XtraEditors.Controls;
 using RalbeTec.Nlm.Entrez.Models;
-using RalbeTec.Nlm.Entrez.Enumerations.Extensions;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 using System.Threading.Tasks;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -23,7 +22,7 @@ using System.Threading;
 using System.Linq;
 using System.IO;
 using SqlConfiguration = RalbeTec.Configuration;
-using ClientPermission = RalbeTec.ILLiad.DomainObjects.ClientPermission;
+using ClientPermission = RalbeTec.ILLiad.DomainObjects.Enumerations.ClientPermission;
 using BarButtonItem = DevExpress.XtraBars.BarButtonItem;
 
 namespace RalbeTec.ILLiad.Client
@@ -575,19 +574,19 @@ namespace RalbeTec.ILLiad.Client
 						barButtonSearchCombined.Enabled = true;
 					}
 					//  Set UniqueId from PubMedId.
-					if (!String.IsNullOrEmpty(currentRequest.Transaction.PubMedId) || !String.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
+					if (!String.IsNullOrEmpty(currentRequest.Transaction.PMID) || !String.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
 					{
 						//	Remove punctuation
 						component = string.Empty;
-						if (!String.IsNullOrEmpty(currentRequest.Transaction.PubMedId))
+						if (!String.IsNullOrEmpty(currentRequest.Transaction.PMID))
 						{
-							log.Debug(string.Format("Using PMID for PubmedId search: {0}", currentRequest.Transaction.PubMedId));
-							component = currentRequest.Transaction.PubMedId;
+							log.Debug(string.Format("Using PMID for PubmedId search: {0}", currentRequest.Transaction.PMID));
+							component = currentRequest.Transaction.PMID;
 						}
-						else if (!String.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
+						else if (!String.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
 						{
-							log.Debug(string.Format("Using ESPNumber field for PubMedId search: {0}", currentRequest.Transaction.EspNumber));
-							component = currentRequest.Transaction.EspNumber;
+							log.Debug(string.Format("Using ESPNumber field for PubMedId search: {0}", currentRequest.Transaction.ESPNumber));
+							component = currentRequest.Transaction.ESPNumber;
 						}
 						component = Regex.Replace(component, @"[\\/;:,.&?]( ){0,}", " ");
 						barEditPubMedUniqueId.EditValue = component;
@@ -878,7 +877,7 @@ namespace RalbeTec.ILLiad.Client
 					}
 				}
 
-				doclineEnabled = staff.ClientPermissions.HasFlag(permission);
+				doclineEnabled = staff.CheckPermission(permission);
 				log.DebugFormat("Permission for {0} to send docline requests: {1}", staff.Username, this.doclineEnabled);
 			}
 			else
@@ -912,7 +911,7 @@ namespace RalbeTec.ILLiad.Client
 		{
 			// Docline search scripts need the request to carry a PubMed ID or ESP number.
 			// Whitespace-only values count as missing.
-			bool idFound = string.IsNullOrWhiteSpace(currentRequest?.Transaction?.PubMedId) == false || string.IsNullOrWhiteSpace(currentRequest?.Transaction?.EspNumber) == false;
+			bool idFound = string.IsNullOrWhiteSpace(currentRequest?.Transaction?.PMID) == false || string.IsNullOrWhiteSpace(currentRequest?.Transaction?.ESPNumber) == false;
 			this.barButtonDoclineSearch.Enabled = (doclineEnabled && idFound) && popupMenuDoclineSearch.ItemLinks.Count > 0;
 		}
 
@@ -1344,13 +1343,13 @@ namespace RalbeTec.ILLiad.Client
                     {
                         // The PMID is written to both EspNumber and PubMedId. EnableSearchScripts
                         // and the default PMID search read either of them.
-                        currentRequest.Transaction.EspNumber = dataRow["PMID"].ToString();
-                        currentRequest.Transaction.PubMedId = dataRow["PMID"].ToString();
+                        currentRequest.Transaction.ESPNumber = dataRow["PMID"].ToString();
+                        currentRequest.Transaction.PMID = dataRow["PMID"].ToString();
                     }
                     //  ISSN
                     if (dataRow.Table.Columns.IndexOf("ISSN") != -1 && !string.IsNullOrEmpty(dataRow["ISSN"].ToString()))
                     {
-                        currentRequest.Transaction.Isxn = dataRow["ISSN"].ToString();
+                        currentRequest.Transaction.ISSN = dataRow["ISSN"].ToString();
                     }
                     //  Title
                     if (dataRow.Table.Columns.IndexOf("Title") != -1 && !string.IsNullOrEmpty(dataRow["Title"].ToString()))
@@ -1656,9 +1655,9 @@ namespace RalbeTec.ILLiad.Client
             }
             // Marks the transaction's SystemId as DOC before the parent request's detail forms are
             // saved.
-            if (currentRequest.Transaction.SystemId != "DOC")
+            if (currentRequest.Transaction.SystemID != "DOC")
             {
-                currentRequest.Transaction.SystemId = "DOC";
+                currentRequest.Transaction.SystemID = "DOC";
             }
 			//	Save each form in the parent request form.
 			if (ParentForm is FormRequest)
@@ -1667,7 +1666,7 @@ namespace RalbeTec.ILLiad.Client
 				{
 					if (childForm is FormRequestDetail)
 					{
-						((FormRequestDetail)childForm).Save();
+						((ISaveable)childForm).Save();
 					}
 				}
 			}

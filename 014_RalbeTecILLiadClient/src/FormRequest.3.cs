@@ -6,9 +6,6 @@ using System.Security.Principal;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.ILLiad.Client.WebPlatformInterface;
-using RalbeTec.IntegratedCopyrightSearchEngine;
-using RalbeTec.IntegratedCopyrightSearchEngine.Wrappers;
 using RalbeTec.ILLiad.DataInterfaces;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -17,7 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using RalbeTec.Scripting;
-using ILLiad;
 using RalbeTec.Utility;
 
 namespace RalbeTec.ILLiad.Client
@@ -241,7 +237,7 @@ namespace RalbeTec.ILLiad.Client
                                   staffUser.CheckPermission(ClientPermission.LendingWrite));
                 // The ISO process group shows only for Lending requests opened from a queue,
                 // whatever the user's permissions.
-                ribbonPageGroupISOProcess.Visible = requestFormType == FormRequestType.Queue
+                ribbonPageGroupISOProcess.Visible = requestFormType == RequestFormType.Processing
                                                     && currentRequest.Transaction.ProcessType == ProcessType.Lending;
 
                 if (currentRequest.Transaction.ProcessType == ProcessType.Borrowing
@@ -309,7 +305,7 @@ namespace RalbeTec.ILLiad.Client
                     barButtonClearConnectionManagerError.Enabled = !string.IsNullOrEmpty(currentRequest.Transaction.ConnectorErrorStatus);
                     barButtonClearIsoAttention.Enabled = !string.IsNullOrEmpty(currentRequest.Transaction.IsoStatus);
                     barButtonClearOdysseyManagerError.Enabled = !string.IsNullOrEmpty(currentRequest.Transaction.OdysseyErrorStatus);
-                    barButtonClearRequestFlag.Enabled = currentRequest.Transaction.Flag.Type != FlagType.NoFlag;
+                    barButtonClearRequestFlag.Enabled = currentRequest.Transaction.Flag.Type != TransactionFlagType.None;
                 }
                 else
                 {

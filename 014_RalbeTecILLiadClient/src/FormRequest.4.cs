@@ -8,7 +8,6 @@ using RalbeTec.ILLiad.DomainLogic.Notification;
 using RalbeTec.ILLiad.DomainLogic.Templates.Notification;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
-using RalbeTec.ILLiad.Processes;
 using RalbeTec.Odyssey;
 using RalbeTec.Oclc;
 using DevExpress.XtraEditors;
@@ -135,7 +134,7 @@ namespace RalbeTec.ILLiad.Client {
 			var passwordKey = configuration.ReadString("OCLCILLPassword", string.Empty);
 			var formOclcPolicies = new FormOclcPoliciesDirectory(authorizationKey, passwordKey);
 			formOclcPolicies.Show();
-			formOclcPolicies.Search(symbol);
+			formOclcPolicies.Search();
 		}
 
 		/// <summary>

@@ -5,7 +5,6 @@ using RalbeTec.ILLiad.Client.Exceptions;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.Processes.Borrowing;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -21,7 +20,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Borrowing;
-using RalbeTec.ILLiad.Client.Printing;
+using RalbeTec.ILLiad.Client.PrintStrategies;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.Reporting;
 #endregion
@@ -386,7 +385,7 @@ namespace RalbeTec.ILLiad.Client
                             //unhold request and update status, do not pass reason
                             try
                             {
-                                oclItemRequest = service.UpdateRequest( UpdateType.UnfillRetryUnavailable, oclItemRequest );
+                                oclItemRequest = service.UpdateRequest( UpdateType.No, oclItemRequest );
                                 currentRequest.Transaction.TransactionStatus = "Awaiting Request Processing";
                             }
                             catch( Exception ex )
@@ -407,7 +406,7 @@ namespace RalbeTec.ILLiad.Client
                                 UpdateOclcManualProcessButtons( oclItemRequest );
 
                                 // Verify that the request is successfully routed to unfilled lender's string
-                                if( oclItemRequest.Status != null && oclItemRequest.Status == RequestStatus.Conditionally_Filled )
+                                if( oclItemRequest.Status != null && oclItemRequest.Status == RalbeTec.Oclc.ResourceSharing.RequestStatus.Conditional )
                                 {
                                     foreach( var rli in oclItemRequest.History )
                                     {

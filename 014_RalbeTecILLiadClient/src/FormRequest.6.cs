@@ -14,29 +14,11 @@ using DevExpress.XtraRichEdit.Commands;
 
 using log4net;
 
-using RalbeTec.ILLiad.Client.Controls.FormRequest;
-using RalbeTec.ILLiad.Client.Controls.FormRequest.Dialogs;
-using RalbeTec.ILLiad.Client.Controls.History;
-using RalbeTec.ILLiad.Client.Copyright;
-using RalbeTec.ILLiad.Client.Copyright.ClearanceCenter;
-using RalbeTec.ILLiad.Client.DomainLogic;
-using RalbeTec.ILLiad.Client.DomainLogic.BorrowingStateModel;
-using RalbeTec.ILLiad.Client.DomainLogic.Copyright.ClearanceCenter;
-using RalbeTec.ILLiad.Client.DomainLogic.CopyrightService;
-using RalbeTec.ILLiad.Client.DomainLogic.ExternalUsers;
-using RalbeTec.ILLiad.Client.DomainLogic.LendingStateModel;
-using RalbeTec.ILLiad.Client.DomainLogic.Printing;
-using RalbeTec.ILLiad.Client.DomainLogic.RelayAgent;
-using RalbeTec.ILLiad.Client.DomainLogic.Scripting;
-using RalbeTec.ILLiad.Client.AeonPipeService;
 
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.Properties;
-using RalbeTec.ILLiad.Reporting.Report;
-using RalbeTec.ILLiad.Client.Input;
 using RalbeTec.ILLiad.WebPlatformInterface.Actions;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.ILLiad.DomainObjects.EventArgs;
@@ -66,7 +48,7 @@ namespace RalbeTec.ILLiad.Client
                 // by number rather than taken from the form.
                 var unitOfWork = RalbeTec.ILLiad.DomainLogic.TypeResolver.Resolve<DataInterfaces.IUnitOfWork>();
                 var flagManager = new RequestFlagManager(unitOfWork);
-                Transaction transaction = unitOfWork.Transactions.SingleOrDefault(this.transactionNumber);
+                var transaction = unitOfWork.Transactions.SingleOrDefault(this.transactionNumber);
                 flagManager.AddFlag(transaction, flag, RalbeTec.ILLiad.Client.Properties.Settings.Default.CurrentUsername);
                 // The flag menus are rebuilt only after a successful add. On failure the error is
                 // logged and shown, and the menus are left unchanged.
@@ -535,7 +517,7 @@ namespace RalbeTec.ILLiad.Client
                     if ((barEditLendingOdysseyBorrowerNVTGC.EditValue == null) || (string.IsNullOrWhiteSpace((string)barEditLendingOdysseyBorrowerNVTGC.EditValue)))
                     {
                         log.Debug("Setting BorrowerNVTGC to default");
-                        currentRequest.Transaction.BorrowerNvtgc = RalbeTec.ILLiad.Properties.Resources.DefaultSite;
+                        currentRequest.Transaction.BorrowerNvtgc = RalbeTec.ILLiad.Client.Properties.Resources.DefaultSite;
                     }
                     else
                     {

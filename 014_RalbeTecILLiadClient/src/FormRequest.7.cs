@@ -637,7 +637,7 @@ namespace RalbeTec.ILLiad.Client
             this.requestCancellation.CancelType = RalbeTec.ILLiad.Client.Controls.RequestCancellation.CancellationType.Cancel;
             this.requestCancellation.Location = new System.Drawing.Point(0, 0);
             this.requestCancellation.Name = "requestCancellation";
-            this.requestCancellation.ProcessType = RalbeTec.ILLiad.DomainObjects.ProcessType.Borrowing;
+            this.requestCancellation.ProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.requestCancellation.ReasonLabelText = "&Reason for Cancellation";
             this.requestCancellation.ShowEmailCheckboxes = false;
             this.requestCancellation.ShowPrintCheckbox = false;

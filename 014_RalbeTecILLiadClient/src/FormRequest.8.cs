@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
-using RalbeTec.API.Client;
 using RalbeTec.Copyright.CCC;
-using RalbeTec.Core;
-using RalbeTec.Disposal;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.ILLiad.DomainObjects.Data.DataBank;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.Data;
@@ -28,7 +24,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Helpers;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraRichEdit.Internal;
-using IEvolution.Database;
 using LuaInterface;
 using log4net;
 using RalbeTec.Copyright.CCC.Controllers;
@@ -47,21 +42,21 @@ namespace RalbeTec.ILLiad.Client
         /// Every status that allows a return also appears in the complete list, so any request that
         /// can be returned can also be completed.
         /// </summary>
-        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.ItemShipped, RequestStatus.CancelRequestPending, RequestStatus.CourierRequestDelivered, RequestStatus.RequestShippedElectronically, RequestStatus.LocateRequestQueued };
+        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.Received, RequestStatus.Returned, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Received };
         /// <summary>
         /// This list holds the same statuses as the receive list, but it is a separate list.
         /// Changing one does not change the other.
         /// </summary>
-        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.FilledElectronically, RequestStatus.FilledLocally, RequestStatus.CopyingCompleted };
-        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.FilledElectronically, RequestStatus.FilledLocally, RequestStatus.CopyingCompleted };
+        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled};
+        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled };
         /// <summary>
         /// Besides the return statuses, completing also allows CopyingCompleted and
         /// MissingInSource.
         /// </summary>
-        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.CopyingCompleted, RequestStatus.ItemShipped, RequestStatus.CancelRequestPending, RequestStatus.RequestShippedElectronically, RequestStatus.MissingInSource, RequestStatus.LocateRequestQueued, RequestStatus.CourierRequestDelivered };
+        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.Unfilled , RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Returned, RequestStatus.Received, RequestStatus.Returned };
         /// <summary>
         /// Undoing a shipment is allowed from exactly one status.
         /// </summary>
-        private static List<RequestStatus> acceptableUndoShippedStatuses = new List<RequestStatus>() { RequestStatus.FilledElectronically };
+        private static List<RequestStatus> acceptableUndoShippedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending };
     }
 }

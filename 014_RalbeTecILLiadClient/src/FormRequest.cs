@@ -1,34 +1,24 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
-using RalbeTec.Helpers;
-using RalbeTec.ILLiad.Client.Common.Actions.Download;
-using RalbeTec.ILLiad.Client.Common.Actions.BatchInventoryRequest;
-using RalbeTec.ILLiad.Client.Common.Actions.InventoryRequest;
-using RalbeTec.ILLiad.Client.Common.Actions.MarkFound;
 using RalbeTec.ILLiad.Client.Components;
 using RalbeTec.ILLiad.Client.Controls;
-using RalbeTec.ILLiad.Client.Controls.UCDetail;
-using RalbeTec.ILLiad.Client.Models;
 using RalbeTec.ILLiad.Client.Providers;
-using RalbeTec.ILLiad.Client.Scripting;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.Client.Z3950;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Odyssey.Borrower;
 using RalbeTec.Odyssey;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTabbedMdi;
-using StructureMap;
 using log4net;
 using RalbeTec.ILLiad.Client.ScriptingSupport;
-using RalbeTec.ILLiad.Client.Common.Actions.RequestSent;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -37,7 +27,7 @@ namespace RalbeTec.ILLiad.Client
         private bool initialized;
         private Configuration.Customization customization;
 
-        private readonly ScriptCommandController _scriptCommandController = new ScriptCommandController();
+        private ScriptCommandController _scriptCommandController = new ScriptCommandController();
 
         #region Members to control the currently loaded request
         private RequestData currentRequest;
@@ -399,7 +389,7 @@ namespace RalbeTec.ILLiad.Client
                     operatingItem = (BarButtonItem)item;
                     if (operatingItem.ActAsDropDown && operatingItem.DropDownControl != null)
                     {
-                        operatingItem.DropDownControl.HidePopup();
+                        ((dynamic)operatingItem.DropDownControl).HidePopup();
                     }
                 }
             }
@@ -449,7 +439,6 @@ namespace RalbeTec.ILLiad.Client
             }
         }
 
-        private static readonly ILog log = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
 
         /// <summary>
         /// Leaves the form with no request: the ribbon is disabled, the captions and status are

@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
 using RalbeTec;
-using RalbeTec.Forms;
 namespace RalbeTec.ILLiad.Client
 {
     public partial class FormRequestDetail : FormRequestBase, IRefreshable, ISaveable

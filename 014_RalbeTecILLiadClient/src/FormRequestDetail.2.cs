@@ -6,7 +6,6 @@ using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Client.Controls;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainLogic.DataService;
 using RalbeTec.Oclc;
 using RalbeTec.Oclc.ItemAvailability;
 using RalbeTec.Odyssey;
@@ -94,7 +93,7 @@ namespace RalbeTec.ILLiad.Client
 			// the registry ID are configured; otherwise the grid is left untouched.
 			if (enableOclcItemAvailability && !string.IsNullOrEmpty(wskey) && !string.IsNullOrEmpty(registryId))
 			{
-				ItemAvailabilityService itemAvailability = new ItemAvailabilityService(registryId, wskey, "http://wsdemo.oclc.org/AvailabilityQuery/mvcservice?");
+				ItemAvailabilityService itemAvailability = new ItemAvailabilityService(registryId, wskey, System.Configuration.ConfigurationManager.AppSettings["OclcItemAvailabilityUrl"] ?? "http://wsdemo.oclc.org/AvailabilityQuery/mvcservice?");
 				itemAvailability.SearchCompleted += service_SearchCompleted;
 				// The transaction number is passed as the user state so the completion handler can
 				// recognise results that belong to the current request.
@@ -184,8 +183,17 @@ namespace RalbeTec.ILLiad.Client
 			if (e.RowHandle != GridControl.InvalidRowHandle && e.RowHandle > -1)
 			{
 				var row = (Holding)(gridViewOclcItemAvailability.GetRow(e.RowHandle));
-				e.ChildList = row.Details;
+				e.ChildList = HoldingDetails(row);
 			}
+		}
+
+		/// <summary>
+		/// The circulation details (copies) a holding library reported.
+		/// </summary>
+		private static CirculationDetail[] HoldingDetails(Holding holding)
+		{
+			var response = holding.ItemAvailabilityResponse == null ? null : holding.ItemAvailabilityResponse.ResolverResponse;
+			return response == null || response.AvailabilityOption == null ? null : response.AvailabilityOption.Holdings;
 		}
 
 		private void gridViewOclcItemAvailability_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)
@@ -195,7 +203,7 @@ namespace RalbeTec.ILLiad.Client
 				var row = (Holding)(gridViewOclcItemAvailability.GetRow(e.RowHandle));
 				// A row counts as having no children when it or its Details array is null or
 				// empty, so no expand button is shown for it.
-				e.IsEmpty = (row == null || row.Details == null || row.Details.Length == 0);
+				e.IsEmpty = (row == null || HoldingDetails(row) == null || HoldingDetails(row).Length == 0);
 			}
 			else
 			{

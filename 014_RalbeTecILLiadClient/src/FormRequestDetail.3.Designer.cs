@@ -49,7 +49,7 @@ namespace RalbeTec.ILLiad.Client
             // 
             // originalRequestBindingSource
             // 
-            this.originalRequestBindingSource.DataSource = typeof(RalbeTec.ILLiad.DomainObjects.OriginalRequest);
+            this.originalRequestBindingSource.DataSource = typeof(RalbeTec.ILLiad.Client.OriginalRequest);
             // 
             // textEditOrigLoanAuthor
             // 

@@ -1,12 +1,11 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 using RalbeTec;
 using RalbeTec.Configuration;
-using RalbeTec.Core.Data.ADO;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.DataInterfaces.Criteria;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -158,7 +157,7 @@ namespace RalbeTec.ILLiad.Client
 				}
 
 				#region Routing copyright compliance time period for borrowing.
-				if (currentRequest.Transaction.RequestType == RequestType.Article && requestFormType == FormRequestType.Borrowing)
+				if (currentRequest.Transaction.RequestType == RequestType.Article && requestFormType == RequestFormType.Request)
 				{
 					int photoJournalYear;
 					// Publication years are compared by calendar year only. Example: in 2024, a
@@ -666,7 +665,7 @@ namespace RalbeTec.ILLiad.Client
 			// On a shared server, any username that names an existing parent site counts as
 			// unmatched. Otherwise only the exact, case-sensitive "Unmatched" does.
 			if (Settings.IsSharedServer)
-				return Sites.ParentSiteExists(username);
+				return RalbeTec.ILLiad.DomainLogic.Sites.ParentSiteExists(RalbeTec.ILLiad.DomainLogic.TypeResolver.Resolve<IUnitOfWork>(), username);
 			else
 				return username.Equals("Unmatched");
 		}

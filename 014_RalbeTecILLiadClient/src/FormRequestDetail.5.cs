@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using RalbeTec.ILLiad.Client.Dialogs;
-using RalbeTec.ILLiad.Client.SystemCore.DomainServices;
-using RalbeTec.ILLiad.Client.SystemCore.ObjectLayer;
 using log4net;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using RalbeTec;
-using RalbeTec.ILLiad.Client.Search;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.IO;
 using System.Linq;
 using System.ComponentModel;
 using RalbeTec.ILLiad.Client.Providers;
@@ -22,10 +17,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
-using RalbeTec.ILLiad.Client.EDD.Oclc;
-using Transaction = RalbeTec.ILLiad.Client.SystemCore.ObjectLayer.Transaction;
 using DevExpress.XtraEditors.DXErrorProvider;
-using RalbeTec.ILLiad.Client.DocumentDelivery.Email;
 using RalbeTec.Configuration;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors.Repository;
@@ -38,8 +30,6 @@ namespace RalbeTec.ILLiad.Client
     /// </summary>
     public partial class FormRequestDetail : FormRequestBase, IRefreshable, ISaveable
     {
-        private int oldLendingStringLength;
-        private static readonly ILog log = LogManager.GetLogger(typeof(FormRequestDetail));
 
         private void OpenLenderSelectionForm()
         {

@@ -16,7 +16,6 @@ namespace RalbeTec.ILLiad.Client
         /// Resolves the declaring type at runtime, so log output is tagged with this form's full
         /// type name without a hard-coded string.
         /// </summary>
-        private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         #endregion
     }
 }

@@ -11,37 +11,22 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraLayout;
 using System.Web.Http;
 using System.Net.Http.Headers;
-using System.ServiceModel;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using RalbeTec.ILLiad.Client.Settings;
-using RalbeTec.ILLiad.DataObjects;
 using RalbeTec.Odyssey;
-using SpreadsheetGear;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Base;
-using RalbeTec.Web.Api;
 using RalbeTec.Oclc;
-using RalbeTec.Oclc.Institutions;
-using RalbeTec.ILLiad.Client.API;
 using DevExpress.XtraGrid.Menu;
-using RalbeTec.Oclc.MetadataService;
 using LuaInterface;
-using InstitutionIdType=RalbeTec.Oclc.Options.InstitutionIdType;
-using OclcOptions = RalbeTec.Oclc.Options;
 using DevExpress.XtraBars;
-using RalbeTec.Addons.EDD;
-using RalbeTec.Addons.NoodleTools;
 using DevExpress.XtraGrid.Views.Layout;
 #if ENABLE_OdysseyAddon
 #endif
 using DevExpress.XtraSpellChecker;
-using RalbeTec.ILLiad.Core;
-using Lender = RalbeTec.ILLiad.DataObjects.Lender;
-using LenderAddress = RalbeTec.ILLiad.DataObjects.LenderAddress;
-using RalbeTec.Client.Forms;
+using Lender = RalbeTec.ILLiad.Client.Lender;
+using LenderAddress = RalbeTec.ILLiad.DomainObjects.LenderAddress;
 using DevExpress.Data;
-using RalbeTec.ILLiad.WPI.Contracts;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -59,32 +44,16 @@ namespace RalbeTec.ILLiad.Client
 	using DevExpress.XtraLayout;
 	using System.Web.Http;
 	using System.Net.Http.Headers;
-	using System.ServiceModel;
 	using System.Text.RegularExpressions;
 	using System.Xml.Serialization;
-	using RalbeTec.ILLiad.Client.Settings;
-	using RalbeTec.ILLiad.DataObjects;
 	using RalbeTec.Odyssey;
-	using SpreadsheetGear;
 	using System.Drawing;
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.XtraEditors.Container;
-	using RalbeTec.Web.Api;
 	using DevExpress.XtraSpellChecker.Native;
 	using RalbeTec.Oclc;
-	using RalbeTec.Addons.NoodleTools;
-	using RalbeTec.Oclc.Institutions;
-	using RalbeTec.ILLiad.Client.API;
 	using DevExpress.XtraGrid.Menu;
 	using DevExpress.XtraTab;
-	using RalbeTec.Oclc.MetadataService;
-	using RalbeTec.Oclc.OfflineProcessing;
-	using InstitutionIdType = RalbeTec.Oclc.Options.InstitutionIdType;
-	using RalbeTec.Addons.EDD;
-	using OclcOptions = RalbeTec.Oclc.Options;
-	using RalbeTec.Oclc.Web.Api;
-	using RalbeTec.Oclc.Web.Api.Items;
-	using RalbeTec.Web.Api.ArticleExchange;
 	using System.Drawing.Imaging;
 	using DevExpress.XtraBars;
 	using DevExpress.XtraVerticalGrid;
@@ -94,12 +63,9 @@ namespace RalbeTec.ILLiad.Client
 	using RalbeTec.Odyssey.Search;
 	#endif
 	using DevExpress.XtraSpellChecker;
-	using RalbeTec.ILLiad.Core;
-	using Lender = RalbeTec.ILLiad.DataObjects.Lender;
-	using LenderAddress = RalbeTec.ILLiad.DataObjects.LenderAddress;
-	using RalbeTec.Client.Forms;
+	using Lender = RalbeTec.ILLiad.Client.Lender;
+	using LenderAddress = RalbeTec.ILLiad.DomainObjects.LenderAddress;
 	using DevExpress.Data;
-	using RalbeTec.ILLiad.WPI.Contracts;
 	using DevExpress.XtraRichEdit;
 	
 	public partial class FormRequestDetail : FormRequestBase, RalbeTec.IRefreshable, RalbeTec.ISaveable 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using IEvolution2;
 using RalbeTec;
 using RalbeTec.Scripting;
 using RalbeTec.ILLiad.DomainObjects;
@@ -12,10 +11,8 @@ using RalbeTec.ILLiad.DomainObjects;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
-using RalbeTec.ILLiad.Dll;
 using DevExpress.XtraEditors.DXErrorProvider;
 using RalbeTec.ILLiad.Client.Controls;
-using RalbeTec.ILLiad.Client.Windows;
 using RalbeTec.Configuration;
 using DevExpress.XtraLayout.Utils;
 

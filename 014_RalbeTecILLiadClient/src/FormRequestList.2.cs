@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -21,18 +22,9 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraPrintingLinks;
-using RalbeTec.Middleware;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainLogic.BusinessProcesses;
-using RalbeTec.ILLiad.Client.UserControls;
 using DevExpress.Data;
-using RalbeTec.ILLiad.Dashboard;
-using RalbeTec.ILLiad.Dashboard.Controls;
 using DevExpress.XtraEditors.Filtering;
-using RalbeTec.ILLiad.Client.Utility.DependencyInjection;
-using StructureMap;
-using RalbeTec.ILLiad.Client.Utility.Stored_Procedures;
-using RalbeTec.ILLiad.Client.Utility.Printing;
 using DevExpress.XtraLayout.Utils;
 namespace RalbeTec.ILLiad.Client
 {

@@ -10,20 +10,18 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Controls;
-using RalbeTec.ILLiad.Client.Printing;
+using RalbeTec.ILLiad.Client.PrintStrategies;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainLogic.Exceptions;
 using RalbeTec.ILLiad.DomainLogic.Notification;
 using RalbeTec.ILLiad.DomainLogic.Notification.Email;
-using RalbeTec.ILLiad.DomainLogic.Queue;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using log4net;
-using Queues = RalbeTec.ILLiad.DomainObjects.Queues;
 
 namespace RalbeTec.ILLiad.Client
 {

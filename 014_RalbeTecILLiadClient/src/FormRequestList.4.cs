@@ -12,7 +12,6 @@ using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -212,6 +211,16 @@ namespace RalbeTec.ILLiad.Client {
         /// <summary>
         /// The criterion popup opens at the cursor, not anchored to the button.
         /// </summary>
+        /// <summary>
+        /// Enter in a search box runs the search.
+        /// </summary>
+        private void repositoryItemSearch_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode == Keys.Enter) {
+                barButtonSearch_ItemClick(sender, null);
+                e.Handled = true;
+            }
+        }
+
         private void repositoryItemSearchNumber_ButtonClick(object sender, ButtonPressedEventArgs e) {
             this.popupMenuCriteriaNumber.ShowPopup(Control.MousePosition);
         }
@@ -276,7 +285,7 @@ namespace RalbeTec.ILLiad.Client {
 
                             // The column list is built for the Lending process type across the
                             // five joined tables.
-                            string tablesString = PrintQueryHelper.BuildColumnString(new string[]{ "Transactions", "Billing", "LenderAddresses", "BillingDetails", "LocalInfo"}, RalbeTec.ILLiad.DomainObjects.ProcessType.Lending);
+                            string tablesString = PrintQueryHelper.BuildColumnString(new string[]{ "Transactions", "Billing", "LenderAddresses", "BillingDetails", "LocalInfo"}, RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Lending);
                             comm.CommandText = String.Format(@"SELECT {0} FROM Transactions, Billing, Lenderaddresses, Billingdetails, LocalInfo
             		    		    		                                            WHERE Transactions.transactionnumber = Billing.transactionnumber AND Transactions.transactionnumber = BillingDetails.transactionnumber
             		    		    		                                            AND Transactions.LendingLibrary = Lenderaddresses.LenderString AND Transactions.LenderAddressNumber = Lenderaddresses.AddressNumber
@@ -373,7 +382,7 @@ namespace RalbeTec.ILLiad.Client {
         private void InitializeRouteFromBorrowingToDocDelMenu() {
             if(popupMenuRouteFromBorrowingToDocDel.ItemLinks.Count == 0) {
                 try {
-                    string[] queues = Queues.GetSystemQueues(ProcessType.Document_Delivery);
+                    string[] queues = Queues.GetSystemQueues(ProcessType.Document_Delivery).ToArray();
 
                     BarButtonItem button;
                     BarItemLink link;
@@ -389,7 +398,7 @@ namespace RalbeTec.ILLiad.Client {
 
                     bool addGroup = (popupMenuRouteFromBorrowingToDocDel.ItemLinks.Count > 0);
 
-                    queues = Queues.GetCustomQueues(ProcessType.Document_Delivery);
+                    queues = Queues.GetCustomQueues(ProcessType.Document_Delivery).ToArray();
 
                     foreach(String qStatus in queues) {
                         button = new BarButtonItem();
@@ -530,7 +539,7 @@ namespace RalbeTec.ILLiad.Client {
 
             try {
                 log.Debug("Populating flag menu");
-                var flags = _unitOfWork.CustomFlags.GetCustomFlags(Configuration.Settings.Site, active: false);
+                var flags = _unitOfWork.CustomFlags.GetCustomFlags(Configuration.Settings.Site, includeSystemFlags: false);
 
                 Utility.CustomFlagUtility.PopulateCustomFlags(barSubItemAddFlag, flags, barMenuAddFlag_ItemClick,
                     flag => {return Mode != RequestListMode.Flag || (CustomFlag != null && CustomFlag.ID != flag.ID); });

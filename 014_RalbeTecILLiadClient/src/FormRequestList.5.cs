@@ -114,7 +114,11 @@ namespace RalbeTec.ILLiad.Client
         {
             Status = 0,
             Search = 1,
-            Flag = 2
+            Flag = 2,
+            /// <summary>
+            /// The name the list's refresh reads for <see cref="Status"/>.
+            /// </summary>
+            None = Status
         }
 
         public enum RequestSearchLimit

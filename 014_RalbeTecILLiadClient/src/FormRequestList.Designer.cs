@@ -522,7 +522,7 @@ namespace RalbeTec.ILLiad.Client
             this.requestCancellation.Location = new System.Drawing.Point(0, 0);
             this.requestCancellation.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.requestCancellation.Name = "requestCancellation";
-            this.requestCancellation.ProcessType = RalbeTec.ProcessType.Borrowing;
+            this.requestCancellation.ProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.requestCancellation.ReasonLabelText = "&Reason for Cancellation";
             this.requestCancellation.ShowEmailCheckboxes = true;
             this.requestCancellation.ShowPrintCheckbox = true;

@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -588,7 +589,7 @@ namespace RalbeTec.ILLiad.Client
 			if (TransactionStatusProcessType != null)
 			{
 				builder.AppendLine("AND ProcessType = @ProcessType");
-				command.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value = TransactionStatusProcessType.ToString();
+				command.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value = TypeDescriptor.GetConverter(typeof(ProcessType)).ConvertToString(TransactionStatusProcessType.Value);
 			}
 			builder.AppendLine("ORDER BY t.TransactionNumber");
 			command.CommandText = builder.ToString();
@@ -616,7 +617,7 @@ namespace RalbeTec.ILLiad.Client
 			if (TransactionStatusProcessType != null)
 			{
 				builder.AppendLine("AND ProcessType = @ProcessType");
-				command.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value = TransactionStatusProcessType.ToString();
+				command.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value = TypeDescriptor.GetConverter(typeof(ProcessType)).ConvertToString(TransactionStatusProcessType.Value);
 			}
 			builder.AppendLine("ORDER BY t.TransactionNumber");
 			command.CommandText = builder.ToString();

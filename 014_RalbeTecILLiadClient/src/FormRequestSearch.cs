@@ -1,7 +1,7 @@
 #region Directives
 
-using RalbeTec.Core;
 using RalbeTec.ILLiad.DomainLogic;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects;
 using DevExpress.Data;
 using DevExpress.Utils;

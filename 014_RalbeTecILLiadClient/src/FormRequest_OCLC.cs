@@ -8,6 +8,7 @@ using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.Oclc.ResourceSharing;
+using RequestStatus = RalbeTec.Oclc.ResourceSharing.RequestStatus;
 using DevExpress.XtraEditors;
 
 namespace RalbeTec.ILLiad.Client
@@ -59,7 +60,7 @@ namespace RalbeTec.ILLiad.Client
                     {
                         // A locked request enables only the conditional reply buttons and returns,
                         // so none of the manual-processing buttons are enabled for it.
-                        if (itemRequest.Status == RequestStatus.Locked)
+                        if (itemRequest.Status == RequestStatus.Conditional)
                         {
                             barButtonConditionalReplyYes.Enabled = true;
                             barButtonConditionalReplyNo.Enabled = true;
@@ -72,13 +73,13 @@ namespace RalbeTec.ILLiad.Client
                         // complete list, or when the problem status is Locked whatever the main
                         // status is.
                         barButtonOclcManualComplete.Enabled = ((acceptableCompleteStatuses.Contains(itemRequest.Status.Value)
-                            || (itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.Locked))
+                            || (itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.PatronReturnedItem))
                             && !isBorrowing);
 
                         // Not Received is for borrowing only. It needs both a status in the
                         // not-received list and a problem status of Problem.
                         barButtonOclcManualNotReceived.Enabled = ((acceptableNotReceivedStatuses.Contains(itemRequest.Status.Value)
-                            && itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.Problem) 
+                            && itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.TooLateToSend) 
                             && isBorrowing);
                         
                         // Receive and Return are for borrowing only, and Undo Shipped is for
@@ -168,10 +169,10 @@ namespace RalbeTec.ILLiad.Client
                             (request.Status != null && acceptableStatuses.Contains(request.Status.Value))
                             ||
                             // OR if they want to update to complete and the status is locked.
-                            (updateType == UpdateType.Complete && request.ProblemStatus != null && request.ProblemStatus == ProblemStatus.Locked)
+                            (updateType == UpdateType.Complete && request.ProblemStatus != null && request.ProblemStatus == ProblemStatus.PatronReturnedItem)
                             ||
                             // OR if they want to update to not received and the status is not received.
-                            (updateType == UpdateType.Problem && request.ProblemStatus != null && request.ProblemStatus == ProblemStatus.Problem)
+                            (updateType == UpdateType.ProblemStatusTooLateToSend && request.ProblemStatus != null && request.ProblemStatus == ProblemStatus.TooLateToSend)
                            )
                         {
                             try
@@ -265,7 +266,7 @@ namespace RalbeTec.ILLiad.Client
 
         private void barButtonOclcManualNotReceived_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            OclcManualProcessingUpdate(UpdateType.Problem, acceptableNotReceivedStatuses);
+            OclcManualProcessingUpdate(UpdateType.ProblemStatusTooLateToSend, acceptableNotReceivedStatuses);
         }
 
         private void barButtonOclcManualReceive_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -319,7 +320,7 @@ namespace RalbeTec.ILLiad.Client
                         {
                             try
                             {
-                                request = service.UpdateRequest(UpdateType.UndoShip, request);
+                                request = service.UpdateRequest(UpdateType.UndoShipped, request);
 
                                 UpdateOclcManualProcessButtons(request);
 
@@ -574,7 +575,7 @@ namespace RalbeTec.ILLiad.Client
             currentRequest.Transaction.CccOrder = "No";
             currentRequest.Transaction.BaseFee = 0;
             currentRequest.Transaction.CccNumber = "";
-            currentRequest.Transaction.CopyrightAlreadyPaid = false;
+            currentRequest.Transaction.CopyrightAlreadyPaid = "No";
             barButtonRemoveCopyrightPaymentInfo.Enabled = false;
         }
         

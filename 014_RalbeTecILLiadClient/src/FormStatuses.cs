@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Controls;
+using RalbeTec.ILLiad.Client.Editors;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
@@ -1238,7 +1239,7 @@ namespace RalbeTec.ILLiad.Client
                 case StatusType.RenewedRequests:
                     // Check the permission on the selected statues here. 
                     // If it is checked inside the api call, our catch in "refreshWorker_ProgressChanged" won't see an exception requiring login.
-                    if (ILLiad.DataInterfaces.Queues.IsRequestQueue(newEvent.StatusName, processType) || IsSpecialQueue(newEvent.StatusName, processType))
+                    if (Queues.IsRequestQueue(newEvent.StatusName, processType) || IsSpecialQueue(newEvent.StatusName, processType))
                     {
                         var user = GlobalSettings.StaffUser;
                         if (!user.CheckPermission(permission))
@@ -1346,7 +1347,7 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
-            if (ILLiad.DataInterfaces.Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.Lending) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.Lending))
+            if (Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.Lending) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.Lending))
             {
                 // Handle a double call (ContextMenuStrip.Opened bubbles non-sense) by checking !exists (this is the LAST we add, so NOT only the last but any item being present is enough.
                 foreach (ToolStripItem item in e.ContextMenu.Items)
@@ -1385,7 +1386,7 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
-            if (ILLiad.DataInterfaces.Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.DocumentDelivery) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.DocumentDelivery))
+            if (Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.DocumentDelivery) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.DocumentDelivery))
             {
                 // Handle a double call (ContextMenuStrip.Opened bubbles non-sense) by checking !exists (this is the LAST we add, so NOT only the last but any item being present is enough.
                 foreach (ToolStripItem item in e.ContextMenu.Items)
@@ -1412,7 +1413,7 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
-            if (ILLiad.DataInterfaces.Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.Borrowing) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.Borrowing))
+            if (Queues.IsRequestQueue(e.TargetedStatusItem.Status, ProcessType.Borrowing) || IsSpecialQueue(e.TargetedStatusItem.Status, ProcessType.Borrowing))
             {
                 // Handle a double call (ContextMenuStrip.Opened bubbles non-sense) by checking !exists (this is the LAST we add, so NOT only the last but any item being present is enough.
                 foreach (ToolStripItem item in e.ContextMenu.Items)

@@ -261,13 +261,13 @@ namespace RalbeTec.ILLiad.Client
                 var processTypeEnum = (ProcessType)TypeDescriptor.GetConverter(typeof(ProcessType)).ConvertFromString(processType);
                 switch (processTypeEnum)
                 {
-                    case ProcessType.Circulation:
+                    case ProcessType.Borrowing:
                         requiredClientPermission = ClientPermission.CanClearCirculationSystemErrors;
                         break;
                     case ProcessType.DocSup:
                         requiredClientPermission = ClientPermission.CanClearDocSuppSystemErrors;
                         break;
-                    case ProcessType.Router:
+                    case ProcessType.Lending:
                         requiredClientPermission = ClientPermission.CanClearRouterSystemErrors;
                         break;
                     // Don't bother checking other process types. A system flag shouldn't exist for any other process types.

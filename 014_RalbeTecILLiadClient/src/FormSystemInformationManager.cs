@@ -28,6 +28,7 @@ using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Providers;
 
 #endregion
+using Settings = RalbeTec.Configuration.Settings;
 
 namespace RalbeTec.ILLiad.Client
 {

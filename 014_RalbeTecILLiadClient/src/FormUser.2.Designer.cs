@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RalbeTec.Api.Odyssey;
 using RalbeTec.ILLiad.Client.Components;
-using RalbeTec.ILLiad.DomainLogic.Managers;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.Properties;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -19,7 +16,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using RalbeTec.Scripting.Scripts;
 
 namespace RalbeTec.ILLiad.Client
 {

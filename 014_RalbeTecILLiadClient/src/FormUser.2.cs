@@ -5,10 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
-using RalbeTec.ILLiad.DataInterfaces.Membership;
 using RalbeTec.ILLiad.PetaData;
-using RalbeTec.ILLiad.Client.MdiManagement;
-using RalbeTec.AppFeedback;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -20,7 +17,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using RalbeTec.ILLiad.DataInterfaces;
-using RalbeTec.ILLiad.Client.StatusControl;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
@@ -673,7 +669,7 @@ namespace RalbeTec.ILLiad.Client
 				{
 					// After a move, the user may no longer be visible from this site. In that case
 					// the form closes without the pending-changes prompt.
-					if (!RalbeTec.ILLiad.User.Exists(user.Username, false))
+					if (!User.Exists(user.Username, false))
 					{
 						// This must be set before Close, because FormClosing reads it to skip the
 						// save prompt.

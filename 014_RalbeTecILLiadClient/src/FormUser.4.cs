@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
-using RalbeTec.ILLiad.DomainObjects.Logging;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
 using log4net;
@@ -22,11 +21,9 @@ using DevExpress.XtraTreeList;
 using System.Reflection;
 using DevExpress.XtraGrid.Views.Card;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.Editors;
 
 namespace RalbeTec.ILLiad.Client {
 	public partial class FormUser : RibbonForm {
-		private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 		
 		/// <summary>
 		/// A struct, so preferences are copied by value and compared field by field;

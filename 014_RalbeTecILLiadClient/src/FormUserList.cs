@@ -30,7 +30,7 @@ namespace RalbeTec.ILLiad.Client
             InitializeComponent();
 
             // Ribbon animations are turned off for this form when it is built.
-            Utility.FormUtility.DisableRibbonAnimations(ribbon);
+            FormUtility.DisableRibbonAnimations(ribbon);
         }
         #endregion Constructor
 
@@ -438,7 +438,7 @@ namespace RalbeTec.ILLiad.Client
 
             // The layout is registered after the first load, once the grid has its columns from
             // the query.
-            Providers.Layouts.RegisterLayout(gridViewUserList, "FormUserList/gridViewUserList");
+            Layouts.RegisterLayout(gridViewUserList, "FormUserList/gridViewUserList");
         }
 
         /// <summary>
@@ -555,6 +555,18 @@ namespace RalbeTec.ILLiad.Client
         private void repositoryItemTextEditId_EditValueChanged(object sender, EventArgs e)
         {
             barEditItemId.EditValue = ((DevExpress.XtraEditors.BaseEdit)sender).EditValue;
+        }
+
+        /// <summary>
+        /// Enter in one of the search boxes searches, as the Search button does.
+        /// </summary>
+        private void searchParameterBoxes_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                barButtonItemSearch_ItemClick(sender, null);
+                e.Handled = true;
+            }
         }
         #endregion Private Event Methods
     }

@@ -6,12 +6,10 @@ using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Client.Scanning;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DomainLogic.Extensions;
-using RalbeTec.IlliadWebPlatformInterface;
 using RalbeTec.Oclc.ResourceSharing;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using RalbeTec.ILLiad.Client.GenericEdit;
 using log4net;
 
 namespace RalbeTec.ILLiad.Client

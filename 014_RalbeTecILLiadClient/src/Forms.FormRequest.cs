@@ -1,10 +1,5 @@
 using RalbeTec.Configuration;
-using RalbeTec.FileIO;
-using RalbeTec.ILLiad.Client.Cache;
 using RalbeTec.ILLiad.Client.EmailRouting;
-using RalbeTec.ILLiad.Client.Services.OCLC;
-using RalbeTec.ILLiad.Client.Studio;
-using RalbeTec.ILLiad.Client.UserInterface;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
@@ -12,12 +7,8 @@ using RalbeTec.ILLiad.DomainLogic.Notification;
 using RalbeTec.ILLiad.DomainLogic.Notification.Email;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.DomainObjects.Models;
-using RalbeTec.ILLiad.DomainObjects.Validation;
-using RalbeTec.ILLiad.MemoryRepository;
 using RalbeTec.ILLiad.WebPlatformInterface;
-using RalbeTec.Scripting.Core.Services;
 using RalbeTec.Scripting.UI;
-using RalbeTec.V1.Services.ILLiad;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -76,7 +67,7 @@ namespace RalbeTec.ILLiad.Client
 
                     try
                     {
-                        Sites sites = new Sites();
+                        Sites sites = new Sites(TypeResolver.Resolve<IUnitOfWork>());
 
                         foreach (var site in sites.Parents)
                         {
@@ -84,7 +75,7 @@ namespace RalbeTec.ILLiad.Client
                             if (site == Settings.Site) continue;
 
                             barItem = new BarButtonItem();
-                            barItem.Caption = $"{site} - {Sites.GetDescription(site)}";
+                            barItem.Caption = $"{site} - {Sites.GetDescription(TypeResolver.Resolve<IUnitOfWork>(), site)}";
                             // The Hint keeps the bare site code, while the Caption also shows the
                             // site description.
                             barItem.Hint = site;
@@ -387,7 +378,7 @@ namespace RalbeTec.ILLiad.Client
 
                 // GenerateNotification may return null when a customization chooses not to
                 // generate a notice.
-                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, emailTemplate: emailTemplateId, enableIfMatching: null);
+                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, routing: emailTemplateId);
 
                 // If the custom email routing doesn't have a NotificationText, then do not show the
                 // edit form. The customization overrode the notification behavior and chose not to
@@ -586,7 +577,7 @@ namespace RalbeTec.ILLiad.Client
             // The "Unmatched" placeholder user is never opened, and the comparison ignores case.
             if (currentRequest != null && currentRequest.User != null && !currentRequest.User.Username.Equals("Unmatched", StringComparison.OrdinalIgnoreCase))
             {
-                var frmUser = Utility.FormUtility.OpenUser(currentRequest.User.Username);
+                var frmUser = FormUtility.OpenUser(currentRequest.User.Username);
                 if (frmUser is FormUser)
                 {
                     // Removing the handler before adding it prevents a second subscription when

@@ -1,5 +1,6 @@
 using System.ComponentModel;
-using RalbeTec.ILLiad.Enumerations;
+using RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
+using Attributes = RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -67,6 +68,16 @@ namespace RalbeTec.ILLiad.Client
     public enum RequestFormType
     {
         Request = 0,
-        View = 1
+        View = 1,
+        /// <summary>
+        /// The name the request windows and the main window read for <see cref="Request"/>.
+        /// </summary>
+        Processing = Request,
+        /// <summary>
+        /// The names the request detail, route menu and OCLC windows read for <see cref="Request"/>.
+        /// </summary>
+        Detail = Request,
+        Lending = Request,
+        Standard = Request
     }
 }

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using RalbeTec.Configuration;
-using RalbeTec.Scripting.Client;
 using log4net;
 using System.Reflection;
 

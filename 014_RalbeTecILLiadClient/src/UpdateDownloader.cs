@@ -3,7 +3,6 @@ using System.IO;
 using System.ComponentModel;
 using System.Net;
 using System.Windows.Forms;
-using RalbeTec.Scripting.Client;
 
 namespace RalbeTec.ILLiad.Client
 {

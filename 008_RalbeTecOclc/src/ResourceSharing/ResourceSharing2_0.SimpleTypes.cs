@@ -171,6 +171,12 @@ namespace RalbeTec.Oclc.ResourceSharing {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("LENDER_LOST")]
         LenderLost,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("PATRON_RETURNED_ITEM")]
+        PatronReturnedItem,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("TOO_LATE_TO_SEND")]
+        TooLateToSend,
     }
     
     /// <remarks/>
@@ -1034,5 +1040,8 @@ namespace RalbeTec.Oclc.ResourceSharing {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("WAITING_FOR_LENDERS")]
         WaitingForLenders,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("DELETED")]
+        Deleted,
     }
 }

@@ -94,6 +94,9 @@ namespace RalbeTec.Oclc.ResourceSharing {
         
         [System.Xml.Serialization.XmlEnumAttribute("OUT_OF_BOUNDS")]
         OutOfBounds,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("WSGENERIC_ERROR")]
+        WSGENERIC_ERROR,
     }
     
     /// <summary>
@@ -516,6 +519,9 @@ namespace RalbeTec.Oclc.ResourceSharing {
         
         [System.Xml.Serialization.XmlEnumAttribute("reviewDirectDeliveryItems")]
         ReviewDirectDeliveryItems,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("error")]
+        ERROR,
     }
     
     /// <summary>

@@ -193,6 +193,12 @@ namespace RalbeTec.Oclc.ResourceSharing {
 
         [System.Xml.Serialization.XmlEnumAttribute("BORROWER_LOST")]
         BorrowerLost,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("PROBLEM_STATUS_PATRON_RETURNED_ITEM")]
+        ProblemStatusPatronReturnedItem,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("PROBLEM_STATUS_TOO_LATE_TO_SEND")]
+        ProblemStatusTooLateToSend,
     }
 
     [System.SerializableAttribute()]

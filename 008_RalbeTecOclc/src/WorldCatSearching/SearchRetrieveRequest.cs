@@ -163,6 +163,9 @@ namespace RalbeTec.Oclc.WorldCatSearching
 				switch (holdingsRequest.HoldingsRequested)
 				{
 					case HoldingsRequested.All:
+					case HoldingsRequested.Closest300:
+					case HoldingsRequested.Closest500:
+					case HoldingsRequested.Closest1000:
 						extraRequestDataField.ElementSet = "ub:dl=<a>;lhl=<4>;hl=<n>;";
 						break;
 					case HoldingsRequested.Default:

@@ -227,6 +227,7 @@ namespace RalbeTec.Oclc.WorldCatSearching
 		[XmlIgnore] public string Isbn { get { return SubFields("020", "a"); } }
 		[XmlIgnore] public string Issn { get { return SubFields("022", "a"); } }
 		[XmlIgnore] public string Edition { get { return SubFields("250", "a"); } }
+		[XmlIgnore] public string UniformTitle { get { return FirstOf(SubFields("130", "a"), SubFields("240", "a")); } }
 		[XmlIgnore] public string Series { get { return FirstOf(SubFields("490", "a"), SubFields("440", "a")); } }
 		[XmlIgnore] public string Dissertation { get { return SubFields("502", "a"); } }
 		[XmlIgnore] public string PublisherLocation { get { return FirstOf(SubFields("260", "a"), SubFields("264", "a")); } }

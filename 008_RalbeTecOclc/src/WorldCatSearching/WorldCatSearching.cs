@@ -14,6 +14,9 @@ namespace RalbeTec.Oclc.WorldCatSearching {
         UnionList,
         ProfileGroup,
         Preset,
+        Closest300,
+        Closest500,
+        Closest1000,
     }
 
     public delegate void ScanOperationCompletedEventHandler(object sender, ScanOperationCompletedEventArgs e);

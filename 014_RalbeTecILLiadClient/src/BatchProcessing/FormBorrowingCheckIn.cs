@@ -38,7 +38,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             InitializeComponent();
 
             this.formTitle = "Check Item In";
-            this.CirculationType = CirculationType.CheckInFromCustomer;
+            this.CirculationType = CirculationType.CheckIn;
             // Entries feed the base form's search filter; the "%" turns the renewal entry into a
             // wildcard that matches any "Renewed by Customer" suffix.
             this.ValidStatuses = new string[] { "Checked Out to Customer", "In Transit from Customer", "Loans Recalled from Patrons", "Renewal Requested", string.Format("Renewed by Customer {0}", "%") };
@@ -394,7 +394,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             superToolTip1.Items.Add(toolTipItem1);
             this.SearchFilterToolTip = superToolTip1;
             this.SearchGroupVisible = true;
-            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.ProcessType.Borrowing;
+            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.ShowTransactionInformation = true;
             this.Text = "FormBorrowingCheckIn";
             this.Load += new System.EventHandler(this.FormBorrowingCheckIn_Load);

@@ -133,11 +133,13 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             if (transaction.RequestType == RequestType.Article)
             {
                 Transaction.SetStatus(transaction.TransactionNumber, "Article Picked Up", Settings.StaffUsername);
-                statusAfter = Transaction.SetStatus(transaction.TransactionNumber, "Request Finished", Settings.StaffUsername);
+                Transaction.SetStatus(transaction.TransactionNumber, "Request Finished", Settings.StaffUsername);
+                statusAfter = "Request Finished";
             }
             else
             {
-                statusAfter = Transaction.SetStatus(transaction.TransactionNumber, "Checked Out to Customer", Settings.StaffUsername);
+                Transaction.SetStatus(transaction.TransactionNumber, "Checked Out to Customer", Settings.StaffUsername);
+                statusAfter = "Checked Out to Customer";
             }
 
             return statusAfter;
@@ -193,7 +195,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             superToolTip1.Items.Add(toolTipItem1);
             this.SearchFilterToolTip = superToolTip1;
             this.SearchGroupVisible = true;
-            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.ProcessType.Borrowing;
+            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.ShowTransactionInformation = true;
             this.Text = "FormBorrowingCheckOut";
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlBatchProcessing)).EndInit();

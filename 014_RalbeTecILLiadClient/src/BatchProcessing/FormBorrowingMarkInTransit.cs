@@ -31,7 +31,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             this.InitializeComponent();
 
             this.formTitle = "Mark In Transit from Customer";
-            this.CirculationType = CirculationType.InTransitFromCustomer;
+            this.CirculationType = CirculationType.InTransitReturned;
             // Same search statuses as check-in. Unlike check-in, "In Transit from Customer" fails
             // ValidateStatus, so marking one of those rows again asks for confirmation.
             this.ValidStatuses = new string[] { "Checked Out to Customer", "In Transit from Customer", "Loans Recalled from Patrons", "Renewal Requested", string.Format("Renewed by Customer {0}", "%") };
@@ -169,7 +169,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             superToolTip1.Items.Add(toolTipItem1);
             this.SearchFilterToolTip = superToolTip1;
             this.SearchGroupVisible = true;
-            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.ProcessType.Borrowing;
+            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.ShowTransactionInformation = true;
             this.Text = "FormBorrowingMarkInTransit";
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlBatchProcessing)).EndInit();

@@ -11,6 +11,8 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
     using log4net;
+    using Transaction = RalbeTec.ILLiad.Client.Transaction;
+    using User = RalbeTec.ILLiad.Client.User;
 
     /// <summary>
     /// Provides functionality to batch process requests that were In Transit.
@@ -155,7 +157,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
         /// Routes the transaction to "Awaiting Customer Contact" for borrowing and "Awaiting Doc Del Customer Contact" for doc del.
         /// </summary>
         /// <param name="transaction">The transaction to process.</param>
-        /// <returns>The result of the process call. An empty string value is treated as success.</returns>
+        /// <returns>The status the request was routed to.</returns>
         protected override string Process(Transaction transaction)
         {
             // The previous cursor is saved so the finally block restores it even when SetStatus or
@@ -179,9 +181,9 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
                     default:
                         throw new InvalidOperationException("Invalid process type for processing.");
                 }
-                // The returned string is passed back unchanged; an empty string counts as success,
-                // and any other value is treated as the failure text.
-                return Transaction.SetStatus(transaction.TransactionNumber, status, Configuration.Settings.StaffUsername);
+                // The new status is returned for the list to show.
+                Transaction.SetStatus(transaction.TransactionNumber, status, Configuration.Settings.StaffUsername);
+                return status;
             }
             finally 
             {

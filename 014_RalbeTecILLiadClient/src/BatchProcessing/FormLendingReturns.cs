@@ -132,7 +132,7 @@ namespace RalbeTec.ILLiad.Client.BatchProcessing
             superToolTip1.Items.Add(toolTipItem1);
             this.SearchFilterToolTip = superToolTip1;
             this.SearchGroupVisible = true;
-            this.SearchProcessType = RalbeTec.ILLiad.ProcessType.Lending;
+            this.SearchProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Lending;
             this.ShowTransactionInformation = true;
 
             this.Text = "Lending Returns";

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Reporting;
-using RalbeTec.ILLiad.Client.CustomControls;
 using RalbeTec.ILLiad.Client.ScriptingSupport;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.Events;
@@ -712,7 +711,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                     SqlDataReader reader = cmd.ExecuteReader();
                     if (reader.Read() && reader["CopyrightPayer"] != DBNull.Value && (string)reader["CopyrightPayer"] == "Yes")
                     {
-                        selectedTransaction.CopyrightAlreadyPaid = true;
+                        selectedTransaction.CopyrightAlreadyPaid = "Yes";
                     }
                 }
 

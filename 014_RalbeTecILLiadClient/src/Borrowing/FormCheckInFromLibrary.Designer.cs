@@ -352,7 +352,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             this.requestCancellationPopup.Dock = System.Windows.Forms.DockStyle.Fill;
             this.requestCancellationPopup.Location = new System.Drawing.Point(0, 0);
             this.requestCancellationPopup.Name = "requestCancellationPopup";
-            this.requestCancellationPopup.ProcessType = RalbeTec.ILLiad.ProcessType.Borrowing;
+            this.requestCancellationPopup.ProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing;
             this.requestCancellationPopup.ReasonLabelText = "&Reason for Cancellation";
             this.requestCancellationPopup.ShowEmailCheckboxes = true;
             this.requestCancellationPopup.ShowPrintCheckbox = true;
@@ -677,7 +677,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             // 
             // transactionBindingSource
             // 
-            this.transactionBindingSource.DataSource = typeof(RalbeTec.ILLiad.Transaction);
+            this.transactionBindingSource.DataSource = typeof(RalbeTec.ILLiad.Client.Transaction);
             // 
             // textEditItemInfo4
             // 
@@ -1050,7 +1050,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             // 
             // userBindingSource
             // 
-            this.userBindingSource.DataSource = typeof(RalbeTec.ILLiad.User);
+            this.userBindingSource.DataSource = typeof(RalbeTec.ILLiad.Client.User);
             // 
             // checkEditAcceptAlternateEnglish
             // 

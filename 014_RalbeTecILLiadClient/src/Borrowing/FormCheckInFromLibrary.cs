@@ -14,7 +14,6 @@ using RalbeTec.ILLiad.Client;
 using RalbeTec.ILLiad.Client.Borrowing;
 using RalbeTec.ILLiad.Client.Controls;
 using RalbeTec.ILLiad.Client.Providers;
-using RalbeTec.ILLiad.Client.Reporting;
 using RalbeTec.ILLiad.Client.ScriptingSupport;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
@@ -33,6 +32,7 @@ using RalbeTec.Scripting.LuaApi;
 using Log = log4net.ILog;
 using LogFactory = log4net.LogManager;
 
+using RequestType = RalbeTec.ILLiad.DomainObjects.Enumerations.RequestType;
 namespace RalbeTec.ILLiad.Client.Borrowing
 {
     /// <summary>
@@ -57,7 +57,6 @@ namespace RalbeTec.ILLiad.Client.Borrowing
 
         #region Designer Fields
 
-        private System.ComponentModel.IContainer components;
         private RibbonControl ribbon;
         private RibbonPage ribbonPageCheckIn;
         private RibbonPageGroup ribbonPageGroupProcess;
@@ -429,7 +428,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
 
                 if (firstReader.Read() && firstReader["CopyrightPayer"] != DBNull.Value && (string)firstReader["CopyrightPayer"] == "Yes")
                 {
-                    selectedTransaction.CopyrightAlreadyPaid = true;
+                    selectedTransaction.CopyrightAlreadyPaid = "Yes";
                 }
             }
 
@@ -553,7 +552,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
 
                 if (firstReader.Read() && firstReader["CopyrightPayer"] != DBNull.Value && (string)firstReader["CopyrightPayer"] == "Yes")
                 {
-                    selectedTransaction.CopyrightAlreadyPaid = true;
+                    selectedTransaction.CopyrightAlreadyPaid = "Yes";
                 }
             }
 

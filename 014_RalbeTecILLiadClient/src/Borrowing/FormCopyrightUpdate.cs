@@ -118,8 +118,8 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             {
                 try
                 {
-                    barTextBoxSearchIssn.EditValue = transaction.Isxn;
-                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrEmpty(transaction.Isxn.Trim()));
+                    barTextBoxSearchIssn.EditValue = transaction.ISSN;
+                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrEmpty(transaction.ISSN.Trim()));
 
                     barTextBoxSearchTitle.EditValue = transaction.PhotoJournalTitle;
                     ToggleSearchButtonEnabled(SearchType.Title, !String.IsNullOrEmpty(transaction.PhotoJournalTitle.Trim()));

@@ -1,8 +1,7 @@
 using RalbeTec.ILLiad;
-using RalbeTec.ILLiad.Client.Search;
+using RalbeTec.ILLiad.Client.Editors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using RalbeTec.ILLiad.Enumerations;
 
 
 namespace RalbeTec.ILLiad.Client.Controls

@@ -459,11 +459,11 @@ namespace RalbeTec.ILLiad.Client.Controls
 
                 // The ISSN takes priority over the journal title. When both are empty, no search
                 // is made and the grid is left as it was.
-                if (!string.IsNullOrEmpty(transaction.Isxn))
+                if (!string.IsNullOrEmpty(transaction.ISSN))
                 {
                     // Search by Issn
                     search = new cc.CatalogSearchRequest();
-                    search.StandardNumber = transaction.Isxn;
+                    search.StandardNumber = transaction.ISSN;
                 }
                 else if (!string.IsNullOrEmpty(transaction.PhotoJournalTitle))
                 {
@@ -570,7 +570,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                 }
 
                 log.DebugFormat("Updating transaction {0} CCCOrder: Yes", transaction.TransactionNumber);
-                transaction.CccOrder = "Yes";
+                transaction.CCCOrder = "Yes";
 
                 log.DebugFormat("Updating transaction {0} base fee: {1}", transaction.TransactionNumber, textEditPrice.EditValue);
                 transaction.BaseFee = decimal.Parse(textEditPrice.EditValue.ToString());
@@ -579,18 +579,18 @@ namespace RalbeTec.ILLiad.Client.Controls
                 transaction.Pages = int.Parse(textEditPages.Text);
 
                 log.DebugFormat("Updating transaction {0} CCC Number: {1}", transaction.TransactionNumber, gridViewCCCResults.GetFocusedRowCellValue("WorkInst").ToString());
-                transaction.CccNumber = gridViewCCCResults.GetFocusedRowCellValue("WorkInst").ToString();
+                transaction.CCCNumber = gridViewCCCResults.GetFocusedRowCellValue("WorkInst").ToString();
 
                 // Log an ISSN History Entry
-                if (textEditIssn.Text != transaction.Isxn)
+                if (textEditIssn.Text != transaction.ISSN)
                 {
                     // A history entry is written only when there was a previous ISSN to record.
                     // Filling an empty ISSN is logged but not added to history.
-                    if (!string.IsNullOrEmpty(transaction.Isxn))
-                        History.Add(new HistoryEntry(transaction.TransactionNumber, string.Format("ISSN prior to Copyright Processing: {0}", transaction.Isxn), Configuration.Settings.StaffUsername));
+                    if (!string.IsNullOrEmpty(transaction.ISSN))
+                        History.Add(new HistoryEntry(transaction.TransactionNumber, string.Format("ISSN prior to Copyright Processing: {0}", transaction.ISSN), Configuration.Settings.StaffUsername));
 
                     log.DebugFormat("Updating transaction {0} ISXN: {1}", transaction.TransactionNumber, textEditIssn.Text);
-                    transaction.Isxn = textEditIssn.Text;
+                    transaction.ISSN = textEditIssn.Text;
                 }
 
                 log.InfoFormat("Updating transaction {0}", transaction.TransactionNumber);
@@ -600,7 +600,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                 // and leaves the status unchanged.
                 if (updateStatus)
                 {
-                    ill.Transaction.SetStatus(transaction.TransactionNumber, "Awaiting Request Processing", Configuration.Settings.StaffUsername);
+                    Client.Transaction.SetStatus(transaction.TransactionNumber, "Awaiting Request Processing", Configuration.Settings.StaffUsername);
                 }
 
                 OnSavedCopyrightInfo(new SavedTransactionEventArgs(transaction, true));
@@ -688,13 +688,13 @@ namespace RalbeTec.ILLiad.Client.Controls
                     cc.Work workItem = (cc.Work)gridViewCCCResults.GetFocusedRow();
                     // A request without an ISSN takes the ISSN of the selected work. Saving then
                     // records that change and writes a history entry.
-                    if (string.IsNullOrEmpty(transaction.Isxn))
+                    if (string.IsNullOrEmpty(transaction.ISSN))
                     {
                         textEditIssn.Text = workItem.StandardNumber;
                     }
                     else
                     {
-                        textEditIssn.Text = transaction.Isxn;
+                        textEditIssn.Text = transaction.ISSN;
                     }
 
                     // No price is requested when the pages box is empty.

@@ -1,5 +1,3 @@
-using RalbeTec.ILLiad.Attributes;
-using RalbeTec.ILLiad.Client.Search;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;

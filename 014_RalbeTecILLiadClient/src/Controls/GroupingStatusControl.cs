@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.Client.Editors;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.Client.Editors;
 
 namespace RalbeTec.ILLiad.Client.Controls
 {

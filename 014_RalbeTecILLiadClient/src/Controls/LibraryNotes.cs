@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using log4net;
-using RalbeTec.ILLiad.Client.Services;
 
 namespace RalbeTec.ILLiad.Client.Controls {
     public partial class LibraryNotes : DevExpress.XtraEditors.XtraUserControl {

@@ -15,7 +15,6 @@ using System.Reflection;
 using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.Client.Utility;
 using System.IO;
-using RalbeTec.ILLiad.DataInterfaces.Extensions;
 using RalbeTec.ILLiad.DomainLogic.Notification.Email;
 using DevExpress.Data;
 using DevExpress.XtraEditors;
@@ -381,7 +380,7 @@ namespace RalbeTec.ILLiad.Client.Controls
 
                 AddNoticeDayParameters(requestCommand);
 
-                requestCommand.Parameters.Add(new SqlParameter("@OverdueActivity", SqlDbType.NVarChar)).Value = RalbeTec.ILLiad.DomainObjects.Enumerations.Notification.ActivityType.Overdue.ConvertToString();
+                requestCommand.Parameters.Add(new SqlParameter("@OverdueActivity", SqlDbType.NVarChar)).Value = RalbeTec.ILLiad.DomainObjects.Enumerations.Notification.ActivityType.RequestOverdue.ConvertToString();
                 requestCommand.Parameters.Add(new SqlParameter("@SmsNotification", SqlDbType.NVarChar)).Value = RalbeTec.ILLiad.DomainObjects.Enumerations.Notification.NotificationType.Sms.ConvertToString();
                 requestCommand.Parameters.Add(new SqlParameter("@EmailNotification", SqlDbType.NVarChar)).Value = RalbeTec.ILLiad.DomainObjects.Enumerations.Notification.NotificationType.Email.ConvertToString();
 
@@ -1027,7 +1026,7 @@ namespace RalbeTec.ILLiad.Client.Controls
             {
                 // Find out the Transaction Number, and open the request
                 int tn = Convert.ToInt32(this.gridViewRequests.GetRowCellValue(hitInfo.RowHandle, "Transactions.TransactionNumber"));
-                var frm = Utility.FormUtility.OpenRequest(tn);
+                var frm = FormUtility.OpenRequest(tn);
 
                 if (frm is FormRequest)
                 {

@@ -1,4 +1,5 @@
 using RalbeTec.Configuration;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.Client.Exceptions;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
@@ -9,8 +10,6 @@ using RalbeTec.ILLiad.DomainLogic.Templates.Notification;
 using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Enumerations.Notification;
 using RalbeTec.ILLiad.DomainObjects.Models;
-using RalbeTec.ILLiad.Processes;
-using RalbeTec.ILLiad.Processes.Borrowing;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.ILLiad.WebPlatformInterface.Actions;
 using RalbeTec.Oclc.ResourceSharing;
@@ -684,7 +683,7 @@ namespace RalbeTec.ILLiad.Client.Controls
 
                     // Reloaded through the unit of work so the notice is built from the saved
                     // state rather than the in-memory object.
-                    Transaction transaction = unitOfWork.Transactions.SingleOrDefault(transactionToCancel.TransactionNumber);
+                    var transaction = unitOfWork.Transactions.SingleOrDefault(transactionToCancel.TransactionNumber);
 
                     if (transaction == null)
                     {

@@ -1,4 +1,5 @@
 using RalbeTec.ILLiad.DomainLogic.Notification;
+using RalbeTec.ILLiad.DomainObjects;
 using RalbeTec.ILLiad.DomainObjects.Models;
 using System;
 

@@ -1,11 +1,12 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects;
 using System.ComponentModel;
 using System.Reflection;
-using RalbeTec.ILLiad.Client.Forms;
 using RalbeTec.ILLiad.Client.Properties;
 using DevExpress.XtraEditors;
 using log4net;
 using RalbeTec.Configuration;
+using Settings = RalbeTec.Configuration.Settings;
 
 namespace RalbeTec.ILLiad.Client.Controls
 {

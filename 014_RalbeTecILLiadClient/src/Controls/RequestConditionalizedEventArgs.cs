@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects;
 
 namespace RalbeTec.ILLiad.Client.Controls
 {

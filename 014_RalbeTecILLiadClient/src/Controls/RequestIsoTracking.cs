@@ -1,11 +1,11 @@
 using System;
+using RalbeTec.ILLiad.DomainObjects;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using RalbeTec.ILLiad.Client.DevExpress;
 using RalbeTec.Configuration;
 using System.Data.SqlClient;
 using System.Reflection;
@@ -37,7 +37,7 @@ namespace RalbeTec.ILLiad.Client.Controls
 
 				if (transaction != null)
 				{
-				    ((BaseDataObject)transaction).PropertyChanged += transaction_PropertyChanged;
+				    transaction.PropertyChanged += transaction_PropertyChanged;
 
 				    // The tree is enabled only when SystemId is "iso", case-insensitively. A null
 				    // transaction leaves the enabled state as it was.

@@ -120,13 +120,13 @@ namespace RalbeTec.ILLiad.Client.Controls
                 switch (requestData.Transaction.ProcessType)
                 {
                     case ProcessType.Borrowing:
-                        permission = Permissions.Borrowing.RequestNotes;
+                        permission = ClientPermission.BorrowingWrite;
                         break;
                     case ProcessType.Lending:
-                        permission = Permissions.Lending.RequestNotes;
+                        permission = ClientPermission.LendingWrite;
                         break;
                     case ProcessType.ArticleExchange:
-                        permission = Permissions.ArticleExchange.RequestNotes;
+                        permission = ClientPermission.DocumentDeliveryWrite;
                         break;
                 }
                 

@@ -12,9 +12,7 @@ using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;
-using RalbeTec.ILLiad.Client.Library;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.IData.SQLServer;
 using log4net;
 
 namespace RalbeTec.ILLiad.Client.CustomSearch

@@ -1,5 +1,5 @@
 using RalbeTec.ILLiad.Client.EmailRouting;
-using RalbeTec.ILLiad.Client.LuaFramework;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
 using RalbeTec.ILLiad.Client.Utility;
 using RalbeTec.ILLiad.DataInterfaces;
 using DevExpress.Data;

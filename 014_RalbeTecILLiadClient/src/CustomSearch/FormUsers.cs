@@ -14,7 +14,6 @@ using log4net;
 using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.Client.Utility;
 using Config = RalbeTec.Configuration;
-using DataAccess = RalbeTec.Data;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

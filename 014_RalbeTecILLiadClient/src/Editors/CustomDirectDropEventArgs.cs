@@ -1,4 +1,5 @@
 using System;
+using RalbeTec.ILLiad.Client.Controls;
 
 namespace RalbeTec.ILLiad.Client.Editors
 {

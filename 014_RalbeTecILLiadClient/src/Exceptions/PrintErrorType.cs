@@ -11,7 +11,14 @@ namespace RalbeTec.ILLiad.Client.Exceptions
     {
         Default,
         DefaultPrinter,
-        PdfPrintingSetting
+        PdfPrintingSetting,
+
+        /// <summary>
+        /// General covers any print failure that is not a bad filter or a missing template.
+        /// </summary>
+        General,
+        InvalidFilter,
+        MissingTemplate
     }
 
     /// <summary>

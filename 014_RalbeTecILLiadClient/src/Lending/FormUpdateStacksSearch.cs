@@ -29,6 +29,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using SysColor = System.Drawing.Color;
 
+using RequestType = RalbeTec.ILLiad.DomainObjects.Enumerations.RequestType;
 namespace RalbeTec.ILLiad.Client.Lending
 {
     /// <summary>
@@ -491,7 +492,7 @@ namespace RalbeTec.ILLiad.Client.Lending
             MarkAsFoundProcess.ProcessScanNow(selectedTransaction, resourceSharingService);
 
             // Scan
-            using (FormScanning scanForm = new FormScanning(RalbeTec.ILLiad.ProcessType.LendingReceiveRequest))
+            using (FormScanning scanForm = new FormScanning(RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.LendingReceiveRequest))
             {
                 // Must be read before ClearForm, which sets selectedTransaction to null.
                 scanForm.TransactionNumber = selectedTransaction.TransactionNumber;
@@ -1288,7 +1289,7 @@ namespace RalbeTec.ILLiad.Client.Lending
             //Edge case: If an article is ordered off of a loan, when the loan is sent, the reason is set to "Loan From Article"
             //But sometimes people will mark the request as Not Found / Conditional before sending it. Refreshing the list will
             //remove the "Loan From Article" from any reasons that were deleted and potentially existing while the form was open.
-            requestCancellation.RefreshReasons(RalbeTec.ILLiad.ProcessType.LendingReceiveRequest);
+            requestCancellation.RefreshReasons(RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.LendingReceiveRequest);
             //Conditional uses the same method in controls so we can just reuse it.
             requestConditionalize.RefreshReasons();
 
@@ -1323,7 +1324,7 @@ namespace RalbeTec.ILLiad.Client.Lending
                             {
                                 // SMS is hidden for lending requests and also when the process
                                 // type is unknown.
-                                formEditNotification.SMSVisible = e.Transaction.ProcessType.HasValue && e.Transaction.ProcessType.Value != RalbeTec.ILLiad.ProcessType.LendingReceiveRequest;
+                                formEditNotification.SMSVisible = e.Transaction.ProcessType.HasValue && e.Transaction.ProcessType.Value != RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.LendingReceiveRequest;
                                 formEditNotification.ShowDialog();
                             }
                         }
@@ -1342,7 +1343,7 @@ namespace RalbeTec.ILLiad.Client.Lending
                         // Shown without a modal dialog or a using block. The editor stays open
                         // after the form below is cleared.
                         FormEditNotification formEditNotification = new FormEditNotification(e.NotificationService, e.Notification, null, false);
-                        formEditNotification.SMSVisible = e.Transaction.ProcessType.HasValue && e.Transaction.ProcessType.Value != RalbeTec.ILLiad.ProcessType.LendingReceiveRequest;
+                        formEditNotification.SMSVisible = e.Transaction.ProcessType.HasValue && e.Transaction.ProcessType.Value != RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.LendingReceiveRequest;
                         formEditNotification.Show();
                     }
                     else //If the notification is null, let the user know
@@ -1679,7 +1680,7 @@ namespace RalbeTec.ILLiad.Client.Lending
             this.requestCancellation.Dock = System.Windows.Forms.DockStyle.Fill;
             this.requestCancellation.Location = new System.Drawing.Point(0, 0);
             this.requestCancellation.Name = "requestCancellation";
-            this.requestCancellation.ProcessType = RalbeTec.ILLiad.ProcessType.LendingReceiveRequest;
+            this.requestCancellation.ProcessType = RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.LendingReceiveRequest;
             this.requestCancellation.ReasonLabelText = "&Reason for Cancellation";
             this.requestCancellation.ShowEmailCheckboxes = true;
             this.requestCancellation.ShowPrintCheckbox = false;

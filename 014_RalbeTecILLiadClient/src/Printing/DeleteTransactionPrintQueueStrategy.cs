@@ -1,6 +1,5 @@
-using RalbeTec.ILLiad.Client.Enumerations;
 
-namespace RalbeTec.ILLiad.Client.Printing
+namespace RalbeTec.ILLiad.Client.PrintStrategies
 {
     /// <summary>
     /// Strategy pattern for deleting a print queue row

@@ -1,6 +1,6 @@
 using System.Data;
 
-namespace RalbeTec.ILLiad.Client.Printing
+namespace RalbeTec.ILLiad.Client.PrintStrategies
 {
     /// <summary>
     /// Defines an object that retrieves print data.

@@ -7,7 +7,7 @@ using log4net;
 using System.Text;
 using System.Reflection;
 
-namespace RalbeTec.ILLiad.Client.Printing
+namespace RalbeTec.ILLiad.Client.PrintStrategies
 {
     internal class TransactionPrintQueueStrategy : IPrintStrategy, IDisposable
     {

@@ -9,22 +9,16 @@ using System.Text;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Properties;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.ILLiad.Core.RequestState;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainLogic.DeviceDataCapture;
 using RalbeTec.ILLiad.DomainLogic.RequestDelivery;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.DomainObjects.Shipping;
 using RalbeTec.ILLiad.PetaData;
 using RalbeTec.ILLiad.WebPlatformInterface;
-using RalbeTec.Logging;
 using RalbeTec.Odyssey;
-using RalbeTec.Scripting.Core;
 using DevExpress.XtraBars;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using RalbeTec.ILLiad.DomainObjects.RequestDelivery.Strategies;
 using DevExpress.XtraEditors;
 using ProgressChangedEventArgs = System.ComponentModel.ProgressChangedEventArgs;
 
@@ -438,7 +432,7 @@ namespace RalbeTec.ILLiad.Client.Scanning
 
             var unitOfWork = new UnitOfWork(Configuration.Settings.CreateConnection());
 
-            string site = ILLiad.Properties.Resources.DefaultSite;
+            string site = Configuration.Settings.Site;
             // On a shared server the configured site decides whether Article Exchange is enabled;
             // otherwise the default site does.
             if (Configuration.Settings.IsSharedServer)

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using RalbeTec.Scanning;
 using log4net;
 using Microsoft.Win32;
 using System.Net.Http.Handlers;
@@ -16,7 +15,6 @@ using System.Collections.Generic;
 using RalbeTec.ILLiad.WebPlatformInterface;
 using RalbeTec.ILLiad.WebPlatformInterface.Actions.Oclc.ArticleExchange;
 using RalbeTec.ILLiad.DomainLogic.Utility;
-using RalbeTec.ILLiad.DomainLogic.Models;
 using RalbeTec.ILLiad.DomainObjects.Models;
 
 namespace RalbeTec.ILLiad.Client.Scanning
@@ -349,6 +347,36 @@ namespace RalbeTec.ILLiad.Client.Scanning
 		#endregion Electronic Delivery
 
 		#region Article Exchange Document Type Saving
+		private void barButtonItemDeliverArticleExchange_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			// The checked item of the drop-down (TIFF or PDF) gives the document type sent.
+			var format = barCheckItemSendAsTiff.Checked ? barCheckItemSendAsTiff : barCheckItemSendAsPDF;
+			PerformSend(DeliveryMethod.ArticleExchange, format.Tag.ToString());
+		}
+
+		/// <summary>
+		/// Checks the document type item saved by SavePreferredArticleExchangeFormat for this Windows
+		/// user; with nothing saved the designer's choice stays. Failures are logged and swallowed.
+		/// </summary>
+		private void LoadArticleExchangeDocumentTypePreference()
+		{
+			try
+			{
+				using (RegistryKey partsKey = Registry.CurrentUser.OpenSubKey(ArticleExchangeRegistryKey))
+				{
+					var format = partsKey == null ? null : partsKey.GetValue("DefaultDocumentType") as string;
+					foreach (var item in new[] { barCheckItemSendAsTiff, barCheckItemSendAsPDF })
+					{
+						if (format != null && format.Equals(item.Tag as string, StringComparison.OrdinalIgnoreCase)) item.Checked = true;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				log.ErrorFormat("Error loading preferred article exchange document type. {0}", ex.Message);
+			}
+		}
+
 		private void ArticleExchangeDocumentTypePreference_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
 			// The menu item's Tag holds the document type string; an item without a Tag throws

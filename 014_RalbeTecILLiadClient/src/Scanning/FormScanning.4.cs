@@ -4,8 +4,6 @@ using System.Media;
 using System.Reflection;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.Client.Utility;
-using RalbeTec.ILLiad.DomainLogic.DeliveryLocationLogic;
-using RalbeTec.ILLiad.DomainLogic.TransactionSelection;
 using RalbeTec.ILLiad.DomainObjects;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;

@@ -199,7 +199,7 @@ namespace RalbeTec.ILLiad.Client.Scanning
 
             // The timer is registered in the container, so disposing the form disposes the timer.
             _progressTimer = new Timer(components);
-            Utility.FormUtility.DisableRibbonAnimations(ribbon);
+            FormUtility.DisableRibbonAnimations(ribbon);
 
             currentProcessType = processType;
         }
@@ -329,8 +329,6 @@ namespace RalbeTec.ILLiad.Client.Scanning
                     break;
             }
         }
-
-        private enum LoadTransactionResult { Success, TransactionNotFound, InvalidStatus }
 
 
         private LoadTransactionResult LoadTransaction(int transactionNumber)

@@ -1,22 +1,12 @@
 using System;
 using System.Windows.Forms;
-using RalbeTec.ILLiad.Client.Scanning.ImageEdit;
 using System.Drawing.Printing;
 using DevExpress.XtraEditors;
-using RalbeTec.ProgressForm;
-using RalbeTec.ILLiad.Client.Scanning.ImageEdit.Options;
 using DevExpress.XtraLayout.Utils;
-using RalbeTec.ILLiad.Client.Scanning.ImageEdit.Rotation;
 using RalbeTec.Scripting;
-using RalbeTec.Scripting.Scripts;
-using RalbeTec.Scripting.Services;
-using RalbeTec.ILLiad.Client.Scanning.Enhancement;
 using DevExpress.XtraRichEdit;
-using RalbeTec.ILLiad.Client.Scanning.PdfReading;
 using RalbeTec.Utility;
 using DevExpress.XtraRichEdit.API.Native;
-using RalbeTec.ILLiad.Client.Scanning.ImageEdit.XtraForms;
-using RalbeTec.Threading;
 
 namespace RalbeTec.ILLiad.Client.Scanning {
     /// <summary>

@@ -25,6 +25,7 @@ namespace RalbeTec.ILLiad.Client.Scanning
     public enum MouseInteraction
     {
         Default,
+        None = Default,
         Select,
         Pan,
         Zoom

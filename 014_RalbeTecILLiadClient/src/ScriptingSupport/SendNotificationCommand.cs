@@ -39,7 +39,7 @@ namespace RalbeTec.ILLiad.Client.ScriptingSupport
                 {
                     // A blank site falls back to the configured site, then to the built-in
                     // default, so the template lookup always gets a site code.
-                    Site = !String.IsNullOrEmpty(Settings.Site) ? Settings.Site : RalbeTec.ILLiad.Properties.Resources.DefaultSite;
+                    Site = !String.IsNullOrEmpty(Settings.Site) ? Settings.Site : RalbeTec.ILLiad.Client.Properties.Resources.DefaultSite;
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace RalbeTec.ILLiad.Client.ScriptingSupport
                 }
 
                 //Save an event log entry
-                Utility.AddEventLogEntry("Notification", String.Format("Error when sending notification for {0} {1} - {2}", EnumExtension.GetDisplayString(email.NotificationReferenceType), email.NotificationReference, ex.Message));
+                RalbeTec.ILLiad.Utility.AddEventLogEntry("Notification", String.Format("Error when sending notification for {0} {1} - {2}", EnumExtension.GetDisplayString(email.NotificationReferenceType), email.NotificationReference, ex.Message));
             }
         }
     }

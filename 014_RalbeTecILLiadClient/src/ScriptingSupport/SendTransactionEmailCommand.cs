@@ -20,7 +20,7 @@ namespace RalbeTec.ILLiad.Client.ScriptingSupport
         public new void Execute(ScriptCommandEventArgs args)
         {
             log.Warn("SendTransactionEmail is deprecated. The SendTransactionNotification command should be used now.");
-            Utility.AddEventLogEntry("Addon", "A client addon is using the SendTransactionEmail command. This command has been deprecated and should be updated to use SendTransactionNotification.");
+            RalbeTec.ILLiad.Utility.AddEventLogEntry("Addon", "A client addon is using the SendTransactionEmail command. This command has been deprecated and should be updated to use SendTransactionNotification.");
 
             base.Execute(args);
         }

@@ -50,7 +50,7 @@ namespace RalbeTec.ILLiad.Client.ScriptingSupport
 
             // The site is the parent site of the transaction's delivery location, so the template
             // follows where the item is delivered.
-            var site = Sites.GetParentSiteCode(_unitOfWork.Transactions.GetDeliveryLocationCodeForTransaction(transactionNumber));
+            var site = RalbeTec.ILLiad.DomainLogic.Sites.GetParentSiteCode(_unitOfWork, _unitOfWork.Transactions.GetDeliveryLocationCodeForTransaction(transactionNumber));
 
             var notificationTemplateData = new RequestNotificationTemplateData(_unitOfWork, tx, Settings.StaffUsername);
 

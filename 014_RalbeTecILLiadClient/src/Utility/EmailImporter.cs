@@ -27,7 +27,7 @@ namespace RalbeTec.ILLiad.Client.Utility
 
         public static bool ImportEmail(string emailText, string importName)
         {
-            return ImportEmail(emailText, importName, ProcessType.System);
+            return ImportEmail(emailText, importName, ProcessType.Borrowing);
         }
 
         /// <summary>

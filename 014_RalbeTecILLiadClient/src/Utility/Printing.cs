@@ -16,12 +16,11 @@ using System.ComponentModel;
 using log4net;
 using System.Collections;
 
-using RalbeTec.ILLiad.Client.BusinessRules;
 using RalbeTec.ILLiad.Client.Exceptions;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
-using RalbeTec.ILLiad.Client.Printing;
+using RalbeTec.ILLiad.Client.PrintStrategies;
 using DevExpress.XtraGrid; 
 using DevExpress.XtraEditors;
 
@@ -64,7 +63,7 @@ namespace RalbeTec.ILLiad.Client.Utility
         {
             // This query is lazy. Count and Max each enumerate every string cell again, which
             // means two full passes before any truncation happens.
-            var stringCells = table.AsEnumerable().SelectMany(row => row.ItemArray.OfType<string>());
+            var stringCells = table.Rows.Cast<DataRow>().SelectMany(row => row.ItemArray.OfType<string>());
             if (stringCells.Count() > 0)
             {
                 var maxCellSize = stringCells.Max(str => str.Length);

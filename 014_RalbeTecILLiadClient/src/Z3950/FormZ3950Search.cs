@@ -93,7 +93,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
         {
             log.Info("Creating Z39.50 Search Form.");
             InitializeComponent();
-            Client.Utility.FormUtility.DisableRibbonAnimations(ribbon);
+            FormUtility.DisableRibbonAnimations(ribbon);
 
             // Populate the holdings grid so we can get the type of class
             gridControlHoldings.DataSource = typeof(List<Holding>);
@@ -1315,7 +1315,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
                 title = Regex.Replace(title, @"[\\/;:,.&?]", string.Empty);
                 author = Regex.Replace(author, @"[\\/;:,.&?]", string.Empty);
 
-                string esp = currentRequest.Transaction.EspNumber;
+                string esp = currentRequest.Transaction.ESPNumber;
                 bool searchButtonsAreDisabled = this.selectedSearchGroup == null;
 
                 barEditItemTitle.EditValue = title;
@@ -1336,7 +1336,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
                 barEditItemSystemNumber.Tag = barEditItemSystemNumber.EditValue;
                 barButtonItemSearchSystemNum.Enabled = !string.IsNullOrEmpty((string)barEditItemSystemNumber.EditValue) && !searchButtonsAreDisabled;
 
-                barEditItemStandardNumber.EditValue = currentRequest.Transaction.Isxn;
+                barEditItemStandardNumber.EditValue = currentRequest.Transaction.ISSN;
                 barEditItemStandardNumber.Tag = barEditItemStandardNumber.EditValue;
                 barButtonItemSearchStandardNum.Enabled = !string.IsNullOrEmpty((string)barEditItemStandardNumber.EditValue) && !searchButtonsAreDisabled;
             }

@@ -288,7 +288,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
                     // Only "<#CleanISxN>" receives the cleaned ISSN/ISBN; it must be replaced
                     // before the general regex below, which would otherwise overwrite it with the
                     // raw value.
-                    template = template.Replace("<#CleanISxN>", Utility.Isxn.CleanIsxn(value));
+                    template = template.Replace("<#CleanISxN>", RalbeTec.Utility.Isxn.CleanIsxn(value));
                 }
 
                 //Replace the rest of the above tags with the raw value.

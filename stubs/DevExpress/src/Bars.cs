@@ -249,7 +249,7 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarItem
     {
         /// <summary>The links as the designer writes them; setting it replaces the item links.</summary>
-        public LinkPersistInfo[] LinksPersistInfo { get { return ItemLinks.Select(l => new LinkPersistInfo(l.Item, l.BeginGroup)).ToArray(); } set { ItemLinks.Clear(); foreach (var i in value) ItemLinks.Add(i.Item, i.BeginGroup); } }
+        public LinksInfo LinksPersistInfo { get { return new LinksInfo(ItemLinks); } }
         public MenuDrawMode MenuDrawMode { get; set; }
         public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); ItemLinks.Changed += (s, e) => Update(); }
         public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; manager?.Items.Add(this); }
@@ -367,6 +367,9 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item) { return Add(item, false); }
         public BarItemLink Add(BarItem item, string keyTip) { var link = Add(item, false); link.KeyTip = keyTip; return link; }
+        public BarItemLink Add(BarItem item, string keyTip, string dropDownKeyTip) { return Add(item, keyTip); }
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) { var link = Add(item, beginGroup); link.KeyTip = keyTip; return link; }
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip) { return Add(item, beginGroup, keyTip); }
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
             var link = item is BarEditItem edit ? new BarEditItemLink(edit, this) : new BarItemLink(item, this);
@@ -410,9 +413,9 @@ namespace DevExpress.XtraBars
     public class PopupMenuBase : Component, ISupportInitialize
     {
         public MenuDrawMode MenuDrawMode { get; set; }
-        public LinkPersistInfo[] LinksPersistInfo { get { return ItemLinks.Select(l => new LinkPersistInfo(l.Item, l.BeginGroup)).ToArray(); } set { ItemLinks.Clear(); foreach (var i in value) ItemLinks.Add(i.Item, i.BeginGroup); } }
-        public event EventHandler Opened;
-        internal void RaiseOpened() { Opened?.Invoke(this, EventArgs.Empty); }
+        public LinksInfo LinksPersistInfo { get { return new LinksInfo(ItemLinks); } }
+        /// <summary>True while the menu is shown.</summary>
+        public bool Opened { get { return Visible; } }
         private ContextMenuStrip menu;
         public PopupMenuBase() { ItemLinks = new BarItemLinkCollection(this) { AsMenu = true }; }
         public PopupMenuBase(IContainer container) : this() { container?.Add(this); }
@@ -444,7 +447,6 @@ namespace DevExpress.XtraBars
             }
             FillDropDown(menu);
             menu.Show(screenPoint);
-            RaiseOpened();
         }
 
         public void HidePopup() { menu?.Close(); }
@@ -481,7 +483,7 @@ namespace DevExpress.XtraBars
         public PopupControlContainer(IContainer container) : this() { container?.Add(this); }
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
+        public virtual bool CloseOnOuterMouseClick { get; set; } = true;
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
@@ -560,6 +562,16 @@ namespace DevExpress.XtraBars
     public enum BarItemLinkAlignment { Default, Left, Right }
     public enum BarMenuMerge { Add, MergeItems, Remove, Replace, MergeReplace }
     public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText, LargeImagesTextDescription }
+
+    /// <summary>The links of a menu as the designer lists them; AddRange adds them to the menu's item links.</summary>
+    public class LinksInfo : IEnumerable<LinkPersistInfo>
+    {
+        private readonly BarItemLinkCollection links;
+        internal LinksInfo(BarItemLinkCollection links) { this.links = links; }
+        public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) links.Add(i.Item, i.BeginGroup); }
+        public IEnumerator<LinkPersistInfo> GetEnumerator() { return links.Select(l => new LinkPersistInfo(l.Item, l.BeginGroup)).GetEnumerator(); }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
 
     /// <summary>An item with the place it takes in a menu, as the designer lists them.</summary>
     public class LinkPersistInfo

@@ -23,6 +23,7 @@ namespace DevExpress.XtraCharts
     public class SeriesPoint
     {
         public SeriesPoint(object argument, params double[] values) { Argument = argument; Values = values ?? new double[0]; }
+        public SeriesPoint(object argument, object[] values) : this(argument, Array.ConvertAll(values ?? new object[0], v => Convert.ToDouble(v))) { }
         public object Argument { get; set; }
         public double[] Values { get; set; }
     }
@@ -59,9 +60,11 @@ namespace DevExpress.XtraCharts
     }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
 
-    public class Series
+    public class Series : ISupportInitialize
     {
         public Series() { Points.Changed += (s, e) => Owner?.Invalidate(); }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public Series(string name) : this() { Name = name; }
         public Series(string name, ViewType view) : this(name) { ChangeView(view); }
         public string Name { get; set; }

@@ -145,6 +145,16 @@ namespace DevExpress.XtraEditors
             split.Panel1.Controls.Add(Panel1);
             split.Panel2.Controls.Add(Panel2);
             Controls.Add(split);
+            split.SizeChanged += (s, e) => ApplySplitterPosition();
+        }
+        /// <summary>A position set before the split had its size, applied once the split is large enough.</summary>
+        private int pendingPosition;
+        private void ApplySplitterPosition()
+        {
+            int length = split.Orientation == Orientation.Vertical ? split.Width : split.Height;
+            if (pendingPosition <= 0 || pendingPosition >= length - split.Panel2MinSize - split.SplitterWidth) return;
+            split.SplitterDistance = pendingPosition;
+            pendingPosition = 0;
         }
         public SplitGroupPanel Panel1 { get; }
         public SplitGroupPanel Panel2 { get; }
@@ -156,7 +166,7 @@ namespace DevExpress.XtraEditors
         public int SplitterPosition
         {
             get { return split.SplitterDistance; }
-            set { if (value > 0) split.SplitterDistance = value; }
+            set { if (value > 0) { pendingPosition = value; ApplySplitterPosition(); } }
         }
         public new BorderStyles BorderStyle { get; set; }
         public SplitCollapsePanel CollapsePanel { get; set; }
@@ -189,9 +199,40 @@ namespace DevExpress.XtraEditors
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
+    /// <summary>The items of a ListBoxControl: the list box's own items, telling listeners when they change.</summary>
+    public class ListBoxItemCollection : IList
+    {
+        private readonly ListBoxControl owner;
+        internal ListBoxItemCollection(ListBoxControl owner) { this.owner = owner; }
+        private ListBox.ObjectCollection Items { get { return owner.BaseItems; } }
+        public event ListChangedEventHandler ListChanged;
+        private void Changed(ListChangedType type, int index) { ListChanged?.Invoke(this, new ListChangedEventArgs(type, index)); }
+        public object this[int index] { get { return Items[index]; } set { Items[index] = value; Changed(ListChangedType.ItemChanged, index); } }
+        public int Count { get { return Items.Count; } }
+        public bool IsReadOnly { get { return false; } }
+        public bool IsFixedSize { get { return false; } }
+        public object SyncRoot { get { return this; } }
+        public bool IsSynchronized { get { return false; } }
+        public int Add(object item) { int i = Items.Add(item); Changed(ListChangedType.ItemAdded, i); return i; }
+        public void AddRange(object[] items) { Items.AddRange(items); Changed(ListChangedType.Reset, -1); }
+        public void Insert(int index, object item) { Items.Insert(index, item); Changed(ListChangedType.ItemAdded, index); }
+        public void Remove(object item) { int i = Items.IndexOf(item); if (i >= 0) RemoveAt(i); }
+        public void RemoveAt(int index) { Items.RemoveAt(index); Changed(ListChangedType.ItemDeleted, index); }
+        public void Clear() { Items.Clear(); Changed(ListChangedType.Reset, -1); }
+        public bool Contains(object item) { return Items.Contains(item); }
+        public int IndexOf(object item) { return Items.IndexOf(item); }
+        public void CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
+        public IEnumerator GetEnumerator() { return Items.GetEnumerator(); }
+        public void BeginUpdate() { owner.BeginUpdate(); }
+        public void EndUpdate() { owner.EndUpdate(); }
+    }
+
     public class ListBoxControl : ListBox, ISupportInitialize
     {
         private ListBoxDrawItemEventHandler drawItem;
+        private ListBoxItemCollection items;
+        public new ListBoxItemCollection Items { get { return items ?? (items = new ListBoxItemCollection(this)); } }
+        internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
         public IStyleController StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
@@ -382,6 +423,7 @@ namespace DevExpress.XtraEditors
         }
 
         internal virtual TextBoxBase CreateBox() { return new TextBoxMaskBox(this); }
+        public void Select(int start, int length) { Box.Select(start, length); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
 
@@ -574,10 +616,12 @@ namespace DevExpress.XtraEditors
         /// <summary>Offers a typed text that matches no row to ProcessNewValue handlers; true when one took it.</summary>
         internal bool RaiseProcessNewValue(object text) { var e = new ProcessNewValueEventArgs(text); ProcessNewValue?.Invoke(this, e); return e.Handled; }
         private readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        /// <summary>True while the data source is re-bound, when the combo's passing selections are no user change.</summary>
+        private bool rebinding;
 
         public LookUpEdit()
         {
-            combo.SelectedIndexChanged += (s, e) => InnerChanged();
+            combo.SelectedIndexChanged += (s, e) => { if (!rebinding) InnerChanged(); };
             combo.DropDown += (s, e) =>
             {
                 var args = new CancelEventArgs();
@@ -605,15 +649,20 @@ namespace DevExpress.XtraEditors
             string display = p.DisplayMember, valueMember = p.ValueMember;
             if (string.IsNullOrEmpty(display) && p.Columns.Count > 0) display = p.Columns[0].FieldName;
             if (string.IsNullOrEmpty(valueMember)) valueMember = display;
-            if (!ReferenceEquals(combo.DataSource, p.DataSource))
+            rebinding = true;
+            try
             {
-                combo.DataSource = null;
-                combo.DisplayMember = display ?? "";
-                combo.ValueMember = valueMember ?? "";
-                combo.DataSource = p.DataSource;
+                if (!ReferenceEquals(combo.DataSource, p.DataSource))
+                {
+                    combo.DataSource = null;
+                    combo.DisplayMember = display ?? "";
+                    combo.ValueMember = valueMember ?? "";
+                    combo.DataSource = p.DataSource;
+                }
+                if (p.PopupWidth > 0) combo.DropDownWidth = p.PopupWidth;
+                ValueToInner(value);
             }
-            if (p.PopupWidth > 0) combo.DropDownWidth = p.PopupWidth;
-            ValueToInner(value);
+            finally { rebinding = false; }
         }
 
         protected override void ValueToInner(object value)
@@ -674,6 +723,12 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)base.Properties; } }
+        /// <summary>The description of the chosen item.</summary>
+        public override string Text
+        {
+            get { RadioButton chosen = panel.Controls.Cast<RadioButton>().FirstOrDefault(rb => rb.Checked); return chosen == null ? "" : chosen.Text; }
+            set { base.Text = value; }
+        }
         public event EventHandler SelectedIndexChanged;
 
         public int SelectedIndex

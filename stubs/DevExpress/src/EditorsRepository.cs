@@ -97,7 +97,10 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class RadioGroupItemCollection : NotifyingList<RadioGroupItem> { }
 
-    public class ComboBoxItemCollection : NotifyingList<object> { }
+    public class ComboBoxItemCollection : NotifyingList<object>
+    {
+        public void AddRange(System.Collections.ICollection items) { foreach (object item in items) Add(item); }
+    }
 
     public class LookUpColumnInfo
     {
@@ -186,7 +189,8 @@ namespace DevExpress.XtraEditors.Repository
         internal void ApplyAppearance(Control inner)
         {
             var a = Appearance;
-            if (a.Options.UseBackColor) inner.BackColor = a.BackColor;
+            // A TextBox takes no colour that is not opaque (Transparent throws); such a colour is left out.
+            if (a.Options.UseBackColor && a.BackColor.A == 255) inner.BackColor = a.BackColor;
             if (a.Options.UseForeColor) inner.ForeColor = a.ForeColor;
             if (a.Options.UseFont && a.Font != null) inner.Font = a.Font;
             if (a.Options.UseTextOptions && inner is TextBox tb)

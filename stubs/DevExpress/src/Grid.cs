@@ -691,10 +691,14 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
+    public enum GridState { Normal, Editing }
+
     public class GridView : ColumnView
     {
         public GridView() { }
         public GridView(GridControl grid) : base(grid) { }
+        /// <summary>Editing while a cell of the grid is being edited.</summary>
+        public GridState State { get { return GridControl != null && GridControl.Grid.IsCurrentCellInEditMode ? GridState.Editing : GridState.Normal; } }
     }
 }
 
@@ -770,7 +774,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MakeRowVisible(int rowHandle, bool invalidate) { MakeRowVisible(rowHandle); }
         public int TopRowIndex { get { return GridControl?.Grid.FirstDisplayedScrollingRowIndex ?? 0; } set { MakeRowVisible(value); } }
         // The stand-in shows no group rows: grouped columns only order nothing, every row is a data row at level 0.
-        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } }
+        public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } set { } }
         public bool IsGroupRow(int rowHandle) { return false; }
         public bool IsMasterRow(int rowHandle) { return false; }
         public int GetRowLevel(int rowHandle) { return 0; }
@@ -896,7 +900,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column.UnboundType != UnboundColumnType.Bound && FindProperty(column.FieldName) == null)
             {
                 if (!IsValidRowHandle(rowHandle)) return null;
-                var e = new CustomColumnDataEventArgs(column, rowHandle, null, true);
+                var e = new CustomColumnDataEventArgs(column, rowHandle, null, true) { Row = GetRow(rowHandle) };
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
             }
@@ -943,7 +947,7 @@ namespace DevExpress.XtraGrid.Views.Base
             PropertyDescriptor pd = FindProperty(column?.FieldName);
             if (row != null && pd == null && column != null && column.UnboundType != UnboundColumnType.Bound)
             {
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, value, false));
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, value, false) { Row = GetRow(rowHandle) });
                 RefreshRowCell(rowHandle, column);
                 CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
                 return;
@@ -974,6 +978,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             for (int h = Math.Max(0, startRowHandle); h < DataRowCount; h++)
                 if (GetRowCellDisplayText(h, column) == text) return h;
+            return GridControl.InvalidRowHandle;
+        }
+
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            for (int h = Math.Max(0, startRowHandle); h < DataRowCount; h++)
+                if (Equals(GetRowCellValue(h, column), value)) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -1039,6 +1050,14 @@ namespace DevExpress.XtraGrid.Views.Base
             props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
             if (Columns.Count == 0 && props != null) PopulateColumns();
             Fill();
+        }
+
+        /// <summary>Makes a visible column for each field of the given data source.</summary>
+        public void PopulateColumns(object dataSource)
+        {
+            list = ListBindingHelper.GetList(dataSource) as IList;
+            props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+            PopulateColumns();
         }
 
         /// <summary>Makes a visible column for each field of the data source.</summary>

@@ -70,6 +70,12 @@ namespace DevExpress.XtraLayout.Converter
 
 namespace DevExpress.XtraLayout.Helpers { internal static class NamespaceMarker { } }
 
+namespace DevExpress.XtraLayout.Customization
+{
+    /// <summary>The window in which a user rearranges a layout control's items; this stand-in opens none.</summary>
+    public class CustomizationForm : Form { }
+}
+
 namespace DevExpress.XtraLayout
 {
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AlignInGroupsRecursive, CustomSize, AutoSize }
@@ -296,6 +302,20 @@ namespace DevExpress.XtraLayout
         public List<BaseLayoutItem> Items { get { var all = new List<BaseLayoutItem>(); if (root != null) Collect(root, all); return all; } }
         public BaseItemCollection HiddenItems { get; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+
+        /// <summary>Shows a print preview of the layout as it is drawn on screen.</summary>
+        public void ShowPrintPreview()
+        {
+            var image = new System.Drawing.Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+            DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, image.Width, image.Height));
+            using (var document = new System.Drawing.Printing.PrintDocument())
+            using (var preview = new PrintPreviewDialog { Document = document })
+            {
+                document.PrintPage += (s, e) => { e.Graphics.DrawImage(image, e.MarginBounds.Location); e.HasMorePages = false; };
+                preview.ShowDialog(FindForm());
+            }
+            image.Dispose();
+        }
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCustomization { get; set; } = true;
         public string LayoutVersion { get; set; }
@@ -321,7 +341,7 @@ namespace DevExpress.XtraLayout
         public void BestFit() { ArrangeItems(); }
         public void ShowCustomizationForm() { }
         public void HideCustomizationForm() { }
-        public void HideCustomization() { }
+        public event EventHandler HideCustomization;
 
         /// <summary>
         /// Reads a saved layout: the items named in the file (by a Name attribute or a Name child element)

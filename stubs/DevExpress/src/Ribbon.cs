@@ -362,6 +362,9 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Shows only the page headers while true.</summary>
         public bool Minimized { get { return minimized; } set { minimized = value; pageStrip.Visible = !value; minimizeItem.Caption = value ? "Expand the Ribbon" : "Minimize the Ribbon"; UpdateHeight(); } }
 
+        /// <summary>Closes the page a minimized ribbon shows over the window.</summary>
+        public void HideMinimizedRibbon() { if (minimized) pageStrip.Visible = false; }
+
         /// <summary>Pages shown as headers: visible pages of the own and merged categories.</summary>
         public IEnumerable<RibbonPage> VisiblePages
         {
@@ -493,7 +496,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void UpdateHeight()
         {
-            Height = headerStrip.Height + (pageStrip.Visible ? pageStrip.Height : 0);
+            Height = headerStrip.Height + (minimized ? 0 : pageStrip.Height);
         }
 
         private void OnItemRightClick(BarItemLink link)

@@ -217,7 +217,7 @@ namespace DevExpress.XtraTabbedMdi
         public event FloatingCancelEventHandler BeginDocking;
         public event FloatingEventHandler EndDocking;
         public event FloatMDIChildDraggingEventHandler FloatMDIChildDragging;
-        public Form[] FloatForms { get { return floatForms.Where(f => !f.IsDisposed).ToArray(); } }
+        public List<Form> FloatForms { get { return floatForms.Where(f => !f.IsDisposed).ToList(); } }
         /// <summary>Takes the page's form out of the tabs as a top-level form at a screen point.</summary>
         public void Float(XtraMdiTabPage page, Point location)
         {
@@ -280,6 +280,8 @@ namespace DevExpress.XtraTabbedMdi
             {
                 if (value == null || value == selectedPage) return;
                 value.MdiChild.Activate();
+                // Mono does not raise the child before its parent is shown; the chosen page goes on top.
+                value.MdiChild.BringToFront();
                 Select(value);
             }
         }

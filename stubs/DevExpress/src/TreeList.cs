@@ -317,7 +317,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public object Tag { get; set; }
         public TreeListNode ParentNode { get { return Of(TreeNode.Parent); } }
         public int Level { get { return TreeNode.Level; } }
-        public bool HasChildren { get { return Nodes.Count > 0; } }
+        public bool HasChildren { get { return Nodes.Count > 0; } set { } }
         public int Id { get { return TreeNode.Index; } }
         public bool Expanded
         {

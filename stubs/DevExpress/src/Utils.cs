@@ -87,7 +87,7 @@ namespace DevExpress.Utils
         private readonly ImageList list = new ImageList();
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
-        public ImageList.ImageCollection Images { get { return list.Images; } }
+        public ImageCollectionImages Images { get { return new ImageCollectionImages(list); } }
         public ImageCollectionStreamer ImageStream
         {
             get { return new ImageCollectionStreamer(list.ImageStream); }
@@ -99,6 +99,24 @@ namespace DevExpress.Utils
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) list.Dispose(); base.Dispose(disposing); }
+    }
+
+    /// <summary>
+    /// The images of an ImageCollection. Where the designer's ImageStream could not be read (Mono serializes
+    /// no ImageListStreamer), SetKeyName pads the list with blank images, so that every named index exists.
+    /// </summary>
+    public class ImageCollectionImages
+    {
+        private readonly ImageList list;
+        internal ImageCollectionImages(ImageList list) { this.list = list; }
+        public int Count { get { return list.Images.Count; } }
+        public Image this[int index] { get { return list.Images[index]; } }
+        public void Add(Image image) { list.Images.Add(image); }
+        public void SetKeyName(int index, string name)
+        {
+            while (list.Images.Count <= index) list.Images.Add(new Bitmap(list.ImageSize.Width, list.ImageSize.Height));
+            list.Images.SetKeyName(index, name);
+        }
     }
 
     [Serializable]

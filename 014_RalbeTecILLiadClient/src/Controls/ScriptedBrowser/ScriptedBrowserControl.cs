@@ -953,7 +953,12 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
 
       try
       {
-        dictionary = _luaEngine.GetTableDict(args as LuaTable);
+        // NLua hands the table back as a Dictionary; the import reads it as the ListDictionary it was.
+        dictionary = new ListDictionary();
+        foreach (var entry in _luaEngine.GetTableDict(table))
+        {
+          dictionary.Add(entry.Key, entry.Value);
+        }
       }
       catch (Exception)
       {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Enumerations = RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions;
 
 namespace RalbeTec.ILLiad
 {

@@ -3,9 +3,6 @@ using System.Configuration;
 using RalbeTec.ILLiad.DataInterfaces;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.PetaData;
-using RalbeTec.Core.ExtensionMethods;
-using RalbeTec.Core;
-using RalbeTec.Skins.Defaults;
 
 
 namespace RalbeTec.ILLiad

@@ -1,0 +1,11 @@
+using DevExpress.XtraBars.Ribbon;
+
+namespace RalbeTec.ILLiad.Client.Controls
+{
+    /// <summary>
+    /// The ribbon of the client's windows.
+    /// </summary>
+    public class CustomRibbonControl : RibbonControl
+    {
+    }
+}

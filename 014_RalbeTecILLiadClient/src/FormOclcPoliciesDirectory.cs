@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RalbeTec.Oclc.PoliciesDirectory;
+
+namespace RalbeTec.ILLiad.Client
+{
+    /// <summary>
+    /// Looks up the lending policies of OCLC libraries in the OCLC Policies Directory: the symbols
+    /// typed (separated by spaces or commas) are searched with the site's OCLC key.
+    /// </summary>
+    public class FormOclcPoliciesDirectory : XtraForm
+    {
+        private readonly string clientId;
+        private readonly TextBox textSymbols = new TextBox { Dock = DockStyle.Top, Name = "textSymbols" };
+        private readonly DataGridView gridProfiles = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, Name = "gridProfiles" };
+
+        public FormOclcPoliciesDirectory(string clientId, string secret)
+        {
+            this.clientId = clientId;
+            Text = "OCLC Policies Directory";
+            Controls.Add(gridProfiles);
+            Controls.Add(textSymbols);
+            textSymbols.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Search(); };
+        }
+
+        /// <summary>What a search text names: OCLC symbols.</summary>
+        public enum PolicyDirectorySearchType
+        {
+            Symbol
+        }
+
+        public void Search(string symbols)
+        {
+            Search(symbols, PolicyDirectorySearchType.Symbol);
+        }
+
+        public void Search(string text, PolicyDirectorySearchType searchType)
+        {
+            textSymbols.Text = text;
+            Search();
+        }
+
+        public void Search()
+        {
+            string[] symbols = textSymbols.Text.Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            if (symbols.Length == 0)
+                return;
+            try
+            {
+                using (PoliciesDirectoryService service = new PoliciesDirectoryService(clientId, "ILLiad Client"))
+                {
+                    gridProfiles.DataSource = service.GetSupplierProfiles(symbols)
+                        .Select(p => new { p.PrimarySymbol, p.Name, p.InstitutionId }).ToList();
+                }
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(this, "The OCLC Policies Directory could not be searched. " + ex.Message, "OCLC Policies Directory", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+}
