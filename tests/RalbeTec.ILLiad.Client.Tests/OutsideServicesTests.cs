@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Threading;
+using DevExpress.Data.Filtering;
+using RalbeTec.Configuration;
+using RalbeTec.Copyright.CCC;
+using RalbeTec.ILLiad.Client.Z3950;
+using RalbeTec.ILLiad.Copyright.CopyrightClearanceCenter;
+using RalbeTec.Oclc.ResourceSharing;
+using Xunit;
+
+namespace RalbeTec.ILLiad.Client.Tests
+{
+    // The outside-service screens: CCC orders (stubs/CopyrightClearanceCenter on 127.0.0.1:8371, account illstaff/secret,
+    // works 1001-1003 of its ccc-data.xml), WorldCat custom search, work form mapping and the Z39.50 custom search
+    // (SQL Server stand-in on 127.0.0.1:1433; ILLIAD_TEST_SQL and CCC_URL point elsewhere).
+    public class OutsideServicesTests
+    {
+        private static readonly string Ccc = Environment.GetEnvironmentVariable("CCC_URL") ?? "http://127.0.0.1:8371/rightsconnect/";
+
+        public OutsideServicesTests()
+        {
+            var server = new System.Data.SqlClient.SqlConnectionStringBuilder(Environment.GetEnvironmentVariable("ILLIAD_TEST_SQL") ??
+                "Data Source=127.0.0.1,1433;Initial Catalog=ILLData;User ID=sa;Password=x");
+            string[] host = server.DataSource.Split(',');
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dbc");
+            File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
+                host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
+            Settings.InitializeLogonSettings(path);
+        }
+
+        private static DataTable PendingOrders(params object[][] rows)
+        {
+            var table = new DataTable();
+            foreach (string column in new[] { "TransactionNumber", "PhotoJournalTitle", "ISSN", "Pages", "PhotoJournalYear", "PhotoJournalInclusivePages", "NoOfCopies", "CCCNumber" })
+                table.Columns.Add(column);
+            foreach (object[] row in rows)
+                table.Rows.Add(row);
+            return table;
+        }
+
+        private static CopyrightOrderProcessor Processor(string password)
+        {
+            return new CopyrightOrderProcessor(CopyrightProduct.XMLOrders, CopyrightMode.Test, Ccc + "catalogWS", Ccc + "academicWS", "illstaff", password);
+        }
+
+        [Fact]
+        public void RefreshFeesPricesEveryPendingRow()
+        {
+            var cop = Processor("secret");
+            var fees = new List<decimal>();
+            var done = new ManualResetEventSlim();
+            CopCompletedEventArgs completed = null;
+            cop.RefreshFeesProgressChanged += (s, e) => { lock (fees) fees.Add(e.Permission.Fee); };
+            cop.RefreshFeesCompleted += (s, e) => { completed = e; done.Set(); };
+            DataTable rows = PendingOrders(new object[] { 1, "Journal of Library Logistics", "1234-5678", 10, 2005, "1-10", 1, 1001 },
+                new object[] { 2, "Annals of Hospital Hygiene", "2345-6789", 4, 2010, "5-8", 1, 1002 });
+            cop.RefreshFeesAsync(rows, rows);
+
+            Assert.True(done.Wait(30000));
+            Assert.Null(completed.Error);
+            Assert.Equal(new[] { 5.50m, 5.90m }, fees.ToArray());
+        }
+
+        [Fact]
+        public void SubmitOrdersReportsEachRowAndStopsOnABadAccount()
+        {
+            var cop = Processor("secret");
+            var details = new List<CopSubmitOrdersProgressChangedEventArgs>();
+            var done = new ManualResetEventSlim();
+            cop.SubmitOrdersProgressChanged += (s, e) => { lock (details) details.Add(e); };
+            cop.SubmitOrdersCompleted += (s, e) => done.Set();
+            DataTable rows = PendingOrders(new object[] { 3, "Journal of Library Logistics", "1234-5678", 10, 2005, "1-10", 1, 1001 },
+                new object[] { 4, "Journal of Library Logistics", "1234-5678", 80, 2005, "1-80", 1, 1001 });
+            cop.SubmitOrdersAsync(rows, rows);
+            Assert.True(done.Wait(30000));
+
+            Assert.Equal(2, details.Count);
+            Assert.Equal(Right.Granted, details[0].OrderDetail.Right);
+            Assert.Equal(5.50m, details[0].OrderDetail.Fee);
+            Assert.Contains("pages", details[1].Error);
+
+            var refused = Processor("wrong");
+            CopCompletedEventArgs completed = null;
+            done.Reset();
+            refused.SubmitOrdersCompleted += (s, e) => { completed = e; done.Set(); };
+            refused.SubmitOrdersAsync(rows, rows);
+            Assert.True(done.Wait(30000));
+            Assert.IsType<GatewayException>(completed.Error);
+        }
+
+        [Fact]
+        public void CustomWorldCatSearchReadsAsAQuery()
+        {
+            CriteriaOperator criteria = CriteriaOperator.Parse("[Title Phrase] = 'Moby Dick' And ([Author] = 'Melville' Or [ISSN] = '1234-5678')");
+            Assert.Equal("((ti exact \"Moby Dick\") and ((au all \"Melville\") or (ns = \"1234-5678\")))", OclcSearchFilterControl.ToOclcQuery(criteria));
+            Assert.Equal(string.Empty, OclcSearchFilterControl.ToOclcQuery(CriteriaOperator.Parse("[Unknown] = 'x'")));
+        }
+
+        [Fact]
+        public void WorkFormTakesTheMappedTransactionFields()
+        {
+            int number = new Random().Next(900001, 990000);
+            string type = "Test" + number;
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, PhotoJournalVolume, PhotoJournalIssue) VALUES (@p0, 'oclctest', 'Borrowing', 'Awaiting Request Processing', '12', '3')", number);
+            Transaction.Execute("INSERT INTO WorkFormMapping (WorkFormType, FieldName, Mapping) VALUES (@p0, 'Volume', 'v.<#PhotoJournalVolume> no.<#Transactions.PhotoJournalIssue>')", type);
+            Transaction.Execute("INSERT INTO WorkFormMapping (WorkFormType, FieldName, Mapping) VALUES (@p0, 'NoSuchField', 'x')", type);
+
+            var request = new ItemRequest();
+            new WorkFormMapping(number, request).MapFields(type);
+            Assert.Equal("v.12 no.3", request.Volume);
+        }
+
+        [Fact]
+        public void CustomZSearchUsesTheServerTemplates()
+        {
+            var filter = new ZSearchFilterControl();
+            filter.FilterString = "[Title] = 'computer' And [ISSN] = '1234-5678'";
+            var server = new RalbeTec.Z3950.Server { TitleSearch = "@attr 1=4", IssnSearch = "@attr 1=8 <#CleanISxN>" };
+            Assert.Equal("@and @attr 1=4 \"computer\" @attr 1=8 12345678", ZSearchQueryConverter.ToReversePolishNotation(server, filter.FilterCriteria));
+        }
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.IO;
+using RalbeTec.Configuration;
+using RalbeTec.ILLiad;
+using RalbeTec.ILLiad.Client;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using Xunit;
+
+namespace RalbeTec.ILLiad.Client.Tests
+{
+    // Needs the SQL Server stand-in (stubs/SqlServer) listening on 127.0.0.1:1433, as .ci/run starts it;
+    // ILLIAD_TEST_SQL (a connection string) points the tests at another one.
+    public class RequestsTests
+    {
+        private static readonly Random random = new Random();
+
+        public RequestsTests()
+        {
+            var server = new System.Data.SqlClient.SqlConnectionStringBuilder(Environment.GetEnvironmentVariable("ILLIAD_TEST_SQL") ??
+                "Data Source=127.0.0.1,1433;Initial Catalog=ILLData;User ID=sa;Password=x");
+            string[] host = server.DataSource.Split(',');
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dbc");
+            File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
+                host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
+            Settings.InitializeLogonSettings(path);
+        }
+
+        private static int NewRequest(string status)
+        {
+            int number = random.Next(500000, 900000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, LoanTitle) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                number, "requeststest", "Borrowing", status, "Old Title");
+            return number;
+        }
+
+        [Fact]
+        public void RouteChangesStatusAndWritesTracking()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            int routed = 0;
+            CustomRoutingEventHandler handler = args => { if (args.TransactionNumber == number) routed++; };
+            Transaction.CustomRouting += handler;
+            try
+            {
+                Transaction.SetStatus(number, "Request Sent", "admin");
+                Transaction.SetStatus(number, "Awaiting Unfilled Processing", "System", false);
+            }
+            finally
+            {
+                Transaction.CustomRouting -= handler;
+            }
+
+            RequestData request = new RequestData(number, RequestDataInfo.Transaction | RequestDataInfo.Tracking);
+            Assert.Equal("Awaiting Unfilled Processing", request.Transaction.TransactionStatus);
+            DataTable tracking = request[RequestDataInfo.Tracking.ToString()];
+            Assert.Equal(2, tracking.Rows.Count);
+            Assert.Equal("admin", tracking.Rows[0]["ChangedBy"]);
+            Assert.Equal(1, routed);
+        }
+
+        [Fact]
+        public void SavedDetailIsReadBack()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            RequestData request = new RequestData(number, RequestDataInfo.Transaction);
+            bool saved = false;
+            request.Transaction.Saved += (s, e) => saved = true;
+            request.Transaction.LoanTitle = "New Title";
+            request.Transaction.Save();
+
+            request.Refresh(RequestDataInfo.Transaction);
+            Assert.True(saved);
+            Assert.Equal("New Title", request.Transaction.LoanTitle);
+            Assert.Equal(ProcessType.Borrowing, request.Transaction.ProcessType);
+        }
+
+        [Fact]
+        public void CustomQueuesOfAProcessTypeAreRouteTargets()
+        {
+            string queue = "Test Queue " + random.Next();
+            Transaction.Execute("INSERT INTO TransactionStatuses (ProcessType, TransactionStatus) VALUES (@p0, @p1)", "Doc Del", queue);
+
+            Assert.Contains(queue, Queues.GetCustomQueues(ProcessType.DocumentDelivery));
+            Assert.True(Queues.IsRequestQueue(queue, ProcessType.DocumentDelivery));
+            Assert.False(Queues.IsRequestQueue(queue, ProcessType.Borrowing));
+        }
+
+        [Fact]
+        public void HistoryAndNotesShowOnTheRequest()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            History.Add(new HistoryEntry(number, "Renewal Processed", "admin"));
+            Transaction.AddNote(number, "Call the patron", "admin", "Staff");
+
+            RequestData request = new RequestData(number, RequestDataInfo.Transaction | RequestDataInfo.History | RequestDataInfo.Notes);
+            Assert.Equal("Renewal Processed", request[RequestDataInfo.History.ToString()].Rows[0]["Entry"]);
+            Assert.Equal("Call the patron", request[RequestDataInfo.Notes.ToString()].Rows[0]["Note"]);
+            Assert.True(History.InHistory(number, "Renewal Processed"));
+            Assert.False(History.InHistory(number, "Request Sent"));
+        }
+
+        [Fact]
+        public void FlagIsSetAndCleared()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            Transaction.SetFlag(number, new TransactionFlag(TransactionFlagType.Followup, "Check lender"));
+            Transaction transaction = new Transaction(number);
+            Assert.Equal(TransactionFlagType.Followup, transaction.Flag.Type);
+            Assert.Equal("Check lender", transaction.Flag.Note);
+
+            transaction.Flag = new TransactionFlag(TransactionFlagType.None, string.Empty);
+            Assert.True(transaction.IsModified);
+            transaction.Save();
+            Assert.Equal(TransactionFlagType.None, new Transaction(number).Flag.Type);
+            Assert.False(transaction.IsModified);
+        }
+
+        [Fact]
+        public void NewRequestIsSavedUnderTheNextNumber()
+        {
+            Transaction transaction = new Transaction("requeststest", ProcessType.Lending);
+            transaction.LoanTitle = "Cloned Title";
+            transaction.Save();
+
+            Transaction read = new Transaction(transaction.TransactionNumber);
+            Assert.False(transaction.IsNew);
+            Assert.Equal("Cloned Title", read.LoanTitle);
+            Assert.Equal(ProcessType.Lending, read.ProcessType);
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using RalbeTec.ILLiad.Interfaces;
+using Xunit;
+
+namespace RalbeTec.ILLiad.CustomizationManager.Tests
+{
+    public class MainFormTests
+    {
+        [Fact]
+        public void KeysAndTablesAreSearchedAndFavoritesAddedAndRemoved()
+        {
+            Db.Init();
+            FormMain main = new FormMain();
+            FormCustomization form = new FormCustomization(main);
+            Db.Answering(DialogResult.OK, () => form.Show());
+            int added = 0, removed = 0;
+            form.FavoritesChanged += (s, e) => { if (e.ActionType == FavoriteItemListActionType.Add) added++; else removed++; };
+
+            form.PerformSearch("emailfrom");
+            TreeList results = Db.Field<TreeList>(form, "treeListSearchDisplay");
+            Assert.Equal(2, results.Nodes.Count);
+            form.PerformSearch("CustomFlags");
+            Assert.Equal(1, results.Nodes.Count);
+
+            form.AddFavorite(results.Nodes[0], "Flags");
+            Assert.Equal(1, added);
+            form.RemoveFavorite(results.Nodes[0]);
+            Assert.Equal(1, removed);
+            Db.Answering(DialogResult.No, () => form.Close());
+        }
+
+        [Fact]
+        public void WorkGroupSwitchTellsTheFormsAndRefreshReloads()
+        {
+            Db.Init();
+            FormMain main = new FormMain();
+            string told = null;
+            main.NvtgcChanged += (s, e) => told = FormMain.CurrentNVTGC;
+            Db.Call(main, "ChangeNVTGC", "BRANCH");
+            Assert.Equal("BRANCH", told);
+            Db.Call(main, "ChangeNVTGC", "ILL");
+
+            Db.Scalar("DELETE FROM Addons WHERE Name = 'TestRefreshAddon'");
+            Forms.FormAddons addons = new Forms.FormAddons();
+            addons.LoadAddons();
+            Db.Scalar("INSERT INTO Addons (Name, AddonType, Active) VALUES ('TestRefreshAddon', 'Server', 0)");
+            ((IRefreshable)addons).Refresh();
+            Assert.Contains(addons.Addons, a => a.Name == "TestRefreshAddon");
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.IO;
+using DevExpress.XtraGrid.Views.Grid;
+using RalbeTec.ILLiad.CustomizationManager.Wizards;
+using Xunit;
+
+namespace RalbeTec.ILLiad.CustomizationManager.Tests
+{
+    public class WizardAndHistoryTests
+    {
+        [Fact]
+        public void WizardStepsForwardAndBackAndKeepsItsProgress()
+        {
+            string config = Path.GetTempFileName();
+            string wizard = "Test" + Guid.NewGuid().ToString("N");
+            File.WriteAllText(config, "<SetupWizards><SetupWizard><Name>" + wizard + "</Name><Keys><Key>A</Key><Key>B</Key><Key>C</Key></Keys></SetupWizard></SetupWizards>");
+
+            SetupWizardManager manager = new SetupWizardManager(config);
+            Assert.Equal("A", manager.Start(wizard).KeyName);
+            Assert.Equal("B", manager.NavigateToKey(Navigation.Next).KeyName);
+            Assert.True(manager.NavigateToKey(Navigation.Next).IsLastKey);
+            Assert.Equal("B", manager.NavigateToKey(Navigation.Previous).KeyName);
+            manager.Stop();
+
+            Assert.Equal("B", new SetupWizardManager(config).Start(wizard).KeyName);
+        }
+
+        [Fact]
+        public void ChangeHistoryOfAPeriodIsShownAndExported()
+        {
+            Db.Init();
+            Db.Scalar("DELETE FROM CustomizationTracking WHERE CustKey LIKE 'TestHistory%'");
+            Db.Scalar("INSERT INTO CustomizationTracking (CustKey, NVTGC, ChangedBy, ChangedTime, ValueChangedFrom, ValueChangedTo) VALUES ('TestHistoryNew', 'ILL', 'admin', @p0, 'a', 'b')", DateTime.Now.AddDays(-2));
+            Db.Scalar("INSERT INTO CustomizationTracking (CustKey, NVTGC, ChangedBy, ChangedTime, ValueChangedFrom, ValueChangedTo) VALUES ('TestHistoryOld', 'ILL', 'admin', @p0, 'a', 'b')", DateTime.Now.AddDays(-40));
+
+            DataTable week = (DataTable)Db.Field<DevExpress.XtraGrid.GridControl>(new ChangeHistoryControl(7), "gridControl1").DataSource;
+            Assert.Single(week.Select("CustKey LIKE 'TestHistory%'"));
+            ChangeHistoryControl all = new ChangeHistoryControl(0);
+            Assert.Equal(2, ((DataTable)Db.Field<DevExpress.XtraGrid.GridControl>(all, "gridControl1").DataSource).Select("CustKey LIKE 'TestHistory%'").Length);
+
+            GridView view = Db.Field<GridView>(all, "gridView1");
+            string dir = Path.Combine(Path.GetTempPath(), "cm-history");
+            Directory.CreateDirectory(dir);
+            view.ExportToXls(Path.Combine(dir, "h.xls"));
+            view.ExportToHtml(Path.Combine(dir, "h.html"), new DevExpress.XtraPrinting.HtmlExportOptions());
+            view.ExportToText(Path.Combine(dir, "h.txt"), new DevExpress.XtraPrinting.TextExportOptions(","));
+            foreach (string file in new[] { "h.xls", "h.html", "h.txt" })
+            {
+                Assert.Contains("TestHistoryOld", File.ReadAllText(Path.Combine(dir, file)));
+            }
+        }
+    }
+}
