@@ -1321,7 +1321,7 @@ namespace RalbeTec.ILLiad.Client
 
             // Only a double-click on a data row raises the event, and it passes the alert text,
             // such as "Users To Clear".
-            if(info.HitTest == GridHitTest.Row && gridViewSystem.IsDataRow(info.RowHandle))
+            if(info.InRow && gridViewSystem.IsDataRow(info.RowHandle))
                 OnSystemInformationClick(new SystemInformationClickEventArgs(gridViewSystem.GetRowCellValue(info.RowHandle, gridColumnSystemText).ToString()));
         }
 

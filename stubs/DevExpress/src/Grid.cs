@@ -175,7 +175,9 @@ namespace DevExpress.XtraGrid
         internal IList ResolveList()
         {
             if (dataSource == null) return null;
-            return ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            // A data member the source does not hold (yet) shows no rows, as a set of tables still being filled.
+            try { return ListBindingHelper.GetList(dataSource, dataMember) as IList; }
+            catch (ArgumentException) { return null; }
         }
 
         protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
@@ -911,7 +913,8 @@ namespace DevExpress.XtraGrid.Views.Base
             GridColumn unbound = FindProperty(fieldName) == null ? Columns.ColumnByFieldName(fieldName) : null;
             if (unbound != null && unbound.UnboundType != UnboundColumnType.Bound) return GetRowCellValue(rowHandle, unbound);
             object row = GetRow(rowHandle);
-            PropertyDescriptor pd = FindProperty(fieldName);
+            // A row of a table that replaced the bound one carries its own fields.
+            PropertyDescriptor pd = row is System.Data.DataRowView && !string.IsNullOrEmpty(fieldName) ? TypeDescriptor.GetProperties(row).Find(fieldName, true) : FindProperty(fieldName);
             return row == null || pd == null ? null : pd.GetValue(row);
         }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
