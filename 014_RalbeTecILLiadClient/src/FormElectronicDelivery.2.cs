@@ -187,7 +187,7 @@ namespace RalbeTec.ILLiad.Client
                             {
                                 log.Debug("Ariel file not matched");
                                 state.NotMatchedList.Add(string.Format("Temp{0} - {1}", fileNum, address));
-                                savePath = string.Format("{0}{1}.tif", Path.Combine(edTempPath, "temp"), fileNum);
+                                savePath = string.Format("{0}{1}.tif", Path.Combine(edTempPath, "Temp"), fileNum);
                             }
                             else
                             {
@@ -762,7 +762,7 @@ namespace RalbeTec.ILLiad.Client
 
                     // The target name is lowercased here, while the existence check above used the
                     // original case. A failure is only logged, so the remaining files still move.
-                    Directory.Move(Path.Combine(temp, fullPath), docFileName.ToLower());
+                    File.Move(Path.Combine(temp, fullPath), docFileName.ToLower());
                     File.Delete(Path.Combine(temp, fullPath));
                 }
                 catch (Exception e)

@@ -46,6 +46,7 @@ public static class TSql
         int depth = 0;
         string first = t[start].Text.ToUpperInvariant();
         bool values = false;
+        int cases = 0;
         for (int i = start; i < t.Count; i++)
         {
             var tk = t[i];
@@ -56,6 +57,9 @@ public static class TSql
             if (tk.Is("VALUES")) values = true;
             if (tk.Kind != Tk.Word) continue;
             string word = tk.Text.ToUpperInvariant();
+            // CASE ... WHEN ... ELSE ... END is one expression: its ELSE and END start nothing.
+            if (word == "CASE") { cases++; continue; }
+            if (cases > 0) { if (word == "END") cases--; continue; }
             if (Array.IndexOf(StatementStarts, word) >= 0)
             {
                 if (first == "BEGIN" || (first == "COMMIT" || first == "ROLLBACK") && (word == "TRAN" || word == "TRANSACTION")) continue;
@@ -78,6 +82,8 @@ public static class TSql
     public static string Translate(List<Token> source, ICollection<string> tables)
     {
         var t = new List<Token>(source);
+        AliasUpdateTarget(t);
+        MoveSelectAliases(t);
         var limits = new List<(int Depth, string Limit)>();
         var output = new StringBuilder();
         string returning = null;
@@ -189,6 +195,68 @@ public static class TSql
         {
             output.Append(" LIMIT ").Append(limits[k].Limit);
             limits.RemoveAt(k);
+        }
+    }
+
+    /// <summary>
+    /// UPDATE X SET ... FROM X a, Y b WHERE ...: SQL Server updates the rows of X that FROM names a, where SQLite
+    /// would join a second X. X takes the alias and leaves the FROM list: UPDATE X AS a SET ... FROM Y b WHERE ...
+    /// </summary>
+    private static void AliasUpdateTarget(List<Token> t)
+    {
+        if (t.Count < 2 || !t[0].Is("UPDATE")) return;
+        int depth = 0, from = -1;
+        for (int i = 2; i < t.Count && from < 0; i++)
+        {
+            if (t[i].IsSymbol("(")) depth++;
+            else if (t[i].IsSymbol(")")) depth--;
+            else if (depth == 0 && t[i].Is("FROM")) from = i;
+        }
+        for (int j = from + 1; from > 0 && j + 1 < t.Count && !t[j].Is("WHERE"); j++)
+        {
+            if (!t[j].Name.Equals(t[1].Name, StringComparison.OrdinalIgnoreCase) || !(j == from + 1 || t[j - 1].IsSymbol(","))) continue;
+            int a = t[j + 1].Is("AS") ? j + 2 : j + 1;
+            if (a >= t.Count || t[a].Kind is not (Tk.Word or Tk.Quoted) || t[a].Is("WHERE")
+                || a + 1 < t.Count && !t[a + 1].IsSymbol(",") && !t[a + 1].Is("WHERE")) return;
+            var alias = t[a];
+            if (a + 1 < t.Count && t[a + 1].IsSymbol(",")) t.RemoveRange(j, a - j + 2);
+            else if (j > from + 1) t.RemoveRange(j - 1, a - j + 2);
+            else t.RemoveRange(from, a - from + 1);
+            t.InsertRange(2, new[] { new Token(Tk.Word, "AS"), alias });
+            return;
+        }
+    }
+
+    private static readonly string[] SelectListEnds = { "FROM", "INTO", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT" };
+
+    /// <summary>SELECT Name = expression, ...: the alias comes first in T-SQL; SQLite takes expression AS Name.</summary>
+    private static void MoveSelectAliases(List<Token> t)
+    {
+        for (int s = 0; s < t.Count; s++)
+        {
+            if (!t[s].Is("SELECT")) continue;
+            int depth = 0;
+            for (int k = s + 1; k < t.Count; k++)
+            {
+                // k is the start of a select-list item.
+                if (t[k].Is("DISTINCT") || t[k].Is("ALL")) k++;
+                if (k < t.Count && t[k].Is("TOP")) k += k + 1 < t.Count && t[k + 1].IsSymbol("(") ? 4 : 2;
+                int end = k;
+                for (; end < t.Count; end++)
+                {
+                    if (t[end].IsSymbol("(")) depth++;
+                    else if (t[end].IsSymbol(")") && --depth < 0) break;
+                    else if (depth == 0 && (t[end].IsSymbol(",") || Array.Exists(SelectListEnds, w => t[end].Is(w)))) break;
+                }
+                if (end - k > 2 && t[k].Kind is Tk.Word or Tk.Quoted && t[k + 1].IsSymbol("="))
+                {
+                    var alias = t[k];
+                    t.RemoveRange(k, 2);
+                    t.InsertRange(end - 2, new[] { new Token(Tk.Word, "AS"), alias });
+                }
+                if (end >= t.Count || !t[end].IsSymbol(",")) break;
+                k = end;
+            }
         }
     }
 
