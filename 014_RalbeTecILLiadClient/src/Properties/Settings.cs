@@ -14,6 +14,19 @@ namespace RalbeTec.ILLiad.Client.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono's settings provider writes a setting that was not assigned since the start as empty, so the
+        /// next start would read "" instead of the default: each value is assigned once before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSetting]
         [global::System.Configuration.DefaultSettingValue("")]
         public string CurrentUsername

@@ -68,7 +68,9 @@ namespace DevExpress.XtraBars
         public BarShortcut ItemShortcut { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
-        public BarManager Manager { get; set; }
+        private BarManager manager;
+        /// <summary>The manager of the item; an item of a ribbon belongs to the ribbon's manager.</summary>
+        public BarManager Manager { get { return manager ?? Ribbon?.Manager; } set { manager = value; } }
         internal RibbonControl Ribbon { get; set; }
         /// <summary>The links that show this item.</summary>
         public IList<BarItemLink> Links { get { return links.AsReadOnly(); } }
@@ -344,6 +346,15 @@ namespace DevExpress.XtraBars
             }
         }
 
+        /// <summary>Puts the strip item into a strip's items. A ToolStripItem belongs to one strip at a time, but Mono's
+        /// Add leaves it in its old strip as well, which stays its parent (hidden with it, laid out there); so it leaves first.</summary>
+        internal void AddTo(ToolStripItemCollection target)
+        {
+            ToolStripItem item = ToolStripItem;
+            if (item.Owner != null && item.Owner.Items != target) item.Owner.Items.Remove(item);
+            target.Add(item);
+        }
+
         internal void Sync() { if (tsi != null) Item.Sync(tsi, this); }
         internal void Detach() { Item.links.Remove(this); tsi?.Dispose(); tsi = null; }
     }
@@ -403,7 +414,7 @@ namespace DevExpress.XtraBars
             foreach (var link in list)
             {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                target.Add(link.ToolStripItem);
+                link.AddTo(target);
             }
         }
     }
@@ -536,7 +547,7 @@ namespace DevExpress.XtraBars
         private Form form;
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
-        public Control Form
+        public virtual Control Form
         {
             get { return form; }
             set { form = value as Form; }

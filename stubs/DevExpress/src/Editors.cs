@@ -233,6 +233,8 @@ namespace DevExpress.XtraEditors
         private ListBoxItemCollection items;
         public new ListBoxItemCollection Items { get { return items ?? (items = new ListBoxItemCollection(this)); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
+        /// <summary>Without a ValueMember the selected item is the selected value.</summary>
+        public new object SelectedValue { get { return string.IsNullOrEmpty(ValueMember) ? SelectedItem : base.SelectedValue; } set { if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value; else base.SelectedValue = value; } }
         public IStyleController StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
@@ -321,7 +323,21 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue
         {
             get { return editValue; }
-            set { SetEditValue(value, true); }
+            set { SetEditValue(value is DBNull && NullBoundValue() ? null : value, true); }
+        }
+
+        /// <summary>
+        /// Mono's Binding formats a null property value as DBNull and writes a null EditValue back as DBNull,
+        /// which the property of a class can't hold (the change event would throw): for such a binding the
+        /// editor takes the null itself and the binding writes null back. A data row's DBNull stays.
+        /// </summary>
+        private bool NullBoundValue()
+        {
+            Binding binding = DataBindings["EditValue"];
+            object current = binding?.BindingManagerBase?.Count > 0 ? binding.BindingManagerBase.Current : null;
+            PropertyDescriptor property = current == null || current is System.Data.DataRowView ? null : TypeDescriptor.GetProperties(current).Find(binding.BindingMemberInfo.BindingField, true);
+            if (property != null) binding.DataSourceNullValue = null;
+            return property != null && property.GetValue(current) == null;
         }
 
         public event ChangingEventHandler EditValueChanging;
@@ -342,6 +358,7 @@ namespace DevExpress.XtraEditors
             OldEditValue = editValue;
             editValue = changing.NewValue;
             if (updateInner) ShowValue();
+            if (editValue == null) NullBoundValue();
             OnEditValueChanged();
             return true;
         }

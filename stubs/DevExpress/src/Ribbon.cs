@@ -269,6 +269,14 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu(IContainer container) : base(container) { }
     }
 
+    /// <summary>The manager of a ribbon's items: its Form is the form the ribbon is on.</summary>
+    public class RibbonBarManager : BarManager
+    {
+        internal RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; }
+        public RibbonControl Ribbon { get; }
+        public override Control Form { get { return Ribbon.FindForm(); } set { } }
+    }
+
     public class RibbonControl : Control, ISupportInitialize
     {
 
@@ -305,6 +313,7 @@ namespace DevExpress.XtraBars.Ribbon
             PageCategories = new RibbonPageCategoryCollection(this);
             MergedCategories = new RibbonPageCategoryCollection(null);
             Items = new RibbonBarItems(this);
+            Manager = new RibbonBarManager(this);
             Toolbar = new RibbonQuickAccessToolbar(this);
             PageHeaderItemLinks = new BarItemLinkCollection(this);
             Toolbar.ItemLinks.Changed += (s, e) => BuildHeader();
@@ -333,7 +342,8 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection PageHeaderItemLinks { get; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public BarButtonItem ExpandCollapseItem { get; }
-        public BarManager Manager { get; set; }
+        /// <summary>The manager of the ribbon's items.</summary>
+        public BarManager Manager { get; }
         public int MaxItemId { get; set; }
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public bool AutoSizeItems { get; set; }
@@ -450,7 +460,7 @@ namespace DevExpress.XtraBars.Ribbon
             appButton.DoubleClickEnabled = true;
             appButton.DoubleClick += (s, e) => ApplicationButtonDoubleClick?.Invoke(this, EventArgs.Empty);
             headerStrip.Items.Add(appButton);
-            foreach (var link in Toolbar.ItemLinks) headerStrip.Items.Add(link.ToolStripItem);
+            foreach (var link in Toolbar.ItemLinks) link.AddTo(headerStrip.Items);
             var pages = VisiblePages.ToList();
             bool showHeaders = ShowPageHeadersMode != ShowPageHeadersMode.Hide && (ShowPageHeadersMode != ShowPageHeadersMode.ShowOnMultiplePages || pages.Count > 1);
             if (headerStrip.Items.Count > 1 && showHeaders) headerStrip.Items.Add(new ToolStripSeparator());
@@ -465,9 +475,8 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             foreach (var link in PageHeaderItemLinks)
             {
-                var tsi = link.ToolStripItem;
-                tsi.Alignment = ToolStripItemAlignment.Right;
-                headerStrip.Items.Add(tsi);
+                link.ToolStripItem.Alignment = ToolStripItemAlignment.Right;
+                link.AddTo(headerStrip.Items);
             }
             headerStrip.ResumeLayout();
         }
@@ -487,7 +496,7 @@ namespace DevExpress.XtraBars.Ribbon
                     foreach (var link in group.ItemLinks)
                     {
                         if (link.BeginGroup && pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
-                        pageStrip.Items.Add(link.ToolStripItem);
+                        link.AddTo(pageStrip.Items);
                     }
                 }
             pageStrip.ResumeLayout();
@@ -546,8 +555,8 @@ namespace DevExpress.XtraBars.Ribbon
         private void Build()
         {
             strip.Items.Clear();
-            foreach (var link in ItemLinks) strip.Items.Add(link.ToolStripItem);
-            if (merged != null) foreach (var link in merged.ItemLinks) strip.Items.Add(link.ToolStripItem);
+            foreach (var link in ItemLinks) link.AddTo(strip.Items);
+            if (merged != null) foreach (var link in merged.ItemLinks) link.AddTo(strip.Items);
         }
     }
 }

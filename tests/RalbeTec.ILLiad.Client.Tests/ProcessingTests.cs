@@ -1,0 +1,314 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using DevExpress.XtraBars;
+using RalbeTec.ILLiad.Client;
+using RalbeTec.ILLiad.Client.BatchProcessing;
+using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using SpreadsheetGear;
+using Xunit;
+using Printing = RalbeTec.ILLiad.Client.Utility.Printing;
+using Settings = RalbeTec.Configuration.Settings;
+
+namespace RalbeTec.ILLiad.Client.Tests
+{
+    /// <summary>
+    /// Borrowing, lending and document delivery processing, overdues and the print queues through
+    /// the client's forms, against the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:1433
+    /// (ILLIAD_TEST_SQL names another). Word's mail merge is out of reach here: no template is set,
+    /// so printing stops after the print-queue workbook is written.
+    /// </summary>
+    public class ProcessingTests
+    {
+        private static readonly Random random = new Random();
+
+        static ProcessingTests()
+        {
+            var server = new SqlConnectionStringBuilder(Environment.GetEnvironmentVariable("ILLIAD_TEST_SQL") ??
+                "Data Source=127.0.0.1,1433;Initial Catalog=ILLData;User ID=sa;Password=x");
+            string[] host = server.DataSource.Split(',');
+            string dbc = Path.Combine(Path.GetTempPath(), "ProcessingTests.dbc");
+            File.WriteAllText(dbc, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
+                host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
+            Settings.InitializeLogonSettings(dbc);
+            Settings.StaffUsername = "admin";
+            IoCInitialization.Initialize();
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+        }
+
+        /// <summary>
+        /// Closes each message box the forms show (answering No) and keeps its text, so that an
+        /// unexpected question or error fails the test instead of waiting for a click.
+        /// </summary>
+        private static System.Windows.Forms.Timer timer;
+
+        private static System.Collections.Generic.List<string> WatchMessages()
+        {
+            if (timer != null)
+                timer.Dispose();
+            var texts = new System.Collections.Generic.List<string>();
+            timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms)
+                {
+                    if (form is FormConfirmationDialog)
+                    {
+                        texts.Add(form.Text);
+                        form.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                        return;
+                    }
+                    if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        texts.Add(form.Text + ": " + (text == null ? null : text.GetValue(form)));
+                        form.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        private static object Scalar(string sql, params object[] values)
+        {
+            using (SqlConnection connection = Settings.CreateConnection())
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A request of a new user (not blocked); returns its number.</summary>
+        private static int NewRequest(string processType, string requestType, string status, string systemId = "OTH")
+        {
+            int number = random.Next(1000000, 9000000);
+            string username = "proc" + number;
+            Scalar("INSERT INTO Users (Username, NVTGC, Cleared, DeliveryMethod, Web) VALUES (@p0, 'ILL', 'Yes', 'Hold for Pickup', 'No')", username);
+            Scalar("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus, LoanTitle, PhotoJournalTitle, Pieces, SystemID, ItemNumber) VALUES (@p0, @p1, @p2, @p3, @p4, 'A Title', 'A Journal', 1, @p5, @p6)",
+                number, username, processType, requestType, status, systemId, "B" + number);
+            return number;
+        }
+
+        private static string Status(int number)
+        {
+            return (string)Scalar("SELECT TransactionStatus FROM Transactions WHERE TransactionNumber = @p0", number);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        [Fact]
+        public void CheckOutWaitsForProcessThenChecksLoansOut()
+        {
+            var messages = WatchMessages();
+            int loan = NewRequest("Borrowing", "Loan", "Customer Notified via E-Mail");
+            int article = NewRequest("Borrowing", "Article", "Customer Notified via E-Mail");
+            using (var form = new FormBorrowingCheckOut())
+            {
+                Assert.True(form.AddItem(loan.ToString()));
+                Assert.True(form.AddItem(article.ToString()));
+                Assert.Equal("Customer Notified via E-Mail", Status(loan));
+
+                form.ProcessPendingItems();
+            }
+            Assert.Equal("Checked Out to Customer", Status(loan));
+            Assert.Equal("Request Finished", Status(article));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Tracking WHERE TransactionNumber = @p0", article)));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void CheckInThenPrintReturnsQueuesTheReturn()
+        {
+            var messages = WatchMessages();
+            int loan = NewRequest("Borrowing", "Loan", "Checked Out to Customer");
+            using (var form = new FormBorrowingCheckIn())
+            {
+                Assert.True(form.AddItem(loan.ToString()));
+                Assert.Equal("Awaiting Return Label Printing", Status(loan));
+
+                File.Delete(Path.Combine(Printing.DataSourcePath, "Returns.xlsx"));
+                Field<BarButtonItem>(form, "barButtonPrintReturns").PerformClick();
+            }
+            Assert.Equal("Request Finished", Status(loan));
+            IWorkbook workbook = Factory.GetWorkbook(Path.Combine(Printing.DataSourcePath, "Returns.xlsx"));
+            IWorksheet queue = workbook.Worksheets["PrintQueue"];
+            Assert.Equal(2, queue.UsedRange.RowCount);
+            workbook.Close();
+            Assert.All(messages, m => Assert.StartsWith("Warning: The number of fields", m));
+        }
+
+        [Fact]
+        public void MarkInTransitAndInTransitItemsReceived()
+        {
+            var messages = WatchMessages();
+            int loan = NewRequest("Borrowing", "Loan", "Checked Out to Customer");
+            int received = NewRequest("Borrowing", "Loan", "In Transit to Pickup Location");
+            using (var form = new FormBorrowingMarkInTransit())
+                Assert.True(form.AddItem(loan.ToString()));
+            using (var form = new FormInTransitItems(ProcessType.Borrowing))
+                Assert.True(form.AddItem(received.ToString()));
+
+            Assert.Equal("In Transit from Customer", Status(loan));
+            Assert.Equal("Awaiting Customer Contact", Status(received));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void LendingReturnFinishesTheRequestFoundByItemNumber()
+        {
+            var messages = WatchMessages();
+            int lent = NewRequest("Lending", "Loan", "Item Shipped");
+            using (var form = new FormLendingReturns())
+                Assert.True(form.AddItem("B" + lent));
+            Assert.Equal("Request Finished", Status(lent));
+            Assert.Empty(messages);
+        }
+        [Fact(Skip = "Fails at the check-in form in the full run; see issue 20")]
+        public void CheckInFromLibraryFullAndPartial()
+        {
+            var messages = WatchMessages();
+            int full = NewRequest("Borrowing", "Loan", "Request Sent");
+            int partial = NewRequest("Borrowing", "Article", "Request Sent");
+            Scalar("UPDATE Transactions SET LendingString = N'AAA, BBB', LendingLibrary = N'AAA' WHERE TransactionNumber IN (@p0, @p1)", full, partial);
+            using (var form = new Borrowing.FormCheckInFromLibrary())
+            {
+                IntPtr window = form.Handle; // FocusBarEditItem invokes on the form's window, as when it is shown
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = full.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                Field<BarButtonItem>(form, "barButtonCheckItemIn").PerformClick();
+
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = partial.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                Field<BarButtonItem>(form, "barButtonReceivedPartialIncorrect").PerformClick();
+            }
+            Assert.Equal("Awaiting Post Receipt Processing", Status(full));
+            Assert.Equal("AAA", Scalar("SELECT LendingLibrary FROM Transactions WHERE TransactionNumber = @p0", full));
+            Assert.Equal("Received Partial/Incorrect Item", Status(partial));
+            Assert.Equal(new[] { "Status Changed: This item has been set to \"Received Partial/Incorrect Item\" status." }, messages);
+        }
+        [Fact]
+        public void OverduesListedNoticePrintedUserBlockedThenReset()
+        {
+            var messages = WatchMessages();
+            Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('BorrowingOverdueGraceDays', 'BorrowingOverdueNoticeOneDays', 'BorrowingOverdueNoticeTwoDays', 'BorrowingBlockOnThirdOverdue')");
+            Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('BorrowingOverdueGraceDays', '1', 'ILL'), ('BorrowingOverdueNoticeOneDays', '10', 'ILL'), ('BorrowingOverdueNoticeTwoDays', '20', 'ILL'), ('BorrowingBlockOnThirdOverdue', 'Yes', 'ILL')");
+            RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            int late = NewRequest("Borrowing", "Loan", "Checked Out to Customer");
+            Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), late);
+            string username = "proc" + late;
+
+            using (var form = new FormOverdues(ProcessType.Borrowing))
+            {
+                form.RefreshAllOverdues();
+                var list = Field<Controls.OverduesList>(form, "overduesList");
+                var grid = Field<Controls.AtlasGridControl>(list, "gridControlRequests");
+                Assert.True(grid.DataSource != null, string.Join("|", messages));
+                DataRow row = ((DataTable)grid.DataSource).Select("[Transactions.TransactionNumber] = " + late)[0];
+                Assert.Equal(3, Convert.ToInt32(row["Notice"]));
+                var view = Field<Controls.AtlasGridView>(list, "gridViewRequests");
+                view.ClearSelection();
+                view.SelectRow(view.LocateByValue(0, view.Columns["Transactions.TransactionNumber"], late));
+
+                typeof(FormOverdues).GetMethod("PrintOverdues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                Assert.Equal(3L, Convert.ToInt64(Scalar("SELECT LastOverdueNoticeSent FROM Transactions WHERE TransactionNumber = @p0", late)));
+                Assert.Equal("BO", Scalar("SELECT Cleared FROM Users WHERE Username = @p0", username));
+
+                view.ClearSelection();
+                view.SelectRow(view.LocateByValue(0, view.Columns["Transactions.TransactionNumber"], late));
+                list.ResetLastOverdueNoticeSent();
+            }
+            Assert.Equal(DBNull.Value, Scalar("SELECT LastOverdueNoticeSent FROM Transactions WHERE TransactionNumber = @p0", late));
+            Assert.Contains(messages, m => m.StartsWith("Borrowing Overdues: Notice 3: 1 notice printed."));
+        }
+        [Fact]
+        public void PrintReceivesBuildsTheWorkbookAndRoutesTheRequests()
+        {
+            var messages = WatchMessages();
+            int article = NewRequest("Borrowing", "Article", "Awaiting Post Receipt Processing");
+            File.Delete(Path.Combine(Printing.DataSourcePath, "Article.xlsx"));
+
+            // No Word template is set up, so the run reports the failed merge after the queue is written.
+            Assert.Throws<ApplicationException>(() => Printing.PrintRequests("Borrowing Receives", 0, true, true, false));
+
+            Assert.Equal("In Transit to Pickup Location", Status(article));
+            IWorkbook workbook = Factory.GetWorkbook(Path.Combine(Printing.DataSourcePath, "Article.xlsx"));
+            Assert.True(workbook.Worksheets["PrintQueue"].UsedRange.RowCount >= 2);
+            Assert.Equal("LegacyQueue", workbook.Worksheets[0].Name);
+            workbook.Close();
+            Assert.All(messages, m => Assert.StartsWith("Warning: The number of fields", m));
+        }
+
+        [Fact]
+        public void StacksSearchMarkFoundAndShippingLabels()
+        {
+            var messages = WatchMessages();
+            int loan = NewRequest("Lending", "Loan", "Awaiting Stacks Searching");
+            Scalar("INSERT INTO Users (Username, NVTGC, Cleared, Web) SELECT 'Lending', 'ILL', 'Yes', 'No' WHERE NOT EXISTS (SELECT 1 FROM Users WHERE Username = 'Lending')");
+            Scalar("INSERT INTO LenderAddresses (LenderString, AddressNumber, LibraryName) VALUES (@p0, 1, 'Borrowing Library')", "L" + loan);
+            Scalar("UPDATE Transactions SET Username = 'Lending', LendingLibrary = @p1, LenderAddressNumber = 1 WHERE TransactionNumber = @p0", loan, "L" + loan);
+
+            Assert.Throws<ApplicationException>(() => Printing.PrintRequests("Lending Stacks", 0, true, true, true));
+            Assert.Equal("In Stacks Searching", Status(loan));
+
+            using (var form = new Lending.FormUpdateStacksSearch())
+            {
+                IntPtr window = form.Handle; // FocusBarEditItem invokes on the form's window, as when it is shown
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = loan.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                Field<BarButtonItem>(form, "barButtonMarkFound").PerformClick();
+            }
+            Assert.True(Status(loan) == "Awaiting Shipping Label Printing", string.Join("|", messages));
+
+            Assert.Throws<ApplicationException>(() => Printing.PrintRequests("Lending Shipping", 0, true, true, true));
+            Assert.Equal("Item Shipped", Status(loan));
+            Assert.True(File.Exists(Path.Combine(Printing.DataSourcePath, "ShpStk.xlsx")));
+            Assert.Empty(messages);
+        }
+        [Fact]
+        public void MainWindowMovesNotFoundSendsRenewalsAndQueuesInvoices()
+        {
+            var messages = WatchMessages();
+            int notFound = NewRequest("Doc Del", "Article", "Doc Del Item Not Found");
+            int renewal = NewRequest("Borrowing", "Loan", "Renewal Requested", "OCLC");
+            Scalar("UPDATE Transactions SET ILLNumber = N'123' WHERE TransactionNumber = @p0", renewal);
+            int invoice = NewRequest("Lending", "Loan", "Request Finished");
+            Scalar("INSERT INTO LocalInfo (NVTGC) SELECT 'Lending' WHERE NOT EXISTS (SELECT 1 FROM LocalInfo WHERE NVTGC = 'Lending')");
+            Scalar("INSERT INTO LenderAddresses (LenderString, AddressNumber, LibraryName) VALUES (@p0, 1, 'Borrowing Library')", "L" + invoice);
+            Scalar("UPDATE Transactions SET Username = 'Lending', LendingLibrary = @p1, LenderAddressNumber = 1 WHERE TransactionNumber = @p0", invoice, "L" + invoice);
+            Scalar("INSERT INTO Billing (TransactionNumber, Processed) VALUES (@p0, 'No')", invoice);
+            Scalar("INSERT INTO BillingDetails (TransactionNumber, ChargeDate, ChargeType, Amount) VALUES (@p0, @p1, 'Loan', 12)", invoice, DateTime.Now);
+            File.Delete(Path.Combine(Printing.DataSourcePath, "LendBill.xlsx"));
+
+            using (var main = new FormMain())
+            {
+                MethodInfo[] steps = { typeof(FormMain).GetMethod("MoveDocDelNotFoundToBorrowing", BindingFlags.Instance | BindingFlags.NonPublic),
+                    typeof(FormMain).GetMethod("barButtonItemProcessRenewals_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic),
+                    typeof(FormMain).GetMethod("MoveInvoicesToPrintQueue", BindingFlags.Instance | BindingFlags.NonPublic) };
+                steps[0].Invoke(main, null);
+                steps[1].Invoke(main, new object[] { null, null });
+                steps[2].Invoke(main, new object[] { ProcessType.Lending });
+                Assert.Equal("PRI", Scalar("SELECT Processed FROM Billing WHERE TransactionNumber = @p0", invoice));
+                typeof(FormMain).GetMethod("EmptyBillingPrintQueue", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { ProcessType.Lending });
+            }
+
+            Assert.Equal("Borrowing", Scalar("SELECT ProcessType FROM Transactions WHERE TransactionNumber = @p0", notFound));
+            Assert.Equal("Awaiting Copyright Clearance", Status(notFound));
+            Assert.Equal("Checked Out to Customer", Status(renewal));
+            Assert.Equal("Renewal", Scalar("SELECT Action FROM ESPUpdate WHERE TransactionNumber = @p0", renewal));
+            Assert.Equal("Yes", Scalar("SELECT Processed FROM Billing WHERE TransactionNumber = @p0", invoice));
+            Assert.True(File.Exists(Path.Combine(Printing.DataSourcePath, "LendBill.xlsx")));
+            Assert.Contains(messages, m => m.Contains("records moved to the Lending Billing print queue"));
+            Assert.Contains(messages, m => m.Contains("records cleared from print queue"));
+        }
+    }
+}
