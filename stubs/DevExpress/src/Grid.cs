@@ -1107,6 +1107,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     var checkEdit = column.ColumnEdit as RepositoryItemCheckEdit;
                     DataGridViewColumn dgc = checkEdit != null || type == typeof(bool) || type == typeof(bool?)
                         ? new DataGridViewCheckBoxColumn { TrueValue = checkEdit?.ValueChecked ?? true, FalseValue = checkEdit?.ValueUnchecked ?? false }
+                        : column.ColumnEdit is RepositoryItemPictureEdit || typeof(System.Drawing.Image).IsAssignableFrom(type ?? typeof(object))
+                        ? new DataGridViewImageColumn { DefaultCellStyle = { NullValue = null } }
                         : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                     dgc.Name = column.Name;
                     dgc.HeaderText = column.GetCaption();
@@ -1198,7 +1200,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (filling || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
-                if (CustomColumnDisplayText != null && !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = GetRowCellDisplayText(e.RowIndex, column); e.FormattingApplied = true; }
+                if (CustomColumnDisplayText != null && !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn || grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)) { e.Value = GetRowCellDisplayText(e.RowIndex, column); e.FormattingApplied = true; }
                 if (RowStyle != null)
                 {
                     var rowAppearance = new AppearanceObject();

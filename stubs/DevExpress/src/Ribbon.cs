@@ -503,6 +503,15 @@ namespace DevExpress.XtraBars.Ribbon
             UpdateHeight();
         }
 
+        // The strips size themselves to their items: a form's DPI scaling leaves them (and the ribbon's height) alone.
+        protected override bool ScaleChildren { get { return false; } }
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            UpdateHeight();
+        }
+
         private void UpdateHeight()
         {
             Height = headerStrip.Height + (minimized ? 0 : pageStrip.Height);
