@@ -58,8 +58,14 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnMdiChildActivate(EventArgs e)
         {
             base.OnMdiChildActivate(e);
+            MergeChild(ActiveMdiChild);
+        }
+
+        /// <summary>Merges the ribbon of the child shown (Mono activates no child before its parent is shown).</summary>
+        internal void MergeChild(Form child)
+        {
             if (ribbon == null || ribbon.MdiMergeStyle == RibbonMdiMergeStyle.Never) return;
-            RibbonControl childRibbon = (ActiveMdiChild as RibbonForm)?.Ribbon;
+            RibbonControl childRibbon = (child as RibbonForm)?.Ribbon;
             if (childRibbon == mergedRibbon) return;
             if (mergedRibbon != null) ribbon.UnMergeRibbon();
             mergedRibbon = childRibbon;
@@ -294,7 +300,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarAndDockingController Controller { get; set; }
         private readonly ToolStrip headerStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
-        private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true };
+        private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true, LayoutStyle = ToolStripLayoutStyle.Flow };
         private readonly RibbonPageCategory defaultCategory;
         private readonly List<RibbonControl> mergedRibbons = new List<RibbonControl>();
         private RibbonPage selectedPage;
@@ -461,7 +467,8 @@ namespace DevExpress.XtraBars.Ribbon
             appButton.DoubleClick += (s, e) => ApplicationButtonDoubleClick?.Invoke(this, EventArgs.Empty);
             headerStrip.Items.Add(appButton);
             foreach (var link in Toolbar.ItemLinks) link.AddTo(headerStrip.Items);
-            var pages = VisiblePages.ToList();
+            // A merged child's page of the same text as one of this ribbon's adds its groups to it: one header.
+            var pages = VisiblePages.GroupBy(p => p.Text).Select(g => g.First()).ToList();
             bool showHeaders = ShowPageHeadersMode != ShowPageHeadersMode.Hide && (ShowPageHeadersMode != ShowPageHeadersMode.ShowOnMultiplePages || pages.Count > 1);
             if (headerStrip.Items.Count > 1 && showHeaders) headerStrip.Items.Add(new ToolStripSeparator());
             if (showHeaders)
@@ -487,7 +494,7 @@ namespace DevExpress.XtraBars.Ribbon
             pageStrip.SuspendLayout();
             pageStrip.Items.Clear();
             if (selectedPage != null)
-                foreach (var group in selectedPage.Groups.Where(g => g.Visible))
+                foreach (var group in VisiblePages.Where(p => p.Text == selectedPage.Text).SelectMany(p => p.Groups).Where(g => g.Visible))
                 {
                     if (pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
                     group.ItemLinks.ItemRightClick -= OnItemRightClick;

@@ -282,6 +282,7 @@ namespace DevExpress.XtraTabbedMdi
                 value.MdiChild.Activate();
                 // Mono does not raise the child before its parent is shown; the chosen page goes on top.
                 value.MdiChild.BringToFront();
+                (mdiParent as DevExpress.XtraBars.Ribbon.RibbonForm)?.MergeChild(value.MdiChild);
                 Select(value);
             }
         }
