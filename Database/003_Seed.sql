@@ -27,3 +27,10 @@ INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [
     (N'EMailFromName', N'', N'ILL', N'Sender name of notifications', N'E-Mail', N'Sender', N'String'),
     (N'WebURL', N'', N'ILL', N'Address of the web pages', N'Web', N'Address', N'String');
 GO
+
+-- Keys a request form reads when it opens (FormOclc's WorldCat search service, the title copy); the address is the OCLC
+-- stand-in's (stubs/Oclc), as the README states.
+INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
+    (N'OCLCSRWWebServiceURL', N'http://127.0.0.1:18089/srw', N'ILL', N'Address of the WorldCat search service', N'OCLC', N'WorldCat', N'String'),
+    (N'CopyTitleToClipboard', N'', N'ILL', N'Process types (comma separated) whose title is copied to the clipboard when a request opens', N'System', N'Request Form', N'String');
+GO

@@ -92,7 +92,7 @@ namespace RalbeTec.ILLiad.Client
 
 
             // Only an OCLC request with a non-blank ILL number has an OCLC item to look up.
-            if (currentRequest.Transaction.SystemId.Equals("OCLC", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(currentRequest.Transaction.IllNumber.Trim()))
+            if (currentRequest.Transaction.SystemId.Equals("OCLC", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrWhiteSpace(currentRequest.Transaction.IllNumber))
                 UpdateOclcItemRequest();
 
             if (null != currentRequest.User)

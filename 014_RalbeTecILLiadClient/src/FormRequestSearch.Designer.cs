@@ -18,6 +18,9 @@ namespace RalbeTec.ILLiad.Client
         {
             this.components = new System.ComponentModel.Container();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.ribbonControl = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonPageSearch = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupSearch = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.barButtonSearch = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonOpen = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonRoute = new DevExpress.XtraBars.BarButtonItem();
@@ -91,6 +94,24 @@ namespace RalbeTec.ILLiad.Client
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] { this.barButtonSearch, this.barButtonOpen, this.barButtonRoute, this.barStaticCount,
                 this.barCheckSearchBorrowing, this.barCheckSearchDocDel, this.barCheckSearchLending, this.barCheckSearchActive, this.barCheckSearchFinished, this.barCheckSearchCancelled, this.barCheckSearchCheckedOut, this.barCheckDisregardUserLink });
+            //
+            // ribbonControl: the bar items on one page
+            //
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barButtonSearch);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchBorrowing, true);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchDocDel);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchLending);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchActive, true);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchCheckedOut);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchCancelled);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckSearchFinished);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barCheckDisregardUserLink, true);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barButtonOpen, true);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barButtonRoute);
+            this.ribbonPageGroupSearch.ItemLinks.Add(this.barStaticCount, true);
+            this.ribbonPageSearch.Groups.Add(this.ribbonPageGroupSearch);
+            this.ribbonPageSearch.Text = "Request Search";
+            this.ribbonControl.Pages.Add(this.ribbonPageSearch);
             this.popupMenuRouteBorrowing.Manager = this.barManager;
             this.popupMenuRouteDocDel.Manager = this.barManager;
             this.popupMenuRouteLending.Manager = this.barManager;
@@ -231,6 +252,7 @@ namespace RalbeTec.ILLiad.Client
             this.Controls.Add(this.gridControlRequestList);
             this.Controls.Add(this.gridControlStatusSelection);
             this.Controls.Add(this.panelCriteria);
+            this.Controls.Add(this.ribbonControl);
             this.Controls.Add(this.popupControlCancellation);
             this.Name = "FormRequestSearch";
             this.Text = "Request Search";
@@ -239,6 +261,9 @@ namespace RalbeTec.ILLiad.Client
         }
 
         private DevExpress.XtraBars.BarManager barManager;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPageSearch;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupSearch;
         private DevExpress.XtraGrid.GridControl gridControlStatusSelection;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnSelected;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnStatus;

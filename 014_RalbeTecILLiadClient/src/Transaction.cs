@@ -142,7 +142,7 @@ namespace RalbeTec.ILLiad.Client
         [Ignore] public string CopyrightCompliance { get { return CopyrightComp; } set { CopyrightComp = value; } }
         [Ignore] public string MaxCost { get { return Maxcost; } set { Maxcost = value; } }
         [Ignore] public string IsoStatus { get { return ISOStatus; } set { ISOStatus = value; } }
-        [Ignore] public string CccOrder { get { return CCCOrder; } set { CCCOrder = value; } }
+        [Ignore] public string CccOrder { get { return CCCOrder ?? "No"; } set { CCCOrder = value; } } // a row never ordered holds NULL
         [Ignore] public string CccNumber { get { return CCCNumber; } set { CCCNumber = value; } }
 
         /// <summary>

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad;
 using RalbeTec.ILLiad.Client;
@@ -11,7 +14,7 @@ namespace RalbeTec.ILLiad.Client.Tests
 {
     // Needs the SQL Server stand-in (stubs/SqlServer) listening on 127.0.0.1:1433, as .ci/run starts it;
     // ILLIAD_TEST_SQL (a connection string) points the tests at another one.
-    public class RequestsTests
+    public class RequestsTests : IDisposable
     {
         private static readonly Random random = new Random();
 
@@ -24,14 +27,54 @@ namespace RalbeTec.ILLiad.Client.Tests
             File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
                 host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
             Settings.InitializeLogonSettings(path);
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            watcher.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            watcher.Start();
+        }
+
+        private readonly Timer watcher = new Timer { Interval = 200 };
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+
+        public void Dispose()
+        {
+            watcher.Dispose();
+            Assert.Empty(messages);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         private static int NewRequest(string status)
         {
             int number = random.Next(500000, 900000);
-            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, LoanTitle) VALUES (@p0, @p1, @p2, @p3, @p4)",
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, LoanTitle, RequestType, SystemID, LoanAuthor) VALUES (@p0, @p1, @p2, @p3, @p4, 'Loan', 'OCLC', 'An Author')",
                 number, "requeststest", "Borrowing", status, "Old Title");
             return number;
+        }
+
+        [Fact]
+        public void OpenedRequestShowsItsDetail()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                Application.DoEvents();
+                object detail = Field<object>(form, "formDetail");
+                Assert.Equal(number.ToString(), Field<Control>(detail, "textBoxTransactionNumber").Text);
+                Assert.Equal("Old Title", Field<Control>(detail, "textBoxLoanTitle").Text);
+            }
         }
 
         [Fact]

@@ -94,6 +94,8 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>Raises CaptionButtonClick, as a click on the group's caption button does.</summary>
 
         public void PerformCaptionButtonClick() { CaptionButtonClick?.Invoke(this, new RibbonPageGroupEventArgs(this)); }
+        /// <summary>Whether the group shows its caption button (only where a handler listens).</summary>
+        internal bool HasCaptionButton { get { return ShowCaptionButton && CaptionButtonClick != null; } }
         private string text = "";
         private bool visible = true;
         public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(this) { LargeItems = true }; ItemLinks.Changed += (s, e) => Page?.OnChanged(); }
@@ -504,6 +506,14 @@ namespace DevExpress.XtraBars.Ribbon
                     {
                         if (link.BeginGroup && pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
                         link.AddTo(pageStrip.Items);
+                    }
+                    if (group.HasCaptionButton)
+                    {
+                        // The group's caption button, drawn as a small button after its items.
+                        var g = group;
+                        var button = new ToolStripButton("\u2198") { ToolTipText = group.Text };
+                        button.Click += (s, e) => g.PerformCaptionButtonClick();
+                        pageStrip.Items.Add(button);
                     }
                 }
             pageStrip.ResumeLayout();
