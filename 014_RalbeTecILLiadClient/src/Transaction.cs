@@ -144,6 +144,9 @@ namespace RalbeTec.ILLiad.Client
         [Ignore] public string IsoStatus { get { return ISOStatus; } set { ISOStatus = value; } }
         [Ignore] public string CccOrder { get { return CCCOrder ?? "No"; } set { CCCOrder = value; } } // a row never ordered holds NULL
         [Ignore] public string CccNumber { get { return CCCNumber; } set { CCCNumber = value; } }
+        [Ignore] public string Isxn { get { return ISSN; } set { ISSN = value; } }
+        [Ignore] public string PubMedId { get { return PMID; } set { PMID = value; } }
+        [Ignore] public string DigitalObjectId { get { return DOI; } set { DOI = value; } }
 
         /// <summary>
         /// The site the item is delivered to, where delivery is chosen per item.
@@ -208,10 +211,16 @@ namespace RalbeTec.ILLiad.Client
         }
 
         /// <summary>
-        /// Writes every column of the request back to its row.
+        /// Writes every column of the request back to its row; a changed status is routed (its
+        /// date set and a tracking entry written, as SetStatus does).
         /// </summary>
         public void Save()
         {
+            // Compared with the row, so a status SetStatus already wrote is not tracked twice.
+            DataTable row = IsNew ? null : Query("SELECT TransactionStatus FROM Transactions WHERE TransactionNumber = @p0", TransactionNumber);
+            bool routed = row != null && row.Rows.Count == 1 && !Equals(row.Rows[0][0] as string, base.TransactionStatus);
+            if (routed)
+                TransactionDate = DateTime.Now;
             if (IsNew)
             {
                 TransactionNumber = Convert.ToInt32(Query("SELECT ISNULL(MAX(TransactionNumber), 0) + 1 AS Number FROM Transactions").Rows[0][0]);
@@ -229,6 +238,8 @@ namespace RalbeTec.ILLiad.Client
             }
             values.Add(TransactionNumber);
             Execute("UPDATE Transactions SET " + string.Join(", ", sets) + " WHERE TransactionNumber = @p" + (values.Count - 1), values.ToArray());
+            if (routed)
+                Execute("INSERT INTO Tracking (TransactionNumber, DateTime, ChangedTo, ChangedBy) VALUES (@p0, @p1, @p2, @p3)", TransactionNumber, TransactionDate, base.TransactionStatus, Settings.StaffUsername);
             Remember();
             if (Saved != null)
                 Saved(this, EventArgs.Empty);

@@ -87,7 +87,11 @@ namespace RalbeTec.ILLiad.Client.Tests
             try
             {
                 Transaction.SetStatus(number, "Request Sent", "admin");
-                Transaction.SetStatus(number, "Awaiting Unfilled Processing", "System", false);
+                // The request form routes by saving the request under its new status.
+                Transaction routedRequest = new Transaction(number);
+                routedRequest.TransactionStatus = "Awaiting Unfilled Processing";
+                routedRequest.Save();
+                routedRequest.Save();
             }
             finally
             {
