@@ -124,7 +124,7 @@ namespace RalbeTec.ILLiad.Client
         }
 
         /// <summary>
-        /// Adds the patron when new, else writes every column back to its row.
+        /// Adds the patron when new (with its non-empty columns), else writes every column back to its row.
         /// </summary>
         public void Save()
         {
@@ -135,6 +135,9 @@ namespace RalbeTec.ILLiad.Client
             {
                 foreach (KeyValuePair<string, PropertyInfo> column in Columns)
                 {
+                    // A new row leaves out the empty columns, so the table's defaults (Cleared 'No') apply.
+                    if (!UserExists && column.Value.GetValue(this, null) == null)
+                        continue;
                     names.Add(column.Key);
                     command.Parameters.AddWithValue("@p" + (names.Count - 1), column.Value.GetValue(this, null) ?? DBNull.Value);
                 }

@@ -669,7 +669,8 @@ namespace DevExpress.XtraEditors
             rebinding = true;
             try
             {
-                if (!ReferenceEquals(combo.DataSource, p.DataSource))
+                // Members set after the data source bind it anew as well.
+                if (!ReferenceEquals(combo.DataSource, p.DataSource) || combo.DisplayMember != (display ?? "") || combo.ValueMember != (valueMember ?? ""))
                 {
                     combo.DataSource = null;
                     combo.DisplayMember = display ?? "";

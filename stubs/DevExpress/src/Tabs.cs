@@ -248,6 +248,7 @@ namespace DevExpress.XtraTabbedMdi
         private Form mdiParent;
         private readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
         private XtraMdiTabPage selectedPage;
+        private FormClosingEventArgs parentClosing;
 
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
@@ -269,6 +270,7 @@ namespace DevExpress.XtraTabbedMdi
                 mdiParent = value;
                 if (value == null) return;
                 value.MdiChildActivate += OnMdiChildActivate;
+                value.FormClosing += (s, a) => parentClosing = a;
                 if (!value.Controls.Contains(strip)) value.Controls.Add(strip);
             }
         }
@@ -330,7 +332,11 @@ namespace DevExpress.XtraTabbedMdi
             if (selectedPage == page)
             {
                 selectedPage = null;
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+                // A closing MDI parent takes all its pages along: no page is selected in their place.
+                if (mdiParent == null || mdiParent.IsDisposed || (parentClosing != null && !parentClosing.Cancel)) return;
+                // Closing the selected tab selects a remaining one; none is selected after the last.
+                if (Pages.Count > 0) SelectedPage = Pages.List[Pages.Count - 1];
+                else SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
