@@ -173,13 +173,14 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("Request Finished", Status(lent));
             Assert.Empty(messages);
         }
-        [Fact(Skip = "Fails at the check-in form in the full run; see issue 20")]
+        [Fact]
         public void CheckInFromLibraryFullAndPartial()
         {
             var messages = WatchMessages();
             int full = NewRequest("Borrowing", "Loan", "Request Sent");
             int partial = NewRequest("Borrowing", "Article", "Request Sent");
             Scalar("UPDATE Transactions SET LendingString = N'AAA, BBB', LendingLibrary = N'AAA' WHERE TransactionNumber IN (@p0, @p1)", full, partial);
+            Scalar("INSERT INTO LenderAddresses (LenderString, AddressNumber, LibraryName) SELECT 'AAA', 1, 'AAA Library' WHERE NOT EXISTS (SELECT 1 FROM LenderAddresses WHERE LenderString = 'AAA')");
             using (var form = new Borrowing.FormCheckInFromLibrary())
             {
                 IntPtr window = form.Handle; // FocusBarEditItem invokes on the form's window, as when it is shown

@@ -74,6 +74,8 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                 XtraMessageBox.Show(this, string.Format("The request could not be cancelled ({0}).", e.Exception.Message), "Cancel Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+            // The control sets the cancelled status on the request; as on the request form, the form saves it.
+            selectedTransaction.Save();
             ClearForm(true);
         }
 

@@ -168,7 +168,8 @@ namespace DevExpress.XtraBars
             {
                 ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new ToolStripSplitButton();
                 dd.DropDown = new ToolStripDropDownMenu();
-                dd.DropDownOpening += (s, e) => FillDropDown(DropDownControl, dd.DropDown);
+                // A popup container's own drop-down replaces the menu: Mono sizes a menu before DropDownOpening fills it.
+                dd.DropDownOpening += (s, e) => { if (DropDownControl is PopupControlContainer container) dd.DropDown = container.ItemDropDown(); else FillDropDown(DropDownControl, dd.DropDown); };
                 dd.DropDownItems.Add(new ToolStripSeparator());
                 return dd;
             }
@@ -191,7 +192,6 @@ namespace DevExpress.XtraBars
         private static void FillDropDown(Component source, ToolStripDropDown target)
         {
             if (source is PopupMenu menu) menu.FillDropDown(target);
-            else if (source is PopupControlContainer container) container.FillDropDown(target);
         }
     }
 
@@ -513,18 +513,19 @@ namespace DevExpress.XtraBars
             if (dropDown != null) return;
             Size size = Size;
             Visible = true;
+            Location = Point.Empty; // Mono's host keeps the designer location, which would place it outside the drop-down
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
         }
 
-        internal void FillDropDown(ToolStripDropDown target)
+        /// <summary>The drop-down a bar button shows this container in, after raising Popup.</summary>
+        internal ToolStripDropDown ItemDropDown()
         {
-            target.Items.Clear();
-            Visible = true;
+            EnsureDropDown();
             Popup?.Invoke(this, EventArgs.Empty);
-            target.Items.Add(new ToolStripControlHost(this) { AutoSize = false, Size = Size });
+            return dropDown;
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -825,6 +825,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private ColumnViewOptionsSelection optionsSelection;
         private ColumnViewOptionsView optionsView;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
+        private object focusedRow;
         private GridColumn focusedColumn;
         private BaseEdit activeEditor;
         private int dataLock, shownRowCount;
@@ -1131,8 +1132,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
             int count = DataRowCount;
             int newFocus = count == 0 ? GridControl.InvalidRowHandle : previousFocus < 0 ? 0 : Math.Min(previousFocus, count - 1);
+            // A redraw that keeps the same row focused (a caption or layout change) raises no FocusedRowChanged.
+            bool sameRow = newFocus >= 0 && newFocus == previousFocus && ReferenceEquals(GetRow(newFocus), focusedRow);
             focusedRowHandle = GridControl.InvalidRowHandle;
-            SetFocusedRow(newFocus, previousFocus);
+            SetFocusedRow(newFocus, previousFocus, !sameRow);
             if (count != shownRowCount)
             {
                 shownRowCount = count;
@@ -1248,10 +1251,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void EditingControlKeyDown(object sender, KeyEventArgs e) { GridControl?.RaiseEditorKeyDown(e); }
 
-        private void SetFocusedRow(int rowHandle, int previous)
+        private void SetFocusedRow(int rowHandle, int previous, bool raise = true)
         {
             if (focusedRowHandle == rowHandle) return;
             focusedRowHandle = rowHandle;
+            focusedRow = GetRow(rowHandle);
             DataGridView grid = Grid;
             if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count && grid.Columns.Count > 0 && !filling)
             {
@@ -1266,7 +1270,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 finally { filling = false; }
             }
             GridControl?.SyncPosition(rowHandle);
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            if (raise) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
         }
 
         public int FocusedRowHandle
