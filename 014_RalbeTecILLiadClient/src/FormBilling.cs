@@ -42,6 +42,8 @@ namespace RalbeTec.ILLiad.Client
             }
 
             grid.Dock = DockStyle.Fill;
+            // The grid makes its columns from the data source once it sits on the form.
+            Controls.Add(grid);
             grid.DataSource = charges;
             grid.Columns["ID"].Visible = false;
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
@@ -50,7 +52,6 @@ namespace RalbeTec.ILLiad.Client
             ok.Click += (s, e) => { Save(); DialogResult = DialogResult.OK; };
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);
-            Controls.Add(grid);
             Controls.Add(buttons);
             CancelButton = cancel;
         }

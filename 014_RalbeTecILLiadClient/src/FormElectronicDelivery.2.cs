@@ -760,9 +760,10 @@ namespace RalbeTec.ILLiad.Client
                         }
                     }
 
-                    // The target name is lowercased here, while the existence check above used the
-                    // original case. A failure is only logged, so the remaining files still move.
-                    File.Move(Path.Combine(temp, fullPath), docFileName.ToLower());
+                    // The target file name is lowercased here (its folder keeps its case), while the
+                    // existence check above used the original case. A failure is only logged, so the
+                    // remaining files still move.
+                    File.Move(Path.Combine(temp, fullPath), Path.Combine(destination, Path.GetFileName(docFileName).ToLower()));
                     File.Delete(Path.Combine(temp, fullPath));
                 }
                 catch (Exception e)
