@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -29,6 +31,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         private readonly Directories odyssey;
         private readonly Server server;
         private readonly Form host = new Form { Size = new Size(1000, 800) };
+        private readonly Timer watcher = new Timer { Interval = 200 };
+        private readonly List<string> messages = new List<string>();
 
         public DeliveryScanningTests()
         {
@@ -49,12 +53,23 @@ namespace RalbeTec.ILLiad.Client.Tests
             server.AuthorizationRequired += (s, e) => e.Allowed = true;
             server.Start();
             SetKeys("ILLiadServerIP", "127.0.0.1:" + port, "OdysseySystemID", "127.0.0.1:" + port + "/ill", "BillingActive", "No");
+            // A message box is closed and kept, so that it fails the test instead of waiting; a billing
+            // dialog gets a charge of 5 and OK.
+            watcher.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    if (form.GetType().Name.Contains("MessageBox")) { messages.Add(form.Text); form.Close(); }
+                    else if (form is FormBilling) { Field<DataTable>(form, "charges").Rows[0]["Amount"] = 5m; ((FormBilling)form).Save(); form.DialogResult = DialogResult.OK; }
+            };
+            watcher.Start();
         }
 
         public void Dispose()
         {
+            watcher.Dispose();
             host.Dispose();
             server.Stop();
+            Assert.Empty(messages);
         }
 
         private string Dir(string name)
@@ -99,7 +114,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             int number = random.Next(1000000, 9000000);
             string user = "eds" + number;
-            Sql("INSERT INTO Users (Username, LastName, FirstName, Web, NVTGC) VALUES (@p0, 'Reader', 'Rita', @p1, 'ILL')", user, web);
+            Sql("INSERT INTO Users (Username, LastName, FirstName, Web, NVTGC, ArticleBillingCategory) VALUES (@p0, 'Reader', 'Rita', @p1, 'ILL', 'Default')", user, web);
             Sql("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, RequestType, SystemID, ILLNumber, LendingString, PhotoArticleTitle) VALUES (@p0, @p1, @p2, @p3, 'Article', 'OCLC', @p4, 'LND', 'On scanning')",
                 number, user, processType, status, (object)illNumber ?? DBNull.Value);
             return number;
@@ -281,8 +296,10 @@ namespace RalbeTec.ILLiad.Client.Tests
             header.Document = new Document(new FileInfo(sent));
             header.Save(Path.ChangeExtension(sent, ".xml"));
 
+            SetKeys("BillingActive", "Yes");
             using (FormElectronicDelivery form = OpenElectronicDelivery(ariel))
             {
+                Assert.True(File.Exists(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, odysseyRequest + ".tif")));
                 var matched = Field<ListBoxControl>(form, "listBoxControlMatched");
                 Assert.Equal(new object[] { web.ToString() }, matched.Items.Cast<object>().ToArray());
                 Assert.Contains(odysseyRequest.ToString(), Field<ListBoxControl>(form, "listBoxControlPrint").Items.Cast<object>());
@@ -296,6 +313,7 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
             Assert.Single(Directory.GetFiles(odyssey.TemporaryIncoming, "*.tif"));
             Assert.True(File.Exists(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, "backup", web + ".tif")));
+            Assert.Equal(5m, Convert.ToDecimal(Scalar("SELECT BillingAmount FROM Billing WHERE TransactionNumber = @p0", web)));
         }
 
         [Fact]

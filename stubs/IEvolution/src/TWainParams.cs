@@ -11,15 +11,17 @@ namespace HiComponents.IEvolution
     /// <summary>
     /// One capability of a source: an enumerated list of values (Count > 0) or, when the list is
     /// empty, a range from RangeMin to RangeMax in RangeStep steps; CurrentValue is the one in use.
+    /// Like a device, the source refuses a value it does not offer and keeps the one it had.
     /// </summary>
     public class TWainCapability<T>
     {
         private readonly List<T> values;
+        private T current;
 
         internal TWainCapability(T current, params T[] values)
         {
             this.values = new List<T>(values);
-            this.CurrentValue = current;
+            this.current = current;
         }
 
         public int Count
@@ -38,7 +40,17 @@ namespace HiComponents.IEvolution
 
         public double RangeStep { get; internal set; }
 
-        public T CurrentValue { get; set; }
+        public T CurrentValue
+        {
+            get { return this.current; }
+            set
+            {
+                bool offered = this.values.Count > 0
+                    ? this.values.Contains(value)
+                    : Convert.ToDouble(value) >= this.RangeMin && Convert.ToDouble(value) <= this.RangeMax;
+                if (offered) this.current = value;
+            }
+        }
     }
 
     public class TWainParams
