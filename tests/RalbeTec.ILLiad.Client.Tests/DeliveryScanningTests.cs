@@ -267,9 +267,9 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
         }
 
-        private FormElectronicDelivery OpenElectronicDelivery(string arielFolder)
+        private FormElectronicDelivery OpenElectronicDelivery(string arielFolder, string arielType = "Folder")
         {
-            SetKeys("ArielPath", arielFolder, "ArielType", "Folder", "UseOdyssey", "Yes");
+            SetKeys("ArielPath", arielFolder, "ArielType", arielType, "UseOdyssey", "Yes");
             Sql("DELETE FROM ElecDelAddresses WHERE Address = '192.168.10.20'");
             Sql("INSERT INTO ElecDelAddresses (Address, Symbol, SystemID) VALUES ('192.168.10.20', 'LND', 'OCLC')");
             if (Directory.Exists(GlobalSettings.ElectronicDeliveryTempPath)) Directory.Delete(GlobalSettings.ElectronicDeliveryTempPath, true);
@@ -322,9 +322,13 @@ namespace RalbeTec.ILLiad.Client.Tests
             string ariel = Dir("ariel");
             int number = NewRequest("Borrowing", "Request Sent", "No", "X" + random.Next());
             ArielFile(ariel, "ARL00002.tif", "99999999");
+            // The Ariel database (here the same server) lists what Ariel received; a handled file leaves it.
+            SetKeys("ArielDatabaseAddress", "127.0.0.1,1433", "ArielDatabaseName", "ILLData", "ArielDatabaseUser", "sa", "ArielDatabasePassword", "x");
+            Sql("INSERT INTO tblReceived (Path) VALUES (@p0)", @"C:\Ariel\ARL00002.tif");
 
-            using (FormElectronicDelivery form = OpenElectronicDelivery(ariel))
+            using (FormElectronicDelivery form = OpenElectronicDelivery(ariel, "Query"))
             {
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblReceived WHERE Path LIKE '%ARL00002.tif'")));
                 var unmatched = Field<ListBoxControl>(form, "listBoxControlNoIllMatch");
                 Assert.Equal(new object[] { "Temp1 - 192.168.10.20" }, unmatched.Items.Cast<object>().ToArray());
                 unmatched.SelectedIndex = 0;
