@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using DevExpress.Data.Filtering;
 using RalbeTec.Configuration;
@@ -61,7 +62,7 @@ namespace RalbeTec.ILLiad.Client.Tests
 
             Assert.True(done.Wait(30000));
             Assert.Null(completed.Error);
-            Assert.Equal(new[] { 5.50m, 5.90m }, fees.ToArray());
+            Assert.Equal(new[] { 5.50m, 5.90m }, fees.OrderBy(f => f).ToArray());
         }
 
         [Fact]
