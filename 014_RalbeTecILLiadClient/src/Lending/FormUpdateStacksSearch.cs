@@ -1311,6 +1311,9 @@ namespace RalbeTec.ILLiad.Client.Lending
                 //Update the selected request so that we can see outstanding changes.
                 if (e.Transaction != null)
                     selectedTransaction = e.Transaction;
+                // The control sets the cancelled status on the request; as on the request form, the form saves it.
+                if (e.Exception == null && selectedTransaction != null)
+                    selectedTransaction.Save();
 
                 //Handle any notification errors that were encountered during Form processing
                 if (e.SendErrors)
