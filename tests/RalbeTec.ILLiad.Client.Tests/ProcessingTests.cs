@@ -101,6 +101,21 @@ namespace RalbeTec.ILLiad.Client.Tests
             return (string)Scalar("SELECT TransactionStatus FROM Transactions WHERE TransactionNumber = @p0", number);
         }
 
+        private static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        /// <summary>Picks the first reason of a cancel or conditional popup, without e-mail, and presses its button.</summary>
+        private static void ChooseReason(System.Windows.Forms.Control popup)
+        {
+            Field<DevExpress.XtraEditors.ComboBoxEdit>(popup, "comboBoxReasons").SelectedIndex = 0;
+            FieldInfo email = popup.GetType().GetField("checkSendEmail", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (email != null)
+                ((DevExpress.XtraEditors.CheckEdit)email.GetValue(popup)).Checked = false;
+            Call(popup, "buttonCancel_Click", null, EventArgs.Empty);
+        }
+
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
@@ -179,7 +194,9 @@ namespace RalbeTec.ILLiad.Client.Tests
             var messages = WatchMessages();
             int full = NewRequest("Borrowing", "Loan", "Request Sent");
             int partial = NewRequest("Borrowing", "Article", "Request Sent");
-            Scalar("UPDATE Transactions SET LendingString = N'AAA, BBB', LendingLibrary = N'AAA' WHERE TransactionNumber IN (@p0, @p1)", full, partial);
+            int cancelled = NewRequest("Borrowing", "Loan", "Request Sent");
+            Scalar("INSERT INTO ReasonForCancellation (ProcessType, Reason) VALUES ('Borrowing', 'Not available')");
+            Scalar("UPDATE Transactions SET LendingString = N'AAA, BBB', LendingLibrary = N'AAA' WHERE TransactionNumber IN (@p0, @p1, @p2)", full, partial, cancelled);
             Scalar("INSERT INTO LenderAddresses (LenderString, AddressNumber, LibraryName) SELECT 'AAA', 1, 'AAA Library' WHERE NOT EXISTS (SELECT 1 FROM LenderAddresses WHERE LenderString = 'AAA')");
             using (var form = new Borrowing.FormCheckInFromLibrary())
             {
@@ -191,7 +208,13 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = partial.ToString();
                 Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
                 Field<BarButtonItem>(form, "barButtonReceivedPartialIncorrect").PerformClick();
+
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = cancelled.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                Call(form, "popupControlCancellation_Popup", null, null);
+                ChooseReason(Field<System.Windows.Forms.Control>(form, "requestCancellationPopup"));
             }
+            Assert.Equal("Cancelled by ILL Staff", Status(cancelled));
             Assert.Equal("Awaiting Post Receipt Processing", Status(full));
             Assert.Equal("AAA", Scalar("SELECT LendingLibrary FROM Transactions WHERE TransactionNumber = @p0", full));
             Assert.Equal("Received Partial/Incorrect Item", Status(partial));
@@ -275,6 +298,32 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.True(File.Exists(Path.Combine(Printing.DataSourcePath, "ShpStk.xlsx")));
             Assert.Empty(messages);
         }
+        [Fact]
+        public void StacksSearchConditionalizesAndCancels()
+        {
+            var messages = WatchMessages();
+            int conditional = NewRequest("Lending", "Loan", "In Stacks Searching");
+            int cancelled = NewRequest("Lending", "Loan", "In Stacks Searching");
+            Scalar("INSERT INTO ReasonForConditional (NVTGC, Reason) VALUES ('Lending', 'Library use only')");
+            Scalar("INSERT INTO ReasonForCancellation (ProcessType, Reason) VALUES ('Lending', 'Lost')");
+            Scalar("INSERT INTO Users (Username, NVTGC, Cleared, Web) SELECT 'Lending', 'ILL', 'Yes', 'No' WHERE NOT EXISTS (SELECT 1 FROM Users WHERE Username = 'Lending')");
+            Scalar("UPDATE Transactions SET Username = 'Lending' WHERE TransactionNumber IN (@p0, @p1)", conditional, cancelled);
+            using (var form = new Lending.FormUpdateStacksSearch())
+            {
+                IntPtr window = form.Handle;
+                Call(form, "FormUpdateStacksSearch_Activated", null, EventArgs.Empty);
+                foreach (var step in new[] { Tuple.Create(conditional, "requestConditionalize"), Tuple.Create(cancelled, "requestCancellation") })
+                {
+                    Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = step.Item1.ToString();
+                    Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                    ChooseReason(Field<System.Windows.Forms.Control>(form, step.Item2));
+                }
+            }
+            Assert.Equal("Awaiting Cancellation Review", Status(conditional));
+            Assert.Equal("Cancelled by ILL Staff", Status(cancelled));
+            Assert.Empty(messages);
+        }
+
         [Fact]
         public void MainWindowMovesNotFoundSendsRenewalsAndQueuesInvoices()
         {
