@@ -130,7 +130,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
         public RibbonPage(string text) : this() { this.text = text; }
         public RibbonPageGroupCollection Groups { get; }
-        public string Text { get { return text; } set { text = value; OnChanged(); } }
+        public string Text { get { return text; } set { text = value; Ribbon?.OnPagesChanged(); } } // the header shows the text
         public string Name { get; set; }
         public string KeyTip { get; set; }
         public object Tag { get; set; }
