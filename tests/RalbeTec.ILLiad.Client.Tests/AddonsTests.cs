@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using RalbeTec.Configuration;
 using RalbeTec.ILLiad.Client.BatchProcessing;
@@ -113,7 +114,11 @@ namespace RalbeTec.ILLiad.Client.Tests
                 addons.FocusedRowHandle = 0;
 
                 Field<RadioGroup>(form, "radioGroupActive").EditValue = false;
-                Field<Dictionary<string, string>>(form, "selectedCombinedSettings")["Greeting"] = "bonjour";
+                DataGridView settings = Field<GridControl>(form, "gridControlSettings").Controls.OfType<DataGridView>().Single();
+                settings.CurrentCell = settings.Rows[0].Cells[1];
+                Assert.True(settings.BeginEdit(true));
+                settings.EditingControl.Text = "bonjour";
+                settings.EndEdit();
                 Field<BarButtonItem>(form, "barButtonSaveAddonSettings").PerformClick();
             }
 
@@ -128,7 +133,7 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
         }
 
-        [Fact(Skip = "Fails in the full run since the ribbon and editor changes of the stand-in; see issue 23")]
+        [Fact]
         public void RequestFormAddonChangesAFieldAndRoutesTheRequest()
         {
             int number = NewRequest("Awaiting Request Processing");

@@ -205,6 +205,7 @@ namespace DevExpress.XtraEditors.Repository
             AssignTo(editor.Properties);
             editor.KeyDown += (s, e) => RaiseKeyDown(s, e);
             editor.EditValueChanged += (s, e) => RaiseEditValueChanged(s);
+            editor.EditValueChanging += (s, e) => RaiseEditValueChanging(s, e);
             if (editor.Properties is RepositoryItemButtonEdit source && this is RepositoryItemButtonEdit me)
             {
                 source.ButtonPressed += (s, e) => me.RaiseButtonPressed(s, e);

@@ -1147,7 +1147,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private bool CanEdit(GridColumn column)
         {
-            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly && !(FindProperty(column.FieldName)?.IsReadOnly ?? true);
+            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly && !(FindProperty(column.FieldName)?.IsReadOnly ?? column.UnboundType == UnboundColumnType.Bound);
         }
 
         private object[] RowValues(int rowHandle, DataGridView grid)
@@ -1175,7 +1175,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.SelectionChanged += (s, e) => { if (!filling) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs()); };
             grid.CellBeginEdit += (s, e) =>
             {
-                if (filling) return;
+                if (filling || GridControl?.MainView != this) return;
                 SetFocusedRow(e.RowIndex, focusedRowHandle);
                 focusedColumn = grid.Columns[e.ColumnIndex].Tag as GridColumn;
                 if (!OpenEditor()) e.Cancel = true;
@@ -1364,7 +1364,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var args = new CancelEventArgs();
             ShowingEditor?.Invoke(this, args);
             if (args.Cancel) return false;
-            BaseEdit editor = column.ColumnEdit?.CreateEditor() ?? new TextEdit();
+            var cellEdit = new CustomRowCellEditEventArgs(focusedRowHandle, column, column.ColumnEdit);
+            CustomRowCellEdit?.Invoke(this, cellEdit);
+            BaseEdit editor = cellEdit.RepositoryItem?.CreateEditor() ?? new TextEdit();
             editorSyncing = true;
             editor.EditValue = GetRowCellValue(focusedRowHandle, column);
             editorSyncing = false;
