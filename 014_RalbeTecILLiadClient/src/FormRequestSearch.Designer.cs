@@ -215,6 +215,8 @@ namespace RalbeTec.ILLiad.Client
             this.gridControlRequestList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridViewRequestList });
             this.gridViewRequestList.GridControl = this.gridControlRequestList;
             this.gridViewRequestList.OptionsSelection.MultiSelect = true;
+            this.gridViewRequestList.OptionsBehavior.Editable = false;
+            this.gridViewRequestList.OptionsView.ColumnAutoWidth = false;
             this.gridViewRequestList.DoubleClick += new System.EventHandler(this.gridViewRequestList_DoubleClick);
             this.gridViewRequestList.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridViewRequestList_KeyDown);
             this.gridViewRequestList.RowCountChanged += new System.EventHandler(this.gridViewRequestList_RowCountChanged);
