@@ -164,7 +164,8 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateToolStripItem()
         {
-            if (ButtonStyle == BarButtonStyle.DropDown && DropDownControl != null)
+            // The drop-down is read when it opens, so a DropDownControl set after the strip was built still shows.
+            if (ButtonStyle == BarButtonStyle.DropDown)
             {
                 ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new ToolStripSplitButton();
                 dd.DropDown = new ToolStripDropDownMenu();
