@@ -58,9 +58,54 @@ namespace RalbeTec.ILLiad.Client.Tests
         private static int NewRequest(string status)
         {
             int number = random.Next(500000, 900000);
+            Transaction.Execute("INSERT INTO Users (Username, NVTGC, Cleared) VALUES (@p0, 'ILL', 'Yes')", "rq" + number);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus, LoanTitle, RequestType, SystemID, LoanAuthor) VALUES (@p0, @p1, @p2, @p3, @p4, 'Loan', 'OCLC', 'An Author')",
-                number, "requeststest", "Borrowing", status, "Old Title");
+                number, "rq" + number, "Borrowing", status, "Old Title");
             return number;
+        }
+
+        // The rows a request list shows, read with the command the list builds for its mode.
+        private static DataTable ListRows(FormRequestList list, string builder)
+        {
+            using (list)
+            using (var connection = Settings.CreateConnection())
+            {
+                var command = (System.Data.SqlClient.SqlCommand)typeof(FormRequestList).GetMethod(builder, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, null);
+                command.Connection = connection;
+                var table = new DataTable();
+                new System.Data.SqlClient.SqlDataAdapter(command).Fill(table);
+                return table;
+            }
+        }
+
+        private static DataTable Search(string number, string user, string citation, bool borrowing, FormRequestList.RequestSearchLimit limit)
+        {
+            return ListRows(new FormRequestList
+            {
+                Mode = FormRequestList.RequestListMode.Search, SearchBorrowing = borrowing, SearchLending = !borrowing, SearchLimit = limit,
+                SearchNumber = number, CriteriaSelectionNumber = "TN", SearchUserInformation = user, CriteriaSelectionUser = "ALL",
+                SearchCitationInformation = citation, CriteriaSelectionCitation = "ALL"
+            }, "BuildSearchCommand");
+        }
+
+        [Fact]
+        public void SearchFindsRequestsByNumberUserAndCitationWithinItsLimits()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            Assert.Single(Search(number.ToString(), null, null, true, FormRequestList.RequestSearchLimit.Active).Rows);
+            Assert.Single(Search(null, "rq" + number, "Old Tit", true, FormRequestList.RequestSearchLimit.Active).Rows);
+            Assert.Empty(Search(number.ToString(), null, "Other Title", true, FormRequestList.RequestSearchLimit.Active).Rows);
+            Assert.Empty(Search(number.ToString(), null, null, false, FormRequestList.RequestSearchLimit.Active).Rows);
+            Assert.Empty(Search(number.ToString(), null, null, true, FormRequestList.RequestSearchLimit.Finished).Rows);
+        }
+
+        [Fact]
+        public void QueueListShowsTheRequestsOfItsStatus()
+        {
+            int number = NewRequest("Test Queue " + random.Next());
+            DataTable rows = ListRows(new FormRequestList { Mode = FormRequestList.RequestListMode.Status, TransactionStatusProcessType = ProcessType.Borrowing,
+                TransactionStatus = new Transaction(number).TransactionStatus }, "BuildStatusCommand");
+            Assert.Equal(number, Convert.ToInt32(rows.Rows.Cast<DataRow>().Single()["TransactionNumber"]));
         }
 
         [Fact]
