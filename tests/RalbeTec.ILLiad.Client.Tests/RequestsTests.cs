@@ -109,6 +109,29 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void CustomSearchIsSavedAndLoadedAgain()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".irrp");
+            using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.FilterControl>(form, "filterControl").FilterString = "[Transactions.Username] = 'rq" + number + "'";
+                form.Search();
+                Assert.Single(((DataTable)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").DataSource).Rows);
+                form.SaveSearch(file);
+            }
+            using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
+            {
+                form.Show();
+                form.LoadSearch(RalbeTec.ILLiad.Client.CustomSearch.SearchData.LoadSummary(file));
+                DataTable rows = (DataTable)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").DataSource;
+                Assert.Equal(number, Convert.ToInt32(rows.Rows.Cast<DataRow>().Single()["TransactionNumber"]));
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void OpenedRequestShowsItsDetail()
         {
             int number = NewRequest("Awaiting Request Processing");

@@ -54,13 +54,15 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
             ribbonPageSearch.Groups.AddRange(new[] { ribbonPageGroupSearch, ribbonPageGroupProcess });
             ribbon.Pages.Add(ribbonPageSearch);
             barButtonSearch.ItemClick += (s, e) => Search();
-            gridViewResults.MouseDown += (s, e) => _doubleClickPoint = e.Location;
+            barButtonSave.ItemClick += (s, e) => AskAndSaveSearch();
 
             filterControl = new AtlasFilterControl { Dock = DockStyle.Top, Height = 200 };
             gridControlResults = new GridControl { Dock = DockStyle.Fill };
             gridViewResults = new GridView();
             gridControlResults.MainView = gridViewResults;
             gridViewResults.GridControl = gridControlResults;
+            gridViewResults.OptionsView.ColumnAutoWidth = false;
+            gridViewResults.MouseDown += (s, e) => _doubleClickPoint = e.Location;
             Controls.Add(gridControlResults);
             Controls.Add(filterControl);
             Controls.Add(ribbon);
@@ -147,11 +149,23 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
         }
 
         /// <summary>
-        /// Saves the filter as a search file.
+        /// Asks for the file (in the saved searches folder the main form lists) and saves the filter there.
+        /// </summary>
+        private void AskAndSaveSearch()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { InitialDirectory = SearchData.GetDefaultSearchPath(), DefaultExt = FileExtension, Filter = string.Format("{0} Searches (*.{1})|*.{1}", SearchName, FileExtension) })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    SaveSearch(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Saves the filter as a search file, described by its file name.
         /// </summary>
         public void SaveSearch(string fileName)
         {
-            SearchData search = new SearchData { SearchName = SearchName, FilterString = filterControl.FilterString };
+            SearchData search = new SearchData { SearchName = SearchName, SearchDescription = Path.GetFileNameWithoutExtension(fileName), FilterString = filterControl.FilterString ?? string.Empty };
             search.SaveToFile(fileName);
         }
 
