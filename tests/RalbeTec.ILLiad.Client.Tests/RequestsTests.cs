@@ -132,6 +132,23 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void RenewalMovesTheDueDateAndWritesHistory()
+        {
+            int number = NewRequest("Checked Out to Customer");
+            Transaction.Execute("UPDATE Transactions SET DueDate = @p0, RenewalsAllowed = 'Yes', SystemID = 'OTH' WHERE TransactionNumber = @p1", new DateTime(2030, 1, 10), number);
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                Application.DoEvents();
+                typeof(FormRequest).GetMethod("RenewRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            }
+            Transaction renewed = new Transaction(number);
+            Assert.Equal(new DateTime(2030, 1, 24), renewed.DueDate);
+            Assert.StartsWith("Renewed by ILL Staff", renewed.TransactionStatus);
+            Assert.StartsWith("Renewal Processed", Convert.ToString(new RequestData(number, RequestDataInfo.History)[RequestDataInfo.History.ToString()].Rows[0]["Entry"]));
+        }
+
+        [Fact]
         public void OpenedRequestShowsItsDetail()
         {
             int number = NewRequest("Awaiting Request Processing");
