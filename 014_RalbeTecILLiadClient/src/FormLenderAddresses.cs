@@ -101,8 +101,9 @@ namespace RalbeTec.ILLiad.Client
 
             SetInitialPermissions();
 
-            // The field starts as Add (value 0), so this assignment returns early in the setter;
-            // the Add-mode control states come from the designer and SetInitialPermissions.
+            // The field starts as Add (value 0), which the setter would skip; marking it Edit first
+            // makes the assignment apply the Add-mode states (symbol editable, edit-only buttons off).
+            _currentFormMode = FormMode.Edit;
             CurrentFormMode = FormMode.Add;
             InitializeDefaults();
             BuildGroupsList();

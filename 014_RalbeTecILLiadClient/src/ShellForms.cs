@@ -20,7 +20,11 @@ namespace RalbeTec.ILLiad.Client
         {
             Text = caption;
             Controls.Add(gridRows);
+            gridRows.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OpenRow(((DataRowView)gridRows.Rows[e.RowIndex].DataBoundItem).Row); };
         }
+
+        /// <summary>Opens what a double-clicked row shows; a list that opens nothing leaves it empty.</summary>
+        protected virtual void OpenRow(DataRow row) { }
 
         /// <summary>The rows shown.</summary>
         public DataTable Rows { get; private set; }
@@ -82,6 +86,11 @@ namespace RalbeTec.ILLiad.Client
             command.Parameters.AddWithValue("@Name", "%" + (SearchName ?? string.Empty) + "%");
             command.Parameters.AddWithValue("@Address", "%" + (SearchAddress ?? string.Empty) + "%");
             return command;
+        }
+
+        protected override void OpenRow(DataRow row)
+        {
+            FormUtility.OpenLender((string)row["LenderString"], Convert.ToInt32(row["AddressNumber"]));
         }
     }
 

@@ -902,12 +902,13 @@ namespace DevExpress.XtraEditors
     {
         public void BeginUpdate() { }
         public void EndUpdate() { }
-        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); Add(i); return i; }
-        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
-        public void Insert(int index, object value) { Insert(index, value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        // base.Add / base.Insert: a plain Add(item) would pick Add(object) again and never end.
+        public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
+        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
+        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
+        public void Insert(int index, object value) { base.Insert(index, value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
     }
 
     /// <summary>A list of check boxes on a CheckedListBox; the items (value, description, check state) live in Items.</summary>
@@ -922,7 +923,9 @@ namespace DevExpress.XtraEditors
             box.ItemCheck += (s, e) =>
             {
                 if (filling) return;
-                Items[e.Index].CheckState = e.NewValue;
+                filling = true;
+                try { Items[e.Index].CheckState = e.NewValue; }
+                finally { filling = false; }
                 BeginInvoke((Action)(() => ItemCheck?.Invoke(this, new DevExpress.XtraEditors.Controls.ItemCheckEventArgs(e.Index, e.NewValue))));
             };
             box.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, e);
@@ -973,8 +976,22 @@ namespace DevExpress.XtraEditors
             try
             {
                 box.Items.Clear();
-                foreach (CheckedListBoxItem item in Items) box.Items.Add(item, item.CheckState);
+                foreach (CheckedListBoxItem item in Items)
+                {
+                    box.Items.Add(item, item.CheckState);
+                    item.CheckStateChanged -= ItemCheckStateChanged;
+                    item.CheckStateChanged += ItemCheckStateChanged;
+                }
             }
+            finally { filling = false; }
+        }
+
+        private void ItemCheckStateChanged(object sender, EventArgs e)
+        {
+            int index = Items.IndexOf((CheckedListBoxItem)sender);
+            if (filling || index < 0 || index >= box.Items.Count) return;
+            filling = true;
+            try { box.SetItemCheckState(index, ((CheckedListBoxItem)sender).CheckState); }
             finally { filling = false; }
         }
 

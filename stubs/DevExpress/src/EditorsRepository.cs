@@ -421,7 +421,10 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        private CheckState checkState;
+        /// <summary>Set in code, the list that shows the item checks or clears its box.</summary>
+        public CheckState CheckState { get { return checkState; } set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
+        internal event EventHandler CheckStateChanged;
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public override string ToString() { return Description ?? Convert.ToString(Value); }
