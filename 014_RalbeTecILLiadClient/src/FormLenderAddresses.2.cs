@@ -376,6 +376,8 @@ namespace RalbeTec.ILLiad.Client
     
                 myCommand.Parameters.Add("@LenderString", SqlDbType.NVarChar).Value = lenderString;
                 myCommand.Parameters.AddWithValue("@Value", value);
+                myConnection.Open();
+                myCommand.ExecuteNonQuery();
             }
         }
         #endregion

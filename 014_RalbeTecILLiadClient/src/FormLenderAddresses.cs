@@ -323,8 +323,8 @@ namespace RalbeTec.ILLiad.Client
 
             // The blocked flag is written to all addresses as the text "Yes" or "No".
             if (_lenderAddress.IsBlocked)
-                UpdateAllAddresses(_lenderAddress.LenderString, "IsBlocked", "Yes");
-            else UpdateAllAddresses(_lenderAddress.LenderString, "IsBlocked", "No");
+                UpdateAllAddresses(_lenderAddress.LenderString, "Blocked", "Yes");
+            else UpdateAllAddresses(_lenderAddress.LenderString, "Blocked", "No");
 
             // On a successful save the mode is always Edit by this point, because Add is switched
             // to Edit before saving, so groups are saved here for both new and existing addresses.
