@@ -70,10 +70,10 @@ namespace RalbeTec.Copyright.CCC {
         Unknown,
 
         /// <summary>
-        /// An order detail that was added to the order.
+        /// The client's name for <see cref="Granted"/> on an order detail: the detail was added to the order.
         /// </summary>
-        [System.Xml.Serialization.XmlEnumAttribute("ADD TO ORDER")]
-        AddToOrder,
+        [XmlIgnore]
+        AddToOrder = Granted,
 
         /// <summary>
         /// The catalog's name for <see cref="Granted"/>: a permission that may be ordered.
