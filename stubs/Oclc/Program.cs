@@ -148,12 +148,13 @@ class OclcStandIn
         }
         var body = XDocument.Parse(Read(context.Request)).Root.Element(Soap + "Body").Elements().First();
         XElement result;
+        var headers = new List<XElement>();
         try
         {
             if (body.Name.Namespace == Srw)
                 result = body.Name.LocalName == "scanRequest" ? Scan(body) : SearchRetrieve(body, caller);
             else
-                result = ResourceSharing(body, caller);
+                result = ResourceSharing(body, caller, headers);
         }
         catch (Fault fault)
         {
@@ -163,7 +164,8 @@ class OclcStandIn
             Send(context.Response, 500, "text/xml; charset=utf-8", faultEnvelope.ToString(SaveOptions.DisableFormatting));
             return;
         }
-        var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", result));
+        var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
+            headers.Count > 0 ? new XElement(Soap + "Header", headers) : null, new XElement(Soap + "Body", result));
         Send(context.Response, 200, "text/xml; charset=utf-8", envelope.ToString(SaveOptions.DisableFormatting));
     }
 
@@ -186,7 +188,25 @@ class OclcStandIn
 
     static XElement Return(string op, object content) => new XElement(Rs + (op + "Response"), new XElement(op + "Return", content));
 
-    XElement ResourceSharing(XElement call, Library caller)
+    /// <summary>The category a request is counted under: the one it was sent with, else the one its status gives.</summary>
+    static string CategoryOf(XElement request)
+    {
+        if (Field(request, "category") != "") return Field(request, "category");
+        if (Field(request, "wsIllStatus") == "CLOSED" && Field(request, "status") != "UNFILLED") return "";
+        return Field(request, "status") switch
+        {
+            "WORKFORM" or "" => "",
+            "COND_PEND" => "CONDITIONAL_PENDING",
+            "RETRY_PEND" => "RETRY_PENDING",
+            "REVIEW_SAVE" => "SAVE",
+            string status => status,
+        };
+    }
+
+    static string Camel(string name) =>
+        string.Concat(name.ToLowerInvariant().Split('_').Select((w, i) => i == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1)));
+
+    XElement ResourceSharing(XElement call, Library caller, List<XElement> headers)
     {
         string op = call.Name.LocalName;
         lock (gate)
@@ -202,7 +222,7 @@ class OclcStandIn
                 case "retrieveWorldshareStatus": return Return(op, Field(FindRequest(Param(call, "requestId")), "wsIllStatus"));
                 case "updateRequest": return Return(op, UpdateRequest(ParamElement(call, "itemRequest"), Param(call, "updateType")).Elements());
                 case "searchRequestsByKey": return Return(op, Search(r => MatchesKey(r, Param(call, "searchType"), Param(call, "key") ?? "")));
-                case "searchRequestsByCategory": return Return(op, Search(r => Field(r, "category") == Param(call, "category")));
+                case "searchRequestsByCategory": return Return(op, Search(r => CategoryOf(r) == Param(call, "category")));
                 case "searchRequestsByQueueType": return Return(op, Search(r => QueueOf(r) == Param(call, "queueType")));
                 case "retrieveResults":
                 {
@@ -213,7 +233,12 @@ class OclcStandIn
                 }
                 case "messageFile":
                 {
-                    var counts = requests.Values.GroupBy(r => Field(r, "category")).Where(g => g.Key != "");
+                    // The counts per category go back in the MessageFileResult header, one element per category.
+                    var counts = requests.Values.GroupBy(r => CategoryOf(r)).Where(g => g.Key != "").ToDictionary(g => g.Key, g => g.Count());
+                    string[] categories = { "ALERT", "BORROWER_RETURNED", "CONDITIONAL", "CONDITIONAL_PENDING", "DIRECT_DELIVERED", "DIRECT_PRODUCED", "EXPIRED", "IN_PROCESS",
+                        "LENDER_DIRECT_DELIVERED", "LENDER_SHIPPED", "NO_RENEWAL", "ONLINE_PRODUCED", "PENDING", "RECALLED", "RECEIVED", "RENEWAL_OK", "RENEWAL_REQUEST",
+                        "RETRY", "RETRY_PENDING", "RETURNED", "REVIEW", "REVIEW_IN_PROCESS", "SAVE", "SHIPPED", "SPECIAL_MESSAGES_BORROWER", "SPECIAL_MESSAGES_LENDER", "UNFILLED", "WILL_SUPPLY" };
+                    headers.Add(new XElement(Rs + "MessageFileResult", categories.Select(c => new XElement(Rs + (c == "SAVE" ? "reviewSave" : Camel(c)), counts.TryGetValue(c, out int n) ? n : 0))));
                     return new XElement(Rs + "messageFileResponse", new XElement("messageFileReturn",
                         new XElement(Rs + "requestIdentifier", requests.Count.ToString())));
                 }
@@ -306,6 +331,22 @@ class OclcStandIn
             _ => Field(stored, "wsIllStatus"),
         };
         SetField(item, "wsIllStatus", ws);
+        // The action also moves the request's status (and so its category); the others keep the stored one.
+        string status = updateType switch
+        {
+            "YES" or "SHIPPED" => "SHIPPED",
+            "CONDITIONAL" => "CONDITIONAL",
+            "COMPLY_YES" or "UNDO_SHIPPED" => "PENDING",
+            "NO" or "COMPLY_NO" => "UNFILLED",
+            "RECEIVE" => "RECEIVED",
+            "RETURN" => "RETURNED",
+            "RECALL" => "RECALLED",
+            "RENEWAL_REQUEST" => "RENEWAL_REQUEST",
+            "RENEW_YES" => "RENEWAL_OK",
+            "RENEW_NO" => "NO_RENEWAL",
+            _ => Field(stored, "status"),
+        };
+        SetField(item, "status", status);
         requests[int.Parse(Field(stored, "id"))] = item;
         return item;
     }
@@ -379,6 +420,23 @@ class OclcStandIn
 
     static string Title(XElement record) => Sub(record, "245", "ab");
 
+    /// <summary>The format code a record's leader gives (type of record, bibliographic level): bks, ser, map, sco, rec, vis, com, mix.</summary>
+    static string Format(XElement record)
+    {
+        string leader = record.Element(Marc + "leader")?.Value ?? "";
+        char type = leader.Length > 6 ? leader[6] : 'a', level = leader.Length > 7 ? leader[7] : 'm';
+        return type switch
+        {
+            'a' or 't' => level == 's' ? "ser" : "bks",
+            'e' or 'f' => "map",
+            'c' or 'd' => "sco",
+            'i' or 'j' => "rec",
+            'g' or 'k' or 'o' or 'r' => "vis",
+            'm' => "com",
+            _ => "mix",
+        };
+    }
+
     static bool Matches(XElement record, string index, string relation, string value)
     {
         string text = index switch
@@ -389,12 +447,40 @@ class OclcStandIn
             "ti" => Title(record),
             "au" or "nd" or "pd" or "cd" => Sub(record, "100", "a") + " " + Sub(record, "110", "a") + " " + Sub(record, "111", "a"),
             "td" => Derived(Title(record)),
+            "dc.format" => Format(record),
             _ => string.Join(" ", record.Descendants(Marc + "subfield").Select(s => s.Value)),
         };
         if (index == "td") return text.StartsWith(value.ToLowerInvariant());
         if (relation == "exact") return string.Join(" ", Words(text)) == string.Join(" ", Words(value));
         var words = Words(text);
         return Words(value).All(words.Contains);
+    }
+
+    /// <summary>Evaluates a CQL query's clauses joined by and, or, not and parentheses, left to right, for one record.</summary>
+    static bool Evaluate(XElement record, List<Match> tokens)
+    {
+        int at = 0;
+        bool Expression()
+        {
+            bool value = Term();
+            while (at < tokens.Count && tokens[at].Groups[4].Success)
+            {
+                string op = tokens[at++].Value.ToLowerInvariant();
+                bool right = Term();
+                value = op == "and" ? value && right : op == "or" ? value || right : value && !right;
+            }
+            return value;
+        }
+        bool Term()
+        {
+            if (at >= tokens.Count) return false;
+            var token = tokens[at++];
+            if (token.Value != "(") return token.Groups[1].Success && Matches(record, token.Groups[1].Value, token.Groups[2].Value, token.Groups[3].Value);
+            bool value = Expression();
+            if (at < tokens.Count && tokens[at].Value == ")") at++;
+            return value;
+        }
+        return Expression();
     }
 
     XElement SearchRetrieve(XElement request, Library caller)
@@ -406,8 +492,8 @@ class OclcStandIn
         string elementSet = extra?.Element(Srw + "elementSet")?.Value ?? "fi";
         string customPath = extra?.Element(Srw + "customHoldingsPath")?.Value;
 
-        var clauses = Regex.Matches(query, "(\\w+)\\s*(=|exact|all|any)\\s*\"([^\"]*)\"");
-        var hits = records.Where(r => clauses.Count > 0 && clauses.All(c => Matches(r, c.Groups[1].Value, c.Groups[2].Value, c.Groups[3].Value))).ToList();
+        var tokens = Regex.Matches(query, "([\\w.]+)\\s*(=|exact|all|any)\\s*\"([^\"]*)\"|\\(|\\)|\\b(and|or|not)\\b", RegexOptions.IgnoreCase).Cast<Match>().ToList();
+        var hits = records.Where(r => tokens.Any(t => t.Groups[1].Success) && Evaluate(r, tokens)).ToList();
         var page = hits.Skip(start - 1).Take(maximum).ToList();
         int next = start - 1 + page.Count < hits.Count ? start + page.Count : 0;
         return new XElement(Srw + "searchRetrieveResponse",
