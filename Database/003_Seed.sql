@@ -28,9 +28,21 @@ INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [
     (N'WebURL', N'', N'ILL', N'Address of the web pages', N'Web', N'Address', N'String');
 GO
 
--- Keys a request form reads when it opens (FormOclc's WorldCat search service, the title copy); the address is the OCLC
--- stand-in's (stubs/Oclc), as the README states.
+-- A key a request form reads when it opens (the title copy).
 INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
-    (N'OCLCSRWWebServiceURL', N'http://127.0.0.1:18089/srw', N'ILL', N'Address of the WorldCat search service', N'OCLC', N'WorldCat', N'String'),
     (N'CopyTitleToClipboard', N'', N'ILL', N'Process types (comma separated) whose title is copied to the clipboard when a request opens', N'System', N'Request Form', N'String');
+GO
+
+-- Outside services: the keys the OCLC, Policies Directory and CCC screens read, pointing at the stand-ins on
+-- this machine (stubs/Oclc on 18089: authorization 100100100/alpha is library AAA in Ohio; stubs/WebPlatform
+-- on 8380 takes any WSKey; stubs/CopyrightClearanceCenter on 8371: account illstaff/secret).
+INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
+    (N'OCLCILLAuthorization', N'100100100', N'ILL', N'OCLC ILL authorization number', N'OCLC', N'ILL', N'String'),
+    (N'OCLCILLPassword', N'alpha', N'ILL', N'OCLC ILL password', N'OCLC', N'ILL', N'String'),
+    (N'SystemIDOCLCSymbol', N'AAA', N'ILL', N'OCLC symbol of the library', N'OCLC', N'ILL', N'String'),
+    (N'OCLCILLState', N'OH', N'ILL', N'State or province of the library, for regional holdings', N'OCLC', N'ILL', N'String'),
+    (N'OCLCSRWWebServiceURL', N'http://127.0.0.1:18089/srw', N'ILL', N'Address of the WorldCat search (SRW) service', N'OCLC', N'WorldCat', N'String'),
+    (N'OCLCWebServiceV2APIKey', N'standin', N'ILL', N'WSKey for the OCLC Policies Directory', N'OCLC', N'Policies Directory', N'String'),
+    (N'CCCUsername', N'illstaff', N'ILL', N'Copyright Clearance Center account', N'Copyright', N'CCC', N'String'),
+    (N'CCCPassword', N'secret', N'ILL', N'Copyright Clearance Center password', N'Copyright', N'CCC', N'String');
 GO

@@ -137,11 +137,6 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void RequestFormAddonChangesAFieldAndRoutesTheRequest()
         {
             int number = NewRequest("Awaiting Request Processing");
-            foreach (string[] key in new[] { new[] { "OCLCSRWWebServiceURL", "http://127.0.0.1/srw" }, new[] { "CopyTitleToClipboard", "Lending" } })
-            {
-                Transaction.Execute("DELETE FROM Customization WHERE CustKey = @p0", key[0]);
-                Transaction.Execute("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES (@p0, @p1, 'ILL')", key[0], key[1]);
-            }
             WriteAddon("Router", "Addon",
                 "function Init() GetInterfaceManager():CreateRibbonPage('Router'):CreateButton('Route', nil, 'OnRoute', 'Actions') end\n" +
                 "function OnRoute()\n SetFieldValue('Transaction', 'LoanTitle', 'Checked ' .. GetFieldValue('Transaction', 'LoanTitle'))\n" +
