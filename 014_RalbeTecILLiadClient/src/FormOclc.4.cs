@@ -584,7 +584,8 @@ namespace RalbeTec.ILLiad.Client
             }
 
             webBrowserResultCitation.Navigate("about:blank");
-            webBrowserResultCitation.Document.OpenNew(true);
+            // Mono's WebBrowser has no engine and so no document to open.
+            webBrowserResultCitation.Document?.OpenNew(true);
             webBrowserResultCitation.DocumentText = templateProcessorWorldCatCitation.ProcessedText;
 
 

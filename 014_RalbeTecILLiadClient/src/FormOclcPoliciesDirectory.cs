@@ -49,7 +49,8 @@ namespace RalbeTec.ILLiad.Client
                 return;
             try
             {
-                using (PoliciesDirectoryService service = new PoliciesDirectoryService(clientId, "ILLiad Client"))
+                using (PoliciesDirectoryService service = new PoliciesDirectoryService(new RalbeTec.Oclc.Auth.WsKeyLiteSecurityHeaderProvider(clientId), "ILLiad Client",
+                    new Uri(System.Configuration.ConfigurationManager.AppSettings["OclcPoliciesDirectoryUrl"] ?? PoliciesDirectoryService.ProductionUrl)))
                 {
                     gridProfiles.DataSource = service.GetSupplierProfiles(symbols)
                         .Select(p => new { p.PrimarySymbol, p.Name, p.InstitutionId }).ToList();

@@ -129,8 +129,19 @@ namespace DevExpress.XtraGrid
             if (hookedList != null) hookedList.ListChanged -= OnListChanged;
             hookedList = ResolveList() as IBindingList;
             if (hookedList != null) hookedList.ListChanged += OnListChanged;
+            // A set whose tables are added later (after its EndInit) shows the member's rows once that table is there.
+            if (dataSource is System.Data.DataSet set)
+            {
+                set.Tables.CollectionChanged -= OnTablesChanged;
+                if (hookedList == null) set.Tables.CollectionChanged += OnTablesChanged;
+            }
             HookCurrency();
             mainView?.OnDataSourceChanged();
+        }
+
+        private void OnTablesChanged(object sender, CollectionChangeEventArgs e)
+        {
+            if (ResolveList() != null) OnDataSourceChanged();
         }
 
         /// <summary>The form's position in the data source follows the focused row, and the other way round.</summary>
@@ -139,7 +150,9 @@ namespace DevExpress.XtraGrid
             if (currency != null) currency.PositionChanged -= OnPositionChanged;
             // The form's binding context, shared with the form's other bound controls (a UserControl would make its own).
             BindingContext context = FindForm()?.BindingContext;
-            currency = dataSource != null && context != null ? context[dataSource, dataMember] as CurrencyManager : null;
+            // A member the source does not hold yet (a relation of tables still being added) has no position yet.
+            try { currency = dataSource != null && context != null ? context[dataSource, dataMember] as CurrencyManager : null; }
+            catch (ArgumentException) { currency = null; }
             if (currency != null) currency.PositionChanged += OnPositionChanged;
         }
 
