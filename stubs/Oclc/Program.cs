@@ -48,6 +48,7 @@ class OclcStandIn
 {
     static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
     static readonly XNamespace Rs = "https://webservices.oclc.org/resourcesharing/OclcResourceSharing_v2_0";
+    static readonly XNamespace RsBinding = "https://webservices.oclc.org/resourcesharing/wsdl/OclcResourceSharing_v2_0";
     static readonly XNamespace Srw = "http://www.loc.gov/zing/srw/";
     static readonly XNamespace Marc = "http://www.loc.gov/MARC21/slim";
     static readonly XNamespace Ifm = "http://worldcat.org/xmlschemas/IFM";
@@ -238,7 +239,8 @@ class OclcStandIn
                     string[] categories = { "ALERT", "BORROWER_RETURNED", "CONDITIONAL", "CONDITIONAL_PENDING", "DIRECT_DELIVERED", "DIRECT_PRODUCED", "EXPIRED", "IN_PROCESS",
                         "LENDER_DIRECT_DELIVERED", "LENDER_SHIPPED", "NO_RENEWAL", "ONLINE_PRODUCED", "PENDING", "RECALLED", "RECEIVED", "RENEWAL_OK", "RENEWAL_REQUEST",
                         "RETRY", "RETRY_PENDING", "RETURNED", "REVIEW", "REVIEW_IN_PROCESS", "SAVE", "SHIPPED", "SPECIAL_MESSAGES_BORROWER", "SPECIAL_MESSAGES_LENDER", "UNFILLED", "WILL_SUPPLY" };
-                    headers.Add(new XElement(Rs + "MessageFileResult", categories.Select(c => new XElement(Rs + (c == "SAVE" ? "reviewSave" : Camel(c)), counts.TryGetValue(c, out int n) ? n : 0))));
+                    // The header element is named after its type, in the binding's namespace; its counts are in the service's.
+                    headers.Add(new XElement(RsBinding + "MessageFileResult", categories.Select(c => new XElement(Rs + (c == "SAVE" ? "reviewSave" : Camel(c)), counts.TryGetValue(c, out int n) ? n : 0))));
                     return new XElement(Rs + "messageFileResponse", new XElement("messageFileReturn",
                         new XElement(Rs + "requestIdentifier", requests.Count.ToString())));
                 }
