@@ -79,7 +79,8 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.True(done.Wait(30000));
 
             Assert.Equal(2, details.Count);
-            Assert.Equal(Right.Granted, details[0].OrderDetail.Right);
+            // The form counts a row as ordered when its detail is AddToOrder: the service's GRANTED.
+            Assert.Equal(Right.AddToOrder, details[0].OrderDetail.Right);
             Assert.Equal(5.50m, details[0].OrderDetail.Fee);
             Assert.Contains("pages", details[1].Error);
 
@@ -90,6 +91,29 @@ namespace RalbeTec.ILLiad.Client.Tests
             refused.SubmitOrdersAsync(rows, rows);
             Assert.True(done.Wait(30000));
             Assert.IsType<GatewayException>(completed.Error);
+        }
+
+        [Fact]
+        public void StatusesCountTheRequestsTheLenderMoved()
+        {
+            // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
+            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid() });
+            new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
+            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
+            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            using (var form = new FormOclcStatuses())
+            {
+                form.Show();
+                var grid = (DevExpress.XtraGrid.GridControl)typeof(FormOclcStatuses).GetField("gridControlCategories", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                for (int i = 0; i < 300 && grid.DataSource == null; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                DataRow shipped = ((DataTable)grid.DataSource).Select("Status = 'Shipped'")[0];
+                Assert.True((int)shipped["Count"] >= 1);
+            }
         }
 
         [Fact]
