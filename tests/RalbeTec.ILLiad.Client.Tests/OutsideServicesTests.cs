@@ -98,7 +98,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
             string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
-            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid() });
+            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
             Properties.Settings.Default.OclcEnvironment = "CUSTOM";
             Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
