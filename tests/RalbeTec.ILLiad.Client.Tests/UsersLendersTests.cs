@@ -80,10 +80,11 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void NewUserIsAddedThenEditedWithANote()
         {
-            User user = new User { Username = Unique("pat"), LastName = "Reader", Cleared = "No" };
+            User user = new User { Username = Unique("pat"), LastName = "Reader" };
             Assert.True(user.IsNew);
             user = user.Add();
             Assert.True(User.Exists(user.Username));
+            Assert.Equal("No", user.Cleared);
 
             user.Department = "History";
             user.Cleared = "Yes";
@@ -153,6 +154,32 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.False(Lender.IsDuplicateAddress(symbol, "2 Main St", "", "", "", "PO Box 9", "", "", ""));
             Assert.Equal(lender.AddressNumber + 1, Lender.Create(symbol).AddressNumber);
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LibraryNotes WHERE Symbol = @p0", symbol)));
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        [Fact]
+        public void NewAddressFormAddsAnAddressInAGroupAndBlocksTheWholeLibrary()
+        {
+            string symbol = Unique("N"), group = Unique("G");
+            Lender.Create(symbol);
+            Scalar("INSERT INTO Groups (NVTGC, GroupName) VALUES ('ILL', @p0)", group);
+            using (var form = new FormLenderAddresses())
+            {
+                var symbolEdit = Field<DevExpress.XtraEditors.TextEdit>(form, "textEditSymbol");
+                Assert.False(symbolEdit.Properties.ReadOnly);
+                symbolEdit.Text = symbol;
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditLibraryName").Text = "Library";
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditShippingAddress1").Text = "9 Elm St";
+                Field<DevExpress.XtraEditors.CheckEdit>(form, "checkEditBlocked").Checked = true;
+                Field<DevExpress.XtraEditors.CheckedListBoxControl>(form, "checkedListBoxControlGroups").Items.Single(i => (string)i.Value == group).CheckState = System.Windows.Forms.CheckState.Checked;
+                Assert.True((bool)Call(form, "SaveLender"));
+            }
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LenderAddresses WHERE LenderString = @p0 AND Blocked = 'Yes'", symbol)));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM GroupsLink l, Groups g WHERE l.GroupNumber = g.GroupNumber AND l.LenderString = @p0 AND g.GroupName = @p1", symbol, group)));
         }
 
         [Fact]
