@@ -1312,8 +1312,8 @@ namespace RalbeTec.ILLiad.Client.Z3950
                 // Slashes, semicolons, colons, commas, periods, ampersands and question marks are
                 // removed before the values are used as queries, for example "History of art: a
                 // survey." becomes "History of art a survey".
-                title = Regex.Replace(title, @"[\\/;:,.&?]", string.Empty);
-                author = Regex.Replace(author, @"[\\/;:,.&?]", string.Empty);
+                title = Regex.Replace(title ?? string.Empty, @"[\\/;:,.&?]", string.Empty);
+                author = Regex.Replace(author ?? string.Empty, @"[\\/;:,.&?]", string.Empty);
 
                 string esp = currentRequest.Transaction.ESPNumber;
                 bool searchButtonsAreDisabled = this.selectedSearchGroup == null;
