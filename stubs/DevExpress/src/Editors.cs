@@ -412,12 +412,16 @@ namespace DevExpress.XtraEditors
             inner.GotFocus += (s, e) => OnGotFocus(e);
             inner.LostFocus += (s, e) => OnLostFocus(e);
             Controls.Add(inner);
+            hosted = inner;
         }
 
+        private Control hosted;
+
+        // Focus goes on to the hosted control (not to a button panel added after it).
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);
-            if (Controls.Count > 0 && !Controls[Controls.Count - 1].Focused) Controls[Controls.Count - 1].Focus();
+            if (hosted != null && !hosted.Focused) hosted.Focus();
         }
 
         public override bool Focused { get { return base.Focused || ContainsFocus; } }
