@@ -950,7 +950,8 @@ namespace DevExpress.XtraEditors
         public object SelectedValue { get { return SelectedIndex < 0 ? null : Items[SelectedIndex].Value; } }
         public SelectionMode SelectionMode { get { return box.SelectionMode; } set { box.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; } }
         public bool CheckOnClick { get { return box.CheckOnClick; } set { box.CheckOnClick = value; } }
-        public bool MultiColumn { get { return box.MultiColumn; } set { box.MultiColumn = value; } }
+        // One column: Mono's multi-column list box throws (GetItemRectangle) when a layout sizes it.
+        public bool MultiColumn { get; set; }
         public SortOrder SortOrder { get; set; }
         public System.Collections.Generic.List<int> SelectedIndices { get { return box.SelectedIndices.Cast<int>().ToList(); } }
         public System.Collections.Generic.List<CheckedListBoxItem> SelectedItems { get { return SelectedIndices.Select(i => Items[i]).ToList(); } }
