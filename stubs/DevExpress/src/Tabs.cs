@@ -52,6 +52,20 @@ namespace DevExpress.XtraTab
             Appearance.PageClient.Changed += (s, e) => { if (Appearance.PageClient.Options.UseBackColor) BackColor = Appearance.PageClient.BackColor; };
         }
 
+        private bool sizing;
+        // Designer code sizes a page before its tab control lays out: the tab takes that size too, so the page
+        // (docked in it) keeps it while the controls anchored on the page measure their distances to its edges.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (!sizing && !Tab.IsHandleCreated && (specified & BoundsSpecified.Size) != 0)
+            {
+                sizing = true;
+                Tab.Size = new Size(width, height);
+                sizing = false;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
         public PageAppearance Appearance { get; } = new PageAppearance();
         public override string Text { get { return Tab.Text; } set { Tab.Text = value; } }
         public Image Image { get; set; }
