@@ -1374,7 +1374,7 @@ namespace RalbeTec.ILLiad.Client
                         // For example, "2001 Mar 15" gives Year "2001" and Month "Mar". Text that
                         // does not fit leaves the related group unmatched, and that field is left
                         // unchanged.
-                        Match matches = Regex.Match(dataRow["PubDate"].ToString(), @"(?<Year>[0-9]{2,4})?\s(?<Month>Jan|Feb|Mar|Apr|Jun|Jul|Aug|Sep|Oct|Nov|Dec)?.*", RegexOptions.IgnoreCase);
+                        Match matches = Regex.Match(dataRow["PubDate"].ToString(), @"(?<Year>[0-9]{2,4})?\s(?<Month>Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)?.*", RegexOptions.IgnoreCase);
                         if (matches.Groups["Year"].Success)
                         {
                             currentRequest.Transaction.PhotoJournalYear = matches.Groups["Year"].ToString();
@@ -1383,8 +1383,7 @@ namespace RalbeTec.ILLiad.Client
                         {
                             // Compares the month with en-US "MMM" names so the result does not
                             // depend on the user's culture. A match on "Mar" stops at i = 3 and
-                            // stores "03". A month missing from the pattern never reaches this
-                            // loop.
+                            // stores "03".
                             for (int i = 1; i <= 12; i++)
                             {
                                 DateTime dateTime = new DateTime(2000, i, 1);

@@ -769,6 +769,7 @@ namespace RalbeTec.ILLiad.Client
 
         void SwitchToFormDetail_Completed(object sender, EventArgs e)
         {
+            formDetail.transactionBindingSource.ResetBindings(false);
             formDetail.Activate();
         }
 

@@ -1149,6 +1149,8 @@ namespace DevExpress.XtraGrid.Views.Base
             bool sameRow = newFocus >= 0 && newFocus == previousFocus && ReferenceEquals(GetRow(newFocus), focusedRow);
             focusedRowHandle = GridControl.InvalidRowHandle;
             SetFocusedRow(newFocus, previousFocus, !sameRow);
+            // With multiselect the newly focused row is selected as the data arrive, which raises SelectionChanged.
+            if (!sameRow && OptionsSelection.MultiSelect) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
             if (count != shownRowCount)
             {
                 shownRowCount = count;
