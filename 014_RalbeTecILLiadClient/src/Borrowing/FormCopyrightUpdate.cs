@@ -119,13 +119,13 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                 try
                 {
                     barTextBoxSearchIssn.EditValue = transaction.ISSN;
-                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrEmpty(transaction.ISSN.Trim()));
+                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrWhiteSpace(transaction.ISSN));
 
                     barTextBoxSearchTitle.EditValue = transaction.PhotoJournalTitle;
-                    ToggleSearchButtonEnabled(SearchType.Title, !String.IsNullOrEmpty(transaction.PhotoJournalTitle.Trim()));
+                    ToggleSearchButtonEnabled(SearchType.Title, !String.IsNullOrWhiteSpace(transaction.PhotoJournalTitle));
 
                     barTextBoxSearchPublisher.EditValue = transaction.LoanPublisher;
-                    ToggleSearchButtonEnabled(SearchType.Publisher, !String.IsNullOrEmpty(transaction.LoanPublisher.Trim()));
+                    ToggleSearchButtonEnabled(SearchType.Publisher, !String.IsNullOrWhiteSpace(transaction.LoanPublisher));
 
                     if (key.ReadBoolean("CCCAutoSearch", true))
                     {
