@@ -324,6 +324,9 @@ namespace RalbeTec.ILLiad.Client
 					currentRequest.Refresh(RequestDataInfo.LendingStringData);
 				}
 
+				// The editors take what was saved (a status or date set in code), so closing does not
+				// validate their old values back into the request.
+				transactionBindingSource.ResetBindings(false);
 				// Clears the modified markers only after a successful save. A failed save keeps
 				// them, so the next attempt still sees which fields changed.
 				modifiedFieldExtenderProvider.ResetControls();

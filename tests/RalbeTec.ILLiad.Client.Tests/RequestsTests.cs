@@ -164,8 +164,6 @@ namespace RalbeTec.ILLiad.Client.Tests
                 // The button sits in the drop-down, which only a shown popup makes clickable.
                 cancellation.GetType().GetMethod("buttonCancel_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cancellation, new object[] { null, EventArgs.Empty });
             }
-            // Still open: the form asks to save once more as it closes after the cancellation.
-            messages.Remove("Save Changes?");
             Transaction cancelled = new Transaction(number);
             Assert.Equal("Cancelled by ILL Staff", cancelled.TransactionStatus);
             Assert.Equal("Not available", cancelled.ReasonForCancellation);
