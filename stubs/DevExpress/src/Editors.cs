@@ -520,6 +520,7 @@ namespace DevExpress.XtraEditors
                 if (!b.Visible || HostsButton(b)) continue;
                 var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 22, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
                 btn.Click += (s, e) => PerformClick(b);
+                b.EnabledChanged = () => btn.Enabled = b.Enabled;
                 buttonPanel.Controls.Add(btn);
             }
             buttonPanel.Visible = buttonPanel.Controls.Count > 0;

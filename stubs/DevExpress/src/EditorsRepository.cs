@@ -45,7 +45,10 @@ namespace DevExpress.XtraEditors.Controls
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
+        private bool enabled = true;
+        public bool Enabled { get { return enabled; } set { enabled = value; EnabledChanged?.Invoke(); } }
+        /// <summary>Lets the button an editor shows for this one follow Enabled.</summary>
+        internal Action EnabledChanged;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
         public ImageLocation ImageLocation { get; set; }
