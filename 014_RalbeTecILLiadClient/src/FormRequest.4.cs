@@ -101,7 +101,9 @@ namespace RalbeTec.ILLiad.Client {
 		private void requestConditionalize_RequestConditionalized(object sender, RequestConditionalizedEventArgs e) {
 			this.popupControlContainerConditionalize.HidePopup();
 			// The cancellation-reason flag and modified-field tracking are reset first, so closing
-			// does not prompt to save changes the conditionalize action already made.
+			// does not prompt to save changes the conditionalize action already made; the editors
+			// take the saved values, so closing does not validate their old values back.
+			this.formDetail.transactionBindingSource.ResetBindings(false);
 			this.formDetail.ClearReasonsForCancellationChangedFlag();
 			this.formDetail.ModifiedFieldProvider.ResetControls();
 			this.formDetail.ModifiedFieldProvider.ResumeMonitoring();

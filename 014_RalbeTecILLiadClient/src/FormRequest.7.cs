@@ -732,6 +732,7 @@ namespace RalbeTec.ILLiad.Client
             this.requestConditionalize.TabIndex = 0;
             this.requestConditionalize.Transaction = null;
             this.requestConditionalize.RequestConditionalized += new RalbeTec.ILLiad.Client.Controls.RequestConditionalizedEventHandler(this.requestConditionalize_RequestConditionalized);
+            this.requestConditionalize.BeforeRequestConditionalized += new System.EventHandler<RalbeTec.ILLiad.Client.Controls.RequestConditionalizingEventArgs>(this.requestConditionalize_BeforeRequestConditionalized);
             // 
             // barButtonRenewRequest
             // 

@@ -173,6 +173,28 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void ConditionalizedLendingRequestIsSavedWithItsReasonAndUpdate()
+        {
+            Transaction.Execute("INSERT INTO ReasonForConditional (NVTGC, Reason, DefaultNote, OCLCCode) VALUES ('Lending', 'Need more time', 'Ships next week', 'NS')");
+            int number = NewRequest("Awaiting Lending Request Processing");
+            Transaction.Execute("UPDATE Transactions SET ProcessType = 'Lending', AcceptNonEnglish = 'No', AcceptAlternateEdition = 'No', Ariel = 'No', Rush = 'Regular' WHERE TransactionNumber = @p0", number);
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonConditionalizeRequest").Enabled);
+                var conditionalize = Field<Control>(form, "requestConditionalize");
+                var reasons = Field<DevExpress.XtraEditors.ComboBoxEdit>(conditionalize, "comboBoxReasons");
+                reasons.SelectedIndex = reasons.Properties.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "Need more time");
+                conditionalize.GetType().GetMethod("buttonCancel_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(conditionalize, new object[] { null, EventArgs.Empty });
+            }
+            Transaction conditional = new Transaction(number);
+            Assert.Equal("Request Conditionalized", conditional.TransactionStatus);
+            Assert.Equal("NS", conditional.CancellationCode);
+            Assert.Equal(1, Transaction.Query("SELECT * FROM ESPUpdate WHERE TransactionNumber = @p0 AND Action = 'Cond'", number).Rows.Count);
+        }
+
+        [Fact]
         public void OpenedRequestShowsItsDetail()
         {
             int number = NewRequest("Awaiting Request Processing");
