@@ -93,6 +93,75 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.IsType<GatewayException>(completed.Error);
         }
 
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Pumps messages until the item is enabled (a search answered), closing any message box.
+        private static void WaitEnabled(DevExpress.XtraBars.BarItem item)
+        {
+            for (int i = 0; i < 300 && !item.Enabled; i++)
+            {
+                foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    box.Close();
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            Assert.True(item.Enabled);
+        }
+
+        private static int NewArticle(string status, string columns, params object[] values)
+        {
+            int number = new Random().Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, SystemID, TransactionStatus, " + columns +
+                ") VALUES (@p0, 'outside', 'Borrowing', 'Article', 'OTH', @p1, @p2, @p3, @p4)", new object[] { number, status }.Concat(values).ToArray());
+            return number;
+        }
+
+        [Fact]
+        public void PubMedCitationIsImportedIntoTheRequest()
+        {
+            // stubs/Entrez on 127.0.0.1:8370 (ENTREZ_URL), citation 31000001 of its citations.xml.
+            Properties.Settings.Default.NLMEntrezCustomUrl = Environment.GetEnvironmentVariable("ENTREZ_URL") ?? "http://127.0.0.1:8370/entrez/eutils/";
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var pubMed = Field<FormPubMedDocline>(form, "formPubMedDocline");
+                Field<DevExpress.XtraBars.BarItem>(pubMed, "barButtonSearchCombined").PerformClick();
+                var import = Field<DevExpress.XtraBars.BarItem>(pubMed, "barButtonImportCitation");
+                WaitEnabled(import);
+                import.PerformClick();
+                Assert.Equal("The Journal of hospital infection", Field<System.Windows.Forms.Control>(Field<object>(form, "formDetail"), "textBoxJournalTitle").Text);
+                Transaction imported = Field<RequestData>(form, "currentRequest").Transaction;
+                Assert.Equal(new[] { "31000001", "05", "45-51" }, new[] { imported.PMID, imported.PhotoJournalMonth, imported.PhotoJournalInclusivePages });
+                imported.Save();
+            }
+        }
+
+        [Fact]
+        public void CopyrightSearchSavesTheWorkAndItsFee()
+        {
+            Properties.Settings.Default.CccCatalogGatewayUrl = Ccc + "catalogWS";
+            Settings.StaffUsername = "admin";
+            int number = NewArticle("Awaiting Copyright Clearance", "ISSN, PhotoJournalInclusivePages, PhotoJournalYear", "1234-5678", "1-10", "2005");
+            using (var form = new RalbeTec.ILLiad.Client.Borrowing.FormCopyrightUpdate(new Transaction(number)))
+            {
+                // Shown searches the request's ISSN by itself; a request without a publisher too.
+                form.Show();
+                var save = Field<DevExpress.XtraBars.BarItem>(form, "barButtonSaveCopyrightInformation");
+                WaitEnabled(save);
+                save.PerformClick();
+            }
+            Transaction saved = new Transaction(number);
+            Assert.Equal(new object[] { "1001", "Yes", 5.50m, 10 }, new object[] { saved.CCCNumber, saved.CCCOrder, saved.BaseFee, saved.Pages });
+        }
+
         [Fact]
         public void StatusesCountTheRequestsTheLenderMoved()
         {
