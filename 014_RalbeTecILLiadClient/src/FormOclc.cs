@@ -57,11 +57,10 @@ namespace RalbeTec.ILLiad.Client
         private Point currentMousePoint;
 
         /// <summary>
-        /// Set when the form object is constructed, so the first interval measured against it
-        /// counts from construction. DateTime.Now is local clock time. A daylight-saving change or
-        /// a clock adjustment can make an interval measured against it jump, or come out negative.
+        /// When the holdings brushes were last built; none at first, so the first check builds them.
+        /// DateTime.Now is local clock time.
         /// </summary>
-        private DateTime _lastBrushRefresh = DateTime.Now;
+        private DateTime _lastBrushRefresh = DateTime.MinValue;
         /// <summary>
         /// Font wraps an unmanaged GDI+ handle and implements IDisposable. Whichever code creates
         /// the instance stored here owns that handle until Dispose is called, and replacing the

@@ -265,5 +265,61 @@ namespace RalbeTec.ILLiad.Client.Properties
             get { return ((bool)(this["ShowRequestsInTaskbar"])); }
             set { this["ShowRequestsInTaskbar"] = value; }
         }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("LimeGreen")]
+        public System.Drawing.Color ColorBackgroundDayToRespond1
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond1"])); }
+            set { this["ColorBackgroundDayToRespond1"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("YellowGreen")]
+        public System.Drawing.Color ColorBackgroundDayToRespond2
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond2"])); }
+            set { this["ColorBackgroundDayToRespond2"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("Gold")]
+        public System.Drawing.Color ColorBackgroundDayToRespond4
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond4"])); }
+            set { this["ColorBackgroundDayToRespond4"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("Orange")]
+        public System.Drawing.Color ColorBackgroundDayToRespond8
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond8"])); }
+            set { this["ColorBackgroundDayToRespond8"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("DarkOrange")]
+        public System.Drawing.Color ColorBackgroundDayToRespond12
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond12"])); }
+            set { this["ColorBackgroundDayToRespond12"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("OrangeRed")]
+        public System.Drawing.Color ColorBackgroundDayToRespond16
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond16"])); }
+            set { this["ColorBackgroundDayToRespond16"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSetting]
+        [global::System.Configuration.DefaultSettingValue("Firebrick")]
+        public System.Drawing.Color ColorBackgroundDayToRespond20
+        {
+            get { return ((System.Drawing.Color)(this["ColorBackgroundDayToRespond20"])); }
+            set { this["ColorBackgroundDayToRespond20"] = value; }
+        }
     }
 }

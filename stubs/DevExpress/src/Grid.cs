@@ -1227,15 +1227,29 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (rowAppearance.Options.UseForeColor) e.CellStyle.ForeColor = rowAppearance.ForeColor;
                     if (rowAppearance.Options.UseFont && rowAppearance.Font != null) e.CellStyle.Font = rowAppearance.Font;
                 }
-                if (RowCellStyle == null && CustomDrawCell == null) return;
+                if (RowCellStyle == null) return;
                 var appearance = new AppearanceObject();
                 appearance.Font = e.CellStyle.Font ?? grid.Font;
                 appearance.Options.UseFont = false;
-                RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
-                CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column), appearance));
+                RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, column, appearance));
                 if (appearance.Options.UseBackColor) e.CellStyle.BackColor = appearance.BackColor;
                 if (appearance.Options.UseForeColor) e.CellStyle.ForeColor = appearance.ForeColor;
                 if (appearance.Options.UseFont && appearance.Font != null) e.CellStyle.Font = appearance.Font;
+            };
+            // A custom draw gets the cell's graphics and bounds; a cell it leaves undrawn takes its appearance.
+            grid.CellPainting += (s, e) =>
+            {
+                if (filling || CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
+                var appearance = new AppearanceObject();
+                appearance.Font = e.CellStyle.Font ?? grid.Font;
+                appearance.Options.UseFont = false;
+                var args = new RowCellCustomDrawEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column), appearance) { Graphics = e.Graphics, Bounds = e.CellBounds };
+                CustomDrawCell(this, args);
+                if (appearance.Options.UseBackColor) e.CellStyle.BackColor = appearance.BackColor;
+                if (appearance.Options.UseForeColor) e.CellStyle.ForeColor = appearance.ForeColor;
+                if (appearance.Options.UseFont && appearance.Font != null) e.CellStyle.Font = appearance.Font;
+                e.Handled = args.Handled;
             };
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
