@@ -69,6 +69,8 @@ namespace RalbeTec.ILLiad.Client
 
                         //And update the address number
                         currentRequest.Transaction.LenderAddressNumber = frm.AddressNumber;
+                        // The address number editor takes the new number (and shows it as changed).
+                        transactionBindingSource.ResetBindings(false);
                     }
                     finally
                     {
