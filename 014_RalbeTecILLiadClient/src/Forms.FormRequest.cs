@@ -758,6 +758,9 @@ namespace RalbeTec.ILLiad.Client
             }
             finally
             {
+                // The editors take the renewed due date and status, so closing does not validate
+                // the old ones back into the request.
+                formDetail.transactionBindingSource.ResetBindings(false);
                 formDetail.ModifiedFieldProvider.ResetControls();
                 formDetail.ModifiedFieldProvider.ResumeMonitoring();
             }

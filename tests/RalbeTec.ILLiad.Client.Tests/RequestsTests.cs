@@ -141,6 +141,7 @@ namespace RalbeTec.ILLiad.Client.Tests
                 form.Show();
                 Application.DoEvents();
                 typeof(FormRequest).GetMethod("RenewRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+                form.Close();
             }
             Transaction renewed = new Transaction(number);
             Assert.Equal(new DateTime(2030, 1, 24), renewed.DueDate);
