@@ -62,6 +62,12 @@ namespace RalbeTec.ILLiad.Client.Components
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A form reset by an earlier closing handler (FormRequest clears its request while
+            // closing) is no longer watched.
+            if (form == null)
+            {
+                return;
+            }
             Form parent = form.MdiParent;
             if (parent == null)
             {
