@@ -135,7 +135,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void RenewalMovesTheDueDateAndWritesHistory()
         {
             int number = NewRequest("Checked Out to Customer");
-            Transaction.Execute("UPDATE Transactions SET DueDate = @p0, RenewalsAllowed = 'Yes', SystemID = 'OTH' WHERE TransactionNumber = @p1", new DateTime(2030, 1, 10), number);
+            Transaction.Execute("UPDATE Transactions SET DueDate = @p0, RenewalsAllowed = 'Yes', SystemID = 'OTH', AcceptNonEnglish = 'No', AcceptAlternateEdition = 'No', Ariel = 'No', Rush = 'Regular' WHERE TransactionNumber = @p1", new DateTime(2030, 1, 10), number);
             using (var form = new FormRequest(number))
             {
                 form.Show();
