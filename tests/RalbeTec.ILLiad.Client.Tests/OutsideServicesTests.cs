@@ -186,6 +186,22 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void ShippedOclcRequestOpensAndIsReturned()
+        {
+            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>" });
+            new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
+            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
+            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            using (FormOclcRequest form = FormUtility.OpenOclcRequest(created))
+            {
+                typeof(FormOclcRequest).GetMethod("barButtonProcessReturn_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Assert.Equal(RequestStatus.Returned, borrower.RetrieveRequest(created.ID, false).Status);
+            }
+        }
+
+        [Fact]
         public void CustomWorldCatSearchReadsAsAQuery()
         {
             CriteriaOperator criteria = CriteriaOperator.Parse("[Title Phrase] = 'Moby Dick' And ([Author] = 'Melville' Or [ISSN] = '1234-5678')");

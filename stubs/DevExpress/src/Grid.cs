@@ -149,10 +149,10 @@ namespace DevExpress.XtraGrid
         {
             if (currency != null) currency.PositionChanged -= OnPositionChanged;
             // The form's binding context, shared with the form's other bound controls (a UserControl would make its own).
-            BindingContext context = FindForm()?.BindingContext;
-            // A member the source does not hold yet (a relation of tables still being added) has no position yet.
-            try { currency = dataSource != null && context != null ? context[dataSource, dataMember] as CurrencyManager : null; }
-            catch (ArgumentException) { currency = null; }
+            // A member the source does not hold yet (a relation of tables still being added) has no position yet;
+            // nor has, under Mono, a source being reset while the form's binding context is first made.
+            try { BindingContext context = FindForm()?.BindingContext; currency = dataSource != null && context != null ? context[dataSource, dataMember] as CurrencyManager : null; }
+            catch (Exception ex) when (ex is ArgumentException || ex is IndexOutOfRangeException) { currency = null; }
             if (currency != null) currency.PositionChanged += OnPositionChanged;
         }
 
