@@ -152,7 +152,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void CancelledRequestIsSavedWithItsReasonAndNote()
         {
-            Transaction.Execute("INSERT INTO ReasonForCancellation (ProcessType, NVTGC, Reason, DefaultNote) VALUES ('Borrowing', 'ILL', 'Not available', 'No lender')");
+            Transaction.Execute("INSERT INTO ReasonForCancellation (ProcessType, NVTGC, Reason, DefaultNote) VALUES ('Borrowing', 'ILL', 'No copy left', 'No lender')");
             int number = NewRequest("Awaiting Request Processing");
             Transaction.Execute("UPDATE Transactions SET SystemID = 'OTH', AcceptNonEnglish = 'No', AcceptAlternateEdition = 'No', Ariel = 'No', Rush = 'Regular' WHERE TransactionNumber = @p0", number);
             using (var form = new FormRequest(number))
@@ -161,13 +161,14 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Application.DoEvents();
                 var cancellation = Field<Control>(form, "requestCancellation");
                 Field<DevExpress.XtraEditors.CheckEdit>(cancellation, "checkSendEmail").Checked = false;
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(cancellation, "comboBoxReasons").SelectedIndex = 0;
+                var reasons = Field<DevExpress.XtraEditors.ComboBoxEdit>(cancellation, "comboBoxReasons");
+                reasons.SelectedIndex = reasons.Properties.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "No copy left");
                 // The button sits in the drop-down, which only a shown popup makes clickable.
                 cancellation.GetType().GetMethod("buttonCancel_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cancellation, new object[] { null, EventArgs.Empty });
             }
             Transaction cancelled = new Transaction(number);
             Assert.Equal("Cancelled by ILL Staff", cancelled.TransactionStatus);
-            Assert.Equal("Not available", cancelled.ReasonForCancellation);
+            Assert.Equal("No copy left", cancelled.ReasonForCancellation);
             var request = new RequestData(number, RequestDataInfo.Notes | RequestDataInfo.Tracking);
             Assert.StartsWith("No lender", Convert.ToString(request[RequestDataInfo.Notes.ToString()].Rows[0]["Note"]));
             Assert.Equal("Cancelled by ILL Staff", request[RequestDataInfo.Tracking.ToString()].Rows[0]["ChangedTo"]);
