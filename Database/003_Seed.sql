@@ -41,6 +41,8 @@ INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [
     (N'OCLCILLPassword', N'alpha', N'ILL', N'OCLC ILL password', N'OCLC', N'ILL', N'String'),
     (N'SystemIDOCLCSymbol', N'AAA', N'ILL', N'OCLC symbol of the library', N'OCLC', N'ILL', N'String'),
     (N'OCLCILLState', N'OH', N'ILL', N'State or province of the library, for regional holdings', N'OCLC', N'ILL', N'String'),
+    (N'OCLCILLLoanHoldingsPath', N'', N'ILL', N'Custom holdings path the Holdings button searches for loans', N'OCLC', N'ILL', N'String'),
+    (N'OCLCILLArticleHoldingsPath', N'', N'ILL', N'Custom holdings path the Holdings button searches for articles', N'OCLC', N'ILL', N'String'),
     (N'OCLCSRWWebServiceURL', N'http://127.0.0.1:18089/srw', N'ILL', N'Address of the WorldCat search (SRW) service', N'OCLC', N'WorldCat', N'String'),
     (N'OCLCWebServiceV2APIKey', N'standin', N'ILL', N'WSKey for the OCLC Policies Directory', N'OCLC', N'Policies Directory', N'String'),
     (N'CCCUsername', N'illstaff', N'ILL', N'Copyright Clearance Center account', N'Copyright', N'CCC', N'String'),

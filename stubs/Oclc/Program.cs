@@ -76,6 +76,8 @@ class OclcStandIn
         libraries = JsonSerializer.Deserialize<List<Library>>(File.ReadAllText(Path.Combine(dataDir, "libraries.json")));
         records = XDocument.Load(Path.Combine(dataDir, "records.xml")).Root.Elements(Marc + "record").ToList();
         holdings = JsonSerializer.Deserialize<Dictionary<string, List<string>>>(File.ReadAllText(Path.Combine(dataDir, "holdings.json")));
+        // The service always holds a DEFAULT constant data record: it is edited, not made.
+        named["constantData"] = new Dictionary<string, XElement> { ["DEFAULT"] = new XElement("constantData", new XElement(Rs + "id", nextId++), new XElement(Rs + "name", "DEFAULT")) };
     }
 
     public void Handle(HttpListenerContext context)

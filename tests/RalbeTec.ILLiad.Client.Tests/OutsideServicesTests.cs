@@ -196,9 +196,36 @@ namespace RalbeTec.ILLiad.Client.Tests
             Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(created))
             {
+                var title = (DevExpress.XtraEditors.BaseEdit)typeof(FormOclcRequest).GetField("textEditTitle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(created.Title, title.EditValue);
                 typeof(FormOclcRequest).GetMethod("barButtonProcessReturn_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
                 Assert.Equal(RequestStatus.Returned, borrower.RetrieveRequest(created.ID, false).Status);
             }
+        }
+
+        [Fact]
+        public void ConditionalOclcRequestAnsweredNoIsUnfilledThenReceived()
+        {
+            // The lender (BBB) makes the request conditional; the borrower answers No from the request form, which
+            // sends the transaction to unfilled processing; an unfilled request may then be received.
+            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            int number = new Random().Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus) VALUES (@p0, 'oclctest', 'Borrowing', 'Request Sent')", number);
+            var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">" });
+            new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Conditional, created);
+            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
+            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
+                typeof(FormOclcRequest).GetMethod("barButtonConditionalNo_ItemClick", flags).Invoke(form, new object[] { null, null });
+            Assert.Equal("Awaiting Unfilled Processing", new Transaction(number).TransactionStatus);
+            using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
+            {
+                Assert.True(((DevExpress.XtraBars.BarItem)typeof(FormOclcRequest).GetField("barButtonProcessReceive", flags).GetValue(form)).Enabled);
+                typeof(FormOclcRequest).GetMethod("barButtonProcessReceive_ItemClick", flags).Invoke(form, new object[] { null, null });
+            }
+            Assert.Equal(RequestStatus.Received, borrower.RetrieveRequest(created.ID, false).Status);
         }
 
         [Fact]

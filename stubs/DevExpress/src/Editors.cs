@@ -312,6 +312,17 @@ namespace DevExpress.XtraEditors
         }
 
         protected abstract RepositoryItem CreateRepositoryItem();
+
+        /// <summary>
+        /// Mono checks a control's bindings when its binding context changes, which an editor misses when it joins
+        /// a parent that already holds the form's context before it is created: they are checked once it is.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (DataBindings.Count > 0 && BindingContext != null) OnBindingContextChanged(EventArgs.Empty);
+        }
+
         public RepositoryItem Properties { get { return properties; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SuperToolTip SuperTip { get; set; }
