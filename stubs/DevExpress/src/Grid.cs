@@ -1110,6 +1110,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.SuspendLayout();
                 grid.Rows.Clear();
                 grid.Columns.Clear();
+                if (RowHeight > 0) grid.RowTemplate.Height = RowHeight;
                 grid.MultiSelect = OptionsSelection.MultiSelect;
                 grid.RowHeadersVisible = OptionsView.ShowIndicator;
                 grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -1243,7 +1244,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var column = grid.Columns[e.ColumnIndex].Tag as GridColumn;
                 var appearance = new AppearanceObject();
                 appearance.Font = e.CellStyle.Font ?? grid.Font;
-                appearance.Options.UseFont = false;
+                appearance.ForeColor = e.CellStyle.ForeColor;
+                appearance.Options.UseFont = appearance.Options.UseForeColor = false;
                 var args = new RowCellCustomDrawEventArgs(e.RowIndex, column, GetRowCellValue(e.RowIndex, column), appearance) { Graphics = e.Graphics, Bounds = e.CellBounds };
                 CustomDrawCell(this, args);
                 if (appearance.Options.UseBackColor) e.CellStyle.BackColor = appearance.BackColor;

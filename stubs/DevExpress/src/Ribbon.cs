@@ -529,9 +529,21 @@ namespace DevExpress.XtraBars.Ribbon
             UpdateHeight();
         }
 
+        private bool sizing;
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            sizing = true;
+            try { base.SetBoundsCore(x, y, width, height, specified); }
+            finally { sizing = false; }
+        }
+
         private void UpdateHeight()
         {
-            Height = headerStrip.Height + (minimized ? 0 : pageStrip.Height);
+            // A height set while the ribbon is being resized (the page strip wrapping to its new width) is lost to the
+            // native window, which Mono gives the size of the resize: it is set once that is done.
+            if (sizing && IsHandleCreated) { BeginInvoke((Action)UpdateHeight); return; }
+            if (!IsDisposed) Height = headerStrip.Height + (minimized ? 0 : pageStrip.Height);
         }
 
         private void OnItemRightClick(BarItemLink link)
