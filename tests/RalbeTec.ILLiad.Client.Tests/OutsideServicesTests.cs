@@ -204,6 +204,39 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void WorldCatRecordIsSentWithTheLenderAndConstantData()
+        {
+            // From a borrowing request's OCLC tab: search WorldCat (the seeded SRW key names the stand-in), choose a
+            // lender, make the work form (it takes the DEFAULT constant data) and send it.
+            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            int number = new Random().Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, RequestType, ProcessType, TransactionStatus, LoanTitle, ESPNumber, SystemID) VALUES (@p0, 'oclctest', 'Loan', 'Borrowing', 'Awaiting Request Processing', 'The art of war', '1001', 'OCLC')", number);
+            var rs = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            rs.SaveConstantData(new ConstantData { Name = "DEFAULT", BorrowingNotes = "Note " + number });
+            GlobalSettings.ConstantData = rs.SummarizeConstantData();
+            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
+            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var oclc = Field<FormOclc>(form, "formOclc");
+                oclc.Search("(no=\"1001\")");
+                WaitEnabled(Field<DevExpress.XtraBars.BarItem>(oclc, "barButtonDefaultHoldingsMenu"));
+                typeof(FormOclc).GetMethod("AddLender", flags, null, new[] { typeof(string) }, null).Invoke(oclc, new object[] { "BBB" });
+                typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
+                typeof(FormOclc).GetMethod("barButtonSendRequest_ItemClick", flags).Invoke(oclc, new object[] { null, null });
+            }
+            var sent = rs.RetrieveRequest(int.Parse(new Transaction(number).ILLNumber), false);
+            Assert.Equal(new[] { "BBB" }, sent.Lenders.ToArray());
+            Assert.Equal("Note " + number, sent.BorrowingNotes);
+        }
+
+        [Fact]
         public void ConditionalOclcRequestAnsweredNoIsUnfilledThenReceived()
         {
             // The lender (BBB) makes the request conditional; the borrower answers No from the request form, which
