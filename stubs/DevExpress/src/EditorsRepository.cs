@@ -518,6 +518,16 @@ namespace DevExpress.XtraEditors.Repository
         internal object RaiseQueryResultValue(object sender, object value) { var e = new QueryResultValueEventArgs { Value = value }; QueryResultValue?.Invoke(sender, e); return e.Value; }
         internal string RaiseQueryDisplayText(object sender, object value, string text) { var e = new QueryDisplayTextEventArgs(value, text); QueryDisplayText?.Invoke(sender, e); return e.DisplayText; }
         protected override BaseEdit NewEditor() { return new PopupContainerEdit(); }
+
+        /// <summary>An editor made from this item (a ribbon's) shows its popup and asks its value and text here.</summary>
+        protected override void AssignTo(RepositoryItem target)
+        {
+            base.AssignTo(target);
+            if (!(target is RepositoryItemPopupContainerEdit popup)) return;
+            popup.PopupControl = PopupControl;
+            popup.QueryResultValue += (s, e) => QueryResultValue?.Invoke(s, e);
+            popup.QueryDisplayText += (s, e) => QueryDisplayText?.Invoke(s, e);
+        }
     }
 
     /// <summary>Settings of editors that only show a value (progress, pictures); in a grid the value shows as text.</summary>
