@@ -893,6 +893,8 @@ namespace DevExpress.XtraEditors
             if (control == null) return;
             control.OwnerEdit = this;
             control.Visible = true;
+            // The control keeps the place it had on the form unless the drop-down's corner is given it.
+            control.Location = Point.Empty;
             dropDown = new ToolStripDropDown { Padding = Padding.Empty };
             dropDown.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty });
             dropDown.Closed += (s, e) => ClosePopup();
