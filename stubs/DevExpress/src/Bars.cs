@@ -167,7 +167,7 @@ namespace DevExpress.XtraBars
             // The drop-down is read when it opens, so a DropDownControl set after the strip was built still shows.
             if (ButtonStyle == BarButtonStyle.DropDown)
             {
-                ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new ToolStripSplitButton();
+                ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new SplitButton();
                 dd.DropDown = new ToolStripDropDownMenu();
                 // A popup container's own drop-down replaces the menu: Mono sizes a menu before DropDownOpening fills it.
                 dd.DropDownOpening += (s, e) => { if (DropDownControl is PopupControlContainer container) dd.DropDown = container.ItemDropDown(); else FillDropDown(DropDownControl, dd.DropDown); };
@@ -193,6 +193,25 @@ namespace DevExpress.XtraBars
         private static void FillDropDown(Component source, ToolStripDropDown target)
         {
             if (source is PopupMenu menu) menu.FillDropDown(target);
+        }
+
+        /// <summary>Mono places a split button's arrow in its strip's first row: an arrow in a later row is found by its place in the row.</summary>
+        private class SplitButton : ToolStripSplitButton
+        {
+            private bool arrow;
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                arrow = e.X >= Bounds.Right - DropDownButtonWidth - 1 && !DropDownButtonBounds.Contains(e.Location);
+                if (arrow) ShowDropDown();
+                else base.OnMouseDown(e);
+            }
+
+            protected override void OnMouseUp(MouseEventArgs e)
+            {
+                if (arrow) arrow = false;
+                else base.OnMouseUp(e);
+            }
         }
     }
 
