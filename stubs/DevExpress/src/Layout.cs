@@ -381,6 +381,8 @@ namespace DevExpress.XtraLayout
                 var used = new HashSet<Control>();
                 Arrange(root, new Rectangle(2, 2, Math.Max(20, ClientSize.Width - 4), Math.Max(20, ClientSize.Height - 4)), used, true);
                 foreach (var pair in decorations.Where(p => !used.Contains(p.Value)).ToList()) { Controls.Remove(pair.Value); pair.Value.Dispose(); decorations.Remove(pair.Key); }
+                // A control that no shown item places (a hidden item's, or one left out of the layout) is not shown.
+                foreach (Control c in Controls) if (!used.Contains(c)) c.Visible = false;
             }
             finally { ResumeLayout(); arranging = false; }
         }
@@ -458,6 +460,7 @@ namespace DevExpress.XtraLayout
                 Control c = ctlItem.Control;
                 if (!Controls.Contains(c)) Controls.Add(c);
                 c.Visible = true;
+                used.Add(c);
                 Rectangle box = Rectangle.Inflate(r, -2, -2);
                 if (ctlItem.TextVisible && !string.IsNullOrEmpty(ctlItem.Text))
                 {
