@@ -98,6 +98,21 @@ namespace RalbeTec.ILLiad.Client.Tests
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
         }
 
+        // Points the client's OCLC services at the stand-in (OCLC_STANDIN_URL, else 127.0.0.1:18089); returns the Resource Sharing address.
+        private static string UseOclcStandIn()
+        {
+            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
+            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            return ws;
+        }
+
+        // Runs a form's ItemClick handler, as a click on its ribbon button does.
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+        }
+
         // Pumps messages until the item is enabled (a search answered), closing any message box.
         private static void WaitEnabled(DevExpress.XtraBars.BarItem item)
         {
@@ -166,11 +181,9 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void StatusesCountTheRequestsTheLenderMoved()
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
-            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            string ws = UseOclcStandIn();
             var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
-            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
-            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
             using (var form = new FormOclcStatuses())
             {
                 form.Show();
@@ -188,17 +201,14 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void ShippedOclcRequestOpensAndIsReturned()
         {
-            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            string ws = UseOclcStandIn();
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
             var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
-            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
-            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(created))
             {
-                var title = (DevExpress.XtraEditors.BaseEdit)typeof(FormOclcRequest).GetField("textEditTitle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-                Assert.Equal(created.Title, title.EditValue);
-                typeof(FormOclcRequest).GetMethod("barButtonProcessReturn_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Assert.Equal(created.Title, Field<DevExpress.XtraEditors.BaseEdit>(form, "textEditTitle").EditValue);
+                Click(form, "barButtonProcessReturn_ItemClick");
                 Assert.Equal(RequestStatus.Returned, borrower.RetrieveRequest(created.ID, false).Status);
             }
         }
@@ -208,14 +218,12 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // From a borrowing request's OCLC tab: search WorldCat (the seeded SRW key names the stand-in), choose a
             // lender, make the work form (it takes the DEFAULT constant data) and send it.
-            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            string ws = UseOclcStandIn();
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, RequestType, ProcessType, TransactionStatus, LoanTitle, ESPNumber, SystemID) VALUES (@p0, 'oclctest', 'Loan', 'Borrowing', 'Awaiting Request Processing', 'The art of war', '1001', 'OCLC')", number);
             var rs = new ResourceSharingService(ws, "100100100", "alpha", "tests");
             rs.SaveConstantData(new ConstantData { Name = "DEFAULT", BorrowingNotes = "Note " + number });
             GlobalSettings.ConstantData = rs.SummarizeConstantData();
-            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
-            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
             Settings.StaffUsername = "admin";
             GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
             IoCInitialization.Initialize();
@@ -229,7 +237,7 @@ namespace RalbeTec.ILLiad.Client.Tests
                 WaitEnabled(Field<DevExpress.XtraBars.BarItem>(oclc, "barButtonDefaultHoldingsMenu"));
                 typeof(FormOclc).GetMethod("AddLender", flags, null, new[] { typeof(string) }, null).Invoke(oclc, new object[] { "BBB" });
                 typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
-                typeof(FormOclc).GetMethod("barButtonSendRequest_ItemClick", flags).Invoke(oclc, new object[] { null, null });
+                Click(oclc, "barButtonSendRequest_ItemClick");
             }
             var sent = rs.RetrieveRequest(int.Parse(new Transaction(number).ILLNumber), false);
             Assert.Equal(new[] { "BBB" }, sent.Lenders.ToArray());
@@ -241,22 +249,19 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // The lender (BBB) makes the request conditional; the borrower answers No from the request form, which
             // sends the transaction to unfilled processing; an unfilled request may then be received.
-            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
+            string ws = UseOclcStandIn();
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus) VALUES (@p0, 'oclctest', 'Borrowing', 'Request Sent')", number);
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
             var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Conditional, created);
-            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
-            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
-            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
-                typeof(FormOclcRequest).GetMethod("barButtonConditionalNo_ItemClick", flags).Invoke(form, new object[] { null, null });
+                Click(form, "barButtonConditionalNo_ItemClick");
             Assert.Equal("Awaiting Unfilled Processing", new Transaction(number).TransactionStatus);
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
             {
-                Assert.True(((DevExpress.XtraBars.BarItem)typeof(FormOclcRequest).GetField("barButtonProcessReceive", flags).GetValue(form)).Enabled);
-                typeof(FormOclcRequest).GetMethod("barButtonProcessReceive_ItemClick", flags).Invoke(form, new object[] { null, null });
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonProcessReceive").Enabled);
+                Click(form, "barButtonProcessReceive_ItemClick");
             }
             Assert.Equal(RequestStatus.Received, borrower.RetrieveRequest(created.ID, false).Status);
         }
@@ -295,9 +300,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void ResourceSharingSettingsOpen()
         {
-            string ws = (Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/") + "wcirs/ws/";
-            Properties.Settings.Default.OclcEnvironment = "CUSTOM";
-            Properties.Settings.Default.OclcEnvironmentCustomUrl = ws;
+            UseOclcStandIn();
             using (var form = new FormOclcResourceSharingSettings())
             {
                 form.Show();
