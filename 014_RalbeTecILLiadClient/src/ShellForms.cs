@@ -103,6 +103,11 @@ namespace RalbeTec.ILLiad.Client
         {
             return RequestsInStatus("Awaiting Copyright Clearance", null);
         }
+
+        protected override void OpenRow(DataRow row)
+        {
+            FormUtility.OpenRequest(Convert.ToInt32(row["TransactionNumber"]));
+        }
     }
 
     /// <summary>Requests of a process type waiting for the customer to be contacted.</summary>

@@ -308,5 +308,20 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("Cloned Title", read.LoanTitle);
             Assert.Equal(ProcessType.Lending, read.ProcessType);
         }
+
+        [Fact]
+        public void DoubleClickOnTheCopyrightListOpensTheRequest()
+        {
+            int number = NewRequest("Awaiting Copyright Clearance");
+            using (var list = new FormCopyright())
+            {
+                list.Show();
+                DataGridView grid = list.Controls.OfType<DataGridView>().Single();
+                int row = list.Rows.Rows.IndexOf(list.Rows.Select("TransactionNumber = " + number).Single());
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
+            }
+
+            Application.OpenForms.OfType<FormRequest>().Single(f => f.Visible && f.TransactionNumber == number).Dispose();
+        }
     }
 }
