@@ -34,6 +34,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.simpleButtonExportToHTML = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButtonExportToExcel = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonExportToCSV = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             this.SuspendLayout();
@@ -103,10 +104,21 @@ namespace RalbeTec.ILLiad.CustomizationManager
             this.simpleButtonExportToExcel.Text = "Export to Excel";
             this.simpleButtonExportToExcel.Click += new System.EventHandler(this.simpleButtonExportToExcel_Click);
             // 
+            // simpleButtonExportToCSV
+            // 
+            this.simpleButtonExportToCSV.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.simpleButtonExportToCSV.Location = new System.Drawing.Point(394, 616);
+            this.simpleButtonExportToCSV.Name = "simpleButtonExportToCSV";
+            this.simpleButtonExportToCSV.Size = new System.Drawing.Size(101, 23);
+            this.simpleButtonExportToCSV.TabIndex = 6;
+            this.simpleButtonExportToCSV.Text = "Export to CSV";
+            this.simpleButtonExportToCSV.Click += new System.EventHandler(this.simpleButtonExportToCSV_Click);
+            // 
             // ChangeHistoryControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.Controls.Add(this.simpleButtonExportToCSV);
             this.Controls.Add(this.simpleButtonExportToExcel);
             this.Controls.Add(this.simpleButtonExportToHTML);
             this.Controls.Add(this.labelControl2);
@@ -128,5 +140,6 @@ namespace RalbeTec.ILLiad.CustomizationManager
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.SimpleButton simpleButtonExportToHTML;
         private DevExpress.XtraEditors.SimpleButton simpleButtonExportToExcel;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonExportToCSV;
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using RalbeTec.ILLiad.CustomizationManager.Wizards;
 using Xunit;
@@ -49,6 +51,32 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             {
                 Assert.Contains("TestHistoryOld", File.ReadAllText(Path.Combine(dir, file)));
             }
+        }
+
+        [Fact]
+        public void ChangeHistoryExportsToCSVFromItsButton()
+        {
+            Db.Init();
+            Db.Scalar("DELETE FROM CustomizationTracking WHERE CustKey = 'TestHistoryCsv'");
+            Db.Scalar("INSERT INTO CustomizationTracking (CustKey, NVTGC, ChangedBy, ChangedTime, ValueChangedFrom, ValueChangedTo) VALUES ('TestHistoryCsv', 'ILL', 'admin', @p0, 'a', 'b')", DateTime.Now);
+            string file = Path.Combine(Path.GetTempPath(), "cm-history-" + Guid.NewGuid().ToString("N") + ".txt");
+            ChangeHistoryControl history = new ChangeHistoryControl(0);
+
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Text == "Save Report As...").ToList())
+                    {
+                        dialog.Controls.OfType<ComboBox>().Single(c => c.Text.StartsWith("CustKeyTracking_")).Text = file;
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                Db.Field<DevExpress.XtraEditors.SimpleButton>(history, "simpleButtonExportToCSV").PerformClick();
+            }
+
+            Assert.Contains("TestHistoryCsv", File.ReadAllText(file));
         }
     }
 }
