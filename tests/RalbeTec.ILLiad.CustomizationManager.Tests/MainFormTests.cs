@@ -50,5 +50,14 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             ((IRefreshable)addons).Refresh();
             Assert.Contains(addons.Addons, a => a.Name == "TestRefreshAddon");
         }
+
+        [Fact]
+        public void ProductVersionIsTheProgramsVersionForTheVersionCheck()
+        {
+            // Application.ProductVersion of the program is its informational version.
+            System.Reflection.Assembly program = typeof(FormMain).Assembly;
+            string productVersion = ((System.Reflection.AssemblyInformationalVersionAttribute)program.GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false).Single()).InformationalVersion;
+            Assert.Equal(program.GetName().Version, new Version(productVersion));
+        }
     }
 }
