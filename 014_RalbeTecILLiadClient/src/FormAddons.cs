@@ -250,6 +250,8 @@ namespace RalbeTec.ILLiad.Client
             // not thrown away by the reload.
             if (!SaveAnyChanges()) return;
 
+            // Stops the environments of addons deactivated here and starts those activated.
+            LuaApi.UpdateScriptInfoList(LuaApi.GetScriptInfo(false));
             LuaApi.ReloadScripts();
             LoadAddons();
             UpdateStatus("Cache reset.");

@@ -195,5 +195,32 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("A Title", imported.Single().Value);
             Assert.Equal("Transaction.LoanTitle", imported.Single().TargetField);
         }
+
+        [Fact]
+        public void SystemAddonDeactivatedInManageAddonsStopsAtOnce()
+        {
+            int number = NewRequest("Checked Out to Customer");
+            WriteAddon("Quieted", "System",
+                "function Init() RegisterSystemEventHandler('BorrowingRequestCheckedInFromCustomer', 'OnCheckIn') end\n" +
+                "function OnCheckIn(args) ExecuteCommand('AddNote', {GetFieldValue('Transaction', 'TransactionNumber'), 'Still active'}) end");
+            StartEngine();
+
+            using (var form = new FormAddons())
+            {
+                form.Show();
+                Field<BarButtonItem>(form, "barButtonReloadAddons").PerformClick();
+                Field<GridView>(form, "gridViewAddons").FocusedRowHandle = 0;
+                Field<RadioGroup>(form, "radioGroupActive").EditValue = false;
+                Field<BarButtonItem>(form, "barButtonSaveAddonSettings").PerformClick();
+            }
+
+            using (var form = new FormBorrowingCheckIn())
+            {
+                form.AddItem(number.ToString());
+                form.ProcessPendingItems();
+            }
+
+            Assert.Empty(Transaction.Query("SELECT Note FROM Notes WHERE TransactionNumber = @p0 AND Note = 'Still active'", number).Rows);
+        }
     }
 }

@@ -628,7 +628,9 @@ namespace RalbeTec.Scripting.LuaApi
                      // until their form is unregistered.
                      if (currentEnv is SystemScriptEnvironment)
                      {
-                        if (removedScripts.Contains(currentEnv.Info))
+                        // Matched by Name, as the lists are: ReloadScripts replaces the ScriptInfo
+                        // objects that running environments were started with.
+                        if (removedScripts.Exists(script => script.Name.Equals(currentEnv.Info.Name)))
                         {
                            currentEnv.Stop();
                            // Static values are cleared by the old info so that the replacement
@@ -636,7 +638,7 @@ namespace RalbeTec.Scripting.LuaApi
                            ScriptEnvironmentBase.ClearStaticValuesByScriptInfo(currentEnv.Info);
                            _environments.Remove(currentEnv);
                         }
-                        else if (replacedOldScripts.Contains(currentEnv.Info))
+                        else if (replacedOldScripts.Exists(script => script.Name.Equals(currentEnv.Info.Name)))
                         {
                            //Start from entirely scratch with the new environment.
                            ScriptInfo replacement = scriptList.Find(info => info.Name.Equals(currentEnv.Info.Name));
