@@ -44,7 +44,6 @@ namespace DevExpress.XtraBars
         public bool CloseSubMenuOnClick { get; set; } = true;
         public bool CausesValidation { get; set; }
         public BarMenuMerge MergeType { get; set; }
-        public int MergeOrder { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         /// <summary>The other items of the ribbon or bar manager that owns this one.</summary>
         internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? Enumerable.Empty<BarItem>()).Where(i => i != this); } }
@@ -262,7 +261,6 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        public bool AutoSize { get; set; } = true;
         internal override ToolStripItem CreateToolStripItem() { return new ToolStripLabel(); }
         protected internal override void OnClick(BarItemLink link) { }
     }
@@ -272,12 +270,10 @@ namespace DevExpress.XtraBars
     {
         /// <summary>The links as the designer writes them; setting it replaces the item links.</summary>
         public LinksInfo LinksPersistInfo { get { return new LinksInfo(ItemLinks); } }
-        public MenuDrawMode MenuDrawMode { get; set; }
         public BarSubItem() { ItemLinks = new BarItemLinkCollection(null); ItemLinks.Changed += (s, e) => Update(); }
         public BarSubItem(BarManager manager, string caption) : this() { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarItemLinkCollection ItemLinks { get; }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); }
         internal override ToolStripItem CreateToolStripItem() { return new ToolStripDropDownButton(); }
         internal override void Sync(ToolStripItem tsi, BarItemLink link)
@@ -383,7 +379,6 @@ namespace DevExpress.XtraBars
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
         public void RemoveAt(int index) { Remove(list[index]); }
-        public int IndexOf(BarItemLink link) { return list.IndexOf(link); }
         public BarItemLink Insert(int index, BarItem item) { var link = Add(item); list.Remove(link); list.Insert(index, link); OnChanged(); return link; }
         private readonly List<BarItemLink> list = new List<BarItemLink>();
         internal BarItemLinkCollection(object owner) { OwnerObject = owner; }
@@ -419,7 +414,6 @@ namespace DevExpress.XtraBars
         }
 
         public void Remove(BarItem item) { foreach (var link in list.Where(l => l.Item == item).ToList()) Remove(link); }
-        public bool Contains(BarItemLink link) { return list.Contains(link); }
         public void Clear() { foreach (var link in list.ToList()) Remove(link); }
         internal void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         internal void RaiseItemRightClick(BarItemLink link) { ItemRightClick?.Invoke(link); }
@@ -444,7 +438,6 @@ namespace DevExpress.XtraBars
     public class PopupMenuBase : Component, ISupportInitialize
     {
         public MenuDrawMode MenuDrawMode { get; set; }
-        public LinksInfo LinksPersistInfo { get { return new LinksInfo(ItemLinks); } }
         /// <summary>True while the menu is shown.</summary>
         public bool Opened { get { return Visible; } }
         private ContextMenuStrip menu;
@@ -459,7 +452,6 @@ namespace DevExpress.XtraBars
         public event EventHandler CloseUp;
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void RemoveLink(BarItemLink link) { ItemLinks.Remove(link); }
         public void ClearLinks() { ItemLinks.Clear(); }
 
@@ -554,17 +546,11 @@ namespace DevExpress.XtraBars
 
     public class BarDockControl : Control
     {
-        public BarManager Manager { get; set; }
     }
 
     /// <summary>Owns items and context menus of a form without a ribbon.</summary>
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
-        public BarAndDockingController Controller { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
         private Form form;
         public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
@@ -577,7 +563,6 @@ namespace DevExpress.XtraBars
         public BarManagerItems Items { get; } = new BarManagerItems();
         public int MaxItemId { get; set; }
         public BarMdiMenuMergeStyle MdiMenuMergeStyle { get; set; }
-        public PopupMenu GetPopupContextMenu(Control control) { return menus.TryGetValue(control, out var m) ? m : null; }
         private readonly Dictionary<Control, PopupMenu> menus = new Dictionary<Control, PopupMenu>();
 
         /// <summary>Makes the menu the control's right-click menu.</summary>
@@ -617,9 +602,6 @@ namespace DevExpress.XtraBars
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
     public class BarManagerProperties
@@ -726,8 +708,6 @@ namespace DevExpress.XtraBars
     {
         public BarButtonGroup() { ItemLinks = new BarItemLinkCollection(null); }
         public BarItemLinkCollection ItemLinks { get; }
-        public void AddItem(BarItem item) { ItemLinks.Add(item); }
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         internal override ToolStripItem CreateToolStripItem() { return new ToolStripDropDownButton(); }
         internal override void Sync(ToolStripItem tsi, BarItemLink link)
         {

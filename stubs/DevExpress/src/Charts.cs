@@ -42,13 +42,12 @@ namespace DevExpress.XtraCharts
     {
         public Color Color { get; set; }
         public bool ColorEach { get; set; }
-        internal virtual ViewType Kind { get { return ViewType.Bar; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
     public class SideBySideBarSeriesView : SeriesViewBase { }
-    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } internal override ViewType Kind { get { return ViewType.Line; } } }
-    public class StackedAreaSeriesView : SeriesViewBase { internal override ViewType Kind { get { return ViewType.StackedArea; } } }
+    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } }
+    public class StackedAreaSeriesView : SeriesViewBase { }
 
     public class SeriesLabelBase : ISupportInitialize
     {

@@ -24,14 +24,11 @@ namespace DevExpress.XtraEditors
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
-    public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     /// <summary>A panel that scrolls its controls.</summary>
     public class XtraScrollableControl : ScrollableControl
     {
         public XtraScrollableControl() { AutoScroll = true; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>The panel a PopupContainerEdit drops down.</summary>
@@ -43,7 +40,6 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
     public static class XtraMessageBox
@@ -64,11 +60,7 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ImageLocation ImageLocation { get; set; }
         public IStyleController StyleController { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public bool AllowFocus { get; set; } = true;
     }
 
     public class LabelControl : Label
@@ -109,7 +101,6 @@ namespace DevExpress.XtraEditors
             get { return borderStyle; }
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -119,7 +110,6 @@ namespace DevExpress.XtraEditors
     {
         private bool showCaption = true;
         private string caption = "";
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public override string Text { get { return caption; } set { caption = value ?? ""; base.Text = showCaption ? caption : ""; } }
         public bool ShowCaption { get { return showCaption; } set { showCaption = value; base.Text = value ? caption : ""; } }
         void ISupportInitialize.BeginInit() { }
@@ -170,17 +160,11 @@ namespace DevExpress.XtraEditors
         }
         public new BorderStyles BorderStyle { get; set; }
         public SplitCollapsePanel CollapsePanel { get; set; }
-        public SplitFixedPanel FixedPanel { get; set; }
         /// <summary>Which panels show: Panel1 or Panel2 alone collapses the other.</summary>
         public SplitPanelVisibility PanelVisibility
         {
             get { return split.Panel1Collapsed ? SplitPanelVisibility.Panel2 : split.Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
             set { split.Panel1Collapsed = value == SplitPanelVisibility.Panel2; split.Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
-        }
-        public bool Collapsed
-        {
-            get { return CollapsePanel == SplitCollapsePanel.Panel1 ? split.Panel1Collapsed : CollapsePanel == SplitCollapsePanel.Panel2 && split.Panel2Collapsed; }
-            set { if (CollapsePanel == SplitCollapsePanel.Panel1) split.Panel1Collapsed = value; else if (CollapsePanel == SplitCollapsePanel.Panel2) split.Panel2Collapsed = value; }
         }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -229,37 +213,15 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxControl : ListBox, ISupportInitialize
     {
-        private ListBoxDrawItemEventHandler drawItem;
         private ListBoxItemCollection items;
         public new ListBoxItemCollection Items { get { return items ?? (items = new ListBoxItemCollection(this)); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
         /// <summary>Without a ValueMember the selected item is the selected value.</summary>
         public new object SelectedValue { get { return string.IsNullOrEmpty(ValueMember) ? SelectedItem : base.SelectedValue; } set { if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value; else base.SelectedValue = value; } }
         public IStyleController StyleController { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ItemCount { get { return Items.Count; } }
-        public bool HotTrackItems { get; set; }
         public void MakeItemVisible(int index) { if (index >= 0 && index < Items.Count) TopIndex = Math.Min(index, TopIndex); }
         public void SelectAll() { if (SelectionMode == SelectionMode.MultiSimple || SelectionMode == SelectionMode.MultiExtended) for (int i = 0; i < Items.Count; i++) SetSelected(i, true); }
-        public void UnSelectAll() { ClearSelected(); }
-        /// <summary>Lets handlers draw the items (colors through Appearance, or all of it when Handled).</summary>
-        public new event ListBoxDrawItemEventHandler DrawItem
-        {
-            add { drawItem += value; DrawMode = DrawMode.OwnerDrawFixed; }
-            remove { drawItem -= value; }
-        }
-        protected override void OnDrawItem(DrawItemEventArgs e)
-        {
-            if (drawItem == null || e.Index < 0) { base.OnDrawItem(e); return; }
-            var appearance = new AppearanceObject();
-            var args = new ListBoxDrawItemEventArgs(e.Graphics, appearance, e.Bounds, Items[e.Index], e.Index, e.State);
-            drawItem(this, args);
-            if (args.Handled) return;
-            bool selected = (e.State & DrawItemState.Selected) != 0;
-            using (var back = new SolidBrush(selected ? SystemColors.Highlight : appearance.Options.UseBackColor ? appearance.BackColor : BackColor))
-                e.Graphics.FillRectangle(back, e.Bounds);
-            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), appearance.Font ?? Font, e.Bounds, selected ? SystemColors.HighlightText : appearance.Options.UseForeColor ? appearance.ForeColor : ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
-        }
         public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -290,8 +252,6 @@ namespace DevExpress.XtraEditors
             get { return toolTip; }
             set { toolTip = value; if (tip == null && !string.IsNullOrEmpty(value)) tip = new ToolTip(); tip?.SetToolTip(this, value); foreach (Control c in Controls) tip?.SetToolTip(c, value); }
         }
-        public string ToolTipTitle { get; set; }
-        public ToolTipIconType ToolTipIconType { get; set; }
     }
 
     [DefaultBindingProperty("EditValue")]
@@ -324,7 +284,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItem Properties { get { return properties; } }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SuperToolTip SuperTip { get; set; }
         /// <summary>The bar manager or ribbon whose menus the editor would use.</summary>
         public object MenuManager { get; set; }
@@ -376,7 +335,6 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged() { EditValueChanged?.Invoke(this, EventArgs.Empty); properties.RaiseEditValueChanged(this); }
         public event EventHandler PropertiesChanged;
-        public string EditorTypeName { get { return GetType().Name; } }
         public bool IsModified { get; set; }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
@@ -461,8 +419,6 @@ namespace DevExpress.XtraEditors
 
         public override string Text { get { return Box.Text; } set { EditValue = value; } }
         public string SelectedText { get { return Box.SelectedText; } set { Box.SelectedText = value; } }
-        public int SelectionStart { get { return Box.SelectionStart; } set { Box.SelectionStart = value; } }
-        public int SelectionLength { get { return Box.SelectionLength; } set { Box.SelectionLength = value; } }
         public void SelectAll() { Box.SelectAll(); }
 
         protected override void ValueToInner(object value) { Box.Text = value == null ? "" : Convert.ToString(value); }
@@ -568,7 +524,6 @@ namespace DevExpress.XtraEditors
         public object SelectedItem { get { return Combo.SelectedItem; } set { Combo.SelectedItem = value; } }
         public override string Text { get { return Combo.Text; } set { EditValue = value; } }
         public void ShowPopup() { if (Combo.IsHandleCreated) Combo.DroppedDown = true; }
-        public void ClosePopup() { if (Combo.IsHandleCreated) Combo.DroppedDown = false; }
         protected virtual void OnPopup() { }
 
         protected virtual void BuildItems()
@@ -646,8 +601,6 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : BaseEdit
     {
         public event ProcessNewValueEventHandler ProcessNewValue;
-        /// <summary>Offers a typed text that matches no row to ProcessNewValue handlers; true when one took it.</summary>
-        internal bool RaiseProcessNewValue(object text) { var e = new ProcessNewValueEventArgs(text); ProcessNewValue?.Invoke(this, e); return e.Handled; }
         private readonly ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         /// <summary>True while the data source is re-bound, when the combo's passing selections are no user change.</summary>
         private bool rebinding;
@@ -671,8 +624,6 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return combo.Text; } set { combo.Text = value; } }
         public void ShowPopup() { if (combo.IsHandleCreated) combo.DroppedDown = true; }
 
-        /// <summary>The row of the data source that EditValue points at.</summary>
-        public object GetSelectedDataRow() { return combo.SelectedItem; }
 
         protected override void OnPropertiesChanged()
         {
@@ -853,7 +804,6 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
-        public decimal Value { get { return Convert.ToDecimal(EditValue ?? 0m); } set { EditValue = value; } }
 
         protected override void ValueToInner(object value)
         {
@@ -883,7 +833,6 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
-        public bool IsPopupOpen { get { return dropDown != null && dropDown.Visible; } }
         public event EventHandler Popup;
         public event EventHandler Closed;
 
@@ -923,8 +872,6 @@ namespace DevExpress.XtraEditors
         // base.Add / base.Insert: a plain Add(item) would pick Add(object) again and never end.
         public CheckedListBoxItem Add(object value) { var i = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); base.Add(i); return i; }
         public CheckedListBoxItem Add(object value, bool isChecked) { var i = new CheckedListBoxItem(value, isChecked); base.Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description) { var i = new CheckedListBoxItem(value, description); base.Add(i); return i; }
-        public CheckedListBoxItem Add(object value, string description, CheckState state, bool enabled) { var i = new CheckedListBoxItem(value, description, state, enabled); base.Add(i); return i; }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) base.Add(i); }
         public void Insert(int index, object value) { base.Insert(index, value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
     }
@@ -960,10 +907,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         public int ItemCount { get { return Items.Count; } }
         public int SelectedIndex { get { return box.SelectedIndex; } set { box.SelectedIndex = value; } }
-        public object SelectedItem { get { return SelectedIndex < 0 ? null : Items[SelectedIndex]; } }
-        public object SelectedValue { get { return SelectedIndex < 0 ? null : Items[SelectedIndex].Value; } }
-        public SelectionMode SelectionMode { get { return box.SelectionMode; } set { box.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; } }
-        public bool CheckOnClick { get { return box.CheckOnClick; } set { box.CheckOnClick = value; } }
         // One column: Mono's multi-column list box throws (GetItemRectangle) when a layout sizes it.
         public bool MultiColumn { get; set; }
         public SortOrder SortOrder { get; set; }
@@ -973,16 +916,9 @@ namespace DevExpress.XtraEditors
         public event ListBoxDrawItemEventHandler DrawItem;
         /// <summary>The checked items (CheckedListBoxItem).</summary>
         public System.Collections.Generic.List<CheckedListBoxItem> CheckedItems { get { return Items.Where(i => i.CheckState == CheckState.Checked).ToList(); } }
-        public System.Collections.Generic.List<int> CheckedIndices { get { return Enumerable.Range(0, Items.Count).Where(i => Items[i].CheckState == CheckState.Checked).ToList(); } }
 
-        public bool GetItemChecked(int index) { return Items[index].CheckState == CheckState.Checked; }
-        public CheckState GetItemCheckState(int index) { return Items[index].CheckState; }
-        public object GetItemValue(int index) { return Items[index].Value; }
-        public string GetItemText(int index) { return Items[index].ToString(); }
         public void SetItemChecked(int index, bool value) { SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked); }
         public void SetItemCheckState(int index, CheckState state) { Items[index].CheckState = state; box.SetItemCheckState(index, state); }
-        public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, false); }
         public int FindString(string text) { return box.FindString(text); }
         public int IndexFromPoint(Point p) { return box.IndexFromPoint(p); }
         public void SetSelected(int index, bool value) { box.SetSelected(index, value); }

@@ -166,7 +166,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Enter;
         public event EventHandler Leave;
         public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
         internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseLeave(object sender) { Leave?.Invoke(sender, EventArgs.Empty); }
         /// <summary>Lets ParseEditValue handlers turn what the user entered into the value to store.</summary>
@@ -179,13 +178,11 @@ namespace DevExpress.XtraEditors.Repository
         }
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public bool AllowFocused { get; set; } = true;
         public DefaultBoolean AllowNullInput { get; set; }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public bool Enabled { get; set; } = true;
         public void BeginUpdate() { }
         public void EndUpdate() { OnChanged(); }
 
@@ -257,9 +254,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool AcceptsReturn { get; set; } = true;
 
-        public bool AcceptsTab { get; set; }
 
-        public bool WordWrap { get; set; } = true;
         protected override BaseEdit NewEditor() { return new MemoEdit(); }
         private ScrollBars scrollBars = ScrollBars.Vertical;
         public ScrollBars ScrollBars { get { return scrollBars; } set { scrollBars = value; OnChanged(); } }
@@ -287,7 +282,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool SingleClick { get; set; }
 
-        public Color LinkColor { get; set; }
         protected override BaseEdit NewEditor() { return new HyperLinkEdit(); }
     }
 
@@ -360,7 +354,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public int Columns { get; set; }
 
-        public bool EnableFocusRect { get; set; }
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         protected override BaseEdit NewEditor() { return new RadioGroup(); }
@@ -380,7 +373,6 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors.Controls
 {
     public enum StyleIndeterminate { Unchecked, Checked, Grayed, Inactive, InactiveChecked }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
 
     /// <summary>A value to convert (ParseEditValue / FormatEditValue); a handler sets Value and Handled.</summary>
     public class ConvertEditValueEventArgs : EventArgs
@@ -429,7 +421,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckState CheckState { get { return checkState; } set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
         internal event EventHandler CheckStateChanged;
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
@@ -454,12 +445,7 @@ namespace DevExpress.XtraEditors.Mask
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
     }
 }
 
@@ -475,8 +461,6 @@ namespace DevExpress.XtraEditors.Repository
         public HorzAlignment GlyphAlignment { get; set; }
         public object ValueGrayed { get; set; }
         public bool AutoWidth { get; set; }
-        public CheckStyles CheckStyle { get; set; }
-        public bool AllowGrayed { get; set; }
         private string caption = "";
         public string Caption { get { return caption; } set { caption = value ?? ""; OnChanged(); } }
     }
@@ -486,13 +470,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemDateEdit() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public RepositoryItemDateEdit CalendarTimeProperties { get { return this; } }
         public RepositoryItemDateEdit VistaTimeProperties { get { return this; } }
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
-        public DateTime MinValue { get; set; } = DateTime.MinValue;
-        public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
         protected override BaseEdit NewEditor() { return new DateEdit(); }
     }
 
@@ -533,30 +510,19 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>Settings of editors that only show a value (progress, pictures); in a grid the value shows as text.</summary>
     public class RepositoryItemProgressBar : RepositoryItem
     {
-        public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
     }
     public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar
     {
-        public int MarqueeAnimationSpeed { get; set; }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureBoxSizeMode SizeMode { get; set; }
-        public bool ShowMenu { get; set; }
-        public object PictureStoreMode { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
     }
 
     public class RepositoryItemImageEdit : RepositoryItemButtonEdit
     {
-        public PictureBoxSizeMode SizeMode { get; set; }
-        public bool ShowIcon { get; set; }
         public object Images { get; set; }
     }
 }

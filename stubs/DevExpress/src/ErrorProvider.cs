@@ -1,7 +1,6 @@
 // Stand-in for DevExpress (DevExpress.XtraEditors.DXErrorProvider) on the WinForms ErrorProvider.
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
@@ -17,7 +16,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer container) { container?.Add(this); }
         public ContainerControl ContainerControl { get { return provider.ContainerControl; } set { provider.ContainerControl = value; } }
-        public bool HasErrors { get { return errors.Values.Any(t => t != ErrorType.None); } }
 
         public void SetError(Control control, string text) { SetError(control, text, ErrorType.Default); }
         public void SetError(Control control, string text, ErrorType type)
@@ -28,7 +26,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
 
         public string GetError(Control control) { return provider.GetError(control); }
-        public void ClearErrors() { foreach (var c in errors.Keys.ToList()) SetError(c, ""); }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }

@@ -27,7 +27,6 @@ namespace DevExpress.Data.Filtering
             parser.ExpectEnd();
             return result;
         }
-        public static string ToString(CriteriaOperator criteria) { return criteria?.ToString() ?? ""; }
         internal abstract string ToSql();
     }
 
@@ -91,13 +90,6 @@ namespace DevExpress.Data.Filtering
         public GroupOperator(params CriteriaOperator[] operands) : this(GroupOperatorType.And, operands) { }
         public GroupOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
-        public static CriteriaOperator And(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.And, operands); }
-        public static CriteriaOperator Or(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.Or, operands); }
-        public static CriteriaOperator Combine(GroupOperatorType type, params CriteriaOperator[] operands)
-        {
-            var present = operands.Where(o => !ReferenceEquals(o, null)).ToArray();
-            return present.Length == 0 ? null : present.Length == 1 ? present[0] : new GroupOperator(type, present);
-        }
         public override string ToString() { return string.Join(" " + OperatorType + " ", Operands.Select(o => o is GroupOperator ? "(" + o + ")" : o.ToString())); }
         internal override string ToSql() { return "(" + string.Join(" " + OperatorType.ToString().ToLowerInvariant() + " ", Operands.Select(o => o.ToSql())) + ")"; }
     }
@@ -269,18 +261,7 @@ namespace DevExpress.XtraEditors.Filtering
         public IList<CriteriaOperator> AdditionalOperands { get; }
     }
 
-    public class GroupNode : IGroupNode
-    {
-        public GroupNode(GroupType type, ICollection<INode> subNodes) { NodeType = type; SubNodes = new List<INode>(subNodes ?? new INode[0]); }
-        public GroupType NodeType { get; set; }
-        public IList<INode> SubNodes { get; }
-    }
 
-    public class DefaultNodesFactory : INodesFactory
-    {
-        public IClauseNode Create(ClauseType type, OperandProperty firstOperand, ICollection<CriteriaOperator> operands) { return new ClauseNode(type, firstOperand, operands); }
-        public IGroupNode Create(GroupType type, ICollection<INode> subNodes) { return new GroupNode(type, subNodes); }
-    }
 
     /// <summary>A field the filter control offers.</summary>
     public class FilterColumn
@@ -289,7 +270,6 @@ namespace DevExpress.XtraEditors.Filtering
         public virtual string ColumnCaption { get; set; }
         public virtual Type ColumnType { get; set; } = typeof(string);
         public virtual DevExpress.XtraEditors.Repository.RepositoryItem ColumnEditor { get; set; }
-        public virtual System.Drawing.Image Image { get; set; }
     }
 
     public class UnboundFilterColumn : FilterColumn
@@ -336,10 +316,6 @@ namespace DevExpress.XtraEditors
 
         public FilterColumnCollection FilterColumns { get; } = new FilterColumnCollection();
         public bool SortFilterColumns { get; set; } = true;
-        public bool ShowOperandTypeIcon { get; set; }
-        public bool ShowGroupCommandsIcon { get; set; }
-        public object SourceControl { get; set; }
-        public INodesFactory NodesFactory { get; set; } = new DefaultNodesFactory();
         public event FilterChangedEventHandler FilterChanged;
 
         public CriteriaOperator FilterCriteria
@@ -359,7 +335,6 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Lists the filter columns; a subclass may answer its own column for a field.</summary>
         public void SetFilterColumnsCollection(FilterColumnCollection columns) { FilterColumns.Clear(); FilterColumns.AddRange(columns); ShowFields(); }
-        protected virtual FilterColumn GetFilterColumnForField(string fieldName) { return FilterColumns.FirstOrDefault(c => c.FieldName == fieldName); }
         protected void ShowFields()
         {
             fieldList.Items.Clear();

@@ -28,8 +28,6 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator
     {
         public System.Windows.Forms.Padding Margin { get; set; }
-        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public bool Visible { get; set; }
         public string Name { get; set; }
     }
 
@@ -42,7 +40,6 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
         private DevExpress.Utils.ToolTipController toolTipController;
         public event EventHandler DataSourceChanged;
         public event EventHandler DefaultViewChanged;
@@ -53,7 +50,6 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView { get { return MainView; } }
         public BaseView FocusedView { get { return MainView; } set { } }
         public ViewRepositoryCollection Views { get { return ViewCollection; } }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public void ForceInitialize() { mainView?.Reload(); }
         /// <summary>The view shown at a point (the main view; the stand-in shows no detail views).</summary>
         public BaseView GetViewAt(Point point) { return MainView; }
@@ -92,7 +88,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
         public event KeyEventHandler EditorKeyDown;
         internal void RaiseEditorKeyDown(KeyEventArgs e) { EditorKeyDown?.Invoke(this, e); }
         internal bool IsUpdateLocked { get { return lockCount > 0; } }
@@ -247,16 +242,10 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public DefaultBoolean AllowFilter { get; set; }
-        public bool AllowShowHide { get; set; } = true;
     }
 
     public class GridColumnSortInfo
@@ -288,8 +277,6 @@ namespace DevExpress.XtraGrid.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public ColumnSortOrder SortOrder { get; set; }
-        public object Tag { get; set; }
         public ColumnView View { get; internal set; }
         public int GroupIndex { get; set; } = -1;
         public int SortIndex { get; set; } = -1;
@@ -297,15 +284,12 @@ namespace DevExpress.XtraGrid.Columns
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public string ToolTip { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public DevExpress.XtraGrid.Views.Base.ColumnFilterInfo FilterInfo { get; set; } = new DevExpress.XtraGrid.Views.Base.ColumnFilterInfo();
         private DevExpress.XtraGrid.GridColumnSummaryItem summaryItem;
         /// <summary>The footer summary of this column's values.</summary>
         public DevExpress.XtraGrid.GridColumnSummaryItem SummaryItem { get { return summaryItem ?? (summaryItem = new DevExpress.XtraGrid.GridColumnSummaryItem { Column = this }); } }
         public DevExpress.XtraGrid.GridColumnSummaryItemCollection Summary { get; } = new DevExpress.XtraGrid.GridColumnSummaryItemCollection();
-        public DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs LastSort { get; internal set; }
         public void BestFit() { View?.BestFitColumns(); }
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         public bool Visible
         {
@@ -442,7 +426,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public Rectangle Bounds { get; internal set; }
 
-        public string DisplayText { get; set; }
         public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; CellValue = cellValue; Appearance = appearance; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
@@ -484,7 +467,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow { get { return false; } }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -498,7 +480,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ListSourceRowIndex2 { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get { return Column?.SortOrder ?? DevExpress.Data.ColumnSortOrder.None; } }
     }
     public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
 
@@ -542,18 +523,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set { expression = string.IsNullOrEmpty(value) ? null : value; if (expression == null) columns.Clear(); }
         }
         public ViewColumnFilterInfo this[GridColumn column] { get { return columns.FirstOrDefault(c => c.Column == column); } }
-        public int Count { get { return columns.Count; } }
-        public void Remove(GridColumn column) { columns.RemoveAll(c => c.Column == column); }
-        public bool IsEmpty { get { return string.IsNullOrEmpty(Expression); } }
         public void Clear() { expression = null; columns.Clear(); }
-        public DevExpress.Data.Filtering.CriteriaOperator Criteria { get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(Expression); } set { Expression = value?.ToString() ?? ""; } }
-        public void Add(GridColumn column, ColumnFilterInfo info)
-        {
-            Remove(column);
-            if (info == null) return;
-            columns.Add(new ViewColumnFilterInfo(column, info));
-            if (column != null) column.FilterInfo = info;
-        }
     }
 
     public enum ColumnFilterType { None, Value, AutoFilter, Custom }
@@ -565,11 +535,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnFilterInfo(string filterString) { FilterString = filterString; Type = ColumnFilterType.Custom; }
         public ColumnFilterInfo(DevExpress.Data.Filtering.CriteriaOperator criteria) : this(criteria?.ToString()) { }
         public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { DisplayText = displayText; }
-        public static ColumnFilterInfo Empty { get { return new ColumnFilterInfo(); } }
         public string FilterString { get; set; }
         public string DisplayText { get; set; }
         public ColumnFilterType Type { get; set; }
-        public DevExpress.Data.Filtering.CriteriaOperator FilterCriteria { get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(FilterString); } }
     }
 
     public class PopupMenuShowingEventArgs : EventArgs
@@ -577,7 +545,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public PopupMenuShowingEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hitInfo) { Menu = menu; HitInfo = hitInfo; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; }
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; }
-        public DevExpress.XtraGrid.Menu.GridMenuType MenuType { get { return DevExpress.XtraGrid.Menu.GridMenuType.Row; } }
         public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
@@ -593,30 +560,17 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
-        public AppearanceObject Preview { get; } = new AppearanceObject();
     }
-    public class GridOptionsDetail { public bool AllowOnlyOneMasterRowExpanded { get; set; } public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; public bool EnableDetailToolTip { get; set; } }
-    public class GridOptionsFilter { public bool ShowAllTableValuesInFilterPopup { get; set; } public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool AllowMultiSelectInCheckedFilterPopup { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
-    public class GridOptionsLayout { public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; public string LayoutVersion { get; set; } }
-    public class OptionsColumnLayout { public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } }
-    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; }
+    public class GridOptionsDetail { public bool AllowOnlyOneMasterRowExpanded { get; set; } public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool SmartDetailExpand { get; set; } = true; public bool AllowZoomDetail { get; set; } = true; public bool EnableDetailToolTip { get; set; } }
+    public class GridOptionsFilter { public bool ShowAllTableValuesInFilterPopup { get; set; } }
+    public class GridOptionsLayout { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public string LayoutVersion { get; set; } }
+    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
 
     public class RowStyleEventArgs : RowEventArgs
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) : base(rowHandle) { Appearance = appearance; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -641,7 +595,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridMenuEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, ViewInfo.GridHitInfo hitInfo) { Menu = menu; HitInfo = hitInfo; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; }
         public ViewInfo.GridHitInfo HitInfo { get; }
-        public DevExpress.XtraGrid.Menu.GridMenuType MenuType { get { return DevExpress.XtraGrid.Menu.GridMenuType.Row; } }
         public bool Allow { get; set; } = true;
     }
     public delegate void GridMenuEventHandler(object sender, GridMenuEventArgs e);
@@ -652,17 +605,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowDeleteRows { get; set; } = true;
-        public bool AllowAddRows { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
     }
     public class GridOptionsSelection : ColumnViewOptionsSelection
     {
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
     }
     public class GridOptionsView : ColumnViewOptionsView
     {
@@ -673,14 +620,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowPreview { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
-        public DefaultBoolean ShowHorzLines { get; set; }
-        public DefaultBoolean ShowVertLines { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -689,7 +628,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowRowSizing { get; set; }
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
     }
 
     public class GridOptionsPrint
@@ -763,7 +701,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
         public string GroupFormat { get; set; }
         public string ChildGridLevelName { get; set; }
         public int DetailHeight { get; set; }
@@ -771,18 +708,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public int LevelIndent { get; set; }
         public int RowHeight { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
-        public string ViewCaption { get; set; }
-        public DevExpress.XtraGrid.Views.Base.ColumnView SourceView { get; set; }
         /// <summary>The grid's data source (the grid control's).</summary>
         public object DataSource { get { return GridControl?.DataSource; } }
-        /// <summary>The filter the user set (kept as criteria; the stand-in shows every row).</summary>
-        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria { get; set; }
         public ViewFilter ActiveFilter { get; } = new ViewFilter();
         public bool ActiveFilterEnabled { get; set; } = true;
         public string ActiveFilterString { get { return ActiveFilter.Expression; } set { ActiveFilter.Expression = value ?? ""; } }
         public void ClearColumnsFilter() { ActiveFilter.Clear(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void Focus() { GridControl?.Grid.Focus(); }
-        public bool IsFocusedView { get { return GridControl?.ContainsFocus ?? false; } }
         public void MoveNext() { if (FocusedRowHandle + 1 < DataRowCount) FocusedRowHandle = FocusedRowHandle + 1; }
         public void MovePrev() { if (FocusedRowHandle > 0) FocusedRowHandle = FocusedRowHandle - 1; }
         public void MakeRowVisible(int rowHandle) { var grid = GridControl?.Grid; if (grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count && grid.Rows[rowHandle].Visible) try { grid.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } }
@@ -794,7 +726,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsMasterRow(int rowHandle) { return false; }
         public int GetRowLevel(int rowHandle) { return 0; }
         public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex >= 0 && visibleIndex < DataRowCount ? visibleIndex : GridControl.InvalidRowHandle; }
-        public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         public int GetNextVisibleRow(int visibleIndex) { return visibleIndex + 1 < DataRowCount ? visibleIndex + 1 : GridControl.InvalidRowHandle; }
         public int GetPrevVisibleRow(int visibleIndex) { return visibleIndex > 0 ? visibleIndex - 1 : GridControl.InvalidRowHandle; }
         public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
@@ -802,9 +733,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
         public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) { return groupRowHandle; }
         public object GetGroupRowValue(int rowHandle) { return null; }
-        public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { GroupRowExpanded?.Invoke(this, new RowEventArgs(rowHandle)); }
         public void CollapseGroupRow(int rowHandle) { GroupRowCollapsed?.Invoke(this, new RowEventArgs(rowHandle)); }
         public void ExpandMasterRow(int rowHandle) { }
@@ -829,8 +758,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         return info;
         }
-        public GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
-        internal void RaiseLayoutUpgrade(string previousVersion) { LayoutUpgrade?.Invoke(this, new DevExpress.Utils.LayoutUpgradeEventArgs(previousVersion)); }
         #endregion
         private IList list;
         private PropertyDescriptorCollection props;
@@ -863,7 +790,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public Color BackColor { get { return Grid?.DefaultCellStyle.BackColor ?? SystemColors.Window; } }
         public bool IsLockUpdate { get { return dataLock > 0 || (GridControl?.IsUpdateLocked ?? false); } }
         public BaseEdit ActiveEditor { get { return activeEditor; } }
-        public bool IsEditing { get { return activeEditor != null; } }
 
         protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior() { return new GridOptionsBehavior(); }
         protected virtual ColumnViewOptionsSelection CreateOptionsSelection() { return new GridOptionsSelection(); }
@@ -932,7 +858,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return row == null || pd == null ? null : pd.GetValue(row);
         }
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
 
         public string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
@@ -978,7 +903,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
 
         private static object ConvertTo(object value, Type type)
         {
@@ -1022,24 +946,7 @@ namespace DevExpress.XtraGrid.Views.Base
             Reload();
         }
 
-        public void DeleteSelectedRows()
-        {
-            dataLock++;
-            try { foreach (int h in GetSelectedRows().OrderByDescending(h => h)) if (IsValidRowHandle(h) && !list.IsFixedSize) list.RemoveAt(h); }
-            finally { dataLock--; }
-            Reload();
-        }
 
-        public void AddNewRow()
-        {
-            if (list is IBindingList bl && bl.AllowNew)
-            {
-                object row = bl.AddNew();
-                (row as IEditableObject)?.EndEdit();
-                Reload();
-                FocusedRowHandle = list.IndexOf(row) >= 0 ? list.IndexOf(row) : DataRowCount - 1;
-            }
-        }
 
         public void BeginDataUpdate() { dataLock++; }
         public void EndDataUpdate() { if (dataLock > 0 && --dataLock == 0) Reload(); }
@@ -1326,7 +1233,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public void MoveFirst() { FocusedRowHandle = GetRowHandle(0); }
-        public void MoveLast() { FocusedRowHandle = GetRowHandle(DataRowCount - 1); }
 
         public void RefreshRow(int rowHandle)
         {
@@ -1364,11 +1270,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count) grid.Rows[rowHandle].Selected = true;
         }
 
-        public void UnselectRow(int rowHandle)
-        {
-            DataGridView grid = Grid;
-            if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count) grid.Rows[rowHandle].Selected = false;
-        }
 
         public void ClearSelection() { Grid?.ClearSelection(); }
 
@@ -1520,10 +1421,7 @@ namespace DevExpress.XtraGrid
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
-        public object Tag { get; set; }
 
-        /// <summary>The summary of the rows' values of the field.</summary>
-        public object Calculate(ColumnView view, IEnumerable<int> rowHandles) { return Calculate(view, rowHandles, FieldName); }
         internal object Calculate(ColumnView view, IEnumerable<int> rowHandles, string fieldName)
         {
             var values = rowHandles.Select(h => view.GetRowCellValue(h, fieldName)).Where(v => v != null && v != DBNull.Value).ToList();
@@ -1595,13 +1493,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; }
         public GridColumn Column { get; set; }
         public Point HitPoint { get; set; }
-        public bool IsValid { get { return HitTest != GridHitTest.None; } }
         public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator || HitTest == GridHitTest.RowCellEmptyArea; } }
         public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-        public bool InDataRow { get { return InRow && RowHandle >= 0; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel || HitTest == GridHitTest.ColumnEmptyArea; } }
-        public bool InGroupRow { get { return InRow && RowHandle < 0; } }
     }
 
     /// <summary>Drawing information of a grid (row bounds); the stand-in knows the rows' rectangles.</summary>
@@ -1609,7 +1502,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         private readonly DataGridView grid;
         internal GridViewInfo(DataGridView grid) { this.grid = grid; }
-        public Rectangle ViewRects { get { return grid?.ClientRectangle ?? Rectangle.Empty; } }
         public GridRowInfo GetGridRowInfo(int rowHandle) { return grid != null && rowHandle >= 0 && rowHandle < grid.Rows.Count ? new GridRowInfo(rowHandle, grid.GetRowDisplayRectangle(rowHandle, false)) : null; }
     }
 
@@ -1625,7 +1517,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 namespace DevExpress.XtraGrid.Menu
 {
     using DevExpress.Utils.Menu;
-    public enum GridMenuType { Column, Group, Summary, Row, User }
 
     /// <summary>A grid's context menu (its items are DXMenuItems).</summary>
     public class GridViewMenu : DXPopupMenu
@@ -1633,60 +1524,10 @@ namespace DevExpress.XtraGrid.Menu
         public GridViewMenu(DevExpress.XtraGrid.Views.Grid.GridView view) { View = view; }
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; }
     }
-    public class GridViewColumnMenu : GridViewMenu { public GridViewColumnMenu(DevExpress.XtraGrid.Views.Grid.GridView view) : base(view) { } }
 }
 
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    /// <summary>A card-like view; shown as the grid's rows in the stand-in.</summary>
-    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView
-    {
-        public LayoutView() { }
-        public LayoutView(GridControl grid) : base(grid) { }
-        public DevExpress.XtraLayout.LayoutControlGroup TemplateCard { get; set; }
-        public Size CardMinSize { get; set; }
-        public LayoutViewOptionsView OptionsView2 { get; } = new LayoutViewOptionsView();
-    }
-    public class LayoutViewOptionsView { public bool ShowCardCaption { get; set; } public bool ShowHeaderPanel { get; set; } }
-    public class LayoutViewColumn : DevExpress.XtraGrid.Columns.GridColumn
-    {
-        public LayoutViewField LayoutViewField { get; set; }
-    }
-    public class LayoutViewField : DevExpress.XtraLayout.LayoutControlItem { }
-    public class LayoutViewCard : DevExpress.XtraLayout.LayoutControlGroup { }
-}
-
-namespace DevExpress.XtraGrid.Views.Card
-{
-    public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
-    {
-        public CardView() { }
-        public CardView(GridControl grid) : base(grid) { }
-        public int CardWidth { get; set; }
-        public string CardCaptionFormat { get; set; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.BandedGrid
-{
-    public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
-    {
-        public BandedGridView() { }
-        public BandedGridView(GridControl grid) : base(grid) { }
-        public GridBandCollection Bands { get; } = new GridBandCollection();
-    }
-    public class AdvBandedGridView : BandedGridView { }
-    public class GridBand
-    {
-        public string Caption { get; set; }
-        public string Name { get; set; }
-        public int VisibleIndex { get; set; }
-        public int Width { get; set; }
-        public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>();
-    }
-    public class GridBandCollection : List<GridBand> { public void AddRange(GridBand[] bands) { base.AddRange(bands); } }
-    public class BandedGridColumn : DevExpress.XtraGrid.Columns.GridColumn { }
-}
+namespace DevExpress.XtraGrid.Views.Card { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class NamespaceMarker { } }
 
 namespace DevExpress.XtraPrinting
 {
@@ -1703,18 +1544,5 @@ namespace DevExpress.XtraPrinting
         public TextExportOptions() : this("\t") { }
         public TextExportOptions(string separator) { Separator = separator; }
         public string Separator { get; set; }
-    }
-}
-
-namespace DevExpress.XtraGrid
-{
-    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
-    public class NavigatorButtons
-    {
-        public NavigatorButton Append { get; } = new NavigatorButton();
-        public NavigatorButton Remove { get; } = new NavigatorButton();
-        public NavigatorButton Edit { get; } = new NavigatorButton();
-        public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 }

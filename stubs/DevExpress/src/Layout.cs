@@ -34,7 +34,6 @@ namespace DevExpress.XtraLayout.Utils
         private readonly LayoutGroup owner;
         internal BaseItemCollection(LayoutGroup owner) { this.owner = owner; }
         public void AddRange(IEnumerable<BaseLayoutItem> items) { foreach (var i in items.ToList()) Add(i); }
-        public BaseLayoutItem FindByName(string name) { return this.FirstOrDefault(i => i.Name == name); }
         protected override void InsertItem(int index, BaseLayoutItem item)
         {
             if (owner != null) { item.Parent?.Items.Remove(item); item.Parent = owner; }
@@ -64,7 +63,6 @@ namespace DevExpress.XtraLayout.Converter
     {
         public LayoutConverter() { }
         public LayoutConverter(IContainer container) { container?.Add(this); }
-        public Control LayoutControl { get; set; }
     }
 }
 
@@ -85,8 +83,6 @@ namespace DevExpress.XtraLayout
 
     public class OptionsItemText
     {
-        public bool AlignControlsWithHiddenText { get; set; }
-        public int TextToControlDistance { get; set; } = 5;
         public TextAlignMode TextAlignMode { get; set; }
     }
 
@@ -100,14 +96,12 @@ namespace DevExpress.XtraLayout
     public class OptionsToolTip
     {
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
     }
 
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
     }
 
     /// <summary>An entry of a layout: a caption and (for a control item) a control.</summary>
@@ -137,7 +131,6 @@ namespace DevExpress.XtraLayout
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowHide { get; set; } = true;
-        public object Tag { get; set; }
         /// <summary>The group the item stands in (null when hidden or not placed).</summary>
         public LayoutGroup Parent { get; internal set; }
         public string ParentName { get { return Parent?.Name; } }
@@ -146,7 +139,6 @@ namespace DevExpress.XtraLayout
         /// <summary>True when the item is not placed in the layout (or its Visibility is Never).</summary>
         public bool IsHidden { get { return Visibility == LayoutVisibility.Never || Visibility == LayoutVisibility.OnlyInCustomization || (Parent == null && Owner?.Root != this) || (Parent != null && Parent.IsHidden); } }
         public bool IsInTabbedGroup { get { return Parent?.ParentTabbedGroup != null; } }
-        public bool IsGroup { get { return this is LayoutGroup; } }
         internal virtual void Changed() { Owner?.ArrangeItems(); }
         public void BeginInit() { }
         public void EndInit() { Changed(); }
@@ -182,7 +174,6 @@ namespace DevExpress.XtraLayout
         public bool Enabled { get; set; } = true;
         public bool ExpandButtonVisible { get; set; }
         public bool ExpandOnDoubleClick { get; set; }
-        public bool Expanded { get; set; } = true;
         public GroupElementLocation HeaderButtonsLocation { get; set; }
         public bool AllowCustomizeChildren { get; set; } = true;
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
@@ -190,10 +181,7 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) Changed(); }
         internal override void Changed() { if (updateCount == 0) base.Changed(); }
-        public void AddRange(BaseLayoutItem[] items) { Items.AddRange(items); }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
-        public LayoutControlItem AddItem(string text, Control control) { var item = new LayoutControlItem { Text = text, Control = control }; Items.Add(item); return item; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
         public void Remove(BaseLayoutItem item) { Items.Remove(item); }
         /// <summary>The tabbed group whose page this group is (null when it is not a page).</summary>
         public TabbedControlGroup ParentTabbedGroup { get; internal set; }
@@ -267,7 +255,6 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean ShowTabHeader { get; set; }
         /// <summary>Puts the group back into the layout after a user hid it (nothing to undo in the stand-in).</summary>
         public void RestoreFromCustomization() { Changed(); }
-        public LayoutControlGroup AddTabPage(string text) { var p = new LayoutControlGroup { Text = text }; TabPages.Add(p); return p; }
     }
 
     /// <summary>Places the controls of its Root group's items (see the file comment).</summary>
@@ -319,7 +306,6 @@ namespace DevExpress.XtraLayout
         public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
         public bool AllowCustomization { get; set; } = true;
         public string LayoutVersion { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         private static void Collect(LayoutGroup group, List<BaseLayoutItem> all)
         {
@@ -329,18 +315,10 @@ namespace DevExpress.XtraLayout
         }
 
         public BaseLayoutItem AddItem(BaseLayoutItem item) { return root.AddItem(item); }
-        public LayoutControlItem AddItem(string text, Control control)
-        {
-            if (!Controls.Contains(control)) Controls.Add(control);
-            return root.AddItem(text, control);
-        }
-        public LayoutControlItem GetItemByControl(Control control) { return Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control); }
 
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) ArrangeItems(); }
         public void BestFit() { ArrangeItems(); }
-        public void ShowCustomizationForm() { }
-        public void HideCustomizationForm() { }
         public event EventHandler HideCustomization;
 
         /// <summary>

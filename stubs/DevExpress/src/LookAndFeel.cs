@@ -29,7 +29,6 @@ namespace DevExpress.Skins
             }
         }
 
-        public bool IsRegistered(string name) { return name != null && skins.ContainsKey(name); }
     }
 }
 
@@ -43,7 +42,6 @@ namespace DevExpress.LookAndFeel
 
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public string SkinName { get { return skinName; } set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public string ActiveSkinName { get { return UseDefaultLookAndFeel && this != Default ? Default.ActiveSkinName : SkinName; } }
         public event EventHandler StyleChanged;
 
         public void SetSkinStyle(string name)

@@ -87,7 +87,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
 
-        public Image Glyph { get; set; }
 
         public event RibbonPageGroupEventHandler CaptionButtonClick;
 
@@ -107,7 +106,6 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get { return visible; } set { visible = value; Page?.OnChanged(); } }
         public bool ShowCaptionButton { get; set; } = true;
         public bool AllowTextClipping { get; set; } = true;
-        public object Tag { get; set; }
         public RibbonPage Page { get; internal set; }
     }
 
@@ -133,8 +131,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string Text { get { return text; } set { text = value; Ribbon?.OnPagesChanged(); } } // the header shows the text
         public string Name { get; set; }
         public string KeyTip { get; set; }
-        public object Tag { get; set; }
-        public Image Image { get; set; }
         public bool Visible
         {
             get { return visible; }
@@ -259,7 +255,6 @@ namespace DevExpress.XtraBars.Ribbon
         public Control BottomPaneControlContainer { get; set; }
         public Control RightPaneControlContainer { get; set; }
         public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
 
         /// <summary>The item links, then the right pane (when shown) and the bottom pane.</summary>
         internal override void FillDropDown(ToolStripDropDown dropDown)
@@ -300,7 +295,6 @@ namespace DevExpress.XtraBars.Ribbon
 
         public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
 
-        public BarAndDockingController Controller { get; set; }
         private readonly ToolStrip headerStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
         private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true, LayoutStyle = ToolStripLayoutStyle.Flow };
         private readonly RibbonPageCategory defaultCategory;
@@ -407,7 +401,6 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        public RibbonPage GetPageByName(string name) { return VisiblePages.FirstOrDefault(p => p.Name == name); }
 
         /// <summary>Shows the pages of another ribbon in this one.</summary>
         public void MergeRibbon(RibbonControl child)

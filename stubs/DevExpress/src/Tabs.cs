@@ -36,7 +36,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject PageClient { get; } = new AppearanceObject();
-        public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
     /// <summary>A page; a page that is not PageVisible is taken off its control's tabs.</summary>
@@ -68,10 +67,8 @@ namespace DevExpress.XtraTab
 
         public PageAppearance Appearance { get; } = new PageAppearance();
         public override string Text { get { return Tab.Text; } set { Tab.Text = value; } }
-        public Image Image { get; set; }
         public XtraTabControl TabControl { get; internal set; }
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
-        public string Tooltip { get; set; }
         public bool PageVisible
         {
             get { return pageVisible; }
@@ -84,7 +81,6 @@ namespace DevExpress.XtraTab
         private readonly XtraTabControl owner;
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         protected override void InsertItem(int index, XtraTabPage item) { base.InsertItem(index, item); item.TabControl = owner; owner.ShowPages(); }
         protected override void RemoveItem(int index) { this[index].TabControl = null; base.RemoveItem(index); owner.ShowPages(); }
     }
@@ -123,8 +119,6 @@ namespace DevExpress.XtraTab
             get { return tabs.Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : tabs.Alignment == TabAlignment.Left ? TabHeaderLocation.Left : tabs.Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top; }
             set { tabs.Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; }
         }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtons HeaderButtons { get; set; }
 
         public XtraTabPage SelectedTabPage
         {
@@ -169,7 +163,6 @@ namespace DevExpress.XtraTabbedMdi
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
         public DevExpress.Utils.SuperToolTip SuperTip { get; set; }
-        public string Tooltip { get; set; }
         public Form MdiChild { get; }
         public string Text { get { return MdiChild.Text; } }
         public Image Image { get; set; }
@@ -224,7 +217,6 @@ namespace DevExpress.XtraTabbedMdi
         public DevExpress.Utils.DefaultBoolean AllowDragDrop { get; set; }
         public DevExpress.Utils.DefaultBoolean FloatOnDoubleClick { get; set; }
         public DevExpress.Utils.DefaultBoolean FloatOnDrag { get; set; }
-        public DevExpress.Utils.DefaultBoolean FloatPageDragMode { get; set; }
         public DevExpress.XtraBars.BarAndDockingController Controller { get; set; }
         public event FloatingCancelEventHandler BeginFloating;
         public event FloatingEventHandler EndFloating;

@@ -34,7 +34,6 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
     public class TreeListOptionsView
@@ -229,7 +228,6 @@ namespace DevExpress.XtraTreeList
         }
 
         public void CollapseAll() { View.CollapseAll(); }
-        public void ExpandAll() { View.ExpandAll(); }
 
         public int TopVisibleNodeIndex
         {
@@ -261,8 +259,6 @@ namespace DevExpress.XtraTreeList
 
         public void BeginUpdate() { View.BeginUpdate(); }
         public void EndUpdate() { View.EndUpdate(); }
-        public void BeginUnboundLoad() { View.BeginUpdate(); }
-        public void EndUnboundLoad() { View.EndUpdate(); }
         public void ClearNodes() { Nodes.Clear(); }
 
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); View.Font = Font; }
@@ -296,8 +292,6 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         public void SetValue(object column, object value) { int index = column is TreeListColumn c ? c.AbsoluteIndex : column is int i ? i : TreeList.Columns[(string)column]?.AbsoluteIndex ?? -1; SetValue(index, value); }
         public int ImageIndex { get { return TreeNode.ImageIndex; } set { TreeNode.ImageIndex = value; TreeNode.SelectedImageIndex = value; } }
-        public int SelectImageIndex { get { return TreeNode.SelectedImageIndex; } set { TreeNode.SelectedImageIndex = value; } }
-        public int StateImageIndex { get { return TreeNode.ImageIndex; } set { TreeNode.ImageIndex = value; } }
         private object[] values;
         internal readonly TreeNode TreeNode;
 
@@ -315,28 +309,18 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeList TreeList { get; }
         public TreeListNodes Nodes { get; }
         public object Tag { get; set; }
-        public TreeListNode ParentNode { get { return Of(TreeNode.Parent); } }
         public int Level { get { return TreeNode.Level; } }
         public bool HasChildren { get { return Nodes.Count > 0; } set { } }
-        public int Id { get { return TreeNode.Index; } }
         public bool Expanded
         {
             get { return TreeNode.IsExpanded; }
             set { if (value) TreeNode.Expand(); else TreeNode.Collapse(); }
         }
-        public bool Selected { get { return TreeList.FocusedNode == this; } }
 
         public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < values.Length ? values[columnIndex] : null; }
-        public object GetValue(object column) { return column is TreeListColumn c ? GetValue(c.AbsoluteIndex) : column is int i ? GetValue(i) : GetValue(TreeList.Columns[(string)column]?.AbsoluteIndex ?? -1); }
         public void SetValue(int columnIndex, object value) { if (columnIndex < 0) return; if (columnIndex >= values.Length) Array.Resize(ref values, columnIndex + 1); values[columnIndex] = value; UpdateText(); }
         public string GetDisplayText(int columnIndex) { return Convert.ToString(GetValue(columnIndex)) ?? ""; }
-        public string GetDisplayText(object column) { return Convert.ToString(GetValue(column)) ?? ""; }
 
-        internal bool IsDescendantOf(TreeListNode node)
-        {
-            for (var p = ParentNode; p != null; p = p.ParentNode) if (p == node) return true;
-            return false;
-        }
 
         internal void UpdateText()
         {
@@ -353,9 +337,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; }
         public int Count { get { return items.Count; } }
         public TreeListNode this[int index] { get { return TreeListNode.Of(items[index]); } }
-        public TreeListNode FirstNode { get { return Count > 0 ? this[0] : null; } }
         internal void Add(TreeListNode node) { items.Add(node.TreeNode); }
-        public void Remove(TreeListNode node) { items.Remove(node.TreeNode); tree.OnNodeRemoved(node); }
         public void Clear() { items.Clear(); tree.OnNodeRemoved(null); }
         public IEnumerator<TreeListNode> GetEnumerator() { return items.Cast<TreeNode>().Select(TreeListNode.Of).ToList().GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }

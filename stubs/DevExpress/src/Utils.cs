@@ -93,7 +93,6 @@ namespace DevExpress.Utils
             get { return new ImageCollectionStreamer(list.ImageStream); }
             set { if (value?.Stream != null) list.ImageStream = value.Stream; }
         }
-        public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
         public Color TransparentColor { get { return list.TransparentColor; } set { list.TransparentColor = value; } }
         internal ImageList ImageList { get { return list; } }
         void ISupportInitialize.BeginInit() { }
@@ -111,7 +110,6 @@ namespace DevExpress.Utils
         internal ImageCollectionImages(ImageList list) { this.list = list; }
         public int Count { get { return list.Images.Count; } }
         public Image this[int index] { get { return list.Images[index]; } }
-        public void Add(Image image) { list.Images.Add(image); }
         public void SetKeyName(int index, string name)
         {
             while (list.Images.Count <= index) list.Images.Add(new Bitmap(list.ImageSize.Width, list.ImageSize.Height));
@@ -130,8 +128,6 @@ namespace DevExpress.Utils
     {
         public string Text { get; set; }
         public int LeftIndent { get; set; }
-        public Image Image { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : ToolTipItem { }
@@ -157,7 +153,6 @@ namespace DevExpress.Utils
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public DefaultBoolean AllowHtmlText { get; set; }
-        public int MaxWidth { get; set; }
         public void Setup(SuperToolTipSetupArgs args)
         {
             Items.Clear();
@@ -205,7 +200,6 @@ namespace DevExpress.Utils
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipType ToolTipType { get; set; }
-        public ToolTipIconType IconType { get; set; }
     }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -227,7 +221,6 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
         public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
-        public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
         public ToolTipControlInfo ActiveObjectInfo { get; private set; }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
@@ -300,11 +293,6 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuCheckItem : DXMenuItem
-    {
-        public bool Checked { get; set; }
-        internal override ToolStripItem ToToolStripItem() { var i = (ToolStripMenuItem)base.ToToolStripItem(); i.Checked = Checked; i.Click += (s, e) => Checked = !Checked; return i; }
-    }
 
     public class DXSubMenuItem : DXMenuItem
     {
@@ -347,7 +335,6 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum CollectionChangeActionEx { Add, Remove, Refresh }
 
     public class SelectionChangedEventArgs : EventArgs
     {
@@ -414,6 +401,5 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
         public bool ShowCaretInReadOnly { get; set; }
         public DevExpress.Utils.DefaultBoolean AllowHtmlDraw { get; set; }
-        public int MaxHeight { get; set; }
     }
 }

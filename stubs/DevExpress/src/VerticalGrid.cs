@@ -20,8 +20,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public string Caption { get; set; }
         public RepositoryItem RowEdit { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
-        public bool ReadOnly { get; set; }
-        public FormatInfo Format { get; } = new FormatInfo();
     }
 
     public class BaseRow : Component
@@ -33,7 +31,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
     }
 
     public class EditorRow : BaseRow { }
-    public class CategoryRow : BaseRow { }
 
     public class VGridRows : Collection<BaseRow>
     {
@@ -55,7 +52,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public int ListSourceRowIndex { get; }
         public object Value { get; set; }
         public bool IsGetData { get; }
-        public bool IsSetData { get { return !IsGetData; } }
     }
     public delegate void CustomDataEventHandler(object sender, CustomDataEventArgs e);
 
@@ -65,8 +61,6 @@ namespace DevExpress.XtraVerticalGrid.Events
         public BaseRow Row { get; }
         public AppearanceObject Appearance { get; }
         public object CellValue { get; }
-        public string CellText { get; set; }
-        public bool Handled { get; set; }
     }
     public delegate void CustomDrawRowValueCellEventHandler(object sender, CustomDrawRowValueCellEventArgs e);
 }
@@ -76,11 +70,9 @@ namespace DevExpress.XtraVerticalGrid
     public class VGridAppearanceCollection
     {
         public AppearanceObject RecordValue { get; } = new AppearanceObject();
-        public AppearanceObject RowHeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Category { get; } = new AppearanceObject();
     }
     public class VGridOptionsBehavior { public bool Editable { get; set; } = true; }
-    public class VGridOptionsView { public bool AutoScaleBands { get; set; } public bool ShowButtons { get; set; } = true; }
+    public class VGridOptionsView { public bool AutoScaleBands { get; set; } }
 
     public class VGridControl : Control, ISupportInitialize
     {
@@ -140,8 +132,6 @@ namespace DevExpress.XtraVerticalGrid
 
         private void OnChanged(object sender, EventArgs e) { Fill(); }
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); Hook(); Fill(); }
-        public void RefreshDataSource() { Fill(); }
-        public void UpdateRows() { Fill(); }
 
         internal void Fill()
         {
