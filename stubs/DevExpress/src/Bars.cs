@@ -492,7 +492,6 @@ namespace DevExpress.XtraBars
     {
         public PopupMenu() { }
         public PopupMenu(IContainer container) : base(container) { }
-        public PopupMenu(BarManager manager) { Manager = manager; }
     }
 
     /// <summary>A panel of controls shown as a drop-down.</summary>
@@ -613,7 +612,6 @@ namespace DevExpress.XtraBars
 
     public class BarManagerCategory
     {
-        public BarManagerCategory() { }
         public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
         public string Name { get; set; }
         public Guid Guid { get; set; }
@@ -627,7 +625,6 @@ namespace DevExpress.XtraBars
     /// <summary>Look-and-feel settings shared by bars; nothing a user sees in the stand-in.</summary>
     public class BarAndDockingController : Component, ISupportInitialize
     {
-        public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public BarManagerProperties PropertiesBar { get; } = new BarManagerProperties();

@@ -64,8 +64,6 @@ namespace DevExpress.XtraCharts
         public Series() { Points.Changed += (s, e) => Owner?.Invalidate(); }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public Series(string name) : this() { Name = name; }
-        public Series(string name, ViewType view) : this(name) { ChangeView(view); }
         public string Name { get; set; }
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public SeriesViewBase View { get; set; } = new SideBySideBarSeriesView();

@@ -172,14 +172,7 @@ namespace DevExpress.XtraEditors
 
     public class ListBoxDrawItemEventArgs : EventArgs
     {
-        public ListBoxDrawItemEventArgs(Graphics graphics, AppearanceObject appearance, Rectangle bounds, object item, int index, DrawItemState state) { Graphics = graphics; Appearance = appearance; Bounds = bounds; Item = item; Index = index; State = state; }
-        public Graphics Graphics { get; }
         public AppearanceObject Appearance { get; }
-        public Rectangle Bounds { get; }
-        public object Item { get; }
-        public int Index { get; }
-        public DrawItemState State { get; }
-        public bool Handled { get; set; }
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 

@@ -107,7 +107,6 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, ColumnSortOrder sortOrder)
             : this(fieldName, caption) { Width = width; FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; SortOrder = sortOrder; }
@@ -386,7 +385,6 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A text typed into a look-up that matches no row; a handler may add it (Handled) to the data source.</summary>
     public class ProcessNewValueEventArgs : EventArgs
     {
-        public ProcessNewValueEventArgs(object value) { DisplayValue = value; }
         public object DisplayValue { get; set; }
         public bool Handled { get; set; }
     }
@@ -408,19 +406,14 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItem
     {
-        public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
         public CheckedListBoxItem(object value, bool isChecked) : this(value) { CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
-        public CheckedListBoxItem(object value, string description) : this(value) { Description = description; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { CheckState = checkState; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
         private CheckState checkState;
         /// <summary>Set in code, the list that shows the item checks or clears its box.</summary>
         public CheckState CheckState { get { return checkState; } set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
         internal event EventHandler CheckStateChanged;
-        public bool Enabled { get; set; } = true;
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 

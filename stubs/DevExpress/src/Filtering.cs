@@ -32,7 +32,6 @@ namespace DevExpress.Data.Filtering
 
     public class OperandProperty : CriteriaOperator
     {
-        public OperandProperty() { }
         public OperandProperty(string propertyName) { PropertyName = propertyName; }
         public string PropertyName { get; set; }
         public override string ToString() { return "[" + PropertyName + "]"; }
@@ -64,18 +63,13 @@ namespace DevExpress.Data.Filtering
 
     public class ConstantValue : OperandValue
     {
-        public ConstantValue() { }
-        public ConstantValue(object value) : base(value) { }
     }
 
     public class BinaryOperator : CriteriaOperator
     {
         private static readonly string[] Symbols = { "=", "<>", ">", "<", "<=", ">=", "Like" };
         private static readonly string[] SqlSymbols = { "=", "<>", ">", "<", "<=", ">=", "like" };
-        public BinaryOperator() { }
         public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type) { LeftOperand = left; RightOperand = right; OperatorType = type; }
-        public BinaryOperator(string propertyName, object value, BinaryOperatorType type) : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
-        public BinaryOperator(string propertyName, object value) : this(propertyName, value, BinaryOperatorType.Equal) { }
         public CriteriaOperator LeftOperand { get; set; }
         public CriteriaOperator RightOperand { get; set; }
         public BinaryOperatorType OperatorType { get; set; }
@@ -85,9 +79,7 @@ namespace DevExpress.Data.Filtering
 
     public class GroupOperator : CriteriaOperator
     {
-        public GroupOperator() { }
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) { OperatorType = type; Operands.AddRange(operands.Where(o => !ReferenceEquals(o, null))); }
-        public GroupOperator(params CriteriaOperator[] operands) : this(GroupOperatorType.And, operands) { }
         public GroupOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
         public override string ToString() { return string.Join(" " + OperatorType + " ", Operands.Select(o => o is GroupOperator ? "(" + o + ")" : o.ToString())); }
@@ -96,7 +88,6 @@ namespace DevExpress.Data.Filtering
 
     public class UnaryOperator : CriteriaOperator
     {
-        public UnaryOperator() { }
         public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand) { OperatorType = type; Operand = operand; }
         public UnaryOperatorType OperatorType { get; set; }
         public CriteriaOperator Operand { get; set; }
@@ -106,7 +97,6 @@ namespace DevExpress.Data.Filtering
 
     public class FunctionOperator : CriteriaOperator
     {
-        public FunctionOperator() { }
         public FunctionOperator(FunctionOperatorType type, params CriteriaOperator[] operands) { OperatorType = type; Operands.AddRange(operands); }
         public FunctionOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
@@ -255,7 +245,6 @@ namespace DevExpress.XtraEditors.Filtering
 
     public class ClauseNode : IClauseNode
     {
-        public ClauseNode(ClauseType type, OperandProperty firstOperand, ICollection<CriteriaOperator> operands) { Operation = type; FirstOperand = firstOperand ?? new OperandProperty(); AdditionalOperands = new List<CriteriaOperator>(operands ?? new CriteriaOperator[0]); }
         public ClauseType Operation { get; set; }
         public OperandProperty FirstOperand { get; }
         public IList<CriteriaOperator> AdditionalOperands { get; }

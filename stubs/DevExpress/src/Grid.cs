@@ -472,12 +472,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnSortEventArgs : EventArgs
     {
-        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, int row1, int row2) { Column = column; Value1 = value1; Value2 = value2; ListSourceRowIndex1 = row1; ListSourceRowIndex2 = row2; }
         public GridColumn Column { get; }
         public object Value1 { get; }
         public object Value2 { get; }
-        public int ListSourceRowIndex1 { get; }
-        public int ListSourceRowIndex2 { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
@@ -507,7 +504,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ViewColumnFilterInfo
     {
-        public ViewColumnFilterInfo(GridColumn column, ColumnFilterInfo filter) { Column = column; Filter = filter; }
         public GridColumn Column { get; }
         public ColumnFilterInfo Filter { get; }
     }
@@ -533,10 +529,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public ColumnFilterInfo() { }
         public ColumnFilterInfo(string filterString) { FilterString = filterString; Type = ColumnFilterType.Custom; }
-        public ColumnFilterInfo(DevExpress.Data.Filtering.CriteriaOperator criteria) : this(criteria?.ToString()) { }
-        public ColumnFilterInfo(string filterString, string displayText) : this(filterString) { DisplayText = displayText; }
         public string FilterString { get; set; }
-        public string DisplayText { get; set; }
         public ColumnFilterType Type { get; set; }
     }
 
@@ -579,20 +572,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void CustomRowCellEditEventHandler(object sender, DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs e);
 
-    public class MasterRowEmptyEventArgs : EventArgs { public MasterRowEmptyEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public bool IsEmpty { get; set; } }
+    public class MasterRowEmptyEventArgs : EventArgs { public int RowHandle { get; } public int RelationIndex { get; } public bool IsEmpty { get; set; } }
     public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
-    public class MasterRowGetChildListEventArgs : EventArgs { public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public IList ChildList { get; set; } }
+    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; } public int RelationIndex { get; } public IList ChildList { get; set; } }
     public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
-    public class MasterRowGetRelationNameEventArgs : EventArgs { public MasterRowGetRelationNameEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public string RelationName { get; set; } }
+    public class MasterRowGetRelationNameEventArgs : EventArgs { public int RelationIndex { get; } public string RelationName { get; set; } }
     public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
-    public class MasterRowGetRelationCountEventArgs : EventArgs { public MasterRowGetRelationCountEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } public int RelationCount { get; set; } }
+    public class MasterRowGetRelationCountEventArgs : EventArgs { public int RelationCount { get; set; } }
     public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
-    public class CustomMasterRowEventArgs : EventArgs { public CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } }
+    public class CustomMasterRowEventArgs : EventArgs { }
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
 
     public class GridMenuEventArgs : EventArgs
     {
-        public GridMenuEventArgs(DevExpress.XtraGrid.Menu.GridViewMenu menu, ViewInfo.GridHitInfo hitInfo) { Menu = menu; HitInfo = hitInfo; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; }
         public ViewInfo.GridHitInfo HitInfo { get; }
         public bool Allow { get; set; } = true;
@@ -1446,7 +1438,6 @@ namespace DevExpress.XtraGrid
     }
     public class GridGroupSummaryItem : GridSummaryItem
     {
-        public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, DevExpress.XtraGrid.Columns.GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public DevExpress.XtraGrid.Columns.GridColumn ShowInGroupColumnFooter { get; set; }
     }
@@ -1473,7 +1464,6 @@ namespace DevExpress.XtraGrid
 
     public class ViewOperationEventArgs : EventArgs
     {
-        public ViewOperationEventArgs(BaseView view) { View = view; }
         public BaseView View { get; }
     }
     public delegate void ViewOperationEventHandler(object sender, ViewOperationEventArgs e);

@@ -62,7 +62,6 @@ namespace DevExpress.XtraLayout.Converter
     public class LayoutConverter : Component
     {
         public LayoutConverter() { }
-        public LayoutConverter(IContainer container) { container?.Add(this); }
     }
 }
 

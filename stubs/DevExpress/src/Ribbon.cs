@@ -180,7 +180,6 @@ namespace DevExpress.XtraBars.Ribbon
         private bool visible = true;
         public RibbonPageCategory() { Pages = new RibbonPageCollection(this); }
         public RibbonPageCategory(string text, Color color) : this() { Text = text; Color = color; }
-        public RibbonPageCategory(string text, Color color, bool visible) : this(text, color) { this.visible = visible; }
         public RibbonPageCollection Pages { get; }
         public string Text { get; set; } = "";
         public string Name { get; set; }
@@ -268,7 +267,6 @@ namespace DevExpress.XtraBars.Ribbon
                 dropDown.Items.Add(new ToolStripControlHost(pane) { AutoSize = false, Size = pane.Size });
             }
         }
-        public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
     }
 

@@ -172,8 +172,6 @@ namespace DevExpress.Utils
 
     public class LayoutUpgradeEventArgs : EventArgs
     {
-        public LayoutUpgradeEventArgs(string previousVersion) { PreviousVersion = previousVersion; }
-        public string PreviousVersion { get; }
     }
     public delegate void LayoutUpgradeEventHandler(object sender, LayoutUpgradeEventArgs e);
 
@@ -216,7 +214,6 @@ namespace DevExpress.Utils
     {
         private readonly ToolTip tip = new ToolTip();
         private Control shownOn;
-        public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public bool AllowHtmlText { get; set; }
         public int InitialDelay { get { return tip.InitialDelay; } set { tip.InitialDelay = value; } }
@@ -275,7 +272,6 @@ namespace DevExpress.Utils.Menu
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
-        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
@@ -297,7 +293,6 @@ namespace DevExpress.Utils.Menu
     public class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { }
-        public DXSubMenuItem(string caption) : base(caption) { }
         public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
 
         internal override ToolStripItem ToToolStripItem()
