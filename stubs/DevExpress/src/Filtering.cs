@@ -27,13 +27,11 @@ namespace DevExpress.Data.Filtering
             parser.ExpectEnd();
             return result;
         }
-        public static string ToString(CriteriaOperator criteria) { return criteria?.ToString() ?? ""; }
         internal abstract string ToSql();
     }
 
     public class OperandProperty : CriteriaOperator
     {
-        public OperandProperty() { }
         public OperandProperty(string propertyName) { PropertyName = propertyName; }
         public string PropertyName { get; set; }
         public override string ToString() { return "[" + PropertyName + "]"; }
@@ -65,18 +63,13 @@ namespace DevExpress.Data.Filtering
 
     public class ConstantValue : OperandValue
     {
-        public ConstantValue() { }
-        public ConstantValue(object value) : base(value) { }
     }
 
     public class BinaryOperator : CriteriaOperator
     {
         private static readonly string[] Symbols = { "=", "<>", ">", "<", "<=", ">=", "Like" };
         private static readonly string[] SqlSymbols = { "=", "<>", ">", "<", "<=", ">=", "like" };
-        public BinaryOperator() { }
         public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type) { LeftOperand = left; RightOperand = right; OperatorType = type; }
-        public BinaryOperator(string propertyName, object value, BinaryOperatorType type) : this(new OperandProperty(propertyName), new OperandValue(value), type) { }
-        public BinaryOperator(string propertyName, object value) : this(propertyName, value, BinaryOperatorType.Equal) { }
         public CriteriaOperator LeftOperand { get; set; }
         public CriteriaOperator RightOperand { get; set; }
         public BinaryOperatorType OperatorType { get; set; }
@@ -86,25 +79,15 @@ namespace DevExpress.Data.Filtering
 
     public class GroupOperator : CriteriaOperator
     {
-        public GroupOperator() { }
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) { OperatorType = type; Operands.AddRange(operands.Where(o => !ReferenceEquals(o, null))); }
-        public GroupOperator(params CriteriaOperator[] operands) : this(GroupOperatorType.And, operands) { }
         public GroupOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
-        public static CriteriaOperator And(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.And, operands); }
-        public static CriteriaOperator Or(params CriteriaOperator[] operands) { return Combine(GroupOperatorType.Or, operands); }
-        public static CriteriaOperator Combine(GroupOperatorType type, params CriteriaOperator[] operands)
-        {
-            var present = operands.Where(o => !ReferenceEquals(o, null)).ToArray();
-            return present.Length == 0 ? null : present.Length == 1 ? present[0] : new GroupOperator(type, present);
-        }
         public override string ToString() { return string.Join(" " + OperatorType + " ", Operands.Select(o => o is GroupOperator ? "(" + o + ")" : o.ToString())); }
         internal override string ToSql() { return "(" + string.Join(" " + OperatorType.ToString().ToLowerInvariant() + " ", Operands.Select(o => o.ToSql())) + ")"; }
     }
 
     public class UnaryOperator : CriteriaOperator
     {
-        public UnaryOperator() { }
         public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand) { OperatorType = type; Operand = operand; }
         public UnaryOperatorType OperatorType { get; set; }
         public CriteriaOperator Operand { get; set; }
@@ -114,7 +97,6 @@ namespace DevExpress.Data.Filtering
 
     public class FunctionOperator : CriteriaOperator
     {
-        public FunctionOperator() { }
         public FunctionOperator(FunctionOperatorType type, params CriteriaOperator[] operands) { OperatorType = type; Operands.AddRange(operands); }
         public FunctionOperatorType OperatorType { get; set; }
         public List<CriteriaOperator> Operands { get; } = new List<CriteriaOperator>();
@@ -263,24 +245,12 @@ namespace DevExpress.XtraEditors.Filtering
 
     public class ClauseNode : IClauseNode
     {
-        public ClauseNode(ClauseType type, OperandProperty firstOperand, ICollection<CriteriaOperator> operands) { Operation = type; FirstOperand = firstOperand ?? new OperandProperty(); AdditionalOperands = new List<CriteriaOperator>(operands ?? new CriteriaOperator[0]); }
         public ClauseType Operation { get; set; }
         public OperandProperty FirstOperand { get; }
         public IList<CriteriaOperator> AdditionalOperands { get; }
     }
 
-    public class GroupNode : IGroupNode
-    {
-        public GroupNode(GroupType type, ICollection<INode> subNodes) { NodeType = type; SubNodes = new List<INode>(subNodes ?? new INode[0]); }
-        public GroupType NodeType { get; set; }
-        public IList<INode> SubNodes { get; }
-    }
 
-    public class DefaultNodesFactory : INodesFactory
-    {
-        public IClauseNode Create(ClauseType type, OperandProperty firstOperand, ICollection<CriteriaOperator> operands) { return new ClauseNode(type, firstOperand, operands); }
-        public IGroupNode Create(GroupType type, ICollection<INode> subNodes) { return new GroupNode(type, subNodes); }
-    }
 
     /// <summary>A field the filter control offers.</summary>
     public class FilterColumn
@@ -289,7 +259,6 @@ namespace DevExpress.XtraEditors.Filtering
         public virtual string ColumnCaption { get; set; }
         public virtual Type ColumnType { get; set; } = typeof(string);
         public virtual DevExpress.XtraEditors.Repository.RepositoryItem ColumnEditor { get; set; }
-        public virtual System.Drawing.Image Image { get; set; }
     }
 
     public class UnboundFilterColumn : FilterColumn
@@ -336,10 +305,6 @@ namespace DevExpress.XtraEditors
 
         public FilterColumnCollection FilterColumns { get; } = new FilterColumnCollection();
         public bool SortFilterColumns { get; set; } = true;
-        public bool ShowOperandTypeIcon { get; set; }
-        public bool ShowGroupCommandsIcon { get; set; }
-        public object SourceControl { get; set; }
-        public INodesFactory NodesFactory { get; set; } = new DefaultNodesFactory();
         public event FilterChangedEventHandler FilterChanged;
 
         public CriteriaOperator FilterCriteria
@@ -359,7 +324,6 @@ namespace DevExpress.XtraEditors
 
         /// <summary>Lists the filter columns; a subclass may answer its own column for a field.</summary>
         public void SetFilterColumnsCollection(FilterColumnCollection columns) { FilterColumns.Clear(); FilterColumns.AddRange(columns); ShowFields(); }
-        protected virtual FilterColumn GetFilterColumnForField(string fieldName) { return FilterColumns.FirstOrDefault(c => c.FieldName == fieldName); }
         protected void ShowFields()
         {
             fieldList.Items.Clear();
