@@ -58,12 +58,31 @@ namespace RalbeTec.ILLiad.Tests
 
                 var lending = Db.AddRequest(uow, "Awaiting Lending Request Processing", "OTH");
                 lending.ProcessType = ProcessType.Lending;
+                lending.LendingLibrary = "BRW";
                 uow.Transactions.Update(lending);
                 var patron = Db.AddUser();
                 var toPatron = uow.Transactions.Single(cloning.CloneRequest(lending, patron).TransactionNumber);
                 Assert.Equal(patron, toPatron.Username);
                 Assert.Equal(ProcessType.Lending, toPatron.ProcessType);
                 Assert.Equal("Awaiting Lending Request Processing", toPatron.TransactionStatus);
+                Assert.Equal("BRW", toPatron.LendingLibrary);
+            }
+        }
+
+        [Fact]
+        public void CloneRequest_ClonesABorrowingRequestThatHasNoLenderYet()
+        {
+            using (var uow = Db.Open())
+            {
+                var original = Db.AddRequest(uow);
+                var patron = Db.AddUser();
+
+                var clone = uow.Transactions.Single(new RequestCloningService(uow).CloneRequest(original, patron).TransactionNumber);
+
+                Assert.Equal(patron, clone.Username);
+                Assert.Null(clone.LendingLibrary);
+                Assert.Equal("OCLC", clone.SystemID);
+                Assert.Equal("Moby Dick", clone.LoanTitle);
             }
         }
     }

@@ -102,7 +102,12 @@ namespace RalbeTec.ILLiad.DomainLogic
 
             log.DebugFormat("Initiating clone of transaction {0} to user {1}", originalRequest.TransactionNumber, newRequestUsername);
 
-            return Clone(originalRequest, newRequestUsername);
+            // A lending request names its borrowing library as LendingLibrary, which the validator
+            // requires of a lending request, so a lending clone keeps it.
+            return Clone(originalRequest, newRequestUsername, clonedRequest =>
+            {
+                if (originalRequest.ProcessType == ProcessType.Lending) clonedRequest.LendingLibrary = originalRequest.LendingLibrary;
+            });
         }
 
         /// <summary>
@@ -143,6 +148,8 @@ namespace RalbeTec.ILLiad.DomainLogic
                     Action<Transaction> clone = copyToRequest =>
                     {
                         CopyCitationInformation(originalRequest, copyToRequest);
+                        // The request form reads every request's system, so the clone keeps the original's.
+                        copyToRequest.SystemID = originalRequest.SystemID;
                         if (additionalRequestFields != null)
                         {
                             additionalRequestFields.Invoke(copyToRequest);
