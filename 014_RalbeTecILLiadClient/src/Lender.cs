@@ -131,7 +131,9 @@ namespace RalbeTec.ILLiad.Client
 
         public static void Delete(string lenderString, int addressNumber, string site)
         {
-            Execute("DELETE FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", lenderString, addressNumber);
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Transactions WHERE LendingLibrary = @p0 AND LenderAddressNumber = @p1", lenderString, addressNumber)) > 0)
+                throw new InvalidOperationException(string.Format("The address {0} {1} cannot be deleted because it is currently associated with one or more requests.", lenderString, addressNumber));
+            Execute("DELETE FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1" + (string.IsNullOrEmpty(site) ? "" : " AND NVTGC = @p2"), lenderString, addressNumber, site);
         }
 
         /// <summary>

@@ -250,5 +250,22 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal(2, new CustomEmailRoutingService(unitOfWork, new NotificationService(unitOfWork, "admin")).RouteTransactions(routing, requests));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM EmailCopies WHERE TransactionNumber IN (@p0, @p1)", requests[0], requests[1])));
         }
+
+        [Fact]
+        public void LenderAddressThatRequestsNameIsDeletedOnlyOnceTheyMoveAndOnlyForItsSite()
+        {
+            string symbol = Unique("D");
+            Lender named = Lender.Create(symbol);
+            Lender other = Lender.Create(symbol);
+            int request = AddRequest(null, symbol);
+
+            Assert.Throws<InvalidOperationException>(() => Lender.Delete(symbol, named.AddressNumber, named.Nvtgc));
+            Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
+            Lender.Delete(symbol, named.AddressNumber, "ELSEWHERE");
+            Assert.Equal(named.AddressNumber, new Lender(symbol, named.AddressNumber).AddressNumber);
+            Lender.Delete(symbol, named.AddressNumber, named.Nvtgc);
+            Assert.Throws<ApplicationException>(() => new Lender(symbol, named.AddressNumber));
+        }
+        }
     }
 }
