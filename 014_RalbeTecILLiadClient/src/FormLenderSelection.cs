@@ -188,8 +188,7 @@ namespace RalbeTec.ILLiad.Client
         private void ShowLender(Lender lender)
         {
             lenderBindingSource.DataSource = (object)lender ?? typeof(Lender);
-            libraryNotes.Symbol = lender != null ? lender.LenderString : Symbol;
-            libraryNotes.addressNumber = lender != null ? lender.AddressNumber : 0;
+            libraryNotes.SetLender(lender != null ? lender.LenderString : Symbol, lender != null ? lender.AddressNumber : 0);
             buttonEditShipTo.EditValue = lender != null ? lender.Address1 : null;
             buttonEditBillTo.EditValue = lender != null ? lender.BillingAddress1 : null;
             buttonEditRequestOdyssey.EditValue = lender != null ? lender.OdysseyAddress : null;

@@ -266,6 +266,18 @@ namespace RalbeTec.ILLiad.Client.Tests
             Lender.Delete(symbol, named.AddressNumber, named.Nvtgc);
             Assert.Throws<ApplicationException>(() => new Lender(symbol, named.AddressNumber));
         }
+
+        [Fact]
+        public void LenderSelectionListsTheNotesOfTheShownAddress()
+        {
+            string symbol = Unique("T");
+            Lender lender = Lender.Create(symbol);
+            Lender.AddNote(symbol, lender.AddressNumber, "Ships slowly", "admin");
+            using (var form = new FormLenderSelection { Symbol = symbol, AddressNumber = lender.AddressNumber })
+            {
+                Call(form, "SetDisplay");
+                Assert.Equal(1, Field<Controls.LibraryNotes>(form, "libraryNotes").NoteCount);
+            }
         }
     }
 }

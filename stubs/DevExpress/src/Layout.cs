@@ -145,7 +145,7 @@ namespace DevExpress.XtraLayout
         internal LayoutControl Owner { get { return OwnerControl ?? Parent?.Owner; } set { OwnerControl = value; } }
         /// <summary>True when the item is not placed in the layout (or its Visibility is Never).</summary>
         public bool IsHidden { get { return Visibility == LayoutVisibility.Never || Visibility == LayoutVisibility.OnlyInCustomization || (Parent == null && Owner?.Root != this) || (Parent != null && Parent.IsHidden); } }
-        public bool IsInTabbedGroup { get { return Parent?.ParentTabbedGroup != null; } }
+        public bool IsInTabbedGroup { get { return (this as LayoutGroup)?.ParentTabbedGroup != null || Parent?.ParentTabbedGroup != null; } }
         public bool IsGroup { get { return this is LayoutGroup; } }
         internal virtual void Changed() { Owner?.ArrangeItems(); }
         public void BeginInit() { }
