@@ -6,7 +6,7 @@ namespace RalbeTec.ILLiad.DomainObjects
     /// Represents the Staff table in the ILLiad database.
     /// </summary>
     [TableName("Staff")]
-    [PrimaryKey("Username")]
+    [PrimaryKey("Username", AutoIncrement = false)]
     public class Staff : IndexedDomainObject
     {
         #region Public Properties

@@ -6,7 +6,7 @@ namespace RalbeTec.ILLiad.DomainObjects
     /// Defines the user table.
     /// </summary>
     [TableName("Users")]
-    [PrimaryKey("UserName")]
+    [PrimaryKey("UserName", AutoIncrement = false)]
     public class User : IndexedDomainObject
     {
         /// <summary>

@@ -101,5 +101,20 @@ namespace RalbeTec.ILLiad.Tests
                 Assert.True(uow.HistoryEntries.EntryExists(request.TransactionNumber, "kept"));
             }
         }
+
+        [Fact]
+        public void UsersAndStaff_AreAddedUnderTheNameTheCallerGives()
+        {
+            using (var uow = Db.Open())
+            {
+                var username = Db.Unique("added");
+                uow.Users.Add(new User { UserName = username, LastName = "Added", NVTGC = "ILL" });
+                Assert.Equal("Added", uow.Users.SingleOrDefault(username).LastName);
+
+                var staff = Db.Unique("staff");
+                uow.Staff.Add(new Staff { Username = staff, NVTGC = "ILL" });
+                Assert.Equal("ILL", uow.Staff.SingleOrDefault(staff).NVTGC);
+            }
+        }
     }
 }
