@@ -213,5 +213,18 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Assert.Null(failed());
             }
         }
+
+        [Fact]
+        public void StaffWithOnlyLendingWriteMayNotDeleteALenderAddressWhichTheSeededAdminMay()
+        {
+            Lender lender = Lender.Create("P" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            GlobalSettings.StaffUser = new StaffUser(AddStaff("secret", "Yes", (int)ClientPermission.LendingWrite));
+            using (FormLenderAddresses form = new FormLenderAddresses(lender.LenderString, lender.AddressNumber))
+                Assert.False(Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemDelete").Enabled);
+
+            GlobalSettings.StaffUser = new StaffUser("admin");
+            using (FormLenderAddresses form = new FormLenderAddresses(lender.LenderString, lender.AddressNumber))
+                Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemDelete").Enabled);
+        }
     }
 }

@@ -185,19 +185,19 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         RenewRequests = BorrowingWrite,
 
         /// <summary>
-        /// Another name callers use for <see cref="BorrowingWrite"/>.
+        /// Permission to clear circulation system errors.
         /// </summary>
-        CanClearCirculationSystemErrors = BorrowingWrite,
+        CanClearCirculationSystemErrors = 512,
 
         /// <summary>
-        /// Another name callers use for <see cref="BorrowingWrite"/>.
+        /// Permission to change lender data.
         /// </summary>
-        Change = BorrowingWrite,
+        Change = 1024,
 
         /// <summary>
-        /// Another name callers use for <see cref="BorrowingWrite"/>.
+        /// Permission to write lender data from the lender address search.
         /// </summary>
-        DataWrite = BorrowingWrite,
+        DataWrite = 2048,
 
         /// <summary>
         /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
@@ -250,29 +250,29 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         RouteLocalDocLender = DocumentDeliveryWrite,
 
         /// <summary>
-        /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
+        /// Permission to edit the Checked Out to Me form.
         /// </summary>
-        EditCheckedOutToMeForm = DocumentDeliveryWrite,
+        EditCheckedOutToMeForm = 4096,
 
         /// <summary>
-        /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
+        /// Permission to send article requests to DOCLINE.
         /// </summary>
-        SendDoclineArticleRequest = DocumentDeliveryWrite,
+        SendDoclineArticleRequest = 8192,
 
         /// <summary>
-        /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
+        /// Permission to process copyright.
         /// </summary>
-        Copyright = DocumentDeliveryWrite,
+        Copyright = 16384,
 
         /// <summary>
-        /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
+        /// Another name callers use for <see cref="Copyright"/>.
         /// </summary>
-        ProcessCopyright = DocumentDeliveryWrite,
+        ProcessCopyright = Copyright,
 
         /// <summary>
-        /// Another name callers use for <see cref="DocumentDeliveryWrite"/>.
+        /// Permission to clear document supplier system errors.
         /// </summary>
-        CanClearDocSuppSystemErrors = DocumentDeliveryWrite,
+        CanClearDocSuppSystemErrors = 32768,
 
         /// <summary>
         /// Another name callers use for <see cref="LendingWrite"/>.
@@ -345,29 +345,29 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         Lending = LendingWrite,
 
         /// <summary>
-        /// Another name callers use for <see cref="LendingWrite"/>.
+        /// Permission to update the copyright of borrowing requests (Lendable).
         /// </summary>
-        Lendable = LendingWrite,
+        Lendable = 65536,
 
         /// <summary>
-        /// Another name callers use for <see cref="LendingWrite"/>.
+        /// Permission to access Aeon.
         /// </summary>
-        AccessAeon = LendingWrite,
+        AccessAeon = 131072,
 
         /// <summary>
-        /// Another name callers use for <see cref="LendingWrite"/>.
+        /// Permission to clear router system errors.
         /// </summary>
-        CanClearRouterSystemErrors = LendingWrite,
+        CanClearRouterSystemErrors = 262144,
 
         /// <summary>
-        /// Another name callers use for <see cref="LendingWrite"/>.
+        /// Permission to administer lender data.
         /// </summary>
-        AdminLenderData = LendingWrite,
+        AdminLenderData = 524288,
 
         /// <summary>
-        /// Another name callers use for <see cref="LendingWrite"/>.
+        /// Permission to administer the system.
         /// </summary>
-        SystemAdministrator = LendingWrite,
+        SystemAdministrator = 1048576,
 
         /// <summary>
         /// Another name callers use for <see cref="CustomizeLayout"/>.
@@ -375,14 +375,14 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         EditLayouts = CustomizeLayout,
 
         /// <summary>
-        /// Another name callers use for <see cref="CustomizeLayout"/>.
+        /// Permission to customize addons.
         /// </summary>
-        CanCustomizeAddon = CustomizeLayout,
+        CanCustomizeAddon = 2097152,
 
         /// <summary>
-        /// Another name callers use for <see cref="CustomizeLayout"/>.
+        /// Another name callers use for <see cref="SystemAdministrator"/>.
         /// </summary>
-        SysAdmin = CustomizeLayout,
+        SysAdmin = SystemAdministrator,
 
         /// <summary>
         /// Another name callers use for <see cref="ManageAddons"/>.
