@@ -19,23 +19,22 @@ namespace RalbeTec.ILLiad.Client
 
         /// <summary>
         /// These lists are static and shared by every open window, so adding or removing a status
-        /// here changes the check for all requests at once. Deprecated statuses sit beside current
-        /// ones, so requests still holding an older status keep matching.
+        /// here changes the check for all requests at once.
         /// </summary>
-        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.Received, RequestStatus.Returned, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Received };
+        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped };
         /// <summary>
-        /// This holds the same three statuses as the receive list, but it is a separate instance,
+        /// This holds the same two statuses as the receive list, but it is a separate instance,
         /// so editing one leaves the other unchanged.
         /// </summary>
-        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled};
-        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled };
+        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.Unfilled};
+        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.Unfilled };
         /// <summary>
         /// Unfilled also appears in the not-received and receive lists, so one request state can
         /// pass several of these checks.
         /// </summary>
-        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.Unfilled , RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Returned, RequestStatus.Received, RequestStatus.Returned };
+        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.Unfilled , RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped };
         /// <summary>
-        /// Only Cancelled is listed here.
+        /// Only CancelPending is listed here.
         /// </summary>
         private static List<RequestStatus> acceptableUndoShippedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending };
         #endregion

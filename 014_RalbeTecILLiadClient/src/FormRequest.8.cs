@@ -42,18 +42,17 @@ namespace RalbeTec.ILLiad.Client
         /// Every status that allows a return also appears in the complete list, so any request that
         /// can be returned can also be completed.
         /// </summary>
-        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.Received, RequestStatus.Returned, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Received };
+        private static List<RequestStatus> acceptableReturnStatuses = new List<RequestStatus>() { RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped };
         /// <summary>
         /// This list holds the same statuses as the receive list, but it is a separate list.
         /// Changing one does not change the other.
         /// </summary>
-        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled};
-        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.CancelPending, RequestStatus.Unfilled };
+        private static List<RequestStatus> acceptableNotReceivedStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.Unfilled};
+        private static List<RequestStatus> acceptableReceiveStatuses = new List<RequestStatus>() { RequestStatus.CancelPending, RequestStatus.Unfilled };
         /// <summary>
-        /// Besides the return statuses, completing also allows CopyingCompleted and
-        /// MissingInSource.
+        /// Besides the return statuses, completing also allows Unfilled.
         /// </summary>
-        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.Unfilled , RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped, RequestStatus.Returned, RequestStatus.Received, RequestStatus.Returned };
+        private static List<RequestStatus> acceptableCompleteStatuses = new List<RequestStatus>() { RequestStatus.Unfilled , RequestStatus.Received, RequestStatus.Returned, RequestStatus.Shipped };
         /// <summary>
         /// Undoing a shipment is allowed from exactly one status.
         /// </summary>
