@@ -598,10 +598,10 @@ namespace RalbeTec.ILLiad.Client
             }
 
             // OCLC Number Search
-            if (!string.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
+            if (!string.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
             {
-                barEditOclcNumber.EditValue = currentRequest.Transaction.ESPNumber.Trim();
-                repositoryItemOclcNumber.Items.Add(currentRequest.Transaction.ESPNumber.Trim());
+                barEditOclcNumber.EditValue = currentRequest.Transaction.EspNumber.Trim();
+                repositoryItemOclcNumber.Items.Add(currentRequest.Transaction.EspNumber.Trim());
             }
             else
             {
@@ -612,9 +612,9 @@ namespace RalbeTec.ILLiad.Client
 
             // ISxN Search
             string isxn;
-            if (!string.IsNullOrEmpty(currentRequest.Transaction.ISSN))
+            if (!string.IsNullOrEmpty(currentRequest.Transaction.Isxn))
             {
-                isxn = RalbeTec.Utility.Isxn.CleanIsxn(currentRequest.Transaction.ISSN);
+                isxn = RalbeTec.Utility.Isxn.CleanIsxn(currentRequest.Transaction.Isxn);
             }
             else
             {

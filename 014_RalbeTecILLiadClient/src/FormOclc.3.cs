@@ -163,7 +163,7 @@ namespace RalbeTec.ILLiad.Client
 		{
 			if (currentRequest == null || currentRequest.Transaction == null) return;
 			// A resubmission is an OCLC transaction awaiting unfilled processing.
-			isResubmission = currentRequest.Transaction.TransactionStatus.Equals("Awaiting Unfilled Processing") && currentRequest.Transaction.SystemID == "OCLC";
+			isResubmission = currentRequest.Transaction.TransactionStatus.Equals("Awaiting Unfilled Processing") && currentRequest.Transaction.SystemId == "OCLC";
 		}
 
 		private void tabControlOclcSearch_SelectedPageChanged(object sender, TabPageChangedEventArgs e)

@@ -748,8 +748,8 @@ namespace RalbeTec.ILLiad.Client
         {
             // The ILL number and lending string come from the request, the lenders joined with
             // commas.
-            this.currentRequest.Transaction.ILLNumber = itemRequest.ID.ToString();
-            this.currentRequest.Transaction.ESPNumber = itemRequest.OclcNumber.ToString();
+            this.currentRequest.Transaction.IllNumber = itemRequest.ID.ToString();
+            this.currentRequest.Transaction.EspNumber = itemRequest.OclcNumber.ToString();
             this.currentRequest.Transaction.LendingString = string.Join( ",", itemRequest.Lenders.ToArray() );
 
             // Original title and author are copied only while still empty, so the values from
@@ -802,7 +802,7 @@ namespace RalbeTec.ILLiad.Client
 
             // Everything above is persisted by this one save. WorldCat info is saved only after
             // it, and only when asked.
-            this.currentRequest.Transaction.SystemID = "OCLC";
+            this.currentRequest.Transaction.SystemId = "OCLC";
             this.currentRequest.Transaction.Save();
 
             if( saveWorldCatInfo )

@@ -115,7 +115,7 @@ namespace RalbeTec.ILLiad.Client
             // Stays 0 unless the parse succeeds. A non-numeric ILL number on a resubmission skips
             // the previous-request handling without any message.
             int illNumber = 0;
-            if (isResubmission && int.TryParse(currentRequest.Transaction.ILLNumber, out illNumber))
+            if (isResubmission && int.TryParse(currentRequest.Transaction.IllNumber, out illNumber))
             {
                 RalbeTec.Oclc.ResourceSharing.ItemRequest itemRequest = null;
                 try
@@ -280,7 +280,7 @@ namespace RalbeTec.ILLiad.Client
         {
             string message = string.Empty;
 
-            if (currentRequest == null || currentRequest.Transaction == null || string.IsNullOrEmpty(currentRequest.Transaction.ILLNumber))
+            if (currentRequest == null || currentRequest.Transaction == null || string.IsNullOrEmpty(currentRequest.Transaction.IllNumber))
             {
                 return false;
             }
@@ -288,7 +288,7 @@ namespace RalbeTec.ILLiad.Client
             int illNumber;
             // Zero and negative numbers are treated as invalid and reported in the prompt rather
             // than looked up.
-            if (int.TryParse(currentRequest.Transaction.ILLNumber, out illNumber) && illNumber > 0)
+            if (int.TryParse(currentRequest.Transaction.IllNumber, out illNumber) && illNumber > 0)
             {
                 try
                 {
@@ -316,7 +316,7 @@ namespace RalbeTec.ILLiad.Client
             }
             else
             {
-                message = string.Format("Unable to determine if a request already exists:\n\nThe ILL Number ({0}) is not valid.", currentRequest.Transaction.ILLNumber.Trim());
+                message = string.Format("Unable to determine if a request already exists:\n\nThe ILL Number ({0}) is not valid.", currentRequest.Transaction.IllNumber.Trim());
             }
 
             var result = XtraMessageBox.Show(this, string.Format("{0}\n\nSending this request will replace the OCLC request information currently in ILLiad.\nAre you sure you want to continue?", message), "Confirm Replace", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

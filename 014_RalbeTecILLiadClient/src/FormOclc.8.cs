@@ -421,15 +421,15 @@ namespace RalbeTec.ILLiad.Client
                 }
 
                 // Copy the values.
-                this.currentRequest.Transaction.ESPNumber = this.currentRecord.Oclc;
+                this.currentRequest.Transaction.EspNumber = this.currentRecord.Oclc;
                 // ISBN wins. ISSN is used only when Isbn equals string.Empty.
                 if (this.currentRecord.Isbn != string.Empty)
                 {
-                    this.currentRequest.Transaction.ISSN = this.currentRecord.Isbn;
+                    this.currentRequest.Transaction.Isxn = this.currentRecord.Isbn;
                 }
                 else
                 {
-                    this.currentRequest.Transaction.ISSN = this.currentRecord.Issn;
+                    this.currentRequest.Transaction.Isxn = this.currentRecord.Issn;
                 }
 
                 // Set the title and author properly for the request type.
@@ -495,7 +495,7 @@ namespace RalbeTec.ILLiad.Client
                 Int32 result;
                 // IllNumber must parse as Int32. Otherwise only an error is logged and no workform
                 // is built.
-                if (Int32.TryParse(currentRequest.Transaction.ILLNumber, out result))
+                if (Int32.TryParse(currentRequest.Transaction.IllNumber, out result))
                 {
                     Oclc.ResourceSharing.ItemRequest itemRequest = null;
                     try
@@ -556,7 +556,7 @@ namespace RalbeTec.ILLiad.Client
                 }
                 else
                 {
-                    log.ErrorFormat("Error parsing ILLNumber '{0}'.", currentRequest.Transaction.ILLNumber);
+                    log.ErrorFormat("Error parsing ILLNumber '{0}'.", currentRequest.Transaction.IllNumber);
                 }
             }
             finally

@@ -574,19 +574,19 @@ namespace RalbeTec.ILLiad.Client
 						barButtonSearchCombined.Enabled = true;
 					}
 					//  Set UniqueId from PubMedId.
-					if (!String.IsNullOrEmpty(currentRequest.Transaction.PMID) || !String.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
+					if (!String.IsNullOrEmpty(currentRequest.Transaction.PubMedId) || !String.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
 					{
 						//	Remove punctuation
 						component = string.Empty;
-						if (!String.IsNullOrEmpty(currentRequest.Transaction.PMID))
+						if (!String.IsNullOrEmpty(currentRequest.Transaction.PubMedId))
 						{
-							log.Debug(string.Format("Using PMID for PubmedId search: {0}", currentRequest.Transaction.PMID));
-							component = currentRequest.Transaction.PMID;
+							log.Debug(string.Format("Using PMID for PubmedId search: {0}", currentRequest.Transaction.PubMedId));
+							component = currentRequest.Transaction.PubMedId;
 						}
-						else if (!String.IsNullOrEmpty(currentRequest.Transaction.ESPNumber))
+						else if (!String.IsNullOrEmpty(currentRequest.Transaction.EspNumber))
 						{
-							log.Debug(string.Format("Using ESPNumber field for PubMedId search: {0}", currentRequest.Transaction.ESPNumber));
-							component = currentRequest.Transaction.ESPNumber;
+							log.Debug(string.Format("Using ESPNumber field for PubMedId search: {0}", currentRequest.Transaction.EspNumber));
+							component = currentRequest.Transaction.EspNumber;
 						}
 						component = Regex.Replace(component, @"[\\/;:,.&?]( ){0,}", " ");
 						barEditPubMedUniqueId.EditValue = component;
@@ -911,7 +911,7 @@ namespace RalbeTec.ILLiad.Client
 		{
 			// Docline search scripts need the request to carry a PubMed ID or ESP number.
 			// Whitespace-only values count as missing.
-			bool idFound = string.IsNullOrWhiteSpace(currentRequest?.Transaction?.PMID) == false || string.IsNullOrWhiteSpace(currentRequest?.Transaction?.ESPNumber) == false;
+			bool idFound = string.IsNullOrWhiteSpace(currentRequest?.Transaction?.PubMedId) == false || string.IsNullOrWhiteSpace(currentRequest?.Transaction?.EspNumber) == false;
 			this.barButtonDoclineSearch.Enabled = (doclineEnabled && idFound) && popupMenuDoclineSearch.ItemLinks.Count > 0;
 		}
 
@@ -1343,13 +1343,13 @@ namespace RalbeTec.ILLiad.Client
                     {
                         // The PMID is written to both EspNumber and PubMedId. EnableSearchScripts
                         // and the default PMID search read either of them.
-                        currentRequest.Transaction.ESPNumber = dataRow["PMID"].ToString();
-                        currentRequest.Transaction.PMID = dataRow["PMID"].ToString();
+                        currentRequest.Transaction.EspNumber = dataRow["PMID"].ToString();
+                        currentRequest.Transaction.PubMedId = dataRow["PMID"].ToString();
                     }
                     //  ISSN
                     if (dataRow.Table.Columns.IndexOf("ISSN") != -1 && !string.IsNullOrEmpty(dataRow["ISSN"].ToString()))
                     {
-                        currentRequest.Transaction.ISSN = dataRow["ISSN"].ToString();
+                        currentRequest.Transaction.Isxn = dataRow["ISSN"].ToString();
                     }
                     //  Title
                     if (dataRow.Table.Columns.IndexOf("Title") != -1 && !string.IsNullOrEmpty(dataRow["Title"].ToString()))
@@ -1654,9 +1654,9 @@ namespace RalbeTec.ILLiad.Client
             }
             // Marks the transaction's SystemId as DOC before the parent request's detail forms are
             // saved.
-            if (currentRequest.Transaction.SystemID != "DOC")
+            if (currentRequest.Transaction.SystemId != "DOC")
             {
-                currentRequest.Transaction.SystemID = "DOC";
+                currentRequest.Transaction.SystemId = "DOC";
             }
 			//	Save each form in the parent request form.
 			if (ParentForm is FormRequest)

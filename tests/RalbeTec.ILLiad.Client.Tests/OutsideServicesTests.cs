@@ -325,5 +325,27 @@ namespace RalbeTec.ILLiad.Client.Tests
             var holdings = srw.SearchRetrieveOperation(request).Records[0].ExtraRecordData.Holdings;
             Assert.Equal(new[] { "BBB" }, holdings.Select(h => h.Symbol).ToArray());
         }
+
+        [Fact]
+        public void DoclineImportMarksTheRequestDoc()
+        {
+            // The request form hears the import set SystemId to DOC: a DOCLINE request can't be conditionalized.
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
+            Transaction.Execute("UPDATE Transactions SET SystemID = 'OCLC' WHERE TransactionNumber = @p0", number);
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var conditionalize = Field<DevExpress.XtraBars.BarItem>(form, "barButtonConditionalizeRequest");
+                Assert.True(conditionalize.Enabled);
+                var pubMed = Field<FormPubMedDocline>(form, "formPubMedDocline");
+                typeof(FormPubMedDocline).GetMethod("scriptedBrowserDocline_ImportStarted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(pubMed, new object[] { null, new RalbeTec.ILLiad.Client.Controls.ScriptedBrowser.TransactionImportStartedEventArgs(1) });
+                Assert.False(conditionalize.Enabled);
+            }
+        }
     }
 }

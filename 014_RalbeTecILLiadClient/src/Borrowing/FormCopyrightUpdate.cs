@@ -118,8 +118,8 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             {
                 try
                 {
-                    barTextBoxSearchIssn.EditValue = transaction.ISSN;
-                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrWhiteSpace(transaction.ISSN));
+                    barTextBoxSearchIssn.EditValue = transaction.Isxn;
+                    ToggleSearchButtonEnabled(SearchType.Issn, !String.IsNullOrWhiteSpace(transaction.Isxn));
 
                     barTextBoxSearchTitle.EditValue = transaction.PhotoJournalTitle;
                     ToggleSearchButtonEnabled(SearchType.Title, !String.IsNullOrWhiteSpace(transaction.PhotoJournalTitle));

@@ -459,11 +459,11 @@ namespace RalbeTec.ILLiad.Client.Controls
 
                 // The ISSN takes priority over the journal title. When both are empty, no search
                 // is made and the grid is left as it was.
-                if (!string.IsNullOrEmpty(transaction.ISSN))
+                if (!string.IsNullOrEmpty(transaction.Isxn))
                 {
                     // Search by Issn
                     search = new cc.CatalogSearchRequest();
-                    search.StandardNumber = transaction.ISSN;
+                    search.StandardNumber = transaction.Isxn;
                 }
                 else if (!string.IsNullOrEmpty(transaction.PhotoJournalTitle))
                 {
@@ -582,15 +582,15 @@ namespace RalbeTec.ILLiad.Client.Controls
                 transaction.CCCNumber = gridViewCCCResults.GetFocusedRowCellValue("WorkInst").ToString();
 
                 // Log an ISSN History Entry
-                if (textEditIssn.Text != transaction.ISSN)
+                if (textEditIssn.Text != transaction.Isxn)
                 {
                     // A history entry is written only when there was a previous ISSN to record.
                     // Filling an empty ISSN is logged but not added to history.
-                    if (!string.IsNullOrEmpty(transaction.ISSN))
-                        History.Add(new HistoryEntry(transaction.TransactionNumber, string.Format("ISSN prior to Copyright Processing: {0}", transaction.ISSN), Configuration.Settings.StaffUsername));
+                    if (!string.IsNullOrEmpty(transaction.Isxn))
+                        History.Add(new HistoryEntry(transaction.TransactionNumber, string.Format("ISSN prior to Copyright Processing: {0}", transaction.Isxn), Configuration.Settings.StaffUsername));
 
                     log.DebugFormat("Updating transaction {0} ISXN: {1}", transaction.TransactionNumber, textEditIssn.Text);
-                    transaction.ISSN = textEditIssn.Text;
+                    transaction.Isxn = textEditIssn.Text;
                 }
 
                 log.InfoFormat("Updating transaction {0}", transaction.TransactionNumber);
@@ -688,13 +688,13 @@ namespace RalbeTec.ILLiad.Client.Controls
                     cc.Work workItem = (cc.Work)gridViewCCCResults.GetFocusedRow();
                     // A request without an ISSN takes the ISSN of the selected work. Saving then
                     // records that change and writes a history entry.
-                    if (string.IsNullOrEmpty(transaction.ISSN))
+                    if (string.IsNullOrEmpty(transaction.Isxn))
                     {
                         textEditIssn.Text = workItem.StandardNumber;
                     }
                     else
                     {
-                        textEditIssn.Text = transaction.ISSN;
+                        textEditIssn.Text = transaction.Isxn;
                     }
 
                     // No price is requested when the pages box is empty.

@@ -1315,7 +1315,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
                 title = Regex.Replace(title ?? string.Empty, @"[\\/;:,.&?]", string.Empty);
                 author = Regex.Replace(author ?? string.Empty, @"[\\/;:,.&?]", string.Empty);
 
-                string esp = currentRequest.Transaction.ESPNumber;
+                string esp = currentRequest.Transaction.EspNumber;
                 bool searchButtonsAreDisabled = this.selectedSearchGroup == null;
 
                 barEditItemTitle.EditValue = title;
@@ -1336,7 +1336,7 @@ namespace RalbeTec.ILLiad.Client.Z3950
                 barEditItemSystemNumber.Tag = barEditItemSystemNumber.EditValue;
                 barButtonItemSearchSystemNum.Enabled = !string.IsNullOrEmpty((string)barEditItemSystemNumber.EditValue) && !searchButtonsAreDisabled;
 
-                barEditItemStandardNumber.EditValue = currentRequest.Transaction.ISSN;
+                barEditItemStandardNumber.EditValue = currentRequest.Transaction.Isxn;
                 barEditItemStandardNumber.Tag = barEditItemStandardNumber.EditValue;
                 barButtonItemSearchStandardNum.Enabled = !string.IsNullOrEmpty((string)barEditItemStandardNumber.EditValue) && !searchButtonsAreDisabled;
             }
