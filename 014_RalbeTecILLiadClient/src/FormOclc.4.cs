@@ -576,7 +576,7 @@ namespace RalbeTec.ILLiad.Client
             // template.
             if (File.Exists(Path.Combine(Application.StartupPath, "WorldCatCitation.html")))
             {
-                templateProcessorWorldCatCitation.Text = File.ReadAllText(Path.Combine(Application.StartupPath, "WorldCatCitation.html"));
+                templateProcessorWorldCatCitation.LoadTemplate(Path.Combine(Application.StartupPath, "WorldCatCitation.html"));
             }
             else
             {

@@ -320,7 +320,7 @@ namespace RalbeTec.ILLiad.Client {
             switch (currentRequest.Transaction.RequestType) {
                 case RequestType.Article:
                     if (File.Exists(Path.Combine(Application.StartupPath, "ILLiadCitationArticle.html"))) {
-                        templateProcessorRequestCitation.Text = File.ReadAllText(Path.Combine(Application.StartupPath, "ILLiadCitationArticle.html"));
+                        templateProcessorRequestCitation.LoadTemplate(Path.Combine(Application.StartupPath, "ILLiadCitationArticle.html"));
                     }
                     else {
                         templateProcessorRequestCitation.Text = Templates.ILLiadCitationArticle;
@@ -329,7 +329,7 @@ namespace RalbeTec.ILLiad.Client {
                     break;
                 case RequestType.Loan:
                     if (File.Exists(Path.Combine(Application.StartupPath, "ILLiadCitationLoan.html"))) {
-                        templateProcessorRequestCitation.Text = File.ReadAllText(Path.Combine(Application.StartupPath, "ILLiadCitationLoan.html"));
+                        templateProcessorRequestCitation.LoadTemplate(Path.Combine(Application.StartupPath, "ILLiadCitationLoan.html"));
                     }
                     else {
                         templateProcessorRequestCitation.Text = Templates.ILLiadCitationLoan;

@@ -66,6 +66,15 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates
 		}
 		
 		/// <summary>
+		/// Reads the document text to process from a template file.
+		/// </summary>
+		/// <param name="path">The template file.</param>
+		public void LoadTemplate(string path)
+		{
+			Text = System.IO.File.ReadAllText(path);
+		}
+
+		/// <summary>
 		/// Uses regex to take Process Tag information and call the corresponding ProcessTag event. Finds Process Tags in the following format: &lt;#Name Param1="Value" Param2='Value'&gt;.
 		/// </summary>
 		/// <param name="text">The document text to process.</param>
