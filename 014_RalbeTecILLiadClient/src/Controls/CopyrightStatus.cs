@@ -1,9 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace RalbeTec.ILLiad.Client.Controls
 {
@@ -11,19 +7,11 @@ namespace RalbeTec.ILLiad.Client.Controls
     /// The copyright order sessions of the request: the order detail numbers placed for it and
     /// when.
     /// </summary>
-    public class CopyrightStatus : XtraUserControl
+    public class CopyrightStatus : RequestGrid
     {
-        private readonly GridControl gridControl = new GridControl();
-        private readonly GridView gridView = new GridView();
-
-        public CopyrightStatus()
+        public CopyrightStatus() : base("SELECT OrderDetail, SessionDate FROM CopyrightSessions WHERE TransactionNumber = @p0 ORDER BY SessionDate, ID")
         {
-            gridControl.MainView = gridView;
-            gridControl.Dock = DockStyle.Fill;
-            Controls.Add(gridControl);
         }
-
-        public RequestData DataSource { get; set; }
 
         /// <summary>
         /// The order detail number of the request's latest copyright order, or -1 when it has none.
@@ -34,7 +22,7 @@ namespace RalbeTec.ILLiad.Client.Controls
             {
                 if (DataSource == null)
                     return -1;
-                DataTable sessions = Sessions();
+                DataTable sessions = Rows();
                 long id;
                 for (int i = sessions.Rows.Count - 1; i >= 0; i--)
                 {
@@ -43,19 +31,6 @@ namespace RalbeTec.ILLiad.Client.Controls
                 }
                 return -1;
             }
-        }
-
-        /// <summary>
-        /// Loads the request's order sessions into the list.
-        /// </summary>
-        public void Prepare()
-        {
-            gridControl.DataSource = DataSource == null ? null : Sessions();
-        }
-
-        private DataTable Sessions()
-        {
-            return Transaction.Query("SELECT OrderDetail, SessionDate FROM CopyrightSessions WHERE TransactionNumber = @p0 ORDER BY SessionDate, ID", DataSource.TransactionNumber);
         }
     }
 }
