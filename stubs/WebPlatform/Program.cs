@@ -20,6 +20,7 @@ var secret = args.Length > 2 ? args[2] : Guid.Empty.ToString();
 var externalRequests = new ConcurrentDictionary<int, JsonObject>();
 var supplierProfiles = new ConcurrentDictionary<string, JsonNode>(StringComparer.OrdinalIgnoreCase);
 var documents = new ConcurrentDictionary<string, (string Password, string FileName, byte[] Data)>();
+var transactionDocuments = new ConcurrentDictionary<int, string>();
 var tokens = new ConcurrentDictionary<string, JsonObject>();
 var payments = new ConcurrentDictionary<string, JsonObject>();
 
@@ -102,12 +103,18 @@ app.MapPost("/Oclc/ArticleExchange/Transactions/{transactionNumber:int}/Document
     var id = NewId();
     var password = RandomNumberGenerator.GetString("abcdefghjkmnpqrstuvwxyz23456789", 8);
     documents[id] = (password, file.FileName, ms.ToArray());
+    transactionDocuments[transactionNumber] = id;
     return Results.Json(new { Delivered = true, Exceptions = (object?)null, Url = $"{BaseUrl(r)}Oclc/ArticleExchange/Documents/{id}", Password = password });
 });
 app.MapGet("/Oclc/ArticleExchange/Documents/{id}", (string id, string? password) =>
     !documents.TryGetValue(id, out var doc) ? Error(404, "The document was not found.")
     : doc.Password != password ? Error(403, "The password is not valid.")
     : Results.File(doc.Data, "application/octet-stream", doc.FileName));
+
+// The document last sent for a transaction, for the tests to see that a delivery arrived.
+app.MapGet("/Oclc/ArticleExchange/Transactions/{transactionNumber:int}/Document", (int transactionNumber) =>
+    transactionDocuments.TryGetValue(transactionNumber, out var id) ? Results.File(documents[id].Data, "application/octet-stream", documents[id].FileName)
+    : Error(404, "No document was sent for this transaction."));
 
 // IFM: a payment token is created, then spent by reconciling it into a payment.
 app.MapPost("/Oclc/Ifm/Transactions/{transactionNumber:int}/PaymentTokens", async (int transactionNumber, HttpRequest r) =>

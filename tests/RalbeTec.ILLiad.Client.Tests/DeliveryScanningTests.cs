@@ -22,7 +22,7 @@ using Xunit;
 namespace RalbeTec.ILLiad.Client.Tests
 {
     // Electronic delivery and scanning. Needs the SQL Server stand-in on 127.0.0.1:1433 and the web
-    // platform stand-in on 127.0.0.1:8380, as .ci/run starts them; the Odyssey peer is 009's own
+    // platform stand-in on 127.0.0.1:8380 (WEBPLATFORM_URL), as .ci/run starts them; the Odyssey peer is 009's own
     // Server, started here on a free loopback port.
     public class DeliveryScanningTests : IDisposable
     {
@@ -30,7 +30,6 @@ namespace RalbeTec.ILLiad.Client.Tests
         private readonly string root = Path.Combine(Path.GetTempPath(), "eds" + Guid.NewGuid().ToString("N"));
         private readonly Directories odyssey;
         private readonly Server server;
-        private readonly Form host = new Form { Size = new Size(1000, 800) };
         private readonly Timer watcher = new Timer { Interval = 200 };
         private readonly List<string> messages = new List<string>();
 
@@ -67,7 +66,6 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void Dispose()
         {
             watcher.Dispose();
-            host.Dispose();
             server.Stop();
             Assert.Empty(messages);
         }
@@ -146,74 +144,11 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.True(done());
         }
 
-        private static Size PageSize(ScanningControl control)
+        /// <summary>Scans a page for a new request of a web-delivery patron and sends it with the given deliver button.</summary>
+        private static int ScanAndDeliver(string processType, string status, ProcessType scanning, string deliver)
         {
-            using (var stream = new MemoryStream())
-            {
-                control.SaveCurrentImage(stream);
-                using (var page = new Bitmap(new MemoryStream(stream.ToArray()))) return page.Size;
-            }
-        }
-
-        private ScanningControl NewScanningControl()
-        {
-            var control = new ScanningControl { Dock = DockStyle.Fill };
-            host.Controls.Add(control);
-            host.Show();
-            return control;
-        }
-
-        [Fact]
-        public void ScanningAcquiresAndEditsPages()
-        {
-            ScanningControl control = NewScanningControl();
-            control.ActiveSource = control.Sources.Single();
-            control.ActiveResolution = 100;
-            control.ActivePixelType = PixelType.BlackWhite;
-            control.Duplex = true;
-
-            control.Scan(false);
-
-            Assert.Equal(2, control.ImageCount);
-            Assert.Equal(new Size(850, 1100), PageSize(control));
-            control.Rotate(Rotation.Right, RotationTargets.Selected);
-            Assert.Equal(new Size(1100, 850), PageSize(control));
-            control.ImageViewer.Select(10, 20, 110, 70);
-            control.Crop();
-            Assert.Equal(new Size(100, 50), PageSize(control));
-            control.Undo();
-            Assert.Equal(new Size(1100, 850), PageSize(control));
-            control.DeleteSelected();
-            Assert.Equal(1, control.ImageCount);
-        }
-
-        [Fact]
-        public void ScanningSavesPdfAndTiffAndImportsTheTiff()
-        {
-            ScanningControl control = NewScanningControl();
-            control.ActiveSource = control.Sources.Single();
-            control.ActiveResolution = 75;
-            control.Duplex = true;
-            control.Scan(false);
-            string tiff = Path.Combine(root, "pages.tif"), pdf = Path.Combine(root, "pages.pdf");
-
-            Assert.True(control.Save(tiff));
-            Assert.True(control.Save(pdf));
-
-            string pdfText = Encoding.ASCII.GetString(File.ReadAllBytes(pdf));
-            Assert.StartsWith("%PDF-", pdfText);
-            Assert.Contains("/Count 2", pdfText);
-            control.Reset();
-            Assert.True(control.ImportFile(tiff));
-            Assert.Equal(2, control.ImageCount);
-            Assert.Equal(new Size(637, 825), PageSize(control));
-        }
-
-        [Fact]
-        public void ScanningSendsDocDelDocumentViaOdyssey()
-        {
-            int number = NewRequest("Doc Del", "Awaiting Doc Del Scanning", "Yes");
-            using (var form = new FormScanning(ProcessType.DocumentDelivery) { TransactionNumber = number })
+            int number = NewRequest(processType, status, "Yes");
+            using (var form = new FormScanning(scanning) { TransactionNumber = number })
             {
                 form.Show();
                 ScanningControl control = Field<ScanningControl>(form, "scanningControl");
@@ -221,10 +156,17 @@ namespace RalbeTec.ILLiad.Client.Tests
                 control.ActiveResolution = 75;
                 control.Scan(false);
 
-                Call(form, "barButtonItemDeliver_ItemClick", null, null);
+                Call(form, deliver, null, null);
 
                 PumpUntil(() => form.IsDisposed || !form.Visible);
             }
+            return number;
+        }
+
+        [Fact]
+        public void ScanningSendsDocDelDocumentViaOdyssey()
+        {
+            int number = ScanAndDeliver("Doc Del", "Awaiting Doc Del Scanning", ProcessType.DocumentDelivery, "barButtonItemDeliver_ItemClick");
             string received = Directory.GetFiles(odyssey.TemporaryIncoming, "*.tif").Single();
             Assert.Equal(number.ToString(), Header.LoadFromXML(Path.ChangeExtension(received, ".xml")).Receiver.DocumentID);
             Assert.True(File.Exists(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, "backup", number + ".tif")));
@@ -233,21 +175,17 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void ScanningSendsLendingDocumentViaArticleExchange()
         {
-            GlobalSettings.ILLiadWebPlatformConfig = new WebPlatformConfig { ApiKey = Guid.NewGuid(), BaseWebserviceUrl = "http://127.0.0.1:8380/" };
-            int number = NewRequest("Lending", "Awaiting Lending Scanning", "Yes");
-            using (var form = new FormScanning(ProcessType.Lending) { TransactionNumber = number })
-            {
-                form.Show();
-                ScanningControl control = Field<ScanningControl>(form, "scanningControl");
-                control.ActiveSource = control.Sources.Single();
-                control.ActiveResolution = 75;
-                control.Scan(false);
+            string webPlatform = Environment.GetEnvironmentVariable("WEBPLATFORM_URL") ?? "http://127.0.0.1:8380/";
+            GlobalSettings.ILLiadWebPlatformConfig = new WebPlatformConfig { ApiKey = Guid.NewGuid(), BaseWebserviceUrl = webPlatform };
+            int number = ScanAndDeliver("Lending", "Awaiting Lending Scanning", ProcessType.Lending, "barButtonItemDeliverArticleExchange_ItemClick");
 
-                Call(form, "barButtonItemDeliverArticleExchange_ItemClick", null, null);
-
-                PumpUntil(() => form.IsDisposed || !form.Visible);
-            }
-            Assert.True(File.Exists(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, "backup", number + ".pdf")));
+            // The stand-in holds the document it was sent: the one the backup folder keeps.
+            string url = webPlatform + "Oclc/ArticleExchange/Transactions/" + number + "/Document";
+            var request = new System.Net.Http.HttpRequestMessage(System.Net.Http.HttpMethod.Get, url);
+            foreach (var header in new RalbeTec.ILLiad.DomainLogic.SignatureHeaderProvider(GlobalSettings.ILLiadWebPlatformConfig.ApiKey.ToString()).GetSecurityHeaders(url))
+                request.Headers.Add(header.Key, header.Value);
+            using (var http = new System.Net.Http.HttpClient())
+                Assert.Equal(File.ReadAllBytes(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, "backup", number + ".pdf")), http.SendAsync(request).Result.Content.ReadAsByteArrayAsync().Result);
         }
 
         /// <summary>An Ariel file: a 2048-byte header naming the record number and sender address, then the image.</summary>

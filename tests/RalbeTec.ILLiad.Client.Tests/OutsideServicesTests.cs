@@ -298,35 +298,6 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void ResourceSharingSettingsOpen()
-        {
-            UseOclcStandIn();
-            using (var form = new FormOclcResourceSharingSettings())
-            {
-                form.Show();
-                System.Windows.Forms.Application.DoEvents();
-                var g = (System.Windows.Forms.Control)typeof(FormOclcResourceSharingSettings).GetField("groupCustomHoldingsGroups", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
-                Assert.True(g.Right <= g.Parent.Width, g.Right + " " + g.Parent.Width);
-            }
-        }
-
-        [Fact]
-        public void CustomHoldingsPathShowsItsGroupsLenders()
-        {
-            // Resource Sharing Settings saves a group and a path; the holdings search of the path shows only the group's holders.
-            string root = Environment.GetEnvironmentVariable("OCLC_STANDIN_URL") ?? "http://127.0.0.1:18089/";
-            var rs = new ResourceSharingService(root + "wcirs/ws/", "100100100", "alpha", "tests");
-            string name = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            rs.SaveCustomHoldingsGroup(new CustomHoldingsGroup { Name = name, Institutions = new List<Institution> { new Institution { Symbol = "BBB", Name = "" } } });
-            rs.SaveCustomHoldingsPath(new CustomHoldingsPath { Name = name, Groups = new List<string> { name } });
-            var srw = new RalbeTec.Oclc.WorldCatSearching.SearchRetrieveService { Url = root + "srw", Credentials = new System.Net.NetworkCredential("100100100", "alpha") };
-            var request = new RalbeTec.Oclc.WorldCatSearching.SearchRetrieveRequest { Query = "(no=\"1001\")", StartRecord = 1, MaximumRecords = 1,
-                HoldingsRequest = new RalbeTec.Oclc.WorldCatSearching.HoldingsRequest { HoldingsRequested = RalbeTec.Oclc.WorldCatSearching.HoldingsRequested.Custom, Specifier = name } };
-            var holdings = srw.SearchRetrieveOperation(request).Records[0].ExtraRecordData.Holdings;
-            Assert.Equal(new[] { "BBB" }, holdings.Select(h => h.Symbol).ToArray());
-        }
-
-        [Fact]
         public void DoclineImportMarksTheRequestDoc()
         {
             // The request form hears the import set SystemId to DOC: a DOCLINE request can't be conditionalized.

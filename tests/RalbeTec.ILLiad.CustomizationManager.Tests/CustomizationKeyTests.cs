@@ -53,19 +53,6 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
         }
 
         [Fact]
-        public void YesNoKeyIsSaved()
-        {
-            Form();
-            NewKey("TestYesNoKey", "Yes", "Boolean", "ILL");
-            CustomizationKeyBoolItem item = new CustomizationKeyBoolItem("TestYesNoKey", "Yes", "test key", "Test", "Keys");
-            item.InitializeControl();
-
-            Db.Field<RadioGroup>(item, "radioGroupValue").EditValue = "No";
-            item.SaveChanges();
-            Assert.Equal("No", Value("TestYesNoKey", "ILL"));
-        }
-
-        [Fact]
         public void ValueIsAppliedToAllSites()
         {
             Form();

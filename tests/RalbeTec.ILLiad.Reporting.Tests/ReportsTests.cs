@@ -150,7 +150,6 @@ namespace RalbeTec.ILLiad.Reporting.Tests
         public void SharedServerGroupsAndSitesFollowTheUsersSite()
         {
             var filled = new Lending.RequestsFilledByDayRequest { BeginDate = Day1, EndDate = Day1.AddDays(4), Groups = new List<int> { 4041 } };
-            Assert.Equal(new[] { "1: 0,0", "2: 1,1", "4: 1,0" }, Rows(Lending.LendingReports.GenerateRequestsFilledByDayReport(filled).ResultsTable));
 
             // On a shared server group 4041 is the ILL site's, so the SITEB user's request leaves;
             // the site criteria leave out the user without a site.

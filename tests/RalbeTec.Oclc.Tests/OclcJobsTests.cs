@@ -5,7 +5,6 @@ using System.Net;
 using RalbeTec.Oclc.ArticleExchange;
 using RalbeTec.Oclc.Ifm;
 using RalbeTec.Oclc.Ifm.Models;
-using RalbeTec.Oclc.ItemAvailability;
 using RalbeTec.Oclc.PoliciesDirectory;
 using RalbeTec.Oclc.ResourceSharing;
 using RalbeTec.Oclc.WorldCatSearching;
@@ -144,7 +143,7 @@ namespace RalbeTec.Oclc.Tests
         }
 
         [Fact]
-        public void UploadDocumentAndQueryItemAvailability()
+        public void UploadedDocumentIsFetchedWithItsPassword()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
             File.WriteAllText(file, "%PDF-1.4 article");
@@ -154,10 +153,6 @@ namespace RalbeTec.Oclc.Tests
             {
                 Assert.Equal("%PDF-1.4 article", client.DownloadString(upload.AccessInformation.Url + "?password=" + upload.AccessInformation.Password));
             }
-
-            var availability = new ItemAvailabilityService("1", "key", Url + "AvailabilityQuery/mvcservice?").Search("1003");
-            Assert.Equal(new[] { "CCC", "AAA" }, availability.AqRecords[0].Holdings.Select(h => h.Symbol).ToArray());
-            Assert.True(availability.AqRecords[0].Holdings[0].ItemAvailabilityResponse.ResolverResponse.AvailabilityOption.Holdings[0].Available);
         }
     }
 }

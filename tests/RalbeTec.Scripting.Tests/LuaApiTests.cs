@@ -191,8 +191,9 @@ namespace RalbeTec.Scripting.Tests
             WriteAddon("Query", Config("Query", "Server"),
                 "function Init()\n" +
                 " local conn = CreateManagedDatabaseConnection()\n conn:Connect()\n" +
-                " conn.QueryString = \"DELETE FROM Log WHERE Source = '" + source + "'\"\n ExecuteCommand('Deleted', conn:ExecuteNonQuery())\n" +
-                " conn.QueryString = \"SELECT COUNT(*) FROM Log WHERE Source = '" + source + "'\"\n ExecuteCommand('Count', conn:ExecuteScalar())\n" +
+                " luanet.load_assembly('System.Data')\n conn:AddParameter('@source', '" + source + "', luanet.import_type('System.Data.SqlDbType').NVarChar)\n" +
+                " conn.QueryString = \"DELETE FROM Log WHERE Source = @source\"\n ExecuteCommand('Deleted', conn:ExecuteNonQuery())\n" +
+                " conn.QueryString = \"SELECT COUNT(*) FROM Log WHERE Source = @source\"\n ExecuteCommand('Count', conn:ExecuteScalar())\n" +
                 " conn:Disconnect()\nend");
             Start(logonAccountSpecific => new SqlConnection(connectionString));
 
