@@ -12,8 +12,8 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace RalbeTec.ILLiad.Client.Controls
 {
     /// <summary>
-    /// The grid view AtlasGridControl registers: a GridView with the Atlas option defaults
-    /// (AtlasGridOptionsBehavior, -Selection, -View) and the column helpers the lists call.
+    /// The grid view AtlasGridControl registers: a GridView with the option defaults of
+    /// AtlasGridOptionsBehavior, -Selection and -View, and the column helpers the lists call.
     /// </summary>
     public class AtlasGridView : GridView
     {
