@@ -83,6 +83,7 @@ namespace RalbeTec.ILLiad.Client
                     // each refresh that reaches this branch costs a database round trip.
                     var unitOfWork = new PetaData.UnitOfWork(Configuration.Settings.CreateConnection());
                     var articleExchangeStrategy = new DomainLogic.RequestDelivery.ArticleExchangeDeliveryStrategy(unitOfWork);
+                    articleExchangeStrategy.ArticleExchangeServiceUrl = System.Configuration.ConfigurationManager.AppSettings["OclcArticleExchangeUrl"] ?? articleExchangeStrategy.ArticleExchangeServiceUrl;
                     var returnValue = articleExchangeStrategy.IsEnabled(currentRequest.Transaction.TransactionNumber);
                     log.DebugFormat("Article Exchange Configured: {0}", returnValue);
                     return returnValue;

@@ -274,6 +274,7 @@ namespace RalbeTec.ILLiad.Client.Lending
                 // Check if Odyssey / AE is available for this request
                 UnitOfWork unitOfWork = new UnitOfWork(Configuration.Settings.CreateConnection());
                 ArticleExchangeDeliveryStrategy articleExchangeDeliveryStrategy = new ArticleExchangeDeliveryStrategy(unitOfWork);
+                articleExchangeDeliveryStrategy.ArticleExchangeServiceUrl = System.Configuration.ConfigurationManager.AppSettings["OclcArticleExchangeUrl"] ?? articleExchangeDeliveryStrategy.ArticleExchangeServiceUrl;
 
                 bool articeExchangeAvailable = articleExchangeDeliveryStrategy.IsEnabled(selectedTransaction.TransactionNumber);
                 bool odysseyAvailable = true;

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RalbeTec.Configuration;
+using RalbeTec.Oclc.ItemAvailability;
+using RalbeTec.Oclc.ResourceSharing;
+using Xunit;
+
+namespace RalbeTec.ILLiad.Client.Tests
+{
+    // The jobs a fresh database and the client's shipped .config (the test project's own .config is the client's
+    // App.config) run on this machine: the SQL Server stand-in on 127.0.0.1:1433 (ILLIAD_TEST_SQL points elsewhere)
+    // and the OCLC stand-in on 127.0.0.1:18089, where the App.config points.
+    public class SettingsSeedTests : IDisposable
+    {
+        private static readonly Random random = new Random();
+
+        public SettingsSeedTests()
+        {
+            var server = new System.Data.SqlClient.SqlConnectionStringBuilder(Environment.GetEnvironmentVariable("ILLIAD_TEST_SQL") ??
+                "Data Source=127.0.0.1,1433;Initial Catalog=ILLData;User ID=sa;Password=x");
+            string[] host = server.DataSource.Split(',');
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dbc");
+            File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
+                host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
+            Settings.InitializeLogonSettings(path);
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            watcher.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    messages.Add(box.Text);
+                    box.Close();
+                }
+            };
+            watcher.Start();
+        }
+
+        private readonly Timer watcher = new Timer { Interval = 200 };
+        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+
+        public void Dispose()
+        {
+            watcher.Dispose();
+            Assert.Empty(messages);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        // Pumps messages until the condition holds (an answer came back), for at most 15 seconds.
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 150 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void PoliciesDirectoryListsTheStandInsLibraries()
+        {
+            using (var form = new FormOclcPoliciesDirectory("100100100", "alpha"))
+            {
+                form.Show();
+                form.Search("AAA BBB");
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "gridProfiles");
+                Assert.Equal(new[] { "AAA", "BBB" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrimarySymbol"].Value).ToArray());
+            }
+        }
+    }
+}
