@@ -48,3 +48,53 @@ INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [
     (N'CCCUsername', N'illstaff', N'ILL', N'Copyright Clearance Center account', N'Copyright', N'CCC', N'String'),
     (N'CCCPassword', N'secret', N'ILL', N'Copyright Clearance Center password', N'Copyright', N'CCC', N'String');
 GO
+
+-- A request sent to OCLC carries its transaction number in Verified as <TN:n>: the OCLC statuses and the OCLC
+-- request form read it back from there (WorkFormMapping.cs fills the work form from these rows).
+INSERT INTO [dbo].[WorkFormMapping] ([WorkFormType], [NVTGC], [FieldName], [Mapping]) VALUES
+    (N'Article', N'ILL', N'Verified', N'<TN:<#TransactionNumber>>'),
+    (N'Loan', N'ILL', N'Verified', N'<TN:<#TransactionNumber>>');
+GO
+
+-- Keys read with no default: the batch check-in's Print (template documents, empty until a user names them),
+-- OCLC item availability (the stand-in takes any WSKey and registry ID), Article Exchange (the OCLC API secret and
+-- the web platform row below), Odyssey (a 009 Server on this machine) and Ariel (a folder a user names, or the
+-- SQL Server stand-in's database).
+INSERT INTO [dbo].[Customization] ([CustKey], [Value], [NVTGC], [Description], [AdminCat], [AdminKey], [AdminType]) VALUES
+    (N'BorrowingPrintReturnsDocsArticle', N'', N'ILL', N'Word templates (comma separated) printed for article returns', N'Borrowing', N'Printing', N'String'),
+    (N'BorrowingPrintReturnsDocsLoan', N'', N'ILL', N'Word templates (comma separated) printed for loan returns', N'Borrowing', N'Printing', N'String'),
+    (N'OCLCItemAvailabilityEnabled', N'Yes', N'ILL', N'A request shows the OCLC item availability of its OCLC number', N'OCLC', N'Item Availability', N'Boolean'),
+    (N'OCLCItemAvailabilityWskey', N'standin', N'ILL', N'WSKey for the OCLC item availability query', N'OCLC', N'Item Availability', N'String'),
+    (N'OCLCWorldCatRegistryID', N'1', N'ILL', N'WorldCat Registry ID of the library', N'OCLC', N'Item Availability', N'String'),
+    (N'OCLCWebServiceV2APISecret', N'standin', N'ILL', N'Secret of the OCLC WSKey, for Article Exchange', N'OCLC', N'Article Exchange', N'String'),
+    (N'ILLiadWebPlatformConfig', N'1', N'ILL', N'ID of the WebPlatformConfig row the client uses', N'System', N'Web Platform', N'Integer'),
+    (N'ILLiadServerIP', N'127.0.0.1:7968', N'ILL', N'Address of the site''s Odyssey server', N'Odyssey', N'Server', N'String'),
+    (N'OdysseySystemID', N'127.0.0.1:7968/ill', N'ILL', N'Odyssey system ID of the site', N'Odyssey', N'Server', N'String'),
+    (N'ArielType', N'Folder', N'ILL', N'Where Ariel documents are found: Folder (ArielPath) or Query (the Ariel database)', N'Ariel', N'Receiving', N'String'),
+    (N'ArielPath', N'', N'ILL', N'Folder of received Ariel documents', N'Ariel', N'Receiving', N'String'),
+    (N'ArielDatabaseAddress', N'127.0.0.1,1433', N'ILL', N'Server of the Ariel database', N'Ariel', N'Receiving', N'String'),
+    (N'ArielDatabaseName', N'ILLData', N'ILL', N'Name of the Ariel database', N'Ariel', N'Receiving', N'String'),
+    (N'ArielDatabaseUser', N'sa', N'ILL', N'Login of the Ariel database', N'Ariel', N'Receiving', N'String'),
+    (N'ArielDatabasePassword', N'x', N'ILL', N'Password of the Ariel database', N'Ariel', N'Receiving', N'String');
+GO
+
+-- The site's web platform: stubs/WebPlatform on this machine, which takes any API key.
+INSERT INTO [dbo].[WebPlatformConfig] ([ID], [NVTGC], [APIKey], [BaseWebserviceUrl], [Description]) VALUES
+    (1, N'ILL', N'6f1c2a4e-0b7d-4c3e-9a5f-2d8e1b7c4a90', N'http://127.0.0.1:8380/', N'Web platform stand-in on this machine');
+GO
+
+-- A Z39.50 server profile, so that the Customization Manager's New server menu lists one: yaz-ztest on this machine
+-- (package yaz: yaz-ztest tcp:127.0.0.1:9999).
+INSERT INTO [dbo].[ZProfiles] ([ProfileName], [Settings]) VALUES
+    (N'yaz-ztest', N'Server=127.0.0.1
+Port=9999
+DBName=Default
+SearchTitle=@attr 1=4 "<#Title>"
+ZType=XML
+ZIdentifier=holding
+ZCallNumber=callNumber
+ZLocation=localLocation
+ZAvailability=circulations/circulation/availableNow/@value
+AvailabilityType=RegExp
+AvailabilityRegExp=^1$');
+GO

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
-using RalbeTec.Oclc.ItemAvailability;
 using RalbeTec.Oclc.ResourceSharing;
 using Xunit;
 
@@ -76,5 +75,32 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Assert.Equal(new[] { "AAA", "BBB" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrimarySymbol"].Value).ToArray());
             }
         }
+
+        [Fact]
+        public void WorkFormCarriesTheTransactionNumberInVerified()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus) VALUES (@p0, 'seedtest', 'Borrowing', 'Article', 'Awaiting Request Processing')", number);
+            var request = new ItemRequest();
+            new WorkFormMapping(number, request).MapFields("Article");
+            Assert.Equal(number, Transaction.ExtractTransactionNumber(request.Verified));
+        }
+
+        [Fact]
+        public void BatchCheckInPrintQueuesTheReturnsAndClearsThem()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Users (Username, NVTGC, Cleared, DeliveryMethod, Web) VALUES (@p0, 'ILL', 'Yes', 'Hold for Pickup', 'No')", "seed" + number);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus, LoanTitle, Pieces, SystemID, ItemNumber) " +
+                "VALUES (@p0, @p1, 'Borrowing', 'Loan', 'Checked Out to Customer', 'A Title', 1, 'OTH', @p2)", number, "seed" + number, "B" + number);
+            using (var form = new BatchProcessing.FormBorrowingCheckIn())
+            {
+                Assert.True(form.AddItem(number.ToString()));
+                Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonPrintReturns").PerformClick();
+                Assert.Empty(Field<System.Data.DataTable>(form, "requestsTable").Rows);
+            }
+            messages.RemoveAll(m => m == "Warning");
+        }
     }
 }
+

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using RalbeTec.ILLiad.CustomizationManager.Controls;
 using RalbeTec.ILLiad.CustomizationManager.Z3950;
@@ -51,6 +52,21 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Db.Answering(DialogResult.Yes, () => server.DeleteServer());
             Assert.Null(Db.Scalar("SELECT Name FROM ZServerConfig WHERE ServerConfigNumber = @p0", number));
             Assert.Equal("", Db.Scalar("SELECT ServerConfigNumbers FROM ZSearches WHERE SearchName = 'TestZSecond'"));
+        }
+
+        [Fact]
+        public void NewServerMenuAddsAServerFromTheSeededProfile()
+        {
+            Db.Init();
+            Db.Scalar("DELETE FROM ZServerConfig WHERE Name = 'yaz-ztest'");
+            using (FormZ3950 form = new FormZ3950())
+            {
+                form.Show();
+                var menu = Db.Field<DevExpress.XtraBars.BarSubItem>(form, "barSubNewServer");
+                menu.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => l.Caption == "yaz-ztest").Item.PerformClick();
+                Db.Field<Z3950ServerControl>(form, "activeZServerControl").SaveServerToDB();
+            }
+            Assert.Equal(9999, (int)Db.Scalar("SELECT Port FROM ZServerConfig WHERE Name = 'yaz-ztest' AND Server = '127.0.0.1'"));
         }
     }
 }
