@@ -487,7 +487,7 @@ namespace RalbeTec.ILLiad.Client
                 {
                     // Requests with the document type "other" show their citation, which is the
                     // six citation columns joined with no separator. Null columns add nothing.
-                    if (this.currentRequest.Transaction.DocumentType.Equals("other", StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(this.currentRequest.Transaction.DocumentType, "other", StringComparison.OrdinalIgnoreCase))
                     {
                         DataTable citationTable = currentRequest["Citation"];
 

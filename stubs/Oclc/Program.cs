@@ -1,8 +1,9 @@
 // Stand-in for the OCLC web services (Resource Sharing SOAP, WorldCat SRW search and scan SOAP,
 // Policies Directory, IFM payments, Article Exchange, item availability), for running and testing
 // RalbeTec.Oclc on this machine. It serves HTTP on 127.0.0.1 at the port given on its command line,
-// reads libraries, records and holdings from data/ beside it, and keeps what it is sent (requests,
-// profiles, constant data, custom holdings, payments, uploads) for as long as it runs.
+// reads libraries, records, holdings and the copies not on the shelf from data/ beside it, and keeps
+// what it is sent (requests, profiles, constant data, custom holdings, payments, uploads) for as long
+// as it runs.
 using System.Net;
 using System.Text;
 using System.Text.Json;
@@ -58,6 +59,8 @@ class OclcStandIn
     readonly List<Library> libraries;
     readonly List<XElement> records;
     readonly Dictionary<string, List<string>> holdings;
+    // Copies that are not on the shelf: their status by holding library, by OCLC number (the rest are available).
+    readonly Dictionary<string, Dictionary<string, string>> unavailable;
     readonly object gate = new object();
     // Resource Sharing: requests by id, the queue each request is in, result sets, and the named
     // objects (constantData, profile, customHoldingsGroup, customHoldingsPath) by kind and name.
@@ -76,6 +79,7 @@ class OclcStandIn
         libraries = JsonSerializer.Deserialize<List<Library>>(File.ReadAllText(Path.Combine(dataDir, "libraries.json")));
         records = XDocument.Load(Path.Combine(dataDir, "records.xml")).Root.Elements(Marc + "record").ToList();
         holdings = JsonSerializer.Deserialize<Dictionary<string, List<string>>>(File.ReadAllText(Path.Combine(dataDir, "holdings.json")));
+        unavailable = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(File.ReadAllText(Path.Combine(dataDir, "unavailable.json")));
         // The service always holds a DEFAULT constant data record: it is edited, not made.
         named["constantData"] = new Dictionary<string, XElement> { ["DEFAULT"] = new XElement("constantData", new XElement(Rs + "id", nextId++), new XElement(Rs + "name", "DEFAULT")) };
     }
@@ -746,14 +750,15 @@ class OclcStandIn
         string oclc = context.Request.QueryString["oclcNumber"] ?? "";
         var held = holdings.TryGetValue(oclc, out var symbols) ? symbols : new List<string>();
         var record = records.FirstOrDefault(r => OclcNumber(r) == oclc);
+        var away = unavailable.TryGetValue(oclc, out var statuses) ? statuses : new Dictionary<string, string>();
         var response = new XElement(Aq + "AvailabilityQueryResponse",
             new XElement(Aq + "aqRecords", new XElement(Aq + "record", new XAttribute("oclcNumber", oclc),
                 new XElement(Aq + "holdings", held.Select(symbol => new XElement(Aq + "holding", new XAttribute("symbol", symbol),
                     new XElement("ItemAvailabilityResponse", new XElement("resolverResponse", new XElement("availabilityOption",
                         new XElement("holdings", new XElement("detail",
-                            new XElement("available", "true"),
+                            new XElement("available", away.ContainsKey(symbol) ? "false" : "true"),
                             new XElement("callNumber", record == null ? "" : Sub(record, "050", "ab")),
-                            new XElement("status", "Available"))))))))))));
+                            new XElement("status", away.GetValueOrDefault(symbol, "Available")))))))))))));
         SendXml(context.Response, response);
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using RalbeTec.Configuration;
+using RalbeTec.Oclc.ItemAvailability;
 using RalbeTec.Oclc.ResourceSharing;
 using Xunit;
 
@@ -73,6 +74,36 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Application.DoEvents();
                 var grid = Field<DataGridView>(form, "gridProfiles");
                 Assert.Equal(new[] { "AAA", "BBB" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrimarySymbol"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ItemAvailabilityShowsWhetherTheHoldingIsOnTheShelf()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, SystemID, TransactionStatus, LoanTitle, ESPNumber) " +
+                "VALUES (@p0, 'seedtest', 'Borrowing', 'Loan', 'OCLC', 'Awaiting Request Processing', 'Journal of interlibrary loan', '1002')", number);
+            using (var form = new FormRequestDetail())
+            {
+                form.Show();
+                form.CurrentRequest = new RequestData(number);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlOclcItemAvailability").MainView;
+                PumpUntil(() => view.DataRowCount > 0);
+                var copy = (CirculationDetail)view.GetRow(0);
+                Assert.Equal(new object[] { false, "Checked out" }, new object[] { copy?.Available, copy?.Status });
+            }
+        }
+
+        [Fact]
+        public void ImportedRequestOfARequestWithNoDocumentTypeShowsNoError()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus) VALUES (@p0, 'seedtest', 'Borrowing', 'Loan', 'Awaiting Request Processing')", number);
+            using (var form = new FormRequestDetail())
+            {
+                form.Show();
+                form.CurrentRequest = new RequestData(number);
+                Assert.Equal(string.Empty, Field<Control>(form, "memoEditImportedRequest").Text);
             }
         }
 
