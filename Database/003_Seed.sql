@@ -98,3 +98,15 @@ ZAvailability=circulations/circulation/availableNow/@value
 AvailabilityType=RegExp
 AvailabilityRegExp=^1$');
 GO
+
+-- A second site for a shared server (Account= lines in Logon.dbc and SharedServerSupport Yes): the SQL Server stand-in
+-- reports a site for each LocalInfo row but ILL's. Staff shared (password shared) may work in every site's work group.
+INSERT INTO [dbo].[LocalInfo] ([NVTGC], [SystemName], [InstitutionName], [LibraryName])
+VALUES (N'BRANCH', N'ILLiad', N'Library', N'Branch Library');
+
+INSERT INTO [dbo].[Staff] ([Username], [Password], [UserGroup], [NVTGC], [StaffFirstName], [StaffLastName], [StaffDescription],
+    [ClientAccess], [OCLCRSSettingsAccess], [WebCircAccess], [WebReportsAccess], [UserManagerAccess], [CustomizationManagerAccess],
+    [BillingManagerAccessBorrowing], [BillingManagerAccessDocDel], [BillingManagerAccessLending], [DatabaseManagerAccess], [ClientPermissions])
+VALUES (N'shared', N'a4d26868017c0ccffe2efe50944ef4211834660cca834c6e9f86dec6a88246fa', N'Admin', N'All', N'Shared', N'Server', N'Staff of every site',
+    N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', N'Yes', -1);
+GO

@@ -46,7 +46,9 @@ public sealed class Engine : IDisposable
 
     public void Dispose() => _db.Dispose();
 
-    /// <summary>Builds a new database file from the T-SQL files of the schema folder, in name order.</summary>
+    /// <summary>Builds a new database file from the T-SQL files of the schema folder, in name order. As on a shared
+    /// server, where each site's views stand in the site's schema, INFORMATION_SCHEMA.VIEWS reports a Users view for
+    /// each site of LocalInfo but ILL, the default site, whose tables are dbo's.</summary>
     public static void CreateDatabase(string file, string schemaDir)
     {
         foreach (var f in new[] { file, file + "-wal", file + "-shm" }) File.Delete(f);
@@ -56,7 +58,8 @@ public sealed class Engine : IDisposable
                        FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%';
                      CREATE VIEW INFORMATION_SCHEMA_TABLES AS SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE
                        FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%' AND name <> 'sysobjects' AND name NOT LIKE 'INFORMATION_SCHEMA%';
-                     CREATE VIEW INFORMATION_SCHEMA_VIEWS AS SELECT TABLE_SCHEMA, TABLE_NAME FROM INFORMATION_SCHEMA_TABLES WHERE TABLE_TYPE = 'VIEW';
+                     CREATE VIEW INFORMATION_SCHEMA_VIEWS AS SELECT TABLE_SCHEMA, TABLE_NAME FROM INFORMATION_SCHEMA_TABLES WHERE TABLE_TYPE = 'VIEW'
+                       UNION ALL SELECT DISTINCT NVTGC, 'Users' FROM LocalInfo WHERE NVTGC <> 'ILL';
                      CREATE VIEW INFORMATION_SCHEMA_COLUMNS AS SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, p.type AS DATA_TYPE
                        FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite%';");
         foreach (var path in Directory.GetFiles(schemaDir, "*.sql").OrderBy(p => p, StringComparer.Ordinal))

@@ -50,5 +50,32 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             ((IRefreshable)addons).Refresh();
             Assert.Contains(addons.Addons, a => a.Name == "TestRefreshAddon");
         }
+
+        [Fact]
+        public void SharedServerListsTheSecondWorkGroupAndSwitchesToIt()
+        {
+            Db.Init();
+            string port = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_PORT") ?? "1433";
+            string shared = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cm-tests-shared.dbc");
+            System.IO.File.WriteAllText(shared, "Server=127.0.0.1\nPort=" + port + "\nDatabase=ILLData\nUser=sa\nPassword=x\nAccount=ILL,x\nAccount=BRANCH,x\n");
+            Db.Scalar("UPDATE Customization SET Value = 'Yes' WHERE CustKey = 'SharedServerSupport' AND NVTGC = 'ILL'");
+            try
+            {
+                RalbeTec.Configuration.Settings.InitializeLogonSettings(shared);
+                FormMain.SharedSites.Refresh();
+                FormMain main = new FormMain();
+                Db.Call(main, "InitializeNvtgc");
+                Db.Field<System.Collections.Generic.List<DevExpress.XtraBars.BarCheckItem>>(main, "nvtgcCheckEditList").Single(i => i.Caption == "BRANCH").PerformClick();
+                Assert.Equal("BRANCH", FormMain.CurrentNVTGC);
+            }
+            finally
+            {
+                Db.Scalar("UPDATE Customization SET Value = 'No' WHERE CustKey = 'SharedServerSupport' AND NVTGC = 'ILL'");
+                RalbeTec.Configuration.Settings.InitializeLogonSettings(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cm-tests-logon.dbc"));
+                FormMain.SharedSites.Refresh();
+                FormMain.CurrentNVTGC = "ILL";
+            }
+        }
     }
 }
+
