@@ -26,6 +26,10 @@ namespace RalbeTec.ILLiad.Client.Tests
             File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
                 host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
             Settings.InitializeLogonSettings(path);
+            // Mono's System.Web (which the OCLC form loads) puts in a configuration system that, in a test domain with no
+            // entry assembly, reads machine.config alone; the client, its own entry assembly, keeps reading its .config.
+            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             Settings.StaffUsername = "admin";
             GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
             IoCInitialization.Initialize();
