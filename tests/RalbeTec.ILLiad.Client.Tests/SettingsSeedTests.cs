@@ -50,6 +50,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void Dispose()
         {
             watcher.Dispose();
+            // The availability grid fits its columns to the answer: that layout counts as the unchanged one for the next test.
+            Layouts.CommitLayouts();
             Assert.Empty(messages);
         }
 
