@@ -32,23 +32,36 @@ namespace RalbeTec.Z3950.Tests
                 AddSearch(connection, "ELSEWHERE", "Not ours", catalog.ToString(), 1);
             }
 
-            SearchGroups groups = new SearchGroups();
+            try
+            {
+                SearchGroups groups = new SearchGroups();
 
-            SearchGroup group = Assert.Single(groups);
-            Assert.Equal("Books", group.Name);
-            Assert.Equal(DefaultSearchType.Title, group.DefaultSearch);
-            // Only the site's own server is loaded; "x" and the other site's number are skipped.
-            Server server = Assert.Single(group.Servers);
-            Assert.Equal(catalog, server.ConfigNumber);
-            Assert.Equal("127.0.0.1", server.Address);
-            Assert.Equal(210, server.Port);
-            Assert.Equal("@attr 1=4 \"<#Title>\"", server.TitleSearch);
-            HoldingsMapping mapping = server.HoldingsMapping;
-            Assert.Equal(HoldingsMappingType.Xml, mapping.MappingType);
-            Assert.Equal("callNumber", mapping.CallNumber);
-            Assert.True(mapping.UseRegularExpressionForAvailability);
-            Assert.True(mapping.ReplaceAvailableValue);
-            Assert.False(mapping.ReplaceNotAvailableValue);
+                SearchGroup group = Assert.Single(groups);
+                Assert.Equal("Books", group.Name);
+                Assert.Equal(DefaultSearchType.Title, group.DefaultSearch);
+                // Only the site's own server is loaded; "x" and the other site's number are skipped.
+                Server server = Assert.Single(group.Servers);
+                Assert.Equal(catalog, server.ConfigNumber);
+                Assert.Equal("127.0.0.1", server.Address);
+                Assert.Equal(210, server.Port);
+                Assert.Equal("@attr 1=4 \"<#Title>\"", server.TitleSearch);
+                HoldingsMapping mapping = server.HoldingsMapping;
+                Assert.Equal(HoldingsMappingType.Xml, mapping.MappingType);
+                Assert.Equal("callNumber", mapping.CallNumber);
+                Assert.True(mapping.UseRegularExpressionForAvailability);
+                Assert.True(mapping.ReplaceAvailableValue);
+                Assert.False(mapping.ReplaceNotAvailableValue);
+            }
+            finally
+            {
+                // The client's tests share the database: they would run these groups' searches on servers that aren't there.
+                using (SqlConnection connection = Settings.CreateConnection())
+                {
+                    connection.Open();
+                    Execute(connection, "DELETE FROM ZSearches WHERE NVTGC IN (@Site, @Name)", site, "ELSEWHERE", DBNull.Value);
+                    Execute(connection, "DELETE FROM ZServerConfig WHERE NVTGC IN (@Site, @Name)", site, "ELSEWHERE", DBNull.Value);
+                }
+            }
         }
 
         private static int AddServer(SqlConnection connection, string site, string name, int port)
