@@ -124,7 +124,10 @@ namespace RalbeTec.ILLiad.CustomizationManager
             // so nothing is opened.
             if (selectedRow >= 0)
             {
-                FormCustomization.GetInstance().LoadKeyByName((string)gridView1.GetRowCellValue(selectedRow, "CustKey"), BaseCustomizationItem.CustomizationItemType.Key);
+                // Showing the key disposes this control, so it waits until the grid has finished
+                // with the double-click.
+                string keyName = (string)gridView1.GetRowCellValue(selectedRow, "CustKey");
+                FormCustomization.GetInstance().BeginInvoke((MethodInvoker)(() => FormCustomization.GetInstance().LoadKeyByName(keyName, BaseCustomizationItem.CustomizationItemType.Key)));
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using RalbeTec.ILLiad.CustomizationManager.Wizards;
 using Xunit;
@@ -49,6 +51,27 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             {
                 Assert.Contains("TestHistoryOld", File.ReadAllText(Path.Combine(dir, file)));
             }
+        }
+    
+
+        [Fact]
+        public void DoubleClickingAChangeHistoryRowShowsItsKey()
+        {
+            Db.Init();
+            Db.Scalar("INSERT INTO CustomizationTracking (CustKey, NVTGC, ChangedBy, ChangedTime, ValueChangedFrom, ValueChangedTo) VALUES ('EMailFromAddress', 'ILL', 'admin', @p0, 'a', 'b')", DateTime.Now);
+            FormCustomization form = new FormCustomization(new FormMain());
+            Db.Answering(DialogResult.OK, () => form.Show());
+            form.DisplayChangeHistoryControl(0);
+            ChangeHistoryControl history = Db.Field<ChangeHistoryControl>(form, "_activeChangeHistoryControl");
+            DevExpress.XtraGrid.GridControl grid = Db.Field<DevExpress.XtraGrid.GridControl>(history, "gridControl1");
+            DataTable rows = (DataTable)grid.DataSource;
+            Db.Field<GridView>(history, "gridView1").FocusedRowHandle = rows.Rows.IndexOf(rows.Select("CustKey = 'EMailFromAddress'")[0]);
+
+            // The grid's own double-click goes on after the handler (Mono's DataGridView reads its handle).
+            typeof(DataGridView).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Db.Field<DataGridView>(grid, "Grid"), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            Assert.Equal("EMailFromAddress", Db.Field<BaseCustomizationItem>(form, "_activeCustomizationItem").ItemName);
+            Db.Answering(DialogResult.No, () => form.Close());
         }
     }
 }
