@@ -760,10 +760,10 @@ namespace RalbeTec.ILLiad.Client
                         }
                     }
 
-                    // The target file name is lowercased here (its folder keeps its case), while the
-                    // existence check above used the original case. A failure is only logged, so the
-                    // remaining files still move.
-                    File.Move(Path.Combine(temp, fullPath), Path.Combine(destination, Path.GetFileName(docFileName).ToLower()));
+                    // The target keeps the document ID's case, the name the header's LocalPath and
+                    // the list of documents use. A failure is only logged, so the remaining files
+                    // still move.
+                    File.Move(Path.Combine(temp, fullPath), Path.Combine(destination, Path.GetFileName(docFileName)));
                     File.Delete(Path.Combine(temp, fullPath));
                 }
                 catch (Exception e)

@@ -347,5 +347,26 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("Awaiting Post Receipt Processing", StatusOf(number));
             Assert.True(File.Exists(Path.Combine(GlobalSettings.ElectronicDeliveryTempPath, "backup", number + ".tif")));
         }
+
+        [Fact]
+        public void ElectronicDeliveryShowsAnUnmatchedOdysseyDocument()
+        {
+            string id = "O" + random.Next(100000, 999999);
+            string sent = Path.Combine(odyssey.Incoming, id + ".tif");
+            using (var page = new Bitmap(300, 400)) page.Save(sent, ImageFormat.Tiff);
+            var header = new Header { Sender = new Site { Id = "127.0.0.1/ill" }, Receiver = new Site { Id = "127.0.0.1/ill", DocumentID = id } };
+            header.Document = new Document(new FileInfo(sent));
+            header.Parameters = new List<HeaderParameter> { new HeaderParameter { Name = "atlas.citation.journal.title", Value = "Unmatched Journal" } };
+            header.Save(Path.ChangeExtension(sent, ".xml"));
+            Sql("INSERT INTO OdysseyReceived (DocumentIDTemp, Status, Receiver) VALUES (@p0, 'Unmatched', @p1)", id, Scalar("SELECT Value FROM Customization WHERE CustKey = 'OdysseySystemID' AND NVTGC = 'ILL'"));
+
+            using (FormElectronicDelivery form = OpenElectronicDelivery(Dir("ariel")))
+            {
+                var unmatched = Field<ListBoxControl>(form, "listBoxControlNoIllMatch");
+                unmatched.SelectedIndex = unmatched.Items.Cast<object>().ToList().IndexOf(id);
+                Call(form, "listBoxControlNoIllMatch_MouseClick", null, null);
+                Assert.Equal("Unmatched Journal", Field<TextEdit>(form, "textEditRequestTitle").Text);
+            }
+        }
     }
 }
