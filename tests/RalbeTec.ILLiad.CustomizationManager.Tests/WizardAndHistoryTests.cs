@@ -52,7 +52,6 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
                 Assert.Contains("TestHistoryOld", File.ReadAllText(Path.Combine(dir, file)));
             }
         }
-    
 
         [Fact]
         public void DoubleClickingAChangeHistoryRowShowsItsKey()
