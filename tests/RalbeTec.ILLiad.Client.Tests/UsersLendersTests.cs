@@ -250,5 +250,20 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal(2, new CustomEmailRoutingService(unitOfWork, new NotificationService(unitOfWork, "admin")).RouteTransactions(routing, requests));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM EmailCopies WHERE TransactionNumber IN (@p0, @p1)", requests[0], requests[1])));
         }
+    
+
+        [Fact]
+        public void UserWhoseStatusAndDepartmentAreMissingFromTheDropDownsIsShown()
+        {
+            User user = AddUser("Visitor");
+            user.Status = Unique("Status");
+            user.Department = Unique("Department");
+            user.Save();
+            using (var form = new FormUser(new User(user.Username)))
+            {
+                form.Show();
+                Assert.Equal(user.Status, Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookupEditStatus").EditValue);
+            }
+        }
     }
 }

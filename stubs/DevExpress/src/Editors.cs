@@ -702,6 +702,18 @@ namespace DevExpress.XtraEditors
         protected override void ValueToInner(object value)
         {
             if (combo.DataSource == null) return;
+            // A plain list grown since it was bound (it tells no one) is bound anew: DevExpress reads the source as it is.
+            if (combo.DataSource is IList list && list.Count != combo.Items.Count)
+            {
+                bool was = rebinding;
+                string display = combo.DisplayMember, valueMember = combo.ValueMember;
+                rebinding = true;
+                combo.DataSource = null;
+                combo.DisplayMember = display;
+                combo.ValueMember = valueMember;
+                combo.DataSource = list;
+                rebinding = was;
+            }
             if (value == null || value == DBNull.Value) { combo.SelectedIndex = -1; return; }
             if (!string.IsNullOrEmpty(combo.ValueMember)) combo.SelectedValue = value;
             else combo.SelectedItem = value;
