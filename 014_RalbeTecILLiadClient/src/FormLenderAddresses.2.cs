@@ -461,6 +461,9 @@ namespace RalbeTec.ILLiad.Client
                 // The lender string and address number tie the new request to this address, which
                 // is also what RefreshRequests filters on.
                 transaction.LenderAddressNumber = this.Lender.AddressNumber;
+                // The request form reads the system of a request as it opens; a lending request
+                // added by hand is of another system, as the request form sets it.
+                transaction.SystemId = "OTH";
 
                 // Initialize new request items
                 if (!String.IsNullOrWhiteSpace(this.Lender.OdysseyAddress))

@@ -265,5 +265,21 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Assert.Equal(user.Status, Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookupEditStatus").EditValue);
             }
         }
+    
+
+        [Fact]
+        public void RequestAddedFromAUserWindowOpens()
+        {
+            User user = AddUser("Adder");
+            using (var form = new FormUser(new User(user.Username)))
+            {
+                form.Show();
+                Call(form, "AddRequest", ProcessType.Borrowing);
+            }
+            int number = Convert.ToInt32(Scalar("SELECT MAX(TransactionNumber) FROM Transactions WHERE Username = @p0", user.Username));
+            FormRequest request = System.Windows.Forms.Application.OpenForms.OfType<FormRequest>().Single(f => f.TransactionNumber == number);
+            Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(request, "barButtonCancelRequest").Enabled);
+            request.Dispose();
+        }
     }
 }
