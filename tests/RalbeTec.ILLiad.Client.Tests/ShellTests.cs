@@ -213,5 +213,22 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Assert.Null(failed());
             }
         }
+    
+
+        [Fact]
+        public void WindowInTheMainTabsClosesWhenTheUserClosesIt()
+        {
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                var manager = new DevExpress.XtraTabbedMdi.XtraTabbedMdiManager { MdiParent = main };
+                main.Show();
+                var window = new Form { MdiParent = main, Text = "Closing window" };
+                window.Show();
+                RalbeTec.ILLiad.Client.Components.FormLocationHandler.RegisterTabForm(window, manager, null, window.Text);
+                window.Close();
+                Assert.True(window.IsDisposed);
+                Assert.False(main.IsDisposed);
+            }
+        }
     }
 }

@@ -735,7 +735,8 @@ namespace RalbeTec.ILLiad.Client.Components
                 // ignore all closing events apart from scripting-generated
                 bool addonNotClosingProgrammatically = !(form is AddonForm && ((AddonForm)form).IsClosingProgrammatically);
 
-                if (addonNotClosingProgrammatically)
+                // Only a floating window docks back; a window in its tab closes.
+                if (addonNotClosingProgrammatically && form.MdiParent == null)
                 {
                     e.Cancel = true;
 

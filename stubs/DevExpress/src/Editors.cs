@@ -20,6 +20,25 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>
+        /// A tab without a control box has no close of its own (DevExpress shows none); the close
+        /// Mono draws on its maximized caption closes the window that holds it (not the main window),
+        /// once Mono has finished with the click.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            Form window = MdiParent;
+            if (m.Msg == 0x0010 && !ControlBox && window != null && window != Application.OpenForms[0]) { window.BeginInvoke((MethodInvoker)window.Close); return; }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>alt+F4 closes a window, as Windows does (Mono leaves it to a window manager).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Alt | Keys.F4) && TopLevel) { Close(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
     }
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }

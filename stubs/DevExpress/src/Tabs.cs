@@ -321,7 +321,8 @@ namespace DevExpress.XtraTabbedMdi
                 page.Header.Click += (s, a) => SelectedPage = page;
                 page.Header.MouseUp += (s, a) => { if (a.Button == MouseButtons.Middle && ClosePageButtonShowMode != ClosePageButtonShowMode.Default) child.Close(); };
                 strip.Items.Add(page.Header);
-                var close = new ToolStripButton("\u00d7") { Visible = ClosePageButtonShowMode == ClosePageButtonShowMode.InAllTabPageHeaders, Tag = page };
+                // A child without a control box shows no close button on its tab.
+                var close = new ToolStripButton("\u00d7") { Visible = ClosePageButtonShowMode == ClosePageButtonShowMode.InAllTabPageHeaders && child.ControlBox, Tag = page };
                 close.Click += (s, a) => child.Close();
                 strip.Items.Add(close);
                 strip.Visible = true;
