@@ -226,5 +226,21 @@ namespace RalbeTec.ILLiad.Client.Tests
             using (FormLenderAddresses form = new FormLenderAddresses(lender.LenderString, lender.AddressNumber))
                 Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemDelete").Enabled);
         }
+
+        [Fact]
+        public void WindowInTheMainTabsClosesWhenTheUserClosesIt()
+        {
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                var manager = new DevExpress.XtraTabbedMdi.XtraTabbedMdiManager { MdiParent = main };
+                main.Show();
+                var window = new Form { MdiParent = main, Text = "Closing window" };
+                window.Show();
+                RalbeTec.ILLiad.Client.Components.FormLocationHandler.RegisterTabForm(window, manager, null, window.Text);
+                window.Close();
+                Assert.True(window.IsDisposed);
+                Assert.False(main.IsDisposed);
+            }
+        }
     }
 }

@@ -20,6 +20,25 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        /// <summary>
+        /// A tab without a control box has no close of its own (DevExpress shows none); the close
+        /// Mono draws on its maximized caption closes the window that holds it (not the main window),
+        /// once Mono has finished with the click.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            Form window = MdiParent;
+            if (m.Msg == 0x0010 && !ControlBox && window != null && window != Application.OpenForms[0]) { window.BeginInvoke((MethodInvoker)window.Close); return; }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>alt+F4 closes a window, as Windows does (Mono leaves it to a window manager).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Alt | Keys.F4) && TopLevel) { Close(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
     }
 
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
@@ -646,6 +665,18 @@ namespace DevExpress.XtraEditors
         protected override void ValueToInner(object value)
         {
             if (combo.DataSource == null) return;
+            // A plain list grown since it was bound (it tells no one) is bound anew: DevExpress reads the source as it is.
+            if (combo.DataSource is IList list && list.Count != combo.Items.Count)
+            {
+                bool was = rebinding;
+                string display = combo.DisplayMember, valueMember = combo.ValueMember;
+                rebinding = true;
+                combo.DataSource = null;
+                combo.DisplayMember = display;
+                combo.ValueMember = valueMember;
+                combo.DataSource = list;
+                rebinding = was;
+            }
             if (value == null || value == DBNull.Value) { combo.SelectedIndex = -1; return; }
             if (!string.IsNullOrEmpty(combo.ValueMember)) combo.SelectedValue = value;
             else combo.SelectedItem = value;
