@@ -306,6 +306,7 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly RibbonPageCategory defaultCategory;
         private readonly List<RibbonControl> mergedRibbons = new List<RibbonControl>();
         private RibbonPage selectedPage;
+        private RibbonControl mergeOwner; // the ribbon this one is merged into, whose strips show its pages
         private RibbonStatusBar statusBar;
         private bool minimized, initializing;
         private ShowPageHeadersMode showPageHeadersMode;
@@ -414,6 +415,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (child == null || mergedRibbons.Contains(child)) return;
             mergedRibbons.Add(child);
+            child.mergeOwner = this;
             child.Visible = false;
             MergedCategories.Add(child.defaultCategory);
             foreach (var c in child.PageCategories) MergedCategories.Add(c);
@@ -426,6 +428,7 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var child in mergedRibbons.ToList())
             {
                 mergedRibbons.Remove(child);
+                child.mergeOwner = null;
                 MergedCategories.Clear();
                 OnPagesChanged();
                 child.Visible = true;
@@ -439,6 +442,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void OnPagesChanged()
         {
             if (initializing) return;
+            mergeOwner?.OnPagesChanged();
             var pages = VisiblePages;
             if (selectedPage == null || !pages.Contains(selectedPage))
             {
@@ -452,6 +456,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void OnPageContentChanged(RibbonPage page)
         {
             if (page == selectedPage && !initializing) BuildPage();
+            mergeOwner?.BuildPage();
         }
 
         private void BuildHeader()
@@ -492,7 +497,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void BuildPage()
         {
-            if (initializing) return;
+            if (initializing || mergeOwner != null) return; // a merged ribbon's items stay in its owner's strip
             pageStrip.SuspendLayout();
             pageStrip.Items.Clear();
             if (selectedPage != null)
