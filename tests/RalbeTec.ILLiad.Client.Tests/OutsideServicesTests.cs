@@ -325,5 +325,29 @@ namespace RalbeTec.ILLiad.Client.Tests
             var holdings = srw.SearchRetrieveOperation(request).Records[0].ExtraRecordData.Holdings;
             Assert.Equal(new[] { "BBB" }, holdings.Select(h => h.Symbol).ToArray());
         }
+
+        [Fact]
+        public void ChosenConstantDataProfileReachesTheWorkForm()
+        {
+            // The Constant Data menu's check items share a GroupIndex: choosing one releases DEFAULT, and the work form takes it.
+            string ws = UseOclcStandIn();
+            int number = new Random().Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, RequestType, ProcessType, TransactionStatus, LoanTitle, SystemID) VALUES (@p0, 'oclctest', 'Loan', 'Borrowing', 'Awaiting Request Processing', 'The art of war', 'OCLC')", number);
+            var rs = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            rs.SaveConstantData(new ConstantData { Name = "CD" + number, BorrowingNotes = "Chosen " + number });
+            GlobalSettings.ConstantData = rs.SummarizeConstantData();
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var oclc = Field<FormOclc>(form, "formOclc");
+                Field<DevExpress.XtraBars.PopupMenu>(oclc, "popupMenuConstantData").ItemLinks.First(l => l.Caption == "CD" + number).Item.PerformClick();
+                typeof(FormOclc).GetMethod("CreateWorkForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(oclc, new object[] { "Loan" });
+                Assert.Equal("Chosen " + number, Field<ItemRequest>(oclc, "currentItemRequest").BorrowingNotes);
+            }
+        }
     }
 }

@@ -46,8 +46,8 @@ namespace DevExpress.XtraBars
         public BarMenuMerge MergeType { get; set; }
         public int MergeOrder { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
-        /// <summary>The other items of the ribbon or bar manager that owns this one.</summary>
-        internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? Enumerable.Empty<BarItem>()).Where(i => i != this); } }
+        /// <summary>The other items of the ribbon or bar manager that owns this one; of an item that none owns, those linked beside it (a menu's AddItem).</summary>
+        internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? links.Where(l => l.Owner != null).SelectMany(l => l.Owner).Select(l => l.Item)).Where(i => i != this); } }
         private string caption = "";
         private Image glyph, largeGlyph;
         private bool enabled = true;
