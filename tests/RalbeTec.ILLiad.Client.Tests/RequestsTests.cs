@@ -308,5 +308,19 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("Cloned Title", read.LoanTitle);
             Assert.Equal(ProcessType.Lending, read.ProcessType);
         }
+
+        [Fact]
+        public void CustomSearchResultsShowBelowTheRibbon()
+        {
+            int number = NewRequest("Awaiting Request Processing");
+            using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.FilterControl>(form, "filterControl").FilterString = "[Transactions.Username] = 'rq" + number + "'";
+                form.Search();
+                Application.DoEvents();
+                Assert.True(Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").Top >= Field<Control>(form, "ribbon").Bottom);
+            }
+        }
     }
 }

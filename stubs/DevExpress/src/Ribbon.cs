@@ -525,6 +525,13 @@ namespace DevExpress.XtraBars.Ribbon
             UpdateHeight();
         }
 
+        // A form docks its ribbon first, at its top, wherever the ribbon stands among the form's controls (a designer may move it to the front).
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null) Parent.Layout += (s, a) => { if (s == Parent && Parent.Controls.GetChildIndex(this) < Parent.Controls.Count - 1) Parent.Controls.SetChildIndex(this, Parent.Controls.Count - 1); };
+        }
+
         // The strips size themselves to their items: a form's DPI scaling leaves them (and the ribbon's height) alone.
         protected override bool ScaleChildren { get { return false; } }
 
