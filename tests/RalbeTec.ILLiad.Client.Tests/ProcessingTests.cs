@@ -360,5 +360,23 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Contains(messages, m => m.Contains("records moved to the Lending Billing print queue"));
             Assert.Contains(messages, m => m.Contains("records cleared from print queue"));
         }
+
+        [Fact]
+        public void StacksSearchConditionalizePopupOpensAgainAfterItsWindowIsClosed()
+        {
+            // Open the Conditionalize popup, close the window, open Update Stacks Search again and the popup: the closed window's
+            // drop-down must not answer the next click in the client.
+            int request = NewRequest("Lending", "Loan", "In Stacks Searching");
+            for (int pass = 0; pass < 2; pass++)
+            {
+                var form = new Lending.FormUpdateStacksSearch();
+                form.Show();
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = request.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                ((System.Windows.Forms.ToolStripDropDownItem)Field<BarButtonItem>(form, "barButtonMarkConditional").Links[0].ToolStripItem).ShowDropDown();
+                typeof(System.Windows.Forms.ToolStripManager).GetMethod("FireAppClicked", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                form.Close();
+            }
+        }
     }
 }

@@ -548,6 +548,13 @@ namespace DevExpress.XtraBars
             return dropDown;
         }
 
+        // The drop-down goes with the container's form: one kept after the form is gone stays hooked to the menu tracking.
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && dropDown != null) { dropDown.Close(); dropDown.Dispose(); dropDown = null; }
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
