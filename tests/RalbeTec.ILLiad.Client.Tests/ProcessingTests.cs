@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using DevExpress.XtraBars;
 using RalbeTec.ILLiad.Client;
@@ -376,6 +377,31 @@ namespace RalbeTec.ILLiad.Client.Tests
                 ((System.Windows.Forms.ToolStripDropDownItem)Field<BarButtonItem>(form, "barButtonMarkConditional").Links[0].ToolStripItem).ShowDropDown();
                 typeof(System.Windows.Forms.ToolStripManager).GetMethod("FireAppClicked", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void OverdueRowClickedIsSelectedForRouting()
+        {
+            // Clicking a second overdue row selects it, which enables Route for it.
+            Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('BorrowingOverdueGraceDays', 'BorrowingOverdueNoticeOneDays', 'BorrowingOverdueNoticeTwoDays')");
+            Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('BorrowingOverdueGraceDays', '1', 'ILL'), ('BorrowingOverdueNoticeOneDays', '10', 'ILL'), ('BorrowingOverdueNoticeTwoDays', '20', 'ILL')");
+            RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            foreach (int late in new[] { NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer") })
+                Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), late);
+            using (var form = new FormOverdues(ProcessType.Borrowing))
+            {
+                form.Show();
+                form.RefreshAllOverdues();
+                var grid = Field<Controls.AtlasGridControl>(Field<Controls.OverduesList>(form, "overduesList"), "gridControlRequests");
+                var rows = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                rows.ClearSelection();
+                Assert.False(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
+                var cell = rows.GetCellDisplayRectangle(0, 1, false);
+                var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(System.Windows.Forms.Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { click });
+                Assert.True(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
             }
         }
     }

@@ -1290,6 +1290,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView grid = Grid;
             if (grid != null && IsValidRowHandle(rowHandle) && rowHandle < grid.Rows.Count && grid.Columns.Count > 0 && !filling)
             {
+                int[] selected = GetSelectedRows();
                 filling = true;
                 try
                 {
@@ -1299,6 +1300,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 catch (InvalidOperationException) { }
                 finally { filling = false; }
+                // A clicked row the grid selects while it is made current: its SelectionChanged fell in the guard above.
+                if (grid.MultiSelect && !selected.SequenceEqual(GetSelectedRows())) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
             }
             GridControl?.SyncPosition(rowHandle);
             if (raise) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
