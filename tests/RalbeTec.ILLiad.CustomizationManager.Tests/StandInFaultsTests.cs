@@ -40,6 +40,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
                 Assert.Contains(Db.Field<BarItem>(form, button).Links, l => l.ToolStripItem.Owner != null && l.ToolStripItem.Owner.Parent == ribbon);
             }
             Db.Answering(DialogResult.No, () => main.Close());
+            FormMain.AuthorizedNVTGC = "all";
         }
     }
 }
