@@ -45,8 +45,8 @@ namespace DevExpress.XtraBars
         public bool CausesValidation { get; set; }
         public BarMenuMerge MergeType { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
-        /// <summary>The other items of the ribbon or bar manager that owns this one.</summary>
-        internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? Enumerable.Empty<BarItem>()).Where(i => i != this); } }
+        /// <summary>The other items of the ribbon or bar manager that owns this one; of an item that none owns, those linked beside it (a menu's AddItem).</summary>
+        internal IEnumerable<BarItem> Mates { get { return (Ribbon?.Items ?? (IEnumerable<BarItem>)Manager?.Items ?? links.Where(l => l.Owner != null).SelectMany(l => l.Owner).Select(l => l.Item)).Where(i => i != this); } }
         private string caption = "";
         private Image glyph, largeGlyph;
         private bool enabled = true;
@@ -537,6 +537,13 @@ namespace DevExpress.XtraBars
             EnsureDropDown();
             Popup?.Invoke(this, EventArgs.Empty);
             return dropDown;
+        }
+
+        // The drop-down goes with the container's form: one kept after the form is gone stays hooked to the menu tracking.
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && dropDown != null) { dropDown.Close(); dropDown.Dispose(); dropDown = null; }
         }
 
         void ISupportInitialize.BeginInit() { }

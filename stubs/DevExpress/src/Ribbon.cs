@@ -298,6 +298,7 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly RibbonPageCategory defaultCategory;
         private readonly List<RibbonControl> mergedRibbons = new List<RibbonControl>();
         private RibbonPage selectedPage;
+        private RibbonControl mergeOwner; // the ribbon this one is merged into, whose strips show its pages
         private RibbonStatusBar statusBar;
         private bool minimized, initializing;
         private ShowPageHeadersMode showPageHeadersMode;
@@ -405,6 +406,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (child == null || mergedRibbons.Contains(child)) return;
             mergedRibbons.Add(child);
+            child.mergeOwner = this;
             child.Visible = false;
             MergedCategories.Add(child.defaultCategory);
             foreach (var c in child.PageCategories) MergedCategories.Add(c);
@@ -417,6 +419,7 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var child in mergedRibbons.ToList())
             {
                 mergedRibbons.Remove(child);
+                child.mergeOwner = null;
                 MergedCategories.Clear();
                 OnPagesChanged();
                 child.Visible = true;
@@ -430,6 +433,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void OnPagesChanged()
         {
             if (initializing) return;
+            mergeOwner?.OnPagesChanged();
             var pages = VisiblePages;
             if (selectedPage == null || !pages.Contains(selectedPage))
             {
@@ -443,6 +447,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void OnPageContentChanged(RibbonPage page)
         {
             if (page == selectedPage && !initializing) BuildPage();
+            mergeOwner?.BuildPage();
         }
 
         private void BuildHeader()
@@ -483,7 +488,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         private void BuildPage()
         {
-            if (initializing) return;
+            if (initializing || mergeOwner != null) return; // a merged ribbon's items stay in its owner's strip
             pageStrip.SuspendLayout();
             pageStrip.Items.Clear();
             if (selectedPage != null)
@@ -509,6 +514,13 @@ namespace DevExpress.XtraBars.Ribbon
                 }
             pageStrip.ResumeLayout();
             UpdateHeight();
+        }
+
+        // A form docks its ribbon first, at its top, wherever the ribbon stands among the form's controls (a designer may move it to the front).
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null) Parent.Layout += (s, a) => { if (s == Parent && Parent.Controls.GetChildIndex(this) < Parent.Controls.Count - 1) Parent.Controls.SetChildIndex(this, Parent.Controls.Count - 1); };
         }
 
         // The strips size themselves to their items: a form's DPI scaling leaves them (and the ribbon's height) alone.
