@@ -8,12 +8,15 @@ using RalbeTec.Configuration;
 using RalbeTec.ILLiad;
 using RalbeTec.ILLiad.Client;
 using RalbeTec.ILLiad.DomainObjects.Enumerations;
+using RalbeTec.Oclc.ResourceSharing;
+using RalbeTec.Oclc.ItemAvailability;
 using Xunit;
 
 namespace RalbeTec.ILLiad.Client.Tests
 {
     // Needs the SQL Server stand-in (stubs/SqlServer) listening on 127.0.0.1:1433, as .ci/run starts it;
-    // ILLIAD_TEST_SQL (a connection string) points the tests at another one.
+    // ILLIAD_TEST_SQL (a connection string) points the tests at another one. The jobs that read the client's shipped
+    // .config (the test project's own .config is the client's App.config) reach the OCLC stand-in on 127.0.0.1:18089.
     public class RequestsTests : IDisposable
     {
         private static readonly Random random = new Random();
@@ -27,6 +30,10 @@ namespace RalbeTec.ILLiad.Client.Tests
             File.WriteAllText(path, string.Format("Server={0}\nPort={1}\nDatabase={2}\nUser={3}\nPassword={4}\n",
                 host[0], host.Length > 1 ? host[1] : "1433", server.InitialCatalog, server.UserID, server.Password));
             Settings.InitializeLogonSettings(path);
+            // Mono's System.Web (which the OCLC form loads) puts in a configuration system that, in a test domain with no
+            // entry assembly, reads machine.config alone; the client, its own entry assembly, keeps reading its .config.
+            typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)
+                .SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
             Settings.StaffUsername = "admin";
             GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
             IoCInitialization.Initialize();
@@ -47,6 +54,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void Dispose()
         {
             watcher.Dispose();
+            // A request's item availability grid fits its columns to the answer: that layout counts as the unchanged one for the next test.
+            Layouts.CommitLayouts();
             Assert.Empty(messages);
         }
 
@@ -336,6 +345,85 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Application.DoEvents();
                 Assert.True(Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").Top >= Field<Control>(form, "ribbon").Bottom);
             }
+        }
+
+        // Pumps messages until the condition holds (an answer came back), for at most 15 seconds.
+        private static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 150 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void PoliciesDirectoryListsTheStandInsLibraries()
+        {
+            using (var form = new FormOclcPoliciesDirectory("100100100", "alpha"))
+            {
+                form.Show();
+                form.Search("AAA BBB");
+                Application.DoEvents();
+                var grid = Field<DataGridView>(form, "gridProfiles");
+                Assert.Equal(new[] { "AAA", "BBB" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrimarySymbol"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ItemAvailabilityShowsWhetherTheHoldingIsOnTheShelf()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, SystemID, TransactionStatus, LoanTitle, ESPNumber) " +
+                "VALUES (@p0, 'seedtest', 'Borrowing', 'Loan', 'OCLC', 'Awaiting Request Processing', 'Journal of interlibrary loan', '1002')", number);
+            using (var form = new FormRequestDetail())
+            {
+                form.Show();
+                form.CurrentRequest = new RequestData(number);
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlOclcItemAvailability").MainView;
+                PumpUntil(() => view.DataRowCount > 0);
+                var copy = (CirculationDetail)view.GetRow(0);
+                Assert.Equal(new object[] { false, "Checked out" }, new object[] { copy?.Available, copy?.Status });
+            }
+        }
+
+        [Fact]
+        public void ImportedRequestOfARequestWithNoDocumentTypeShowsNoError()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus) VALUES (@p0, 'seedtest', 'Borrowing', 'Loan', 'Awaiting Request Processing')", number);
+            using (var form = new FormRequestDetail())
+            {
+                form.Show();
+                form.CurrentRequest = new RequestData(number);
+                Assert.Equal(string.Empty, Field<Control>(form, "memoEditImportedRequest").Text);
+            }
+        }
+
+        [Fact]
+        public void WorkFormCarriesTheTransactionNumberInVerified()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus) VALUES (@p0, 'seedtest', 'Borrowing', 'Article', 'Awaiting Request Processing')", number);
+            var request = new ItemRequest();
+            new WorkFormMapping(number, request).MapFields("Article");
+            Assert.Equal(number, Transaction.ExtractTransactionNumber(request.Verified));
+        }
+
+        [Fact]
+        public void BatchCheckInPrintQueuesTheReturnsAndClearsThem()
+        {
+            int number = random.Next(900001, 990000);
+            Transaction.Execute("INSERT INTO Users (Username, NVTGC, Cleared, DeliveryMethod, Web) VALUES (@p0, 'ILL', 'Yes', 'Hold for Pickup', 'No')", "seed" + number);
+            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus, LoanTitle, Pieces, SystemID, ItemNumber) " +
+                "VALUES (@p0, @p1, 'Borrowing', 'Loan', 'Checked Out to Customer', 'A Title', 1, 'OTH', @p2)", number, "seed" + number, "B" + number);
+            using (var form = new BatchProcessing.FormBorrowingCheckIn())
+            {
+                Assert.True(form.AddItem(number.ToString()));
+                Field<DevExpress.XtraBars.BarButtonItem>(form, "barButtonPrintReturns").PerformClick();
+                Assert.Empty(Field<System.Data.DataTable>(form, "requestsTable").Rows);
+            }
+            messages.RemoveAll(m => m == "Warning");
         }
     }
 }
