@@ -447,11 +447,11 @@ namespace RalbeTec.Odyssey
         {
             AsyncOperation asyncOperation = AsyncOperationManager.CreateOperation(remoteClient);
 
+            // Add the AsyncOperation to the collection of active AOs before the worker can complete and remove it
+            lock (activeAsyncOperations) { activeAsyncOperations.Add(asyncOperation); }
+
             // Invoke client worker asynchronously.
             new ClientWorkerEventHandler(ServiceClientConnection).BeginInvoke(asyncOperation, null, null);
-
-            // Add the AsyncOperation to the collection of active AOs
-            activeAsyncOperations.Add(asyncOperation);
         }
 
         /// <summary>
@@ -909,7 +909,7 @@ namespace RalbeTec.Odyssey
         private void DoClientTransactionCompleted(CompleteEventArgs eventArgs)
         {
             // Remove the completed AO from the collection of active AOs
-            activeAsyncOperations.Remove(eventArgs.AsyncOperation);
+            lock (activeAsyncOperations) { activeAsyncOperations.Remove(eventArgs.AsyncOperation); }
 
             if (ClientTransactionCompleted != null && eventArgs.ProcessedSuccessfully && eventArgs.Command != null)
             {
