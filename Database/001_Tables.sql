@@ -24,7 +24,7 @@ CREATE TABLE [dbo].[CustomFlags] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [NVTGC] nvarchar(255) NULL,
     [FlagName] nvarchar(255) NULL,
-    [IsSystem] bit NULL
+    [IsSystem] bit NOT NULL DEFAULT 0
 );
 GO
 

@@ -18,9 +18,8 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             item.InsertNewRecord();
             DataRow added = item.Table.Rows[item.Table.Rows.Count - 1];
             added["FlagName"] = "TestFlagA";
-            added["IsSystem"] = false;
             item.SaveChanges();
-            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName = 'TestFlagA' AND NVTGC = 'ILL'"));
+            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName = 'TestFlagA' AND NVTGC = 'ILL' AND IsSystem = 0"));
 
             item.InsertRecordCopy();
             item.Table.Rows[item.Table.Rows.Count - 1]["FlagName"] = "TestFlagB";
