@@ -23,13 +23,14 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// A tab without a control box has no close of its own (DevExpress shows none); the close
-        /// Mono draws on its maximized caption closes the window that holds it (not the main window),
-        /// once Mono has finished with the click.
+        /// Mono draws on its maximized caption closes the window that holds it once Mono has finished with
+        /// the click; on a tab of the main window it closes nothing. Closes the code makes go through.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
             Form window = MdiParent;
             if (m.Msg == 0x0010 && !ControlBox && window != null && window != Application.OpenForms[0]) { window.BeginInvoke((MethodInvoker)window.Close); return; }
+            if (m.Msg == 0x0010 && !ControlBox && window != null && new System.Diagnostics.StackTrace().GetFrames().Any(f => f.GetMethod()?.DeclaringType?.Name == "TitleButtons")) return;
             base.WndProc(ref m);
         }
 
