@@ -216,7 +216,10 @@ namespace RalbeTec.ILLiad.Client.Tests
                 object detail = Field<object>(form, "formDetail");
                 Assert.Equal(number.ToString(), Field<Control>(detail, "textBoxTransactionNumber").Text);
                 Assert.Equal("Old Title", Field<Control>(detail, "textBoxLoanTitle").Text);
+                // Closed unedited: no "Save Changes?" (Dispose checks), and its empty Yes/No columns stay empty.
+                form.Close();
             }
+            Assert.Null(new Transaction(number).AcceptNonEnglishString);
         }
 
         [Fact]

@@ -282,9 +282,26 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             BackColor = SystemColors.Window;
             Size = new Size(100, 20);
+            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b && b.PropertyName == "EditValue" && e.Action == CollectionChangeAction.Add) { b.Format += (s2, a) => pushing = true; changedSinceBinding = false; } };
         }
 
         protected abstract RepositoryItem CreateRepositoryItem();
+
+        /// <summary>Whether EditValue changed since its binding last set it, and whether the binding is setting it.</summary>
+        private bool changedSinceBinding = true, pushing;
+
+        /// <summary>
+        /// A .NET binding writes back on validation only an editor changed since the binding last set it;
+        /// Mono's writes back every validated editor, which turned an unedited NULL Yes/No column into "No".
+        /// </summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            Binding binding = DataBindings["EditValue"];
+            DataSourceUpdateMode mode = binding?.DataSourceUpdateMode ?? DataSourceUpdateMode.Never;
+            if (!changedSinceBinding && mode == DataSourceUpdateMode.OnValidation) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            try { base.OnValidating(e); }
+            finally { if (binding != null) binding.DataSourceUpdateMode = mode; }
+        }
 
         /// <summary>
         /// Mono checks a control's bindings when its binding context changes, which an editor misses when it joins
@@ -306,7 +323,7 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue
         {
             get { return editValue; }
-            set { SetEditValue(value is DBNull && NullBoundValue() ? null : value, true); }
+            set { bool pushed = pushing; pushing = false; SetEditValue(value is DBNull && NullBoundValue() ? null : value, true); if (pushed) changedSinceBinding = false; }
         }
 
         /// <summary>
@@ -340,6 +357,7 @@ namespace DevExpress.XtraEditors
             }
             OldEditValue = editValue;
             editValue = changing.NewValue;
+            changedSinceBinding = true;
             if (updateInner) ShowValue();
             if (editValue == null) NullBoundValue();
             OnEditValueChanged();
