@@ -92,6 +92,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             Layouts.LayoutFolder = Path.Combine(Path.GetTempPath(), "ShellTestsLayouts" + Guid.NewGuid().ToString("N"));
             Layouts.LoadLayouts("tester", true);
+            // Grids that other tests' windows left registered count as unchanged here.
+            Layouts.CommitLayouts();
             GridView first = NewGrid();
             Layouts.RegisterLayout(first, "Test/grid");
             Assert.False(Layouts.HasChanges);
