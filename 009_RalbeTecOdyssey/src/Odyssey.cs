@@ -447,7 +447,8 @@ namespace RalbeTec.Odyssey
         {
             AsyncOperation asyncOperation = AsyncOperationManager.CreateOperation(remoteClient);
 
-            // Add the AsyncOperation to the collection of active AOs before the worker can complete and remove it
+            // Add the AsyncOperation to the collection of active AOs
+            // (before the worker starts, so a worker that completes at once finds it to remove)
             lock (activeAsyncOperations) { activeAsyncOperations.Add(asyncOperation); }
 
             // Invoke client worker asynchronously.
