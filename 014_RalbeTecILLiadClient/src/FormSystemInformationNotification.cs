@@ -763,14 +763,14 @@ namespace RalbeTec.ILLiad.Client
 
         /// <summary>
         /// Returns the distinct IDs of every row in the underlying table, not only the visible or
-        /// selected rows. If the view's source is not a DataView, the list is empty and nothing is
-        /// resent.
+        /// selected rows. The grid is bound through a BindingSource, whose list is the table's view;
+        /// before the first load it holds none and the list is empty.
         /// </summary>
         private List<int> GetNotificationIds(GridView view)
         {
             List<int> notificationIds = new List<int>();
 
-            var dataView = view.DataSource as DataView;
+            var dataView = ((BindingSource)view.DataSource).List as DataView;
             if (dataView != null)
             {
                 foreach (DataRow dataRow in dataView.Table.Rows)

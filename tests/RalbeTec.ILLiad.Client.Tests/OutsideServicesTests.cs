@@ -113,6 +113,26 @@ namespace RalbeTec.ILLiad.Client.Tests
             form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
         }
 
+        // Runs the action, answering each message box it shows with the given button; returns their texts.
+        private static List<string> Answer(System.Windows.Forms.DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
         // Pumps messages until the item is enabled (a search answered), closing any message box.
         private static void WaitEnabled(DevExpress.XtraBars.BarItem item)
         {
@@ -264,6 +284,35 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Click(form, "barButtonProcessReceive_ItemClick");
             }
             Assert.Equal(RequestStatus.Received, borrower.RetrieveRequest(created.ID, false).Status);
+        }
+
+        [Fact]
+        public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
+        {
+            // System Information's Resend All, on two failed e-mails and a failed SMS.
+            string tag = "Resend " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 2; i++)
+                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (1, '1', 'Transaction', 'a@example.org', 'ill@example.org', @p0, 'b', 'Failed', 'ILL')", tag);
+            Transaction.Execute("INSERT INTO SMSCopies (ReferenceType, Reference, [To], Message, Status, NVTGC) VALUES ('Transaction', '1', '5550100', @p0, 'Failed', 'ILL')", tag);
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            using (var form = new FormSystemInformationNotification())
+            {
+                form.Show();
+                ((IRefreshable)form).Refresh();
+                var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
+                var sms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedSms");
+                for (int i = 0; i < 300 && (emails.DataRowCount < 2 || sms.DataRowCount < 1); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonResendAllEmails_ItemClick"));
+            }
+            Func<string, string> statuses = sql => string.Join(",", Transaction.Query(sql, tag).Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(x => x));
+            Assert.Equal("Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject = @p0"));
+            Assert.Equal("Cancelled,Pending", statuses("SELECT Status FROM SMSCopies WHERE Message = @p0"));
         }
 
         [Fact]
