@@ -300,12 +300,14 @@ class OclcStandIn
         var item = new XElement(sent);
         if (Field(item, "title") == "")
             throw new Fault("DataValidationError", "The request has no title", Error("title", "MISSING", "A title must be given"));
+        // Requests sent to review wait in the review queue; the others go out to the lenders, so they must name one.
+        bool review = createType == "DIRECT_TO_REVIEW" || createType == "REVIEW_SAVE";
+        if (!review && Field(item, "lenders") == "")
+            throw new Fault("DataValidationError", "The request has no lenders", Error("lenders", "MISSING", "At least one lender must be given"));
         int id = nextId++;
         SetField(item, "id", id.ToString());
         if (Field(item, "borrower") == "") SetField(item, "borrower", caller.symbol);
         SetField(item, "requestDate", DateTime.UtcNow.ToString("yyyy-MM-dd"));
-        // Requests sent to review wait in the review queue; the others go out to the lenders.
-        bool review = createType == "DIRECT_TO_REVIEW" || createType == "REVIEW_SAVE";
         SetField(item, "wsIllStatus", review ? "REVIEW" : "SUBMITTING");
         SetField(item, "status", review ? "WORKFORM" : "PENDING");
         requests[id] = item;

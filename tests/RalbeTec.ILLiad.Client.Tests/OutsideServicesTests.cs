@@ -202,7 +202,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
             string ws = UseOclcStandIn();
-            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>" });
+            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
             using (var form = new FormOclcStatuses())
             {
@@ -223,7 +223,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             string ws = UseOclcStandIn();
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
-            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>" });
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(created))
             {
@@ -237,7 +237,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void WorldCatRecordIsSentWithTheLenderAndConstantData()
         {
             // From a borrowing request's OCLC tab: search WorldCat (the seeded SRW key names the stand-in), choose a
-            // lender, make the work form (it takes the DEFAULT constant data) and send it.
+            // lender, make the work form (it takes the DEFAULT constant data) and send it. Sent with no lender, the
+            // service refuses it: the form shows why and nothing is created.
             string ws = UseOclcStandIn();
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, RequestType, ProcessType, TransactionStatus, LoanTitle, ESPNumber, SystemID) VALUES (@p0, 'oclctest', 'Loan', 'Borrowing', 'Awaiting Request Processing', 'The art of war', '1001', 'OCLC')", number);
@@ -255,6 +256,9 @@ namespace RalbeTec.ILLiad.Client.Tests
                 var oclc = Field<FormOclc>(form, "formOclc");
                 oclc.Search("(no=\"1001\")");
                 WaitEnabled(Field<DevExpress.XtraBars.BarItem>(oclc, "barButtonDefaultHoldingsMenu"));
+                typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
+                Assert.Contains("[Lenders] Missing", Answer(System.Windows.Forms.DialogResult.OK, () => Click(oclc, "barButtonSendRequest_ItemClick")).Single());
+                Assert.True(string.IsNullOrEmpty(new Transaction(number).ILLNumber));
                 typeof(FormOclc).GetMethod("AddLender", flags, null, new[] { typeof(string) }, null).Invoke(oclc, new object[] { "BBB" });
                 typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
                 Click(oclc, "barButtonSendRequest_ItemClick");
@@ -273,7 +277,7 @@ namespace RalbeTec.ILLiad.Client.Tests
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus) VALUES (@p0, 'oclctest', 'Borrowing', 'Request Sent')", number);
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
-            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">" });
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Conditional, created);
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
                 Click(form, "barButtonConditionalNo_ItemClick");
