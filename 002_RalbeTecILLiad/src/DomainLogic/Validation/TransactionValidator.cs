@@ -32,9 +32,9 @@ namespace RalbeTec.ILLiad.DomainLogic.Validation
 				.NotEmpty()
 				.When(transaction => transaction.ProcessType == ProcessType.Lending);
 
-			// Lender address numbers are only checked for lending requests that actually supply
+			// Lender address numbers are only checked for borrowing requests that actually supply
 			// one; a null number is accepted.
-			When(transaction => transaction.ProcessType == ProcessType.Lending && transaction.LenderAddressNumber.HasValue, () =>
+			When(transaction => transaction.ProcessType == ProcessType.Borrowing && transaction.LenderAddressNumber.HasValue, () =>
 			{
 				RuleFor(transaction => transaction.LenderAddressNumber)
 					.Must(BeAValidLenderAddressNumber)
