@@ -26,7 +26,6 @@ namespace RalbeTec.ILLiad.Client
         private void AddRequest(ProcessType processType)
         {
             Transaction transaction = new Transaction(user.Username, processType);
-            transaction.Username = user.Username;
             // The request form reads the system of a request as it opens, so it is given the
             // default the request form gives a new borrowing request.
             transaction.SystemId = RalbeTec.Configuration.Customization.Create(RalbeTec.Configuration.Settings.Site).ReadString("BorrowingSystemIDDefault", "OCLC");
