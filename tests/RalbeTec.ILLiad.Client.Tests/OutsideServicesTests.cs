@@ -113,6 +113,26 @@ namespace RalbeTec.ILLiad.Client.Tests
             form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
         }
 
+        // Runs the action, answering each message box it shows with the given button; returns their texts.
+        private static List<string> Answer(System.Windows.Forms.DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box));
+                        box.DialogResult = answer;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
         // Pumps messages until the item is enabled (a search answered), closing any message box.
         private static void WaitEnabled(DevExpress.XtraBars.BarItem item)
         {
@@ -182,7 +202,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
             string ws = UseOclcStandIn();
-            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>" });
+            var created = new ResourceSharingService(ws, "100100100", "alpha", "tests").CreateRequest(CreateType.Produce, new ItemRequest { Title = "Statuses " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
             using (var form = new FormOclcStatuses())
             {
@@ -203,7 +223,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             string ws = UseOclcStandIn();
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
-            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>" });
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Returned " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Yes, created);
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(created))
             {
@@ -217,7 +237,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void WorldCatRecordIsSentWithTheLenderAndConstantData()
         {
             // From a borrowing request's OCLC tab: search WorldCat (the seeded SRW key names the stand-in), choose a
-            // lender, make the work form (it takes the DEFAULT constant data) and send it.
+            // lender, make the work form (it takes the DEFAULT constant data) and send it. Sent with no lender, the
+            // service refuses it: the form shows why and nothing is created.
             string ws = UseOclcStandIn();
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, RequestType, ProcessType, TransactionStatus, LoanTitle, ESPNumber, SystemID) VALUES (@p0, 'oclctest', 'Loan', 'Borrowing', 'Awaiting Request Processing', 'The art of war', '1001', 'OCLC')", number);
@@ -235,6 +256,9 @@ namespace RalbeTec.ILLiad.Client.Tests
                 var oclc = Field<FormOclc>(form, "formOclc");
                 oclc.Search("(no=\"1001\")");
                 WaitEnabled(Field<DevExpress.XtraBars.BarItem>(oclc, "barButtonDefaultHoldingsMenu"));
+                typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
+                Assert.Contains("[Lenders] Missing", Answer(System.Windows.Forms.DialogResult.OK, () => Click(oclc, "barButtonSendRequest_ItemClick")).Single());
+                Assert.True(string.IsNullOrEmpty(new Transaction(number).ILLNumber));
                 typeof(FormOclc).GetMethod("AddLender", flags, null, new[] { typeof(string) }, null).Invoke(oclc, new object[] { "BBB" });
                 typeof(FormOclc).GetMethod("CreateWorkForm", flags, null, Type.EmptyTypes, null).Invoke(oclc, null);
                 Click(oclc, "barButtonSendRequest_ItemClick");
@@ -253,7 +277,7 @@ namespace RalbeTec.ILLiad.Client.Tests
             int number = new Random().Next(900001, 990000);
             Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, TransactionStatus) VALUES (@p0, 'oclctest', 'Borrowing', 'Request Sent')", number);
             var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
-            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">" });
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Conditional " + number, Verified = "<TN:" + number + ">", LendingString = "BBB" });
             new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.Conditional, created);
             using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
                 Click(form, "barButtonConditionalNo_ItemClick");
@@ -264,6 +288,35 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Click(form, "barButtonProcessReceive_ItemClick");
             }
             Assert.Equal(RequestStatus.Received, borrower.RetrieveRequest(created.ID, false).Status);
+        }
+
+        [Fact]
+        public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
+        {
+            // System Information's Resend All, on two failed e-mails and a failed SMS.
+            string tag = "Resend " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 2; i++)
+                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (1, '1', 'Transaction', 'a@example.org', 'ill@example.org', @p0, 'b', 'Failed', 'ILL')", tag);
+            Transaction.Execute("INSERT INTO SMSCopies (ReferenceType, Reference, [To], Message, Status, NVTGC) VALUES ('Transaction', '1', '5550100', @p0, 'Failed', 'ILL')", tag);
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            using (var form = new FormSystemInformationNotification())
+            {
+                form.Show();
+                ((IRefreshable)form).Refresh();
+                var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
+                var sms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedSms");
+                for (int i = 0; i < 300 && (emails.DataRowCount < 2 || sms.DataRowCount < 1); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonResendAllEmails_ItemClick"));
+            }
+            Func<string, string> statuses = sql => string.Join(",", Transaction.Query(sql, tag).Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(x => x));
+            Assert.Equal("Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject = @p0"));
+            Assert.Equal("Cancelled,Pending", statuses("SELECT Status FROM SMSCopies WHERE Message = @p0"));
         }
 
         [Fact]
