@@ -572,11 +572,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void CustomRowCellEditEventHandler(object sender, DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs e);
 
-    public class MasterRowEmptyEventArgs : EventArgs { public int RowHandle { get; } public int RelationIndex { get; } public bool IsEmpty { get; set; } }
+    public class MasterRowEmptyEventArgs : EventArgs { public MasterRowEmptyEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public bool IsEmpty { get; set; } }
     public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
-    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; } public int RelationIndex { get; } public IList ChildList { get; set; } }
+    public class MasterRowGetChildListEventArgs : EventArgs { public MasterRowGetChildListEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; } public int RowHandle { get; } public int RelationIndex { get; } public IList ChildList { get; set; } }
     public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
-    public class MasterRowGetRelationNameEventArgs : EventArgs { public int RelationIndex { get; } public string RelationName { get; set; } }
+    public class MasterRowGetRelationNameEventArgs : EventArgs { public MasterRowGetRelationNameEventArgs(int relationIndex) { RelationIndex = relationIndex; } public int RelationIndex { get; } public string RelationName { get; set; } }
     public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
     public class MasterRowGetRelationCountEventArgs : EventArgs { public int RelationCount { get; set; } }
     public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
@@ -715,7 +715,6 @@ namespace DevExpress.XtraGrid.Views.Base
         // The stand-in shows no group rows: grouped columns only order nothing, every row is a data row at level 0.
         public int GroupCount { get { return Columns.Count(c => c.GroupIndex >= 0); } set { } }
         public bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsMasterRow(int rowHandle) { return false; }
         public int GetRowLevel(int rowHandle) { return 0; }
         public int GetVisibleRowHandle(int visibleIndex) { return visibleIndex >= 0 && visibleIndex < DataRowCount ? visibleIndex : GridControl.InvalidRowHandle; }
         public int GetNextVisibleRow(int visibleIndex) { return visibleIndex + 1 < DataRowCount ? visibleIndex + 1 : GridControl.InvalidRowHandle; }
@@ -728,10 +727,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExpandAllGroups() { }
         public void ExpandGroupRow(int rowHandle) { GroupRowExpanded?.Invoke(this, new RowEventArgs(rowHandle)); }
         public void CollapseGroupRow(int rowHandle) { GroupRowCollapsed?.Invoke(this, new RowEventArgs(rowHandle)); }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseAllDetails() { }
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
         public object GetViewInfo() { return new GridViewInfo(GridControl?.Grid); }
         /// <summary>The row, column and kind of place at a point of the grid control.</summary>
         public GridHitInfo CalcHitInfo(Point point)
@@ -749,6 +744,143 @@ namespace DevExpress.XtraGrid.Views.Base
         default: info.HitTest = point.Y > grid.ColumnHeadersHeight ? GridHitTest.EmptyRow : GridHitTest.ColumnEmptyArea; break;
         }
         return info;
+        }
+        #endregion
+        #region master-detail
+        // An expanded master row shows its child list under it, in a grid control of its own whose view is a copy of
+        // the relation's level template; the row grows by the detail's height. The row's header cell is its +/- button.
+        private readonly Dictionary<int, ColumnView> details = new Dictionary<int, ColumnView>();
+
+        private int RelationCount
+        {
+            get
+            {
+                var e = new MasterRowGetRelationCountEventArgs { RelationCount = GridControl?.LevelTree.Nodes.Count ?? 0 };
+                MasterRowGetRelationCount?.Invoke(this, e);
+                return e.RelationCount;
+            }
+        }
+
+        /// <summary>A row of a view with a relation, unless MasterRowEmpty calls it empty.</summary>
+        public bool IsMasterRow(int rowHandle)
+        {
+            if (!IsValidRowHandle(rowHandle) || RelationCount == 0) return false;
+            var e = new MasterRowEmptyEventArgs(rowHandle, 0);
+            MasterRowEmpty?.Invoke(this, e);
+            return !e.IsEmpty;
+        }
+
+        public void ExpandMasterRow(int rowHandle) { SetMasterRowExpanded(rowHandle, true); }
+        public void CollapseAllDetails() { foreach (int rowHandle in details.Keys.ToList()) SetMasterRowExpanded(rowHandle, false); }
+        public BaseView GetDetailView(int rowHandle, int relationIndex) { ColumnView view; return details.TryGetValue(rowHandle, out view) ? view : null; }
+
+        /// <summary>Shows the master row's child list (MasterRowGetRelationName, MasterRowGetChildList) under it, or hides it.</summary>
+        public void SetMasterRowExpanded(int rowHandle, bool expanded)
+        {
+            if (expanded == details.ContainsKey(rowHandle) || expanded && !IsMasterRow(rowHandle)) return;
+            if (!expanded)
+            {
+                details[rowHandle].GridControl.Dispose();
+                details.Remove(rowHandle);
+                LayoutDetails();
+                return;
+            }
+            if (OptionsDetail.AllowOnlyOneMasterRowExpanded) CollapseAllDetails();
+            GridLevelNodeCollection levels = GridControl.LevelTree.Nodes;
+            var name = new MasterRowGetRelationNameEventArgs(0) { RelationName = levels.Count > 0 ? levels[0].RelationName : "" };
+            MasterRowGetRelationName?.Invoke(this, name);
+            object row = GetRow(rowHandle);
+            // Without a handler the child list is the row's member of the relation's name (a list property, a DataRelation).
+            var child = new MasterRowGetChildListEventArgs(rowHandle, 0) { ChildList = row == null ? null : TypeDescriptor.GetProperties(row).Find(name.RelationName ?? "", true)?.GetValue(row) as IList };
+            MasterRowGetChildList?.Invoke(this, child);
+            // A relation that no level names is shown with the fields of its list.
+            ColumnView view = CopyView(levels.FirstOrDefault(l => l.RelationName == name.RelationName)?.LevelTemplate as ColumnView);
+            var control = new GridControl { MainView = view, DataSource = child.ChildList, Visible = false };
+            details[rowHandle] = view;
+            Grid?.Controls.Add(control);
+            LayoutDetails();
+            MasterRowExpanded?.Invoke(this, new CustomMasterRowEventArgs());
+        }
+
+        private static ColumnView CopyView(ColumnView template)
+        {
+            ColumnView view = new GridView();
+            if (template == null) return view;
+            foreach (GridColumn column in template.Columns)
+            {
+                GridColumn copy = view.Columns.AddField(column.FieldName);
+                copy.Name = column.Name; copy.Caption = column.Caption; copy.Width = column.Width; copy.VisibleIndex = column.VisibleIndex;
+                copy.ColumnEdit = column.ColumnEdit; copy.UnboundType = column.UnboundType;
+                copy.DisplayFormat.FormatString = column.DisplayFormat.FormatString; copy.DisplayFormat.Format = column.DisplayFormat.Format;
+            }
+            view.OptionsBehavior.Editable = template.OptionsBehavior.Editable;
+            view.OptionsBehavior.ReadOnly = template.OptionsBehavior.ReadOnly;
+            view.OptionsView.ShowIndicator = template.OptionsView.ShowIndicator;
+            view.OptionsView.ColumnAutoWidth = template.OptionsView.ColumnAutoWidth;
+            view.CustomColumnDisplayText = template.CustomColumnDisplayText;
+            return view;
+        }
+
+        private bool HasDetailButtons { get { return OptionsView.ShowDetailButtons && RelationCount > 0; } }
+
+        /// <summary>Marks the master rows +/-, drops the details of rows no longer shown, sizes the expanded rows.</summary>
+        private void LayoutDetails()
+        {
+            DataGridView grid = Grid;
+            if (grid == null || filling) return;
+            foreach (int rowHandle in details.Keys.Where(h => h >= grid.Rows.Count).ToList()) SetMasterRowExpanded(rowHandle, false);
+            bool buttons = HasDetailButtons;
+            if (!buttons && details.Count == 0) return;
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                ColumnView detail;
+                bool expanded = details.TryGetValue(row.Index, out detail);
+                if (buttons) row.HeaderCell.Value = IsMasterRow(row.Index) ? (expanded ? "\u2212" : "+") : null;
+                if (expanded)
+                {
+                    DataGridView inner = detail.GridControl.Grid;
+                    detail.GridControl.Height = inner.ColumnHeadersHeight + Math.Max(1, inner.Rows.Count) * inner.RowTemplate.Height + SystemInformation.HorizontalScrollBarHeight + 4;
+                }
+                int height = grid.RowTemplate.Height + (expanded ? detail.GridControl.Height : 0);
+                if (row.Height != height) row.Height = height;
+                if (expanded || row.HasDefaultCellStyle) row.DefaultCellStyle.Alignment = expanded ? DataGridViewContentAlignment.TopLeft : DataGridViewContentAlignment.NotSet;
+            }
+            PlaceDetails();
+        }
+
+        /// <summary>Lays each detail's grid under its row, as far as the grid shows it.</summary>
+        private void PlaceDetails()
+        {
+            DataGridView grid = Grid;
+            if (grid == null) return;
+            int indent = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;
+            int width = grid.ClientSize.Width - indent - (grid.Controls.OfType<VScrollBar>().Any(b => b.Visible) ? SystemInformation.VerticalScrollBarWidth : 0);
+            foreach (KeyValuePair<int, ColumnView> pair in details)
+            {
+                Control control = pair.Value.GridControl;
+                Rectangle row = pair.Key < grid.Rows.Count ? grid.GetRowDisplayRectangle(pair.Key, false) : Rectangle.Empty;
+                control.SetBounds(indent, row.Bottom - control.Height, Math.Max(width, 20), control.Height);
+                control.Visible = !row.IsEmpty;
+            }
+        }
+
+        private void HookDetails(DataGridView grid)
+        {
+            grid.MouseClick += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+                if (hit.Type == DataGridViewHitTestType.RowHeader && IsMasterRow(hit.RowIndex)) SetMasterRowExpanded(hit.RowIndex, !details.ContainsKey(hit.RowIndex));
+            };
+            // The button is drawn at the row's own line (a header cell's value is not drawn by every DataGridView).
+            grid.CellPainting += (s, e) =>
+            {
+                if (e.ColumnIndex != -1 || e.RowIndex < 0 || !(grid.Rows[e.RowIndex].HeaderCell.Value is string mark)) return;
+                e.PaintBackground(e.ClipBounds, false);
+                TextRenderer.DrawText(e.Graphics, mark, grid.Font, new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, grid.RowTemplate.Height), SystemColors.ControlText);
+                e.Handled = true;
+            };
+            grid.Scroll += (s, e) => PlaceDetails();
+            grid.SizeChanged += (s, e) => PlaceDetails();
         }
         #endregion
         private IList list;
@@ -947,6 +1079,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void OnDataSourceChanged()
         {
+            CollapseAllDetails();
             Reload();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -1011,7 +1144,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.Columns.Clear();
                 if (RowHeight > 0) grid.RowTemplate.Height = RowHeight;
                 grid.MultiSelect = OptionsSelection.MultiSelect;
-                grid.RowHeadersVisible = OptionsView.ShowIndicator;
+                grid.RowHeadersVisible = OptionsView.ShowIndicator || HasDetailButtons;
+                if (!OptionsView.ShowIndicator && grid.RowHeadersVisible) grid.RowHeadersWidth = 24;
                 grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 grid.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
@@ -1042,6 +1176,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.ResumeLayout();
             }
             finally { filling = false; }
+            LayoutDetails();
 
             int count = DataRowCount;
             int newFocus = count == 0 ? GridControl.InvalidRowHandle : previousFocus < 0 ? 0 : Math.Min(previousFocus, count - 1);
@@ -1080,6 +1215,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (hookedGrid == grid) return;
             hookedGrid = grid;
+            HookDetails(grid);
             grid.CurrentCellChanged += (s, e) =>
             {
                 if (filling || grid.CurrentCell == null || GridControl?.MainView != this) return;
