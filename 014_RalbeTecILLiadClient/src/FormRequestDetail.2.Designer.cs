@@ -31,6 +31,7 @@ namespace RalbeTec.ILLiad.Client
             this.gridViewOclcItemAvailabilityDetails.OptionsView.ColumnAutoWidth = false;
             this.gridViewOclcItemAvailabilityDetails.OptionsView.ShowGroupPanel = false;
             this.gridViewOclcItemAvailabilityDetails.OptionsView.ShowIndicator = false;
+            this.gridControlOclcItemAvailability.DataMember = "Holding";
             gridLevelNode2.LevelTemplate = this.gridViewOclcItemAvailabilityDetails;
             gridLevelNode2.RelationName = "Details";
             this.gridControlOclcItemAvailability.LevelTree.Nodes.AddRange(new DevExpress.XtraGrid.GridLevelNode[]

@@ -183,17 +183,8 @@ namespace RalbeTec.ILLiad.Client
 			if (e.RowHandle != GridControl.InvalidRowHandle && e.RowHandle > -1)
 			{
 				var row = (Holding)(gridViewOclcItemAvailability.GetRow(e.RowHandle));
-				e.ChildList = HoldingDetails(row);
+				e.ChildList = row.Details;
 			}
-		}
-
-		/// <summary>
-		/// The circulation details (copies) a holding library reported.
-		/// </summary>
-		private static CirculationDetail[] HoldingDetails(Holding holding)
-		{
-			var response = holding.ItemAvailabilityResponse == null ? null : holding.ItemAvailabilityResponse.ResolverResponse;
-			return response == null || response.AvailabilityOption == null ? null : response.AvailabilityOption.Holdings;
 		}
 
 		private void gridViewOclcItemAvailability_MasterRowEmpty(object sender, MasterRowEmptyEventArgs e)
@@ -203,7 +194,7 @@ namespace RalbeTec.ILLiad.Client
 				var row = (Holding)(gridViewOclcItemAvailability.GetRow(e.RowHandle));
 				// A row counts as having no children when it or its Details array is null or
 				// empty, so no expand button is shown for it.
-				e.IsEmpty = (row == null || HoldingDetails(row) == null || HoldingDetails(row).Length == 0);
+				e.IsEmpty = (row == null || row.Details == null || row.Details.Length == 0);
 			}
 			else
 			{

@@ -751,14 +751,15 @@ class OclcStandIn
         var held = holdings.TryGetValue(oclc, out var symbols) ? symbols : new List<string>();
         var record = records.FirstOrDefault(r => OclcNumber(r) == oclc);
         var away = unavailable.TryGetValue(oclc, out var statuses) ? statuses : new Dictionary<string, string>();
+        // The registry's answer: its availability option lists each holding library with its copies.
         var response = new XElement(Aq + "AvailabilityQueryResponse",
             new XElement(Aq + "aqRecords", new XElement(Aq + "record", new XAttribute("oclcNumber", oclc),
-                new XElement(Aq + "holdings", held.Select(symbol => new XElement(Aq + "holding", new XAttribute("symbol", symbol),
+                new XElement(Aq + "holdings", new XElement(Aq + "holding", new XAttribute("registryId", context.Request.QueryString["registryId"] ?? ""),
                     new XElement("ItemAvailabilityResponse", new XElement("resolverResponse", new XElement("availabilityOption",
-                        new XElement("holdings", new XElement("detail",
+                        new XElement("holdings", held.Select(symbol => new XElement("holding", new XAttribute("symbol", symbol), new XElement("detail",
                             new XElement("available", away.ContainsKey(symbol) ? "false" : "true"),
                             new XElement("callNumber", record == null ? "" : Sub(record, "050", "ab")),
-                            new XElement("status", away.GetValueOrDefault(symbol, "Available")))))))))))));
+                            new XElement("status", away.GetValueOrDefault(symbol, "Available"))))))))))))));
         SendXml(context.Response, response);
     }
 }

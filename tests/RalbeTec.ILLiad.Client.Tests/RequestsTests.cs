@@ -384,10 +384,49 @@ namespace RalbeTec.ILLiad.Client.Tests
                 form.Show();
                 form.CurrentRequest = new RequestData(number);
                 var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlOclcItemAvailability").MainView;
-                PumpUntil(() => view.DataRowCount > 0);
-                var copy = (CirculationDetail)view.GetRow(0);
-                Assert.Equal(new object[] { false, "Checked out" }, new object[] { copy?.Available, copy?.Status });
+                PumpUntil(() => view.GetDetailView(0, 0) != null);
+                // Each holding library is a row, expanded to show its copies.
+                var copies = (DevExpress.XtraGrid.Views.Base.ColumnView)view.GetDetailView(0, 0);
+                Assert.Equal(new object[] { "BBB", 1, false, "Checked out" },
+                    new object[] { ((Holding)view.GetRow(0)).Symbol, copies.DataRowCount, ((CirculationDetail)copies.GetRow(0)).Available, copies.GetRowCellDisplayText(0, "Status") });
             }
+        }
+
+        // The web platform knows an external request once it was sent (by the server, not the client).
+        private class SentExternalRequest : RalbeTec.ILLiad.WebPlatformInterface.Actions.WebAction
+        {
+            public SentExternalRequest(int id) : base(System.Net.Http.HttpMethod.Put, "ExternalRequests", id.ToString()) { }
+            protected override System.Net.Http.HttpContent CreateContent() { return JsonContent(new { StatusDetails = new[] { new { Type = "Sent", Status = "Request sent to Aeon", StatusDate = DateTime.Now } } }); }
+        }
+
+        [Fact]
+        public void ExternalRequestRowExpandsToItsStatusDetailsFromTheWebPlatform()
+        {
+            int number = NewRequest("Awaiting Aeon Request Sending");
+            var unitOfWork = new PetaData.UnitOfWork(Settings.CreateConnection());
+            var external = new DomainObjects.ExternalRequest { TransactionNumber = number, State = ExternalRequestState.AwaitingResponse, MappingName = "Aeon", WebPlatformConfigId = 1 };
+            unitOfWork.ExternalRequests.Add(external);
+            var config = unitOfWork.WebPlatformConfigs.SingleOrDefault(1);
+            new WebPlatformInterface.ILLiadWebPlatformClient(config.BaseWebserviceUrl, new DomainLogic.SignatureHeaderProvider(config.ApiKey.ToString())).ExecuteAction(new SentExternalRequest(external.ID));
+            GlobalSettings.ILLiadWebPlatformConfig = config;
+            try
+            {
+                using (var form = new FormRequest(number))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var grid = Field<DevExpress.XtraGrid.GridControl>(Field<object>(Field<object>(form, "formDetail"), "externalRequests"), "gridControlExternalRequests");
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    // The user clicks the row's expand button (its header cell).
+                    var rows = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+                    int y = rows.GetRowDisplayRectangle(0, false).Y + 4;
+                    typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 4, y, 0) });
+                    var details = (DevExpress.XtraGrid.Views.Base.ColumnView)view.GetDetailView(0, 0);
+                    Assert.Equal(new[] { "Sent", "Request sent to Aeon" }, new[] { details?.GetRowCellDisplayText(0, "Type"), details?.GetRowCellDisplayText(0, "Status") });
+                    form.Close();
+                }
+            }
+            finally { GlobalSettings.ILLiadWebPlatformConfig = null; }
         }
 
         [Fact]

@@ -29,6 +29,22 @@ namespace RalbeTec.Oclc.ItemAvailability {
 
         [XmlElement("ItemAvailabilityResponse", Namespace="")]
         public DecoratedResolverResponse ItemAvailabilityResponse { get; set; }
+
+        /// <summary>
+        /// The library's copies, as its catalogue reports them (a holding of an availability option).
+        /// </summary>
+        [XmlElement("detail", Namespace="")]
+        public CirculationDetail[] Details { get; set; }
+    }
+
+    /// <summary>
+    /// The libraries of an availability option that hold the item.
+    /// </summary>
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("holdingsType", Namespace="")]
+    public partial class HoldingsList {
+        [XmlElement("holding")]
+        public Holding[] Holding { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -42,7 +58,7 @@ namespace RalbeTec.Oclc.ItemAvailability {
     }
 
     /// <summary>
-    /// The copies of the item in a library's catalogue.
+    /// The libraries holding the item, each with its copies.
     /// </summary>
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute("availabilityOptionType", Namespace="")]
@@ -50,9 +66,8 @@ namespace RalbeTec.Oclc.ItemAvailability {
         [XmlElement("metaData")]
         public BibliographicDetail MetaData { get; set; }
 
-        [XmlArray("holdings")]
-        [XmlArrayItem("detail")]
-        public CirculationDetail[] Holdings { get; set; }
+        [XmlElement("holdings")]
+        public HoldingsList Holdings { get; set; }
     }
 
     [System.SerializableAttribute()]
