@@ -9,16 +9,19 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
         [Fact]
         public void RecordsAreAddedCopiedSavedAndDeletedAndTheFilterResets()
         {
-            Db.Init();
-            new FormCustomization(new FormMain());
+            // The table is opened as from the navigation; New Record, Save and Reset Filter are the Home buttons of the main
+            // window's ribbon, which the customization window's ribbon is merged into.
             Db.Scalar("DELETE FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'");
-            CustomizationTableItem item = new CustomizationTableItem("CustomFlags", true, "System", "Custom Flags", "") { AdditionalCriteria = "IsSystem = 0" };
-            item.InitializeControl();
+            FormMain main = new FormMain();
+            Db.LogOn(main);
+            FormCustomization form = Db.Field<FormCustomization>(main, "_customizationForm");
+            form.LoadKeyByName("CustomFlags", BaseCustomizationItem.CustomizationItemType.Table);
+            CustomizationTableItem item = Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
 
-            item.InsertNewRecord();
+            Db.Click(main, " New   Record");
             DataRow added = item.Table.Rows[item.Table.Rows.Count - 1];
             added["FlagName"] = "TestFlagA";
-            item.SaveChanges();
+            Db.Click(main, "Save");
             Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName = 'TestFlagA' AND NVTGC = 'ILL' AND IsSystem = 0"));
 
             item.InsertRecordCopy();
@@ -35,8 +38,10 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'"));
 
             item.View.RowFilter = "";
-            item.ResetDefaultTableFilter();
+            Db.Click(main, "Reset Filter");
             Assert.Equal("[NVTGC] = 'ILL'", item.View.RowFilter);
+            Db.Answering(DialogResult.No, () => main.Close());
+            FormMain.AuthorizedNVTGC = "all";
         }
     }
 }

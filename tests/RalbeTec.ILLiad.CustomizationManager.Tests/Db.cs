@@ -54,6 +54,34 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
         }
 
         /// <summary>
+        /// Shows the main window as Program.Main does, logging on as admin; returns the message boxes answered OK.
+        /// </summary>
+        public static int LogOn(FormMain main)
+        {
+            using (Timer logon = new Timer { Interval = 50 })
+            {
+                logon.Tick += (s, e) =>
+                {
+                    FormLogin login = Application.OpenForms.OfType<FormLogin>().FirstOrDefault();
+                    if (login == null) return;
+                    Field<DevExpress.XtraEditors.TextEdit>(login, "textEditLogin").Text = "admin";
+                    Field<DevExpress.XtraEditors.TextEdit>(login, "textEditPassword").Text = "admin";
+                    Call(login, "simpleButtonLogin_Click", login, EventArgs.Empty);
+                };
+                logon.Start();
+                return Answering(DialogResult.OK, () => main.Show());
+            }
+        }
+
+        /// <summary>
+        /// Clicks the button of that caption that the main window's ribbon shows.
+        /// </summary>
+        public static void Click(FormMain main, string caption)
+        {
+            Field<Control>(main, "ribbon").Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == caption).PerformClick();
+        }
+
+        /// <summary>
         /// Answers every message box shown while the action runs with the given result.
         /// </summary>
         public static int Answering(DialogResult answer, Action action)
