@@ -52,12 +52,31 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
         }
 
         [Fact]
-        public void ProductVersionIsTheProgramsVersionForTheVersionCheck()
+        public void StartWarnsAndEndsWhenTheServerExpectsAnotherVersion()
         {
-            // Application.ProductVersion of the program is its informational version.
-            System.Reflection.Assembly program = typeof(FormMain).Assembly;
-            string productVersion = ((System.Reflection.AssemblyInformationalVersionAttribute)program.GetCustomAttributes(typeof(System.Reflection.AssemblyInformationalVersionAttribute), false).Single()).InformationalVersion;
-            Assert.Equal(program.GetName().Version, new Version(productVersion));
+            // The check after the logon compares the program's version with the key VersionCustomizationManager: the seeded
+            // key passes; another one is warned of and ends the program (Application.Exit, which the main window stops here).
+            Db.Init();
+            foreach (string expected in new[] { null, "2.0.0.0" })
+            {
+                if (expected != null) Db.Scalar("UPDATE Customization SET Value = @p0 WHERE CustKey = 'VersionCustomizationManager'", expected);
+                RalbeTec.Configuration.Customization.PreloadCache("ILL");
+                FormMain main = new FormMain();
+                bool ended = false;
+                main.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) { ended = true; e.Cancel = true; } };
+                try
+                {
+                    Assert.Equal(expected == null ? 0 : 1, Db.LogOn(main));
+                    Assert.Equal(expected != null, ended);
+                }
+                finally
+                {
+                    Db.Scalar("UPDATE Customization SET Value = '1.0.0.0' WHERE CustKey = 'VersionCustomizationManager'");
+                    RalbeTec.Configuration.Customization.PreloadCache("ILL");
+                    Db.Answering(DialogResult.No, () => main.Close());
+                    FormMain.AuthorizedNVTGC = "all";
+                }
+            }
         }
 
         [Fact]
