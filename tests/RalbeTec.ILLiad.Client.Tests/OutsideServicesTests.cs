@@ -286,6 +286,9 @@ namespace RalbeTec.ILLiad.Client.Tests
             var request = new ItemRequest();
             new WorkFormMapping(number, request).MapFields(type);
             Assert.Equal("v.12 no.3", request.Volume);
+            // The seeded Article form carries the transaction number, by which OCLC's answers find the request.
+            new WorkFormMapping(number, request).MapFields("Article");
+            Assert.Equal(number, Transaction.ExtractTransactionNumber(request.Verified));
         }
 
         [Fact]

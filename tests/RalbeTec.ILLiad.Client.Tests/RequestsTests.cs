@@ -333,11 +333,15 @@ namespace RalbeTec.ILLiad.Client.Tests
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, row) });
             }
 
-            Application.OpenForms.OfType<FormRequest>().Single(f => f.Visible && f.TransactionNumber == number).Dispose();
+            using (FormRequest opened = Application.OpenForms.OfType<FormRequest>().Single(f => f.Visible && f.TransactionNumber == number))
+            {
+                object detail = Field<object>(opened, "formDetail");
+                Assert.Equal(new[] { number.ToString(), "Old Title" }, new[] { Field<Control>(detail, "textBoxTransactionNumber").Text, Field<Control>(detail, "textBoxLoanTitle").Text });
+            }
         }
 
         [Fact]
-        public void CustomSearchResultsShowBelowTheRibbon()
+        public void CustomSearchFindsTheRequestAndItsRowCanBeClicked()
         {
             int number = NewRequest("Awaiting Request Processing");
             using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
@@ -346,7 +350,14 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Field<DevExpress.XtraEditors.FilterControl>(form, "filterControl").FilterString = "[Transactions.Username] = 'rq" + number + "'";
                 form.Search();
                 Application.DoEvents();
-                Assert.True(Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").Top >= Field<Control>(form, "ribbon").Bottom);
+                // A click on the found row reaches that row of the results (not the ribbon over it).
+                var grid = Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                System.Drawing.Rectangle row = ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)view.GetViewInfo()).GetGridRowInfo(0).Bounds;
+                System.Drawing.Point click = new System.Drawing.Point(row.Left + 40, row.Top + row.Height / 2);
+                Assert.Same(grid, form.GetChildAtPoint(form.PointToClient(grid.PointToScreen(click))));
+                int found = view.CalcHitInfo(click).RowHandle;
+                Assert.Equal(new object[] { 1, number }, new object[] { view.DataRowCount, Convert.ToInt32(view.GetRowCellValue(found, "TransactionNumber")) });
             }
         }
 
@@ -401,16 +412,6 @@ namespace RalbeTec.ILLiad.Client.Tests
                 form.CurrentRequest = new RequestData(number);
                 Assert.Equal(string.Empty, Field<Control>(form, "memoEditImportedRequest").Text);
             }
-        }
-
-        [Fact]
-        public void WorkFormCarriesTheTransactionNumberInVerified()
-        {
-            int number = random.Next(900001, 990000);
-            Transaction.Execute("INSERT INTO Transactions (TransactionNumber, Username, ProcessType, RequestType, TransactionStatus) VALUES (@p0, 'seedtest', 'Borrowing', 'Article', 'Awaiting Request Processing')", number);
-            var request = new ItemRequest();
-            new WorkFormMapping(number, request).MapFields("Article");
-            Assert.Equal(number, Transaction.ExtractTransactionNumber(request.Verified));
         }
 
         [Fact]
