@@ -363,21 +363,38 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void StacksSearchConditionalizePopupOpensAgainAfterItsWindowIsClosed()
+        public void StacksSearchConditionalizesFromThePopupOfANewWindowAfterOneWasClosed()
         {
-            // Open the Conditionalize popup, close the window, open Update Stacks Search again and the popup: the closed window's
-            // drop-down must not answer the next click in the client.
-            int request = NewRequest("Lending", "Loan", "In Stacks Searching");
+            // The Conditionalize popup is opened, its window closed; in a new Update Stacks Search the click into the popup
+            // (Mono's app click, which the closed window's drop-down must not answer) and the reason and note chosen there
+            // conditionalize the request.
+            var messages = WatchMessages();
+            int request = NewRequest("Lending", "Loan", "In Stacks Searching", "OCLC");
+            Scalar("INSERT INTO ReasonForConditional (NVTGC, Reason) SELECT 'Lending', 'Library use only' WHERE NOT EXISTS (SELECT 1 FROM ReasonForConditional WHERE NVTGC = 'Lending' AND Reason = 'Library use only')");
+            Scalar("INSERT INTO Users (Username, NVTGC, Cleared, Web) SELECT 'Lending', 'ILL', 'Yes', 'No' WHERE NOT EXISTS (SELECT 1 FROM Users WHERE Username = 'Lending')");
+            Scalar("UPDATE Transactions SET Username = 'Lending' WHERE TransactionNumber = @p0", request);
             for (int pass = 0; pass < 2; pass++)
             {
                 var form = new Lending.FormUpdateStacksSearch();
                 form.Show();
+                Call(form, "FormUpdateStacksSearch_Activated", null, EventArgs.Empty); // Xvfb has no window manager to activate it
                 Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = request.ToString();
                 Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
                 ((System.Windows.Forms.ToolStripDropDownItem)Field<BarButtonItem>(form, "barButtonMarkConditional").Links[0].ToolStripItem).ShowDropDown();
-                typeof(System.Windows.Forms.ToolStripManager).GetMethod("FireAppClicked", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                if (pass == 1)
+                {
+                    typeof(System.Windows.Forms.ToolStripManager).GetMethod("FireAppClicked", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                    var popup = Field<System.Windows.Forms.Control>(form, "requestConditionalize");
+                    var reasons = Field<DevExpress.XtraEditors.ComboBoxEdit>(popup, "comboBoxReasons");
+                    reasons.SelectedIndex = reasons.Properties.Items.Cast<object>().ToList().FindIndex(r => r.ToString() == "Library use only");
+                    Field<DevExpress.XtraEditors.TextEdit>(popup, "textEditNote").Text = "Reference copy only";
+                    Field<DevExpress.XtraEditors.SimpleButton>(popup, "buttonCancel").PerformClick();
+                }
                 form.Close();
             }
+            Assert.Equal("Request Conditionalized", Status(request));
+            Assert.Equal("Reference copy only", Scalar("SELECT Note FROM Notes WHERE TransactionNumber = @p0", request));
+            Assert.Empty(messages);
         }
 
         [Fact]
