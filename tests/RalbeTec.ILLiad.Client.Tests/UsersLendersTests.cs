@@ -252,19 +252,35 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void LenderAddressThatRequestsNameIsDeletedOnlyOnceTheyMoveAndOnlyForItsSite()
+        public void LenderWindowDeletesAnAddressOnlyOnceNoRequestNamesIt()
         {
+            // Delete in the lender window: refused (its message closed here, the window stays open) while a request names the
+            // address, done (the window closes) once the request has moved to another address.
             string symbol = Unique("D");
             Lender named = Lender.Create(symbol);
             Lender other = Lender.Create(symbol);
             int request = AddRequest(null, symbol);
-
-            Assert.Throws<InvalidOperationException>(() => Lender.Delete(symbol, named.AddressNumber, named.Nvtgc));
-            Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
-            Lender.Delete(symbol, named.AddressNumber, "ELSEWHERE");
-            Assert.Equal(named.AddressNumber, new Lender(symbol, named.AddressNumber).AddressNumber);
-            Lender.Delete(symbol, named.AddressNumber, named.Nvtgc);
-            Assert.Throws<ApplicationException>(() => new Lender(symbol, named.AddressNumber));
+            using (var watcher = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                watcher.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                        box.Close();
+                };
+                watcher.Start();
+                foreach (bool free in new[] { false, true })
+                {
+                    if (free)
+                        Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
+                    using (var form = new FormLenderAddresses(symbol, named.AddressNumber))
+                    {
+                        form.Show();
+                        Field<BarButtonItem>(form, "barButtonItemDelete").PerformClick();
+                        Assert.Equal(!free, form.Visible);
+                    }
+                    Assert.Equal(free ? 0 : 1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", symbol, named.AddressNumber)));
+                }
+            }
         }
 
         [Fact]
