@@ -381,28 +381,33 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void OverdueRowClickedIsSelectedForRouting()
+        public void OverdueRowsChosenApartAreRouted()
         {
-            // Clicking a second overdue row selects it, which enables Route for it.
+            // Two overdue rows with a third between them, chosen as ctrl+click chooses them, are both routed; the third stays.
+            var messages = WatchMessages();
             Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('BorrowingOverdueGraceDays', 'BorrowingOverdueNoticeOneDays', 'BorrowingOverdueNoticeTwoDays')");
             Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('BorrowingOverdueGraceDays', '1', 'ILL'), ('BorrowingOverdueNoticeOneDays', '10', 'ILL'), ('BorrowingOverdueNoticeTwoDays', '20', 'ILL')");
             RalbeTec.Configuration.Customization.PreloadCache("ILL");
-            foreach (int late in new[] { NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer") })
-                Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), late);
+            int[] late = { NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer") };
+            foreach (int request in late)
+                Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), request);
             using (var form = new FormOverdues(ProcessType.Borrowing))
             {
                 form.Show();
                 form.RefreshAllOverdues();
-                var grid = Field<Controls.AtlasGridControl>(Field<Controls.OverduesList>(form, "overduesList"), "gridControlRequests");
-                var rows = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                rows.ClearSelection();
-                Assert.False(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
-                var cell = rows.GetCellDisplayRectangle(0, 1, false);
-                var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(System.Windows.Forms.Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { click });
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<Controls.OverduesList>(form, "overduesList"), "gridViewRequests");
+                int[] rows = Enumerable.Range(0, view.DataRowCount).Where(h => late.Contains(Convert.ToInt32(view.GetRowCellValue(h, "Transactions.TransactionNumber")))).ToArray();
+                late = rows.Select(h => Convert.ToInt32(view.GetRowCellValue(h, "Transactions.TransactionNumber"))).ToArray();
+                view.ClearSelection();
+                view.SelectRow(rows[0]);
+                view.SelectRow(rows[2]);
                 Assert.True(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
+                Field<PopupMenu>(form, "popupMenuRouteBorrowing").ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == "Awaiting Request Processing").Item.PerformClick();
             }
+            Assert.Equal("Awaiting Request Processing", Status(late[0]));
+            Assert.Equal("Checked Out to Customer", Status(late[1]));
+            Assert.Equal("Awaiting Request Processing", Status(late[2]));
+            Assert.Contains(messages, m => m.Contains("2 requests updated"));
         }
     }
 }

@@ -1194,12 +1194,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 try
                 {
                     int col = grid.CurrentCell?.ColumnIndex ?? 0;
-                    grid.CurrentCell = grid.Rows[rowHandle].Cells[Math.Max(0, col)];
+                    // A row the grid made current itself (a click) keeps the selection the grid gives it: setting the
+                    // cell again would select that row alone, and ctrl+click, which adds or takes out a row, selected none.
+                    if (grid.CurrentCell?.RowIndex != rowHandle) grid.CurrentCell = grid.Rows[rowHandle].Cells[Math.Max(0, col)];
                     if (!grid.MultiSelect) { grid.ClearSelection(); grid.Rows[rowHandle].Selected = true; }
                 }
                 catch (InvalidOperationException) { }
                 finally { filling = false; }
-                // A clicked row the grid selects while it is made current: its SelectionChanged fell in the guard above.
+                // A row selected as it is made current (focus set by code): its SelectionChanged fell in the guard above.
                 if (grid.MultiSelect && !selected.SequenceEqual(GetSelectedRows())) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
             }
             GridControl?.SyncPosition(rowHandle);
