@@ -409,5 +409,36 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal("Awaiting Request Processing", Status(late[2]));
             Assert.Contains(messages, m => m.Contains("2 requests updated"));
         }
+
+        [Fact]
+        public void RequestWindowAtItsDefaultSizeKeepsWorkFormFieldsAndEveryDetailTabHeaderInReach()
+        {
+            // At the window's default size the work form's editors keep their height (the form scrolls) and the
+            // last detail tab header lies where a click reaches it.
+            int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing");
+            using (var form = new FormRequest(number, RequestFormType.Processing))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var oclc = Field<FormOclc>(form, "formOclc");
+                var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
+                tabs.SelectedPage = tabs.Pages[oclc];
+                Field<DevExpress.XtraTab.XtraTabControl>(oclc, "tabControlOclc").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(oclc, "tabPageWorkForm");
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(Field<System.Windows.Forms.Control>(oclc, "textWorkFormAuthor").Height >= 19);
+
+                var detail = Field<FormRequestDetail>(form, "formDetail");
+                tabs.SelectedPage = tabs.Pages[detail];
+                var layout = Field<DevExpress.XtraLayout.LayoutControl>(detail, "layoutControlRequestFormDetail");
+                var header = layout.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()).Single(c => c.Text == "OCLC Item Availability");
+                // A click in the middle of the header reaches it.
+                var middle = header.PointToScreen(new System.Drawing.Point(header.Width / 2, header.Height / 2));
+                var strip = layout.GetChildAtPoint(layout.PointToClient(middle));
+                Assert.Same(header, strip?.GetChildAtPoint(strip.PointToClient(middle)));
+                Call(header, "OnClick", EventArgs.Empty);
+                Assert.Equal("OCLC Item Availability", Field<DevExpress.XtraLayout.TabbedControlGroup>(detail, "tabbedGroupInfo").SelectedTabPage.Text);
+                form.Close();
+            }
+        }
     }
 }

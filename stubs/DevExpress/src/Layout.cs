@@ -1,7 +1,8 @@
 // Stand-in for DevExpress (DevExpress.XtraLayout): a layout control that places the controls of its items.
-// Items the designer gave a Location and Size keep those proportions, stretched to the control's size; items
-// without them are placed one below the other. Each item shows its caption beside its control; a group with
-// borders shows its caption above its items; a tabbed group shows a row of page buttons and its selected page.
+// Items the designer gave a Location and Size keep those proportions, stretched to the control's size (no lower
+// than designed where single-line editors stand: the control scrolls); items without them are placed one below
+// the other. Each item shows its caption beside its control; a group with borders shows its caption above its
+// items; a tabbed group shows its page buttons, in as many rows as they need, and its selected page.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -355,11 +356,19 @@ namespace DevExpress.XtraLayout
             SuspendLayout();
             try
             {
-                var used = new HashSet<Control>();
-                Arrange(root, new Rectangle(2, 2, Math.Max(20, ClientSize.Width - 4), Math.Max(20, ClientSize.Height - 4)), used, true);
-                foreach (var pair in decorations.Where(p => !used.Contains(p.Value)).ToList()) { Controls.Remove(pair.Value); pair.Value.Dispose(); decorations.Remove(pair.Key); }
-                // A control that no shown item places (a hidden item's, or one left out of the layout) is not shown.
-                foreach (Control c in Controls) if (!used.Contains(c)) c.Visible = false;
+                // Items placed below the control scroll: the vertical scroll bar, which Mono draws inside the client
+                // size, takes its width from the items, which are placed again beside it.
+                int width = ClientSize.Width;
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    var used = new HashSet<Control>();
+                    Arrange(root, new Rectangle(2 + AutoScrollPosition.X, 2 + AutoScrollPosition.Y, Math.Max(20, width - 4), Math.Max(20, ClientSize.Height - 4)), used, true);
+                    foreach (var pair in decorations.Where(p => !used.Contains(p.Value)).ToList()) { Controls.Remove(pair.Value); pair.Value.Dispose(); decorations.Remove(pair.Key); }
+                    // A control that no shown item places (a hidden item's, or one left out of the layout) is not shown.
+                    foreach (Control c in Controls) if (!used.Contains(c)) c.Visible = false;
+                    if (!used.Any(c => c.Bottom - AutoScrollPosition.Y > ClientSize.Height)) break;
+                    width -= SystemInformation.VerticalScrollBarWidth;
+                }
             }
             finally { ResumeLayout(); arranging = false; }
         }
@@ -395,7 +404,10 @@ namespace DevExpress.XtraLayout
                     strip.Controls.Add(header);
                 }
                 strip.BringToFront();
-                var inner = new Rectangle(area.X, area.Y + 26, area.Width, Math.Max(10, area.Height - 26));
+                // Headers that don't fit in one row wrap into more rows, each as high as the first.
+                strip.PerformLayout();
+                strip.Height = Math.Max(24, strip.Controls.Cast<Control>().Select(c => c.Bottom).DefaultIfEmpty(0).Max());
+                var inner = new Rectangle(area.X, area.Y + strip.Height + 2, area.Width, Math.Max(10, area.Height - strip.Height - 2));
                 foreach (var page in tabbed.TabPages) if (page != selectedPage) Hide(page);
                 if (selectedPage != null) Arrange(selectedPage, inner, used, false);
                 return;
@@ -423,7 +435,7 @@ namespace DevExpress.XtraLayout
                 Rectangle r;
                 if (positional)
                 {
-                    double sx = area.Width / (double)designW, sy = area.Height / (double)designH;
+                    double sx = area.Width / (double)designW, sy = Math.Max(area.Height / (double)designH, items.Max(MinScale));
                     r = new Rectangle(area.X + (int)(item.Location.X * sx), area.Y + (int)(item.Location.Y * sy), Math.Max(4, (int)(item.Size.Width * sx)), Math.Max(4, (int)(item.Size.Height * sy)));
                 }
                 else
@@ -461,11 +473,28 @@ namespace DevExpress.XtraLayout
                     }
                 }
                 // Single-line editors keep their height at the top of the item; other controls fill it.
-                c.Bounds = c is DevExpress.XtraEditors.TextEdit && !(c is DevExpress.XtraEditors.MemoEdit) || c is DevExpress.XtraEditors.CheckEdit || c is DevExpress.XtraEditors.ComboBoxEdit || c is DevExpress.XtraEditors.LookUpEdit || c is DevExpress.XtraEditors.DateEdit || c is DevExpress.XtraEditors.SimpleButton || c is DevExpress.XtraEditors.LabelControl
+                c.Bounds = KeepsHeight(c)
                     ? new Rectangle(box.X, box.Y, box.Width, Math.Min(box.Height, Math.Max(c.Height, 20)))
                     : box;
                 item.Size = item.Size.IsEmpty ? r.Size : item.Size;
             }
+        }
+
+        private static bool KeepsHeight(Control c)
+        {
+            return c is DevExpress.XtraEditors.TextEdit && !(c is DevExpress.XtraEditors.MemoEdit) || c is DevExpress.XtraEditors.CheckEdit || c is DevExpress.XtraEditors.ComboBoxEdit || c is DevExpress.XtraEditors.LookUpEdit || c is DevExpress.XtraEditors.DateEdit || c is DevExpress.XtraEditors.SimpleButton || c is DevExpress.XtraEditors.LabelControl;
+        }
+
+        /// <summary>
+        /// The lowest vertical scale of an item's design: 1 where a single-line editor stands in it, which keeps its
+        /// height (a layout lower than that scrolls), else 0 (grids and the like shrink).
+        /// </summary>
+        private static double MinScale(BaseLayoutItem item)
+        {
+            if (item is TabbedControlGroup tabbed) return tabbed.TabPages.Where(Shown).Select(MinScale).DefaultIfEmpty(0).Max();
+            if (item is LayoutGroup group) return group.Items.Where(Shown).Select(MinScale).DefaultIfEmpty(0).Max();
+            Control c = (item as LayoutControlItem)?.Control;
+            return c != null && KeepsHeight(c) ? 1 : 0;
         }
 
         void ISupportInitialize.BeginInit() { initializing = true; }
