@@ -398,27 +398,63 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void OverdueRowClickedIsSelectedForRouting()
+        public void OverdueRowsChosenApartAreRouted()
         {
-            // Clicking a second overdue row selects it, which enables Route for it.
+            // Two overdue rows with a third between them, chosen as ctrl+click chooses them, are both routed; the third stays.
+            var messages = WatchMessages();
             Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('BorrowingOverdueGraceDays', 'BorrowingOverdueNoticeOneDays', 'BorrowingOverdueNoticeTwoDays')");
             Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('BorrowingOverdueGraceDays', '1', 'ILL'), ('BorrowingOverdueNoticeOneDays', '10', 'ILL'), ('BorrowingOverdueNoticeTwoDays', '20', 'ILL')");
             RalbeTec.Configuration.Customization.PreloadCache("ILL");
-            foreach (int late in new[] { NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer") })
-                Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), late);
+            int[] late = { NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer"), NewRequest("Borrowing", "Loan", "Checked Out to Customer") };
+            foreach (int request in late)
+                Scalar("UPDATE Transactions SET DueDate = @p0 WHERE TransactionNumber = @p1", DateTime.Now.AddDays(-30), request);
             using (var form = new FormOverdues(ProcessType.Borrowing))
             {
                 form.Show();
                 form.RefreshAllOverdues();
-                var grid = Field<Controls.AtlasGridControl>(Field<Controls.OverduesList>(form, "overduesList"), "gridControlRequests");
-                var rows = grid.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
-                rows.ClearSelection();
-                Assert.False(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
-                var cell = rows.GetCellDisplayRectangle(0, 1, false);
-                var click = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0);
-                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
-                    typeof(System.Windows.Forms.Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { click });
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(Field<Controls.OverduesList>(form, "overduesList"), "gridViewRequests");
+                int[] rows = Enumerable.Range(0, view.DataRowCount).Where(h => late.Contains(Convert.ToInt32(view.GetRowCellValue(h, "Transactions.TransactionNumber")))).ToArray();
+                late = rows.Select(h => Convert.ToInt32(view.GetRowCellValue(h, "Transactions.TransactionNumber"))).ToArray();
+                view.ClearSelection();
+                view.SelectRow(rows[0]);
+                view.SelectRow(rows[2]);
                 Assert.True(Field<BarButtonItem>(form, "barButtonItemRoute").Enabled);
+                Field<PopupMenu>(form, "popupMenuRouteBorrowing").ItemLinks.Cast<BarItemLink>().First(l => l.Item.Caption == "Awaiting Request Processing").Item.PerformClick();
+            }
+            Assert.Equal("Awaiting Request Processing", Status(late[0]));
+            Assert.Equal("Checked Out to Customer", Status(late[1]));
+            Assert.Equal("Awaiting Request Processing", Status(late[2]));
+            Assert.Contains(messages, m => m.Contains("2 requests updated"));
+        }
+
+        [Fact]
+        public void RequestWindowAtItsDefaultSizeKeepsWorkFormFieldsAndEveryDetailTabHeaderInReach()
+        {
+            // At the window's default size the work form's editors keep their height (the form scrolls) and the
+            // last detail tab header lies where a click reaches it.
+            int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing");
+            using (var form = new FormRequest(number, RequestFormType.Processing))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                var oclc = Field<FormOclc>(form, "formOclc");
+                var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
+                tabs.SelectedPage = tabs.Pages[oclc];
+                Field<DevExpress.XtraTab.XtraTabControl>(oclc, "tabControlOclc").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(oclc, "tabPageWorkForm");
+                System.Windows.Forms.Application.DoEvents();
+                Assert.True(Field<System.Windows.Forms.Control>(oclc, "textWorkFormAuthor").Height >= 19);
+
+                var detail = Field<FormRequestDetail>(form, "formDetail");
+                tabs.SelectedPage = tabs.Pages[detail];
+                var layout = Field<DevExpress.XtraLayout.LayoutControl>(detail, "layoutControlRequestFormDetail");
+                var header = layout.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()).Single(c => c.Text == "OCLC Item Availability");
+                // A click in the middle of the header reaches it.
+                var middle = header.PointToScreen(new System.Drawing.Point(header.Width / 2, header.Height / 2));
+                var strip = layout.GetChildAtPoint(layout.PointToClient(middle));
+                Assert.Same(header, strip?.GetChildAtPoint(strip.PointToClient(middle)));
+                Call(header, "OnClick", EventArgs.Empty);
+                Assert.Equal("OCLC Item Availability", Field<DevExpress.XtraLayout.TabbedControlGroup>(detail, "tabbedGroupInfo").SelectedTabPage.Text);
+                form.Close();
             }
         }
     }
