@@ -426,7 +426,14 @@ namespace RalbeTec.ILLiad.Client.Tests
                 {
                     form.Show();
                     Application.DoEvents();
+                    // The detail's layout hides the external requests: the user shows them through Customize Layout.
+                    Field<DevExpress.XtraLayout.LayoutControl>(Field<object>(form, "formDetail"), "layoutControlRequestFormDetail").ShowCustomization();
+                    var customization = Application.OpenForms.OfType<DevExpress.XtraLayout.Customization.CustomizationForm>().Single();
+                    var items = customization.Controls.OfType<CheckedListBox>().Single();
+                    items.SetItemChecked(items.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Aeon Requests"), true);
+                    customization.Close();
                     var grid = Field<DevExpress.XtraGrid.GridControl>(Field<object>(Field<object>(form, "formDetail"), "externalRequests"), "gridControlExternalRequests");
+                    Assert.True(grid.Visible);
                     var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
                     // The user clicks the row's expand button (its header cell).
                     var rows = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);

@@ -2,7 +2,8 @@
 // Items the designer gave a Location and Size keep those proportions, stretched to the control's size (no lower
 // than designed where single-line editors stand: the control scrolls); items without them are placed one below
 // the other. Each item shows its caption beside its control; a group with borders shows its caption above its
-// items; a tabbed group shows its page buttons, in as many rows as they need, and its selected page.
+// items; a tabbed group shows its page buttons, in as many rows as they need, and its selected page. A right click
+// offers Customize Layout, a window that shows or hides items; SaveLayoutToStream keeps which, for the staff's layouts.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -70,8 +71,31 @@ namespace DevExpress.XtraLayout.Helpers { internal static class NamespaceMarker 
 
 namespace DevExpress.XtraLayout.Customization
 {
-    /// <summary>The window in which a user rearranges a layout control's items; this stand-in opens none.</summary>
-    public class CustomizationForm : Form { }
+    /// <summary>
+    /// The window in which a user shows or hides a layout control's items: a check box an item, checked while the item
+    /// stands in the layout (the hidden ones first). Closing it raises the control's HideCustomization.
+    /// </summary>
+    public class CustomizationForm : Form
+    {
+        internal CustomizationForm(LayoutControl layout)
+        {
+            Text = "Customization";
+            FormBorderStyle = FormBorderStyle.SizableToolWindow;
+            Size = new Size(250, 350);
+            var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+            foreach (BaseLayoutItem item in layout.CustomizableItems())
+                list.Items.Add(new Entry { Item = item }, !layout.HiddenItems.Contains(item));
+            list.ItemCheck += (s, e) => layout.SetItemShown(((Entry)list.Items[e.Index]).Item, e.NewValue == CheckState.Checked);
+            Controls.Add(list);
+            FormClosed += (s, e) => layout.OnHideCustomization();
+        }
+
+        private sealed class Entry
+        {
+            public BaseLayoutItem Item;
+            public override string ToString() { return !string.IsNullOrEmpty(Item.CustomizationFormText) ? Item.CustomizationFormText : !string.IsNullOrEmpty(Item.Text) ? Item.Text : Item.Name; }
+        }
+    }
 }
 
 namespace DevExpress.XtraLayout
@@ -262,6 +286,8 @@ namespace DevExpress.XtraLayout
     {
         private LayoutControlGroup root;
         private readonly Dictionary<BaseLayoutItem, Control> decorations = new Dictionary<BaseLayoutItem, Control>();
+        private readonly Dictionary<BaseLayoutItem, LayoutGroup> hiddenFrom = new Dictionary<BaseLayoutItem, LayoutGroup>();
+        private readonly HashSet<BaseLayoutItem> placed = new HashSet<BaseLayoutItem>();
         private bool initializing, arranging;
         private int updateCount;
 
@@ -320,6 +346,89 @@ namespace DevExpress.XtraLayout
         public void EndUpdate() { if (updateCount > 0 && --updateCount == 0) ArrangeItems(); }
         public void BestFit() { ArrangeItems(); }
         public event EventHandler HideCustomization;
+        internal void OnHideCustomization() { HideCustomization?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>The items a user may show or hide: the hidden ones, then those of the layout (no root, page or empty space).</summary>
+        internal IEnumerable<BaseLayoutItem> CustomizableItems()
+        {
+            return HiddenItems.Concat(Items).Where(i => i != root && !(i is EmptySpaceItem) && (i as LayoutGroup)?.ParentTabbedGroup == null
+                && i.ShowInCustomizationForm && i.AllowHide && i.Visibility != LayoutVisibility.Never).Distinct().ToList();
+        }
+
+        /// <summary>A right click on the layout (its free space, captions and page buttons) offers Customize Layout.</summary>
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); OfferCustomization(this, e); }
+
+        private void OfferCustomization(Control source, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right || !AllowCustomization) return;
+            var menu = new ContextMenuStrip();
+            menu.Items.Add("Customize Layout", null, (s, a) => ShowCustomization());
+            menu.Show(source, e.Location);
+        }
+
+        public void ShowCustomization() { new DevExpress.XtraLayout.Customization.CustomizationForm(this).Show(FindForm()); }
+
+        /// <summary>
+        /// Hides an item, or puts it back: where the user hid it, else (an item the designer hid) across the foot of the
+        /// root, a control that fills its item given room for a few rows.
+        /// </summary>
+        internal void SetItemShown(BaseLayoutItem item, bool shown)
+        {
+            if (shown != HiddenItems.Contains(item)) return;
+            if (!shown)
+            {
+                hiddenFrom[item] = item.Parent;
+                placed.Remove(item);
+                item.Parent?.Items.Remove(item);
+                HiddenItems.Add(item);
+                return;
+            }
+            HiddenItems.Remove(item);
+            if (!hiddenFrom.TryGetValue(item, out LayoutGroup group) || group == null)
+            {
+                group = root;
+                var items = root.Items.Where(Shown).ToList();
+                Control c = (item as LayoutControlItem)?.Control;
+                item.Location = new Point(0, items.Select(i => i.Location.Y + i.Size.Height).DefaultIfEmpty(0).Max());
+                item.Size = new Size(Math.Max(item.Size.Width, items.Select(i => i.Location.X + i.Size.Width).DefaultIfEmpty(0).Max()),
+                    c != null && !KeepsHeight(c) ? Math.Max(item.Size.Height, 120) : item.Size.Height);
+                placed.Add(item);
+            }
+            hiddenFrom.Remove(item);
+            group.Items.Add(item);
+        }
+
+        /// <summary>Writes the hidden items and the place of each item a user put into the layout from them.</summary>
+        public void SaveLayoutToStream(Stream stream)
+        {
+            new XElement("Layout", HiddenItems.Select(i => new XElement("Hidden", new XAttribute("Name", i.Name ?? ""))),
+                placed.Where(i => i.Parent != null).Select(i => new XElement("Shown", new XAttribute("Name", i.Name ?? ""), new XAttribute("Parent", i.Parent.Name ?? ""),
+                    new XAttribute("X", i.Location.X), new XAttribute("Y", i.Location.Y), new XAttribute("Width", i.Size.Width), new XAttribute("Height", i.Size.Height)))).Save(stream);
+        }
+
+        /// <summary>Hides the items the stream names hidden, shows the others, and places those it names shown.</summary>
+        public void RestoreLayoutFromStream(Stream stream)
+        {
+            XElement layout = XDocument.Load(stream).Root;
+            var hidden = new HashSet<string>(layout.Elements("Hidden").Select(e => (string)e.Attribute("Name")));
+            List<BaseLayoutItem> items = CustomizableItems().ToList();
+            BeginUpdate();
+            try
+            {
+                foreach (BaseLayoutItem item in items) SetItemShown(item, !hidden.Contains(item.Name));
+                foreach (XElement e in layout.Elements("Shown"))
+                {
+                    BaseLayoutItem item = items.FirstOrDefault(i => i.Name == (string)e.Attribute("Name"));
+                    LayoutGroup group = Items.OfType<LayoutGroup>().FirstOrDefault(g => g.Name == (string)e.Attribute("Parent"));
+                    if (item == null || group == null) continue;
+                    item.Location = new Point((int)e.Attribute("X"), (int)e.Attribute("Y"));
+                    item.Size = new Size((int)e.Attribute("Width"), (int)e.Attribute("Height"));
+                    if (item.Parent != group) group.Items.Add(item);
+                    placed.Add(item);
+                }
+            }
+            finally { EndUpdate(); }
+        }
 
         /// <summary>
         /// Reads a saved layout: the items named in the file (by a Name attribute or a Name child element)
@@ -348,6 +457,8 @@ namespace DevExpress.XtraLayout
         }
 
         protected override void OnResize(EventArgs e) { base.OnResize(e); ArrangeItems(); }
+        // Scroll bars are shown for what a layout placed while it could not be seen once it can.
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) ArrangeItems(); }
 
         internal void ArrangeItems()
         {
@@ -383,7 +494,7 @@ namespace DevExpress.XtraLayout
 
         private T Decoration<T>(BaseLayoutItem item, HashSet<Control> used) where T : Control, new()
         {
-            if (!decorations.TryGetValue(item, out Control c) || !(c is T)) { c?.Dispose(); c = new T(); decorations[item] = c; Controls.Add(c); }
+            if (!decorations.TryGetValue(item, out Control c) || !(c is T)) { c?.Dispose(); c = new T(); c.MouseUp += (s, e) => OfferCustomization((Control)s, e); decorations[item] = c; Controls.Add(c); }
             used.Add(c);
             return (T)c;
         }
