@@ -761,13 +761,28 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        /// <summary>A row of a view with a relation, unless MasterRowEmpty calls it empty.</summary>
+        /// <summary>A row of a view with a relation, unless MasterRowEmpty (without a handler, its child list) calls it empty.</summary>
         public bool IsMasterRow(int rowHandle)
         {
             if (!IsValidRowHandle(rowHandle) || RelationCount == 0) return false;
             var e = new MasterRowEmptyEventArgs(rowHandle, 0);
-            MasterRowEmpty?.Invoke(this, e);
+            if (MasterRowEmpty != null) MasterRowEmpty(this, e);
+            else e.IsEmpty = !(ChildList(rowHandle, out string relationName)?.Count > 0);
             return !e.IsEmpty;
+        }
+
+        /// <summary>The master row's relation (MasterRowGetRelationName) and its child list (MasterRowGetChildList).</summary>
+        private IList ChildList(int rowHandle, out string relationName)
+        {
+            GridLevelNodeCollection levels = GridControl.LevelTree.Nodes;
+            var name = new MasterRowGetRelationNameEventArgs(0) { RelationName = levels.Count > 0 ? levels[0].RelationName : "" };
+            MasterRowGetRelationName?.Invoke(this, name);
+            relationName = name.RelationName;
+            object row = GetRow(rowHandle);
+            // Without a handler the child list is the row's member of the relation's name (a list property, a DataRelation).
+            var child = new MasterRowGetChildListEventArgs(rowHandle, 0) { ChildList = row == null ? null : TypeDescriptor.GetProperties(row).Find(relationName ?? "", true)?.GetValue(row) as IList };
+            MasterRowGetChildList?.Invoke(this, child);
+            return child.ChildList;
         }
 
         public void ExpandMasterRow(int rowHandle) { SetMasterRowExpanded(rowHandle, true); }
@@ -786,16 +801,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             if (OptionsDetail.AllowOnlyOneMasterRowExpanded) CollapseAllDetails();
-            GridLevelNodeCollection levels = GridControl.LevelTree.Nodes;
-            var name = new MasterRowGetRelationNameEventArgs(0) { RelationName = levels.Count > 0 ? levels[0].RelationName : "" };
-            MasterRowGetRelationName?.Invoke(this, name);
-            object row = GetRow(rowHandle);
-            // Without a handler the child list is the row's member of the relation's name (a list property, a DataRelation).
-            var child = new MasterRowGetChildListEventArgs(rowHandle, 0) { ChildList = row == null ? null : TypeDescriptor.GetProperties(row).Find(name.RelationName ?? "", true)?.GetValue(row) as IList };
-            MasterRowGetChildList?.Invoke(this, child);
+            IList childList = ChildList(rowHandle, out string relationName);
             // A relation that no level names is shown with the fields of its list.
-            ColumnView view = CopyView(levels.FirstOrDefault(l => l.RelationName == name.RelationName)?.LevelTemplate as ColumnView);
-            var control = new GridControl { MainView = view, DataSource = child.ChildList, Visible = false };
+            ColumnView view = CopyView(GridControl.LevelTree.Nodes.FirstOrDefault(l => l.RelationName == relationName)?.LevelTemplate as ColumnView);
+            var control = new GridControl { MainView = view, DataSource = childList, Visible = false };
             details[rowHandle] = view;
             Grid?.Controls.Add(control);
             LayoutDetails();
