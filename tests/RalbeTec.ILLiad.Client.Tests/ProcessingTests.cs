@@ -21,7 +21,7 @@ namespace RalbeTec.ILLiad.Client.Tests
     /// (ILLIAD_TEST_SQL names another). Word's mail merge is out of reach here: no template is set,
     /// so printing stops after the print-queue workbook is written.
     /// </summary>
-    public class ProcessingTests
+    public class ProcessingTests : IDisposable
     {
         private static readonly Random random = new Random();
 
@@ -44,6 +44,13 @@ namespace RalbeTec.ILLiad.Client.Tests
         /// unexpected question or error fails the test instead of waiting for a click.
         /// </summary>
         private static System.Windows.Forms.Timer timer;
+
+        // The watcher stops with its test: left running, it answered the message boxes of the next class's tests.
+        public void Dispose()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
 
         private static System.Collections.Generic.List<string> WatchMessages()
         {

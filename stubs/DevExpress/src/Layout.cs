@@ -506,7 +506,7 @@ namespace DevExpress.XtraLayout
                 var strip = Decoration<FlowLayoutPanel>(group, used);
                 strip.Bounds = new Rectangle(area.X, area.Y, area.Width, 24);
                 LayoutGroup selectedPage = tabbed.SelectedTabPage;
-                strip.Controls.Clear();
+                foreach (Control old in strip.Controls.Cast<Control>().ToList()) old.Dispose();
                 foreach (LayoutGroup page in tabbed.TabPages.Where(Shown))
                 {
                     LayoutGroup p = page;
