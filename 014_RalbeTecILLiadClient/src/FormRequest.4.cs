@@ -116,7 +116,7 @@ namespace RalbeTec.ILLiad.Client {
 			// A blank or whitespace-only LendingLibrary falls back to the local site's
 			// SystemIDOCLCSymbol, but only after the user agrees. If either is missing, nothing
 			// opens.
-			if (!string.IsNullOrEmpty(this.currentRequest.Transaction.LendingLibrary.Trim())) {
+			if (!string.IsNullOrEmpty(this.currentRequest.Transaction.LendingLibrary?.Trim())) {
 				symbol = this.currentRequest.Transaction.LendingLibrary.Trim();
 			} else {
 				DialogResult noSymbolResult = XtraMessageBox.Show(this, "No library symbol entered.  Show the policies directory for the local site?", "No Symbol Entry", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -136,7 +136,7 @@ namespace RalbeTec.ILLiad.Client {
 			var passwordKey = configuration.ReadString("OCLCILLPassword", string.Empty);
 			var formOclcPolicies = new FormOclcPoliciesDirectory(authorizationKey, passwordKey);
 			formOclcPolicies.Show();
-			formOclcPolicies.Search();
+			formOclcPolicies.Search(symbol);
 		}
 
 		/// <summary>

@@ -762,7 +762,7 @@ namespace RalbeTec.ILLiad.Client
         }
 
         /// <summary>
-        /// Returns the distinct IDs of every row in the underlying table, not only the visible or
+        /// Returns the distinct IDs of every current row in the underlying table (a cancelled row is deleted), not only the visible or
         /// selected rows. The grid is bound through a BindingSource, whose list is the table's view;
         /// before the first load it holds none and the list is empty.
         /// </summary>
@@ -773,7 +773,7 @@ namespace RalbeTec.ILLiad.Client
             var dataView = ((BindingSource)view.DataSource).List as DataView;
             if (dataView != null)
             {
-                foreach (DataRow dataRow in dataView.Table.Rows)
+                foreach (DataRow dataRow in dataView.Table.Select())
                 {
 
                     int id = (int)dataRow["ID"];

@@ -293,9 +293,9 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
         {
-            // System Information's Resend All, on two failed e-mails and a failed SMS.
+            // System Information's Resend All, on three failed e-mails (one cancelled first) and a failed SMS.
             string tag = "Resend " + Guid.NewGuid().ToString("N");
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < 3; i++)
                 Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (1, '1', 'Transaction', 'a@example.org', 'ill@example.org', @p0, 'b', 'Failed', 'ILL')", tag);
             Transaction.Execute("INSERT INTO SMSCopies (ReferenceType, Reference, [To], Message, Status, NVTGC) VALUES ('Transaction', '1', '5550100', @p0, 'Failed', 'ILL')", tag);
             Settings.StaffUsername = "admin";
@@ -307,15 +307,16 @@ namespace RalbeTec.ILLiad.Client.Tests
                 ((IRefreshable)form).Refresh();
                 var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
                 var sms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedSms");
-                for (int i = 0; i < 300 && (emails.DataRowCount < 2 || sms.DataRowCount < 1); i++)
+                for (int i = 0; i < 300 && (emails.DataRowCount < 3 || sms.DataRowCount < 1); i++)
                 {
                     System.Windows.Forms.Application.DoEvents();
                     Thread.Sleep(100);
                 }
+                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
                 Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonResendAllEmails_ItemClick"));
             }
             Func<string, string> statuses = sql => string.Join(",", Transaction.Query(sql, tag).Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(x => x));
-            Assert.Equal("Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject = @p0"));
+            Assert.Equal("Cancelled,Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject = @p0"));
             Assert.Equal("Cancelled,Pending", statuses("SELECT Status FROM SMSCopies WHERE Message = @p0"));
         }
 
