@@ -24,6 +24,7 @@ namespace DevExpress.XtraBars
     {
         public BarShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
+        public override string ToString() { return new KeysConverter().ConvertToString(Key); }
     }
 
     public class ItemClickEventArgs : EventArgs
@@ -166,7 +167,7 @@ namespace DevExpress.XtraBars
             // The drop-down is read when it opens, so a DropDownControl set after the strip was built still shows.
             if (ButtonStyle == BarButtonStyle.DropDown)
             {
-                ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new ToolStripDropDownButton() : new SplitButton();
+                ToolStripDropDownItem dd = ActAsDropDown ? (ToolStripDropDownItem)new DropDownButton() : new SplitButton();
                 dd.DropDown = new ToolStripDropDownMenu();
                 // A popup container's own drop-down replaces the menu: Mono sizes a menu before DropDownOpening fills it.
                 dd.DropDownOpening += (s, e) => { if (DropDownControl is PopupControlContainer container) dd.DropDown = container.ItemDropDown(); else FillDropDown(DropDownControl, dd.DropDown); };
@@ -192,6 +193,16 @@ namespace DevExpress.XtraBars
         private static void FillDropDown(Component source, ToolStripDropDown target)
         {
             if (source is PopupMenu menu) menu.FillDropDown(target);
+        }
+
+        /// <summary>A click on the button closes its open drop-down, also one kept open at outer clicks (Mono's button closes it as an item click, which such a drop-down ignores).</summary>
+        private class DropDownButton : ToolStripDropDownButton
+        {
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (e.Button == MouseButtons.Left && DropDown.Visible) HideDropDown();
+                else base.OnMouseDown(e);
+            }
         }
 
         /// <summary>Mono places a split button's arrow in its strip's first row: an arrow in a later row is found by its place in the row.</summary>
@@ -523,12 +534,15 @@ namespace DevExpress.XtraBars
         {
             if (dropDown != null) return;
             Size size = Size;
+            Form form = FindForm();
             Visible = true;
             Location = Point.Empty; // Mono's host keeps the designer location, which would place it outside the drop-down
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
+            // The host takes the container out of its form, whose Dispose then no longer reaches it: it goes with the form.
+            if (form != null) form.Disposed += (s, e) => Dispose();
         }
 
         /// <summary>The drop-down a bar button shows this container in, after raising Popup.</summary>
