@@ -254,30 +254,36 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void LenderWindowDeletesAnAddressOnlyOnceNoRequestNamesIt()
         {
-            // Delete in the lender window: refused (its message closed here, the window stays open) while a request names the
-            // address, done (the window closes) once the request has moved to another address.
+            // Delete in the lender window: refused (its message read and closed here, the window stays open) while a request
+            // names the address, done (the window closes) once the request has moved to another address.
             string symbol = Unique("D");
             Lender named = Lender.Create(symbol);
             Lender other = Lender.Create(symbol);
             int request = AddRequest(null, symbol);
+            var texts = new List<string>();
             using (var watcher = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 watcher.Tick += (s, e) =>
                 {
                     foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                         box.Close();
+                    }
                 };
                 watcher.Start();
                 foreach (bool free in new[] { false, true })
                 {
                     if (free)
                         Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
+                    texts.Clear();
                     using (var form = new FormLenderAddresses(symbol, named.AddressNumber))
                     {
                         form.Show();
                         Field<BarButtonItem>(form, "barButtonItemDelete").PerformClick();
                         Assert.Equal(!free, form.Visible);
                     }
+                    Assert.Equal(free ? new string[0] : new[] { "This address cannot be deleted because it is currently associated with one or more requests." }, texts);
                     Assert.Equal(free ? 0 : 1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", symbol, named.AddressNumber)));
                 }
             }
