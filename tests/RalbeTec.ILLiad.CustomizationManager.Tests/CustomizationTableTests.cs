@@ -29,13 +29,18 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             item.SaveChanges();
             Assert.Equal(2, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'"));
 
+            // The user clicks TestFlagA's row indicator (the copy is focused), then Delete.
+            DataGridView grid = Db.Field<DataGridView>(Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl, "Grid");
             for (int i = 0; i < item.View.Count; i++)
             {
-                if ((string)item.View[i]["FlagName"] == "TestFlagB") Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").FocusedRowHandle = i;
+                if ((string)item.View[i]["FlagName"] != "TestFlagA") continue;
+                var click = new MouseEventArgs(MouseButtons.Left, 1, grid.RowHeadersWidth / 2, grid.GetRowDisplayRectangle(i, false).Y + 4, 0);
+                Db.Call(grid, "OnMouseDown", click);
+                Db.Call(grid, "OnMouseUp", click);
             }
-            Db.Answering(DialogResult.Yes, () => item.DeleteExistingRecord());
-            Assert.Null(Db.Scalar("SELECT ID FROM CustomFlags WHERE FlagName = 'TestFlagB'"));
-            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'"));
+            Db.Answering(DialogResult.Yes, () => Db.Click(main, "Delete"));
+            Assert.Null(Db.Scalar("SELECT ID FROM CustomFlags WHERE FlagName = 'TestFlagA'"));
+            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName = 'TestFlagB'"));
 
             item.View.RowFilter = "";
             Db.Click(main, "Reset Filter");

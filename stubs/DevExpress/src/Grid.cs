@@ -1299,6 +1299,16 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
+            // A click on a row's indicator focuses the row, as one on its cell does; the grid then selects for the click
+            // (with multiselect from the rows selected before, so that ctrl+click adds the row).
+            grid.MouseDown += (s, e) =>
+            {
+                DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+                if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex == focusedRowHandle || GridControl?.MainView != this) return;
+                List<DataGridViewRow> selected = grid.SelectedRows.Cast<DataGridViewRow>().ToList();
+                FocusedRowHandle = hit.RowIndex;
+                if (grid.MultiSelect) { grid.ClearSelection(); selected.ForEach(r => r.Selected = true); }
+            };
             grid.MouseUp += (s, e) => MouseUp?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
             grid.MouseMove += (s, e) => MouseMove?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
             grid.MouseWheel += (s, e) => MouseWheel?.Invoke(this, DevExpress.Utils.DXMouseEventArgs.GetMouseArgs(e));
