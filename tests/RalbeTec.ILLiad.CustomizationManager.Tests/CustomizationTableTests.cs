@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,7 +31,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.Equal(2, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'"));
 
             // The user clicks TestFlagA's row indicator (the copy is focused), then Delete.
-            DataGridView grid = Db.Field<DataGridView>(Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl, "Grid");
+            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
             for (int i = 0; i < item.View.Count; i++)
             {
                 if ((string)item.View[i]["FlagName"] != "TestFlagA") continue;
