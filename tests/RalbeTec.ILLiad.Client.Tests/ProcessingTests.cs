@@ -435,34 +435,51 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
-        public void RequestWindowAtItsDefaultSizeKeepsWorkFormFieldsAndEveryDetailTabHeaderInReach()
+        public void LendersPickedFromTheOclcHoldingsMakeTheWorkFormAtTheRequestWindowsDefaultSize()
         {
-            // At the window's default size the work form's editors keep their height (the form scrolls) and the
-            // last detail tab header lies where a click reaches it.
-            int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing");
-            using (var form = new FormRequest(number, RequestFormType.Processing))
+            // A borrowing request with OCLC number 1001 (the OCLC stand-in's AAA, BBB and CCC hold it), opened for processing
+            // at the window's default size: All holdings, two lenders double-clicked, and Create Work Form clicked where the
+            // user reaches it (inside the window, nothing above it).
+            var messages = WatchMessages();
+            int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC");
+            Scalar("UPDATE Transactions SET ESPNumber = '1001' WHERE TransactionNumber = @p0", number);
+            var form = (FormRequest)FormUtility.OpenRequest(number, RequestFormType.Processing, ProcessType.Borrowing);
+            var oclc = Field<FormOclc>(form, "formOclc");
+            var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
+            tabs.SelectedPage = tabs.Pages[oclc];
+            Action<Func<bool>> wait = done =>
             {
-                form.Show();
-                System.Windows.Forms.Application.DoEvents();
-                var oclc = Field<FormOclc>(form, "formOclc");
-                var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
-                tabs.SelectedPage = tabs.Pages[oclc];
-                Field<DevExpress.XtraTab.XtraTabControl>(oclc, "tabControlOclc").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(oclc, "tabPageWorkForm");
-                System.Windows.Forms.Application.DoEvents();
-                Assert.True(Field<System.Windows.Forms.Control>(oclc, "textWorkFormAuthor").Height >= 19);
-
-                var detail = Field<FormRequestDetail>(form, "formDetail");
-                tabs.SelectedPage = tabs.Pages[detail];
-                var layout = Field<DevExpress.XtraLayout.LayoutControl>(detail, "layoutControlRequestFormDetail");
-                var header = layout.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => c.Controls.Cast<System.Windows.Forms.Control>()).Single(c => c.Text == "OCLC Item Availability");
-                // A click in the middle of the header reaches it.
-                var middle = header.PointToScreen(new System.Drawing.Point(header.Width / 2, header.Height / 2));
-                var strip = layout.GetChildAtPoint(layout.PointToClient(middle));
-                Assert.Same(header, strip?.GetChildAtPoint(strip.PointToClient(middle)));
-                Call(header, "OnClick", EventArgs.Empty);
-                Assert.Equal("OCLC Item Availability", Field<DevExpress.XtraLayout.TabbedControlGroup>(detail, "tabbedGroupInfo").SelectedTabPage.Text);
-                form.Close();
+                for (int i = 0; i < 300 && !done(); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                Assert.True(done());
+            };
+            Field<BarButtonItem>(oclc, "barButtonSearchOclcNumber").PerformClick();
+            wait(() => Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
+            Field<BarButtonItem>(oclc, "barButtonHoldingsAll").PerformClick();
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(oclc, "gridViewHoldingsDefault");
+            wait(() => view.DataRowCount > 0);
+            var grid = Field<System.Windows.Forms.Control>(oclc, "gridControlHoldingsDefault").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            foreach (string symbol in new[] { "AAA", "BBB" })
+            {
+                var cell = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().SelectMany(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>())
+                    .Single(c => (c.Value as RalbeTec.Oclc.WorldCatSearching.Holding)?.Symbol == symbol);
+                var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                System.Windows.Forms.Cursor.Position = grid.PointToScreen(new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                Call(grid, "OnDoubleClick", EventArgs.Empty);
             }
+            var button = Field<System.Windows.Forms.Control>(oclc, "buttonCreateWorkForm");
+            var middle = button.PointToScreen(new System.Drawing.Point(button.Width / 2, button.Height / 2));
+            Assert.True(form.ClientRectangle.Contains(form.PointToClient(middle)));
+            System.Windows.Forms.Control hit = form;
+            for (System.Windows.Forms.Control next; (next = hit.GetChildAtPoint(hit.PointToClient(middle), System.Windows.Forms.GetChildAtPointSkip.Invisible)) != null; hit = next) { }
+            Assert.Same(button, hit);
+            ((System.Windows.Forms.Button)hit).PerformClick();
+            Assert.Equal("AAA,BBB", Field<System.Windows.Forms.Control>(oclc, "buttonEditWorkFormLenders").Text);
+            form.Close();
+            Assert.Empty(messages);
         }
     }
 }

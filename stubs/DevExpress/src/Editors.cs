@@ -157,6 +157,13 @@ namespace DevExpress.XtraEditors
             Controls.Add(split);
             split.SizeChanged += (s, e) => ApplySplitterPosition();
         }
+        // The panels take their sizes as soon as the control has its own (designer code sets it while layout is
+        // suspended): controls the designer then anchors in a panel measure their distances to its real edges.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            split.Size = ClientSize;
+        }
         /// <summary>A position set before the split had its size, applied once the split is large enough.</summary>
         private int pendingPosition;
         private void ApplySplitterPosition()

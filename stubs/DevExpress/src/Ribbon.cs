@@ -300,7 +300,9 @@ namespace DevExpress.XtraBars.Ribbon
         private RibbonPage selectedPage;
         private RibbonControl mergeOwner; // the ribbon this one is merged into, whose strips show its pages
         private RibbonStatusBar statusBar;
-        private bool minimized, initializing;
+        private bool minimized, initializing, headerShown = true;
+        private List<RibbonPageGroup> shownGroups = new List<RibbonPageGroup>();
+        private int fittedWidth;
         private ShowPageHeadersMode showPageHeadersMode;
         private readonly PopupMenu customizationMenu = new PopupMenu();
         private readonly BarButtonItem minimizeItem = new BarButtonItem { Caption = "Minimize the Ribbon" };
@@ -322,7 +324,7 @@ namespace DevExpress.XtraBars.Ribbon
             Toolbar.ItemLinks.ItemRightClick += OnItemRightClick;
             Controls.Add(pageStrip);
             Controls.Add(headerStrip);
-            pageStrip.SizeChanged += (s, e) => UpdateHeight();
+            pageStrip.SizeChanged += (s, e) => { FitItems(); UpdateHeight(); };
             headerStrip.SizeChanged += (s, e) => UpdateHeight();
             customizationMenu.ItemLinks.Add(minimizeItem);
             customizationMenu.ItemLinks.Add(addToToolbarItem);
@@ -484,6 +486,10 @@ namespace DevExpress.XtraBars.Ribbon
                 link.AddTo(headerStrip.Items);
             }
             headerStrip.ResumeLayout();
+            // With no page headers, application button or toolbar items, the ribbon shows no header row.
+            headerShown = showHeaders || appButton.Available || Toolbar.ItemLinks.Count > 0 || PageHeaderItemLinks.Count > 0;
+            headerStrip.Visible = headerShown;
+            UpdateHeight();
         }
 
         private void BuildPage()
@@ -491,8 +497,9 @@ namespace DevExpress.XtraBars.Ribbon
             if (initializing || mergeOwner != null) return; // a merged ribbon's items stay in its owner's strip
             pageStrip.SuspendLayout();
             pageStrip.Items.Clear();
+            shownGroups = VisiblePages.Where(p => p.Text == selectedPage?.Text).SelectMany(p => p.Groups).Where(g => g.Visible).ToList();
             if (selectedPage != null)
-                foreach (var group in VisiblePages.Where(p => p.Text == selectedPage.Text).SelectMany(p => p.Groups).Where(g => g.Visible))
+                foreach (var group in shownGroups)
                 {
                     if (pageStrip.Items.Count > 0) pageStrip.Items.Add(new ToolStripSeparator());
                     group.ItemLinks.ItemRightClick -= OnItemRightClick;
@@ -513,7 +520,27 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                 }
             pageStrip.ResumeLayout();
+            fittedWidth = -1;
+            FitItems();
             UpdateHeight();
+        }
+
+        // DevExpress keeps a page's groups in one row, as high as a large item or three small ones: when the large
+        // items do not fit the row, they show small (the small glyph beside the caption), in rows of small items.
+        private void FitItems()
+        {
+            if (pageStrip.Width == fittedWidth) return;
+            fittedWidth = pageStrip.Width;
+            foreach (bool large in new[] { true, false })
+            {
+                pageStrip.ImageScalingSize = large ? new Size(32, 32) : new Size(16, 16);
+                foreach (var group in shownGroups)
+                {
+                    group.ItemLinks.LargeItems = large;
+                    foreach (var link in group.ItemLinks) link.Sync();
+                }
+                if (pageStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) <= pageStrip.DisplayRectangle.Width) break;
+            }
         }
 
         // A form docks its ribbon first, at its top, wherever the ribbon stands among the form's controls (a designer may move it to the front).
@@ -546,7 +573,7 @@ namespace DevExpress.XtraBars.Ribbon
             // A height set while the ribbon is being resized (the page strip wrapping to its new width) is lost to the
             // native window, which Mono gives the size of the resize: it is set once that is done.
             if (sizing && IsHandleCreated) { BeginInvoke((Action)UpdateHeight); return; }
-            if (!IsDisposed) Height = headerStrip.Height + (minimized ? 0 : pageStrip.Height);
+            if (!IsDisposed) Height = (headerShown ? headerStrip.Height : 0) + (minimized ? 0 : pageStrip.Height);
         }
 
         private void OnItemRightClick(BarItemLink link)
