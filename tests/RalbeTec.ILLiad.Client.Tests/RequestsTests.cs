@@ -403,15 +403,26 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
         }
 
-        // The web platform knows an external request once it was sent (by the server, not the client).
+        // The web platform knows an external request once it was sent (by the server, not the client), and what came of it.
         private class SentExternalRequest : RalbeTec.ILLiad.WebPlatformInterface.Actions.WebAction
         {
             public SentExternalRequest(int id) : base(System.Net.Http.HttpMethod.Put, "ExternalRequests", id.ToString()) { }
-            protected override System.Net.Http.HttpContent CreateContent() { return JsonContent(new { StatusDetails = new[] { new { Type = "Sent", Status = "Request sent to Aeon", StatusDate = DateTime.Now } } }); }
+            protected override System.Net.Http.HttpContent CreateContent()
+            {
+                return JsonContent(new { StatusDetails = new[] { new { Type = "Sent", Status = "Request sent to Aeon", StatusDate = DateTime.Now },
+                    new { Type = "Received", Status = "Received by Aeon", StatusDate = DateTime.Now }, new { Type = "Updated", Status = "In the reading room", StatusDate = DateTime.Now } } });
+            }
+        }
+
+        // Catches the menu a right click opens (a window of its own, not a form).
+        private class MenuWatch : IMessageFilter
+        {
+            public ContextMenuStrip Menu;
+            public bool PreFilterMessage(ref System.Windows.Forms.Message m) { Menu = Menu ?? (Control.FromHandle(m.HWnd) is ContextMenuStrip menu && menu.Visible ? menu : null); return false; }
         }
 
         [Fact]
-        public void ExternalRequestRowExpandsToItsStatusDetailsFromTheWebPlatform()
+        public void ExternalRequestOpensExpandedToAllItsStatusDetailsFromTheWebPlatform()
         {
             int number = NewRequest("Awaiting Aeon Request Sending");
             var unitOfWork = new PetaData.UnitOfWork(Settings.CreateConnection());
@@ -420,31 +431,52 @@ namespace RalbeTec.ILLiad.Client.Tests
             var config = unitOfWork.WebPlatformConfigs.SingleOrDefault(1);
             new WebPlatformInterface.ILLiadWebPlatformClient(config.BaseWebserviceUrl, new DomainLogic.SignatureHeaderProvider(config.ApiKey.ToString())).ExecuteAction(new SentExternalRequest(external.ID));
             GlobalSettings.ILLiadWebPlatformConfig = config;
+            Layouts.LayoutFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Layouts.LoadLayouts("tester", true);
+            var menus = new MenuWatch();
+            Application.AddMessageFilter(menus);
             try
             {
+                // The detail's layout hides the external requests: the staff member right clicks the layout, shows them
+                // through Customize Layout and saves the layouts.
                 using (var form = new FormRequest(number))
                 {
                     form.Show();
                     Application.DoEvents();
-                    // The detail's layout hides the external requests: the user shows them through Customize Layout.
-                    Field<DevExpress.XtraLayout.LayoutControl>(Field<object>(form, "formDetail"), "layoutControlRequestFormDetail").ShowCustomization();
+                    var layout = Field<DevExpress.XtraLayout.LayoutControl>(Field<object>(form, "formDetail"), "layoutControlRequestFormDetail");
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(layout, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 4, 4, 0) });
+                    PumpUntil(() => menus.Menu != null);
+                    menus.Menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Customize Layout").PerformClick();
                     var customization = Application.OpenForms.OfType<DevExpress.XtraLayout.Customization.CustomizationForm>().Single();
                     var items = customization.Controls.OfType<CheckedListBox>().Single();
                     items.SetItemChecked(items.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf("Aeon Requests"), true);
                     customization.Close();
+                    Layouts.SaveLayouts();
+                    form.Close();
+                }
+                // The request opens with them, its row expanded: the grid shows every status detail's row.
+                using (var form = new FormRequest(number))
+                {
+                    form.Show();
+                    Application.DoEvents();
                     var grid = Field<DevExpress.XtraGrid.GridControl>(Field<object>(Field<object>(form, "formDetail"), "externalRequests"), "gridControlExternalRequests");
-                    Assert.True(grid.Visible);
-                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-                    // The user clicks the row's expand button (its header cell).
-                    var rows = (DataGridView)typeof(DevExpress.XtraGrid.GridControl).GetField("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
-                    int y = rows.GetRowDisplayRectangle(0, false).Y + 4;
-                    typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 4, y, 0) });
-                    var details = (DevExpress.XtraGrid.Views.Base.ColumnView)view.GetDetailView(0, 0);
-                    Assert.Equal(new[] { "Sent", "Request sent to Aeon" }, new[] { details?.GetRowCellDisplayText(0, "Type"), details?.GetRowCellDisplayText(0, "Status") });
+                    var details = (DevExpress.XtraGrid.Views.Base.ColumnView)((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).GetDetailView(0, 0);
+                    System.Drawing.Rectangle shown = grid.RectangleToScreen(grid.ClientRectangle);
+                    var seen = Enumerable.Range(0, details?.DataRowCount ?? 0).Where(i =>
+                    {
+                        System.Drawing.Rectangle row = ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)details.GetViewInfo()).GetGridRowInfo(i).Bounds;
+                        return !row.IsEmpty && shown.Contains(details.GridControl.RectangleToScreen(row));
+                    });
+                    Assert.Equal(new[] { "Request sent to Aeon", "Received by Aeon", "In the reading room" }, seen.Select(i => details.GetRowCellDisplayText(i, "Status")));
                     form.Close();
                 }
             }
-            finally { GlobalSettings.ILLiadWebPlatformConfig = null; }
+            finally
+            {
+                Application.RemoveMessageFilter(menus);
+                GlobalSettings.ILLiadWebPlatformConfig = null;
+                Layouts.LoadLayouts(null, false);
+            }
         }
 
         [Fact]

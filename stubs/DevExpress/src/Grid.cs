@@ -207,6 +207,9 @@ namespace DevExpress.XtraGrid
         /// <summary>Reads the data source anew.</summary>
         public virtual void RefreshDataSource() { mainView?.Reload(); }
 
+        /// <summary>The size that shows every row in full (an expanded master row with its whole detail).</summary>
+        public override Size GetPreferredSize(Size proposedSize) { return new Size(Width, (mainView as ColumnView)?.FullHeight ?? Height); }
+
         void ISupportInitialize.BeginInit() { lockCount++; }
         void ISupportInitialize.EndInit() { EndUpdate(); }
     }
@@ -836,7 +839,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void LayoutDetails()
         {
             DataGridView grid = Grid;
-            if (grid == null || filling) return;
+            if (grid == null || filling || IsLockUpdate) return;
             foreach (int rowHandle in details.Keys.Where(h => h >= grid.Rows.Count).ToList()) SetMasterRowExpanded(rowHandle, false);
             bool buttons = HasDetailButtons;
             if (!buttons && details.Count == 0) return;
@@ -847,14 +850,33 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (buttons) row.HeaderCell.Value = IsMasterRow(row.Index) ? (expanded ? "\u2212" : "+") : null;
                 if (expanded)
                 {
-                    DataGridView inner = detail.GridControl.Grid;
-                    detail.GridControl.Height = inner.ColumnHeadersHeight + Math.Max(1, inner.Rows.Count) * inner.RowTemplate.Height + SystemInformation.HorizontalScrollBarHeight + 4;
+                    // The grid scrolls by whole rows: a detail higher than the room under its row scrolls its own rows.
+                    int room = grid.ClientSize.Height - (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) - grid.RowTemplate.Height - (grid.Controls.OfType<HScrollBar>().Any(b => b.Visible) ? SystemInformation.HorizontalScrollBarHeight : 0);
+                    detail.GridControl.Height = Math.Max(DetailGridHeight(detail, 1), Math.Min(DetailGridHeight(detail, detail.DataRowCount), room));
                 }
                 int height = grid.RowTemplate.Height + (expanded ? detail.GridControl.Height : 0);
                 if (row.Height != height) row.Height = height;
                 if (expanded || row.HasDefaultCellStyle) row.DefaultCellStyle.Alignment = expanded ? DataGridViewContentAlignment.TopLeft : DataGridViewContentAlignment.NotSet;
             }
             PlaceDetails();
+        }
+
+        /// <summary>The height of a detail that shows its column headers and the given rows (at least one).</summary>
+        private static int DetailGridHeight(ColumnView detail, int rows)
+        {
+            DataGridView inner = detail.GridControl.Grid;
+            return inner.ColumnHeadersHeight + Math.Max(1, rows) * inner.RowTemplate.Height + SystemInformation.HorizontalScrollBarHeight + 4;
+        }
+
+        /// <summary>The height that shows the column headers and every row, an expanded master row with its whole detail.</summary>
+        internal int FullHeight
+        {
+            get
+            {
+                DataGridView grid = Grid;
+                if (grid == null) return 0;
+                return (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + 2 + grid.Rows.Cast<DataGridViewRow>().Sum(r => grid.RowTemplate.Height + (details.TryGetValue(r.Index, out ColumnView d) ? DetailGridHeight(d, d.DataRowCount) : 0));
+            }
         }
 
         /// <summary>Lays each detail's grid under its row, as far as the grid shows it.</summary>
@@ -889,7 +911,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 e.Handled = true;
             };
             grid.Scroll += (s, e) => PlaceDetails();
-            grid.SizeChanged += (s, e) => PlaceDetails();
+            grid.SizeChanged += (s, e) => LayoutDetails();
         }
         #endregion
         private IList list;
@@ -1103,9 +1125,11 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Reads the list and its fields anew and shows them.</summary>
         internal override void Reload()
         {
-            if (GridControl == null || IsLockUpdate || InitCount > 0) return;
+            if (GridControl == null || GridControl.IsUpdateLocked || InitCount > 0) return;
             list = GridControl.ResolveList();
             props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
+            // Between BeginDataUpdate and EndDataUpdate row handles (focus, expansion) are the new rows'; they show at the end.
+            if (dataLock > 0) { focusedRowHandle = DataRowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focusedRowHandle, DataRowCount - 1)); return; }
             if (Columns.Count == 0 && props != null) PopulateColumns();
             Fill();
         }

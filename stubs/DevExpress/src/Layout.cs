@@ -370,7 +370,7 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Hides an item, or puts it back: where the user hid it, else (an item the designer hid) across the foot of the
-        /// root, a control that fills its item given room for a few rows.
+        /// root, a control that fills its item given the room it asks for (a few rows at least).
         /// </summary>
         internal void SetItemShown(BaseLayoutItem item, bool shown)
         {
@@ -391,11 +391,19 @@ namespace DevExpress.XtraLayout
                 Control c = (item as LayoutControlItem)?.Control;
                 item.Location = new Point(0, items.Select(i => i.Location.Y + i.Size.Height).DefaultIfEmpty(0).Max());
                 item.Size = new Size(Math.Max(item.Size.Width, items.Select(i => i.Location.X + i.Size.Width).DefaultIfEmpty(0).Max()),
-                    c != null && !KeepsHeight(c) ? Math.Max(item.Size.Height, 120) : item.Size.Height);
+                    c != null && !KeepsHeight(c) ? Math.Max(item.Size.Height, Math.Max(120, PreferredHeight(c) + 4)) : item.Size.Height);
                 placed.Add(item);
             }
             hiddenFrom.Remove(item);
             group.Items.Add(item);
+        }
+
+        /// <summary>The height a control asks for; a user control's (Mono's tells none) is that of the control filling it.</summary>
+        private static int PreferredHeight(Control c)
+        {
+            int height = c.PreferredSize.Height;
+            Control fill = c.Controls.Cast<Control>().FirstOrDefault(x => x.Dock == DockStyle.Fill);
+            return height == 0 && fill != null ? PreferredHeight(fill) : height;
         }
 
         /// <summary>Writes the hidden items and the place of each item a user put into the layout from them.</summary>
