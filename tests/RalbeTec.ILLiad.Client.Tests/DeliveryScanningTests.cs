@@ -133,7 +133,7 @@ namespace RalbeTec.ILLiad.Client.Tests
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
         }
 
-        private static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             var until = DateTime.Now.AddSeconds(60);
             while (!done() && DateTime.Now < until)

@@ -114,7 +114,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         // Runs the action, answering each message box it shows with the given button; returns their texts.
-        private static List<string> Answer(System.Windows.Forms.DialogResult answer, Action action)
+        internal static List<string> Answer(System.Windows.Forms.DialogResult answer, Action action)
         {
             var texts = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })

@@ -447,20 +447,11 @@ namespace RalbeTec.ILLiad.Client.Tests
             var oclc = Field<FormOclc>(form, "formOclc");
             var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
             tabs.SelectedPage = tabs.Pages[oclc];
-            Action<Func<bool>> wait = done =>
-            {
-                for (int i = 0; i < 300 && !done(); i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
-                Assert.True(done());
-            };
             Field<BarButtonItem>(oclc, "barButtonSearchOclcNumber").PerformClick();
-            wait(() => Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
+            DeliveryScanningTests.PumpUntil(() => Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
             Field<BarButtonItem>(oclc, "barButtonHoldingsAll").PerformClick();
             var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(oclc, "gridViewHoldingsDefault");
-            wait(() => view.DataRowCount > 0);
+            DeliveryScanningTests.PumpUntil(() => view.DataRowCount > 0);
             var grid = Field<System.Windows.Forms.Control>(oclc, "gridControlHoldingsDefault").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
             foreach (string symbol in new[] { "AAA", "BBB" })
             {

@@ -260,32 +260,18 @@ namespace RalbeTec.ILLiad.Client.Tests
             Lender named = Lender.Create(symbol);
             Lender other = Lender.Create(symbol);
             int request = AddRequest(null, symbol);
-            var texts = new List<string>();
-            using (var watcher = new System.Windows.Forms.Timer { Interval = 100 })
+            foreach (bool free in new[] { false, true })
             {
-                watcher.Tick += (s, e) =>
+                if (free)
+                    Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
+                using (var form = new FormLenderAddresses(symbol, named.AddressNumber))
                 {
-                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-                        box.Close();
-                    }
-                };
-                watcher.Start();
-                foreach (bool free in new[] { false, true })
-                {
-                    if (free)
-                        Scalar("UPDATE Transactions SET LenderAddressNumber = @p0 WHERE TransactionNumber = @p1", other.AddressNumber, request);
-                    texts.Clear();
-                    using (var form = new FormLenderAddresses(symbol, named.AddressNumber))
-                    {
-                        form.Show();
-                        Field<BarButtonItem>(form, "barButtonItemDelete").PerformClick();
-                        Assert.Equal(!free, form.Visible);
-                    }
+                    form.Show();
+                    List<string> texts = OutsideServicesTests.Answer(System.Windows.Forms.DialogResult.OK, () => Field<BarButtonItem>(form, "barButtonItemDelete").PerformClick());
+                    Assert.Equal(!free, form.Visible);
                     Assert.Equal(free ? new string[0] : new[] { "This address cannot be deleted because it is currently associated with one or more requests." }, texts);
-                    Assert.Equal(free ? 0 : 1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", symbol, named.AddressNumber)));
                 }
+                Assert.Equal(free ? 0 : 1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", symbol, named.AddressNumber)));
             }
         }
 

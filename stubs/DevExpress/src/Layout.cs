@@ -362,11 +362,9 @@ namespace DevExpress.XtraLayout
         {
             if (e.Button != MouseButtons.Right || !AllowCustomization) return;
             var menu = new ContextMenuStrip();
-            menu.Items.Add("Customize Layout", null, (s, a) => ShowCustomization());
+            menu.Items.Add("Customize Layout", null, (s, a) => new DevExpress.XtraLayout.Customization.CustomizationForm(this).Show(FindForm()));
             menu.Show(source, e.Location);
         }
-
-        public void ShowCustomization() { new DevExpress.XtraLayout.Customization.CustomizationForm(this).Show(FindForm()); }
 
         /// <summary>
         /// Hides an item, or puts it back: where the user hid it, else (an item the designer hid) across the foot of the
