@@ -439,7 +439,7 @@ namespace RalbeTec.ILLiad.Client.Tests
         {
             // A borrowing request with OCLC number 1001 (the OCLC stand-in's AAA, BBB and CCC hold it), opened for processing
             // at the window's default size: All holdings, two lenders double-clicked, and Create Work Form clicked where the
-            // user reaches it (inside the window, nothing above it).
+            // user reaches it (inside the window, nothing above it); then the next request opens in the same window.
             var messages = WatchMessages();
             int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC");
             Scalar("UPDATE Transactions SET ESPNumber = '1001' WHERE TransactionNumber = @p0", number);
@@ -470,6 +470,11 @@ namespace RalbeTec.ILLiad.Client.Tests
             ((System.Windows.Forms.Button)hit).PerformClick();
             Assert.Equal("AAA,BBB", Field<System.Windows.Forms.Control>(oclc, "buttonEditWorkFormLenders").Text);
             form.Close();
+            // The next request opens in the same window: its emptied Selected Lenders leave Delete off.
+            var second = FormUtility.OpenRequest(NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC"), RequestFormType.Processing, ProcessType.Borrowing);
+            Assert.Same(form, second);
+            Assert.False(Field<System.Windows.Forms.Control>(oclc, "buttonLendersDelete").Enabled);
+            second.Close();
             Assert.Empty(messages);
         }
     }

@@ -222,7 +222,8 @@ namespace DevExpress.XtraEditors
         public void Insert(int index, object item) { Items.Insert(index, item); Changed(ListChangedType.ItemAdded, index); }
         public void Remove(object item) { int i = Items.IndexOf(item); if (i >= 0) RemoveAt(i); }
         public void RemoveAt(int index) { Items.RemoveAt(index); Changed(ListChangedType.ItemDeleted, index); }
-        public void Clear() { Items.Clear(); Changed(ListChangedType.Reset, -1); }
+        // DevExpress raises SelectedIndexChanged when clearing drops the selection; Mono's ListBox raises none.
+        public void Clear() { bool selected = owner.SelectedIndex >= 0; Items.Clear(); Changed(ListChangedType.Reset, -1); if (selected) owner.RaiseSelectedIndexChanged(); }
         public bool Contains(object item) { return Items.Contains(item); }
         public int IndexOf(object item) { return Items.IndexOf(item); }
         public void CopyTo(Array array, int index) { ((ICollection)Items).CopyTo(array, index); }
@@ -236,6 +237,7 @@ namespace DevExpress.XtraEditors
         private ListBoxItemCollection items;
         public new ListBoxItemCollection Items { get { return items ?? (items = new ListBoxItemCollection(this)); } }
         internal ListBox.ObjectCollection BaseItems { get { return base.Items; } }
+        internal void RaiseSelectedIndexChanged() { OnSelectedIndexChanged(EventArgs.Empty); }
         /// <summary>Without a ValueMember the selected item is the selected value.</summary>
         public new object SelectedValue { get { return string.IsNullOrEmpty(ValueMember) ? SelectedItem : base.SelectedValue; } set { if (string.IsNullOrEmpty(ValueMember)) SelectedItem = value; else base.SelectedValue = value; } }
         public IStyleController StyleController { get; set; }
