@@ -65,12 +65,13 @@ namespace RalbeTec.ILLiad.Client
         {
             Text = caption;
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
-            Label message = new Label { Text = text, Location = new Point(12, 12), MaximumSize = new Size(420, 0), AutoSize = true };
+            // The label gets the wrapped text's size as measured; Mono's AutoSize label keeps one line.
+            Label message = new Label { Text = text, Location = new Point(12, 12) };
+            message.Size = TextRenderer.MeasureText(text, message.Font, new Size(420, int.MaxValue), TextFormatFlags.WordBreak);
             Controls.Add(message);
-            int top = Math.Max(40, message.GetPreferredSize(new Size(420, 0)).Height + 24);
+            int top = Math.Max(40, message.Height + 24);
             checkStopShowing.Text = string.IsNullOrEmpty(stopShowingText) ? Properties.Resources.ConfirmationDialogStopShowingMessage : stopShowingText;
             checkStopShowing.Location = new Point(12, top);
             checkStopShowing.Visible = allowStopShowing;
@@ -120,7 +121,10 @@ namespace RalbeTec.ILLiad.Client
 
             using (FormConfirmationDialog dialog = new FormConfirmationDialog(formText, formCaption, stopShowingText, buttons, defaultButton, allowStopShowing))
             {
-                DialogResult result = dialog.ShowDialog();
+                // As a dialog shown without an owner is owned by the active window: centred on it, or on the screen without one.
+                Form owner = Form.ActiveForm;
+                dialog.StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent;
+                DialogResult result = dialog.ShowDialog(owner);
                 DialogResult[] results = ButtonResults(buttons);
                 bool invalid = invalidSaveButton.HasValue && (int)invalidSaveButton.Value < results.Length && results[(int)invalidSaveButton.Value] == result;
                 if (allowStopShowing && dialog.checkStopShowing.Checked && !invalid && result != DialogResult.Cancel && !string.IsNullOrEmpty(formName))
