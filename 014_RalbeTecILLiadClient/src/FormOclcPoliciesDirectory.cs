@@ -1,8 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RalbeTec.Oclc.PoliciesDirectory;
+using RalbeTec.Oclc.PoliciesDirectory.Models;
 
 namespace RalbeTec.ILLiad.Client
 {
@@ -20,6 +23,7 @@ namespace RalbeTec.ILLiad.Client
         {
             this.clientId = clientId;
             Text = "OCLC Policies Directory";
+            ClientSize = new Size(960, 240);
             Controls.Add(gridProfiles);
             Controls.Add(textSymbols);
             textSymbols.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Search(); };
@@ -53,13 +57,27 @@ namespace RalbeTec.ILLiad.Client
                     new Uri(System.Configuration.ConfigurationManager.AppSettings["OclcPoliciesDirectoryUrl"] ?? PoliciesDirectoryService.ProductionUrl)))
                 {
                     gridProfiles.DataSource = service.GetSupplierProfiles(symbols)
-                        .Select(p => new { p.PrimarySymbol, p.Name, p.InstitutionId }).ToList();
+                        .Select(p => new { p.PrimarySymbol, p.Name, p.InstitutionId, p.Supplier, CopyDaysToRespond = p.CopyDaysToRespondString,
+                            CopyFees = FeeRanges(p.CopyFeeRange), LoanDaysToRespond = p.LoanDaysToRespondString, LoanFees = FeeRanges(p.LoanFeeRange) }).ToList();
+                    foreach (DataGridViewColumn column in gridProfiles.Columns)
+                        column.HeaderText = Regex.Replace(column.Name, "(?<=[a-z])(?=[A-Z])", " ");
+                    gridProfiles.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
                 }
             }
             catch (Exception ex)
             {
                 XtraMessageBox.Show(this, "The OCLC Policies Directory could not be searched. " + ex.Message, "OCLC Policies Directory", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        // A profile's fee ranges as the holdings tooltip gives them: "5.00 - 10.00 USD", equal bounds as one amount.
+        private static string FeeRanges(FeeRange[] ranges)
+        {
+            if (ranges == null || ranges.Length == 0)
+                return "not provided";
+            return string.Join(", ", ranges.Select(r => r.FeeMin != r.FeeMax
+                ? string.Format("{0} - {1} {2}", r.FeeMin.ToString("0.00"), r.FeeMax.ToString("0.00"), r.FeeCurrency)
+                : string.Format("{0} {1}", r.FeeMin.ToString("0.00"), r.FeeCurrency)));
         }
     }
 }

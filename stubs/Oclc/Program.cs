@@ -36,6 +36,8 @@ class Library
     public bool supplier { get; set; }
     public int loanDaysToRespond { get; set; }
     public int copyDaysToRespond { get; set; }
+    public JsonArray copyFeeRange { get; set; }
+    public JsonArray loanFeeRange { get; set; }
 }
 
 class Fault : Exception
@@ -601,6 +603,7 @@ class OclcStandIn
             ["name"] = l.name, ["institutionId"] = l.institutionId, ["primarySymbol"] = l.symbol,
             ["institutionSymbols"] = new JsonArray(JsonValue.Create(l.symbol)), ["supplier"] = l.supplier,
             ["loanDaysToRespond"] = l.loanDaysToRespond.ToString(), ["copyDaysToRespond"] = l.copyDaysToRespond.ToString(),
+            ["copyFeeRange"] = l.copyFeeRange?.DeepClone(), ["loanFeeRange"] = l.loanFeeRange?.DeepClone(),
             ["affiliates"] = new JsonArray(new JsonObject { ["name"] = l.group, ["symbol"] = l.group }),
         }));
     }

@@ -381,6 +381,7 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Application.DoEvents();
                 var grid = Field<DataGridView>(form, "gridProfiles");
                 Assert.Equal(new[] { "AAA", "BBB" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PrimarySymbol"].Value).ToArray());
+                Assert.Equal("10.00 - 20.00 USD", grid.Rows[1].Cells["CopyFees"].FormattedValue);
             }
         }
 
