@@ -321,6 +321,36 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void CancellingTheLastFailedEmailShowsTheRowAbove()
+        {
+            // The last of two failed e-mails is focused and cancelled: the row above takes the focus, with its fields and Cancel.
+            string tag = "Last " + Guid.NewGuid().ToString("N");
+            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
+            for (int i = 0; i < 2; i++)
+                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (@p0, @p1, 'Transaction', 'a@example.org', 'ill@example.org', @p2, 'b', 'Failed', 'ILL')", number, number.ToString(), tag + i);
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            using (var form = new FormSystemInformationNotification())
+            {
+                form.Show();
+                ((IRefreshable)form).Refresh();
+                var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
+                for (int i = 0; i < 300 && emails.LocateByValue("Subject", tag + 1) < 0; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                emails.FocusedRowHandle = emails.LocateByValue("Subject", tag + 1);
+                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
+                Assert.Equal(tag + 0, Field<DevExpress.XtraEditors.TextEdit>(form, "textBoxSubject").Text);
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonItemCanceNotification").Enabled);
+                // Cancelled too, so that no other test's list holds it.
+                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
+            }
+        }
+
+        [Fact]
         public void CustomWorldCatSearchReadsAsAQuery()
         {
             CriteriaOperator criteria = CriteriaOperator.Parse("[Title Phrase] = 'Moby Dick' And ([Author] = 'Melville' Or [ISSN] = '1234-5678')");

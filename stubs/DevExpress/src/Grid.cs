@@ -64,6 +64,7 @@ namespace DevExpress.XtraGrid
         private object dataSource;
         private string dataMember = "";
         private IBindingList hookedList;
+        private BindingSource source;
         private CurrencyManager currency;
         private int lockCount;
 
@@ -124,6 +125,11 @@ namespace DevExpress.XtraGrid
             if (hookedList != null) hookedList.ListChanged -= OnListChanged;
             hookedList = ResolveList() as IBindingList;
             if (hookedList != null) hookedList.ListChanged += OnListChanged;
+            // The focused row is a BindingSource's current one before the handlers the form hooks later see it change
+            // (on Mono before its PositionChanged, which a removed last row does not raise).
+            if (source != null) source.CurrentChanged -= OnPositionChanged;
+            source = dataSource as BindingSource;
+            if (source != null) source.CurrentChanged += OnPositionChanged;
             // A set whose tables are added later (after its EndInit) shows the member's rows once that table is there.
             if (dataSource is System.Data.DataSet set)
             {
@@ -165,7 +171,8 @@ namespace DevExpress.XtraGrid
 
         private void OnPositionChanged(object sender, EventArgs e)
         {
-            if (mainView is ColumnView view && currency.Position >= 0 && currency.Position < view.DataRowCount) view.FocusedRowHandle = currency.Position;
+            int position = (sender as BindingSource)?.Position ?? currency.Position;
+            if (mainView is ColumnView view && position >= 0 && position < view.DataRowCount) view.FocusedRowHandle = position;
         }
 
         internal void SyncPosition(int rowHandle)
