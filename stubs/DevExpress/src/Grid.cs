@@ -178,7 +178,8 @@ namespace DevExpress.XtraGrid
         internal void SyncPosition(int rowHandle)
         {
             if (currency == null) HookCurrency();
-            if (currency != null && rowHandle >= 0 && rowHandle < currency.Count && currency.Position != rowHandle) currency.Position = rowHandle;
+            // A currency manager told of a removed row after the grid (its position past the list's end) moves itself.
+            if (currency != null && rowHandle >= 0 && rowHandle < currency.Count && currency.Position < currency.Count && currency.Position != rowHandle) currency.Position = rowHandle;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
