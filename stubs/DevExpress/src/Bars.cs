@@ -324,7 +324,7 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth;
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            return new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth };
+            return new ControlHost(editor) { AutoSize = false, Width = EditWidth };
         }
 
         protected internal override void OnClick(BarItemLink link) { }
@@ -537,7 +537,7 @@ namespace DevExpress.XtraBars
             Form form = FindForm();
             Visible = true;
             Location = Point.Empty; // Mono's host keeps the designer location, which would place it outside the drop-down
-            var host = new ToolStripControlHost(this) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
+            var host = new ControlHost(this) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);

@@ -877,7 +877,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button editor whose drop-down shows Properties.PopupControl; closing it asks QueryResultValue for the new value.</summary>
     public class PopupContainerEdit : ButtonEdit
     {
-        private ToolStripDropDown dropDown;
+        private ToolStripDropDown dropDown, made; // made: the drop-down made for the popup control, shown again at each popup
 
         public PopupContainerEdit() { ButtonClick += (s, e) => ShowPopup(); }
 
@@ -894,9 +894,13 @@ namespace DevExpress.XtraEditors
             control.Visible = true;
             // The control keeps the place it had on the form unless the drop-down's corner is given it.
             control.Location = Point.Empty;
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
-            dropDown.Items.Add(new ToolStripControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty });
-            dropDown.Closed += (s, e) => ClosePopup();
+            if (made == null || ((ToolStripControlHost)made.Items[0]).Control != control)
+            {
+                made = new ToolStripDropDown { Padding = Padding.Empty };
+                made.Items.Add(new ControlHost(control) { AutoSize = false, Size = control.Size, Margin = Padding.Empty, Padding = Padding.Empty });
+                made.Closed += (s, e) => ClosePopup();
+            }
+            dropDown = made;
             Popup?.Invoke(this, EventArgs.Empty);
             dropDown.Show(this, new Point(0, Height));
         }

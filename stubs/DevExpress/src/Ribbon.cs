@@ -264,7 +264,7 @@ namespace DevExpress.XtraBars.Ribbon
                 if (pane == null) continue;
                 pane.Visible = true;
                 if (dropDown.Items.Count > 0) dropDown.Items.Add(new ToolStripSeparator());
-                dropDown.Items.Add(new ToolStripControlHost(pane) { AutoSize = false, Size = pane.Size });
+                dropDown.Items.Add(new Utils.ControlHost(pane) { AutoSize = false, Size = pane.Size });
             }
         }
         public ApplicationMenu(IContainer container) : base(container) { }
@@ -591,6 +591,14 @@ namespace DevExpress.XtraBars.Ribbon
         {
             initializing = false;
             OnPagesChanged();
+        }
+
+        // DevExpress disposes a ribbon's items with it: the strip items of their links go too, also those outside its
+        // strips (another page's, a merged ribbon's, a popup menu's), a bar editor's editor with its host.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (var link in Items.SelectMany(i => i.Links).ToList()) link.Detach();
+            base.Dispose(disposing);
         }
     }
 

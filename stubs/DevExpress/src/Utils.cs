@@ -209,6 +209,15 @@ namespace DevExpress.Utils
     }
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
+    /// <summary>A strip item hosting a control (a bar editor, a drop-down's panel). Mono's host disposes its control also when
+    /// finalized, on the finalizer thread, where that throws and ends the process (at exit Mono finalizes what is left, such as
+    /// a hidden request window's editors); .NET's host, as this one, disposes it only in Dispose.</summary>
+    internal class ControlHost : ToolStripControlHost
+    {
+        internal ControlHost(Control control) : base(control) { }
+        protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
+    }
+
     /// <summary>Shows a WinForms tool tip over the controls that use it, with what GetActiveObjectInfo answers for the mouse position.</summary>
     public class ToolTipController : Component
     {
