@@ -296,6 +296,8 @@ namespace DevExpress.XtraLayout
             HiddenItems = new BaseItemCollection(null);
             Root = new LayoutControlGroup { Name = "Root", TextVisible = false, GroupBordersVisible = false };
             AutoScroll = true;
+            // DevExpress scrolls down to the root's foot: the lowest item's foot and the root's margin under it.
+            AutoScrollMargin = new Size(0, 4);
         }
 
         public LayoutControlGroup Root
@@ -483,7 +485,7 @@ namespace DevExpress.XtraLayout
                     foreach (var pair in decorations.Where(p => !used.Contains(p.Value)).ToList()) { Controls.Remove(pair.Value); pair.Value.Dispose(); decorations.Remove(pair.Key); }
                     // A control that no shown item places (a hidden item's, or one left out of the layout) is not shown.
                     foreach (Control c in Controls) if (!used.Contains(c)) c.Visible = false;
-                    if (!used.Any(c => c.Bottom - AutoScrollPosition.Y > ClientSize.Height)) break;
+                    if (!used.Any(c => c.Bottom - AutoScrollPosition.Y + AutoScrollMargin.Height > ClientSize.Height)) break;
                     width -= SystemInformation.VerticalScrollBarWidth;
                 }
             }
