@@ -294,7 +294,8 @@ namespace DevExpress.XtraBars.Ribbon
         public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
 
         private readonly ToolStrip headerStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, RenderMode = ToolStripRenderMode.System };
-        private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true, LayoutStyle = ToolStripLayoutStyle.Flow };
+        // Items in DevExpress's default font (8.25 pt, as in its other controls), not Mono's larger tool strip font.
+        private readonly ToolStrip pageStrip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Top, ImageScalingSize = new Size(32, 32), AutoSize = true, LayoutStyle = ToolStripLayoutStyle.Flow, Font = DefaultFont };
         private readonly RibbonPageCategory defaultCategory;
         private readonly List<RibbonControl> mergedRibbons = new List<RibbonControl>();
         private RibbonPage selectedPage;
@@ -520,13 +521,20 @@ namespace DevExpress.XtraBars.Ribbon
                     }
                 }
             pageStrip.ResumeLayout();
+            foreach (ToolStripItem item in pageStrip.Items) { item.VisibleChanged -= OnItemShown; item.VisibleChanged += OnItemShown; }
             fittedWidth = -1;
             FitItems();
             UpdateHeight();
         }
 
+        // An item shown or hidden moves the items after it to other columns.
+        private void OnItemShown(object sender, EventArgs e)
+        {
+            if (((ToolStripItem)sender).Owner == pageStrip) { fittedWidth = -1; FitItems(); }
+        }
+
         // DevExpress keeps a page's groups in one row, as high as a large item or three small ones: when the large
-        // items do not fit the row, they show small (the small glyph beside the caption), in rows of small items.
+        // items do not fit the row, they show small (the small glyph beside the caption), three to a column.
         private void FitItems()
         {
             if (pageStrip.Width == fittedWidth) return;
@@ -541,6 +549,30 @@ namespace DevExpress.XtraBars.Ribbon
                 }
                 if (pageStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) <= pageStrip.DisplayRectangle.Width) break;
             }
+            // Columns wider than the row flow in rows instead (where DevExpress would collapse groups into buttons), and
+            // a page showing large items, which all fit the row, keeps its items in it.
+            bool stack = !pageStrip.Items.Cast<ToolStripItem>().Any(i => i.Available && i.TextImageRelation == TextImageRelation.ImageAboveText)
+                && StackItems(null) <= pageStrip.DisplayRectangle.Width;
+            pageStrip.LayoutStyle = stack ? ToolStripLayoutStyle.Table : ToolStripLayoutStyle.Flow;
+            if (pageStrip.LayoutSettings is TableLayoutSettings table) { table.RowCount = 3; StackItems(table); }
+        }
+
+        // DevExpress stacks small items three to a column, top to bottom in their order, then the next column to the
+        // right; a group's or BeginGroup link's separator stands in a column of its own. Gives the columns' width.
+        private int StackItems(TableLayoutSettings table)
+        {
+            int width = 0, column = 0, col = -1, row = 3;
+            foreach (var item in pageStrip.Items.Cast<ToolStripItem>().Where(i => i.Available))
+            {
+                bool separator = item is ToolStripSeparator;
+                if (separator || row == 3) { col++; row = 0; width += column; column = 0; }
+                table?.SetCellPosition(item, new TableLayoutPanelCellPosition(col, row));
+                table?.SetRowSpan(item, separator ? 3 : 1);
+                column = Math.Max(column, item.GetPreferredSize(Size.Empty).Width + item.Margin.Horizontal);
+                row = separator ? 3 : row + 1;
+            }
+            if (table != null) table.ColumnCount = col + 1;
+            return width + column;
         }
 
         // A form docks its ribbon first, at its top, wherever the ribbon stands among the form's controls (a designer may move it to the front).

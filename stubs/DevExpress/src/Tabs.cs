@@ -252,7 +252,7 @@ namespace DevExpress.XtraTabbedMdi
         EndDocking?.Invoke(this, new FloatingEventArgs(form));
         }
         private Form mdiParent;
-        private readonly ToolStrip strip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
+        private readonly ToolStrip strip = new TabStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
         private XtraMdiTabPage selectedPage;
         private FormClosingEventArgs parentClosing;
 
@@ -305,6 +305,7 @@ namespace DevExpress.XtraTabbedMdi
                 page = new XtraMdiTabPage(child);
                 Pages.List.Add(page);
                 child.FormBorderStyle = FormBorderStyle.None;
+                child.Dock = DockStyle.None; // the tab shows the form whole (Mono re-docks a docked child against its maximizing, endlessly)
                 child.WindowState = FormWindowState.Maximized;
                 child.FormClosed += (s, a) => RemovePage(page);
                 child.TextChanged += (s, a) => page.Header.Text = child.Text;
@@ -350,5 +351,8 @@ namespace DevExpress.XtraTabbedMdi
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         protected override void Dispose(bool disposing) { if (disposing) strip.Dispose(); base.Dispose(disposing); }
+
+        // The tab headers size themselves to their text: a form's DPI scaling leaves the strip alone.
+        private class TabStrip : ToolStrip { protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { } }
     }
 }
