@@ -293,10 +293,12 @@ namespace RalbeTec.ILLiad.Client.Tests
         [Fact]
         public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
         {
-            // System Information's Resend All, on three failed e-mails (one cancelled first) and a failed SMS.
+            // System Information's Resend All, on three failed e-mails and a failed SMS, after the last e-mail is focused and
+            // cancelled: the row above takes the focus, with its fields and Cancel.
             string tag = "Resend " + Guid.NewGuid().ToString("N");
+            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
             for (int i = 0; i < 3; i++)
-                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (1, '1', 'Transaction', 'a@example.org', 'ill@example.org', @p0, 'b', 'Failed', 'ILL')", tag);
+                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (@p0, @p1, 'Transaction', 'a@example.org', 'ill@example.org', @p2, 'b', 'Failed', 'ILL')", number, number.ToString(), tag + i);
             Transaction.Execute("INSERT INTO SMSCopies (ReferenceType, Reference, [To], Message, Status, NVTGC) VALUES ('Transaction', '1', '5550100', @p0, 'Failed', 'ILL')", tag);
             Settings.StaffUsername = "admin";
             GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
@@ -307,47 +309,20 @@ namespace RalbeTec.ILLiad.Client.Tests
                 ((IRefreshable)form).Refresh();
                 var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
                 var sms = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedSms");
-                for (int i = 0; i < 300 && (emails.DataRowCount < 3 || sms.DataRowCount < 1); i++)
+                for (int i = 0; i < 300 && (emails.LocateByValue("Subject", tag + 2) < 0 || sms.DataRowCount < 1); i++)
                 {
                     System.Windows.Forms.Application.DoEvents();
                     Thread.Sleep(100);
                 }
+                emails.FocusedRowHandle = emails.LocateByValue("Subject", tag + 2);
                 Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
+                Assert.Equal(tag + 1, Field<DevExpress.XtraEditors.TextEdit>(form, "textBoxSubject").Text);
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonItemCanceNotification").Enabled);
                 Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonResendAllEmails_ItemClick"));
             }
-            Func<string, string> statuses = sql => string.Join(",", Transaction.Query(sql, tag).Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(x => x));
-            Assert.Equal("Cancelled,Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject = @p0"));
-            Assert.Equal("Cancelled,Pending", statuses("SELECT Status FROM SMSCopies WHERE Message = @p0"));
-        }
-
-        [Fact]
-        public void CancellingTheLastFailedEmailShowsTheRowAbove()
-        {
-            // The last of two failed e-mails is focused and cancelled: the row above takes the focus, with its fields and Cancel.
-            string tag = "Last " + Guid.NewGuid().ToString("N");
-            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
-            for (int i = 0; i < 2; i++)
-                Transaction.Execute("INSERT INTO EmailCopies (TransactionNumber, EMailReference, EmailType, EMailTo, EMailFrom, Subject, Body, Status, NVTGC) VALUES (@p0, @p1, 'Transaction', 'a@example.org', 'ill@example.org', @p2, 'b', 'Failed', 'ILL')", number, number.ToString(), tag + i);
-            Settings.StaffUsername = "admin";
-            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
-            IoCInitialization.Initialize();
-            using (var form = new FormSystemInformationNotification())
-            {
-                form.Show();
-                ((IRefreshable)form).Refresh();
-                var emails = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFailedEmails");
-                for (int i = 0; i < 300 && emails.LocateByValue("Subject", tag + 1) < 0; i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    Thread.Sleep(100);
-                }
-                emails.FocusedRowHandle = emails.LocateByValue("Subject", tag + 1);
-                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
-                Assert.Equal(tag + 0, Field<DevExpress.XtraEditors.TextEdit>(form, "textBoxSubject").Text);
-                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonItemCanceNotification").Enabled);
-                // Cancelled too, so that no other test's list holds it.
-                Answer(System.Windows.Forms.DialogResult.Yes, () => Click(form, "barButtonItemCancelEmail_ItemClick"));
-            }
+            Func<string, string> statuses = sql => string.Join(",", Transaction.Query(sql, tag + "%").Rows.Cast<DataRow>().Select(r => (string)r[0]).OrderBy(x => x));
+            Assert.Equal("Cancelled,Cancelled,Cancelled,Pending,Pending", statuses("SELECT Status FROM EmailCopies WHERE Subject LIKE @p0"));
+            Assert.Equal("Cancelled,Pending", statuses("SELECT Status FROM SMSCopies WHERE Message LIKE @p0"));
         }
 
         [Fact]
