@@ -356,11 +356,12 @@ namespace RalbeTec.ILLiad.Client {
                 // ReplacementValue.
                 if (e.Parameters.ContainsKey("field")) {
                     try {
-                        // The lookup ignores case but uses DeclaredOnly. Only public instance
-                        // properties declared on the transaction's own runtime type match. A
-                        // property inherited from a base class is logged as invalid and replaced
-                        // with empty text.
-                        var property = currentRequest.Transaction.GetType().GetProperty(e.Parameters["field"], BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase | BindingFlags.DeclaredOnly);
+                        // The lookup ignores case and takes public instance properties of the
+                        // transaction's runtime type and its base types, the most derived first
+                        // (a derived type may redeclare a field, or name it in another case).
+                        PropertyInfo property = null;
+                        for (var type = currentRequest.Transaction.GetType(); property == null && type != null; type = type.BaseType)
+                            property = type.GetProperty(e.Parameters["field"], BindingFlags.Instance | BindingFlags.Public | BindingFlags.IgnoreCase | BindingFlags.DeclaredOnly);
 
                         if (property != null) {
                             var value = property.GetValue(currentRequest.Transaction, null);

@@ -435,6 +435,18 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void OclcTabsRequestCitationHoldsTheRequestsTitle()
+        {
+            // The citation template names Transactions fields, which the client's Transaction inherits.
+            var form = (FormRequest)FormUtility.OpenRequest(NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC"), RequestFormType.Processing, ProcessType.Borrowing);
+            var oclc = Field<FormOclc>(form, "formOclc");
+            var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
+            tabs.SelectedPage = tabs.Pages[oclc];
+            Assert.Contains("<b>A Title</b>", Field<string>(oclc, "requestCitation"));
+            form.Close();
+        }
+
+        [Fact]
         public void LendersPickedFromTheOclcHoldingsMakeTheWorkFormAtTheRequestWindowsDefaultSize()
         {
             // A borrowing request with OCLC number 1001 (the OCLC stand-in's AAA, BBB and CCC hold it), opened for processing
