@@ -725,7 +725,7 @@ namespace RalbeTec.ILLiad.Client
             return toolTipText.ToString();
         }
 
-        private static string GetFeeRange(FeeRange feeRange)
+        internal static string GetFeeRange(FeeRange feeRange)
         {
             // Equal bounds collapse to one amount. Example: min 5, max 10, USD gives "5.00 - 10.00
             // USD", while min 0, max 0, USD gives "0.00 USD". The decimal separator follows the

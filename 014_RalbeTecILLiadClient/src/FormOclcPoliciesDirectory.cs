@@ -70,14 +70,12 @@ namespace RalbeTec.ILLiad.Client
             }
         }
 
-        // A profile's fee ranges as the holdings tooltip gives them: "5.00 - 10.00 USD", equal bounds as one amount.
+        // A profile's fee ranges as the holdings tooltip gives them (its web platform FeeRange has the same fields), one each.
         private static string FeeRanges(FeeRange[] ranges)
         {
             if (ranges == null || ranges.Length == 0)
                 return "not provided";
-            return string.Join(", ", ranges.Select(r => r.FeeMin != r.FeeMax
-                ? string.Format("{0} - {1} {2}", r.FeeMin.ToString("0.00"), r.FeeMax.ToString("0.00"), r.FeeCurrency)
-                : string.Format("{0} {1}", r.FeeMin.ToString("0.00"), r.FeeCurrency)));
+            return string.Join(", ", ranges.Select(r => FormOclc.GetFeeRange(new WebPlatformInterface.Models.V1.Oclc.PoliciesDirectory.FeeRange { FeeMin = r.FeeMin, FeeMax = r.FeeMax, FeeCurrency = r.FeeCurrency })));
         }
     }
 }
