@@ -230,6 +230,30 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void WindowsMenuListsTheMainWindowsAndAClickActivatesOne()
+        {
+            // A user search and an address search open two windows in the shown main window (its logon and loading left
+            // out); its Windows menu lists both, the active one checked, and a click on the other brings that one forward.
+            GlobalSettings.StaffUser = new StaffUser("admin");
+            using (var main = new FormMain())
+            {
+                main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FormMain_Load");
+                main.Show();
+                Field<DevExpress.XtraBars.BarEditItem>(main, "barEditSearchUsersUsername").EditValue = "nobody";
+                Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonSearchUsers").PerformClick();
+                Field<DevExpress.XtraBars.BarEditItem>(main, "barEditSearchAddressesSymbol").EditValue = "NOBODY";
+                Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonSearchLenders").PerformClick();
+                Form users = main.MdiChildren[0], addresses = main.MdiChildren[1];
+                var menu = (ToolStripDropDownItem)Field<DevExpress.XtraBars.BarButtonItem>(main, "barButtonWindows").Links[0].ToolStripItem;
+                menu.ShowDropDown();
+                var entries = menu.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Text == users.Text || i.Text == addresses.Text).ToList();
+                Assert.Equal(new[] { false, true }, entries.Select(i => i.Checked));
+                entries[0].PerformClick();
+                Assert.Same(users, main.ActiveMdiChild);
+            }
+        }
+
+        [Fact]
         public void WindowInTheMainTabsClosesWhenTheUserClosesIt()
         {
             using (var main = new Form { IsMdiContainer = true })

@@ -439,7 +439,7 @@ namespace DevExpress.XtraBars
             foreach (var link in list)
             {
                 if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
-                link.AddTo(target);
+                if (asMenu && link.Item is BarMdiChildrenListItem windows) windows.AddWindows(target); else link.AddTo(target);
             }
         }
     }
@@ -696,27 +696,27 @@ namespace DevExpress.XtraBars
         protected internal override void OnClick(BarItemLink link) { }
     }
 
-    /// <summary>A sub menu listing the MDI children of the form; choosing one activates it.</summary>
+    /// <summary>The MDI children of the form, the active one checked; choosing one activates it. In a strip a sub menu lists them, in a menu they stand in its place.</summary>
     public class BarMdiChildrenListItem : BarItem
     {
         internal override ToolStripItem CreateToolStripItem()
         {
             var dd = new ToolStripDropDownButton();
-            dd.DropDownOpening += (s, e) =>
-            {
-                dd.DropDownItems.Clear();
-                Form parent = (Ribbon?.FindForm() ?? Manager?.Form as Form);
-                if (parent?.MdiParent != null) parent = parent.MdiParent;
-                foreach (Form child in parent?.MdiChildren ?? new Form[0])
-                {
-                    Form f = child;
-                    var mi = new ToolStripMenuItem(f.Text) { Checked = parent.ActiveMdiChild == f };
-                    mi.Click += (s2, e2) => f.Activate();
-                    dd.DropDownItems.Add(mi);
-                }
-            };
+            dd.DropDownOpening += (s, e) => { dd.DropDownItems.Clear(); AddWindows(dd.DropDownItems); };
             dd.DropDownItems.Add(new ToolStripSeparator());
             return dd;
+        }
+        internal void AddWindows(ToolStripItemCollection items)
+        {
+            Form parent = (Ribbon?.FindForm() ?? Manager?.Form as Form);
+            if (parent?.MdiParent != null) parent = parent.MdiParent;
+            foreach (Form child in parent?.MdiChildren ?? new Form[0])
+            {
+                Form f = child;
+                var mi = new ToolStripMenuItem(f.Text) { Checked = parent.ActiveMdiChild == f };
+                mi.Click += (s2, e2) => f.Activate();
+                items.Add(mi);
+            }
         }
         protected internal override void OnClick(BarItemLink link) { }
     }
