@@ -458,7 +458,10 @@ namespace DevExpress.XtraBars.Ribbon
             if (initializing) return;
             headerStrip.SuspendLayout();
             headerStrip.Items.Clear();
-            var appButton = new ToolStripButton(ApplicationButtonText ?? "", ApplicationIcon) { DisplayStyle = ApplicationIcon != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, Visible = ApplicationIcon != null || !string.IsNullOrEmpty(ApplicationButtonText) || ApplicationButtonDropDownControl != null };
+            // A ribbon form's own ribbon shows its application button (in DevExpress, in the form's caption), blank where it has no icon or text.
+            bool blank = ApplicationIcon == null && string.IsNullOrEmpty(ApplicationButtonText);
+            var appButton = new ToolStripButton(ApplicationButtonText ?? "", ApplicationIcon) { DisplayStyle = ApplicationIcon != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text, Visible = !blank || ApplicationButtonDropDownControl != null || FindForm() is RibbonForm form && form.Ribbon == this };
+            if (blank) { appButton.AutoSize = false; appButton.Width = 32; }
             appButton.Click += (s, e) =>
             {
                 ApplicationButtonClick?.Invoke(this, EventArgs.Empty);
