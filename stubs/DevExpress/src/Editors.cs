@@ -525,7 +525,8 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || HostsButton(b)) continue;
-                var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 22, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
+                var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
+                btn.Width = b.ShownWidth(btn.Font);
                 btn.Click += (s, e) => PerformClick(b);
                 b.EnabledChanged = () => btn.Enabled = b.Enabled;
                 buttonPanel.Controls.Add(btn);
@@ -629,7 +630,8 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || b.Kind == ButtonPredefines.Combo) continue;
-                var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 22, Margin = Padding.Empty };
+                var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Margin = Padding.Empty };
+                btn.Width = b.ShownWidth(btn.Font);
                 btn.Click += (s, e) => Properties.RaiseButtonPressed(this, new ButtonPressedEventArgs(b));
                 buttonPanel.Controls.Add(btn);
             }

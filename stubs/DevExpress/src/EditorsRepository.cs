@@ -60,6 +60,8 @@ namespace DevExpress.XtraEditors.Controls
         internal EditorButtonCollection Collection { get; set; }
         /// <summary>The position of the button in its editor's buttons.</summary>
         public int Index { get { return Collection?.IndexOf(this) ?? -1; } }
+        /// <summary>The width of the button an editor shows: Width (22 where unset), or what its caption needs where that is more.</summary>
+        internal int ShownWidth(Font font) { int width = Width > 0 ? Width : 22; return Image != null ? width : Math.Max(width, TextRenderer.MeasureText(DisplayText, font).Width + 10); }
         internal string DisplayText
         {
             get
