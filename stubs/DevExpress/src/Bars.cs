@@ -313,7 +313,7 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (var link in links) if (link.ToolStripItem is ToolStripControlHost h && h.Control is BaseEdit be) be.EditValue = value;
+                foreach (var link in links) if (EditorOf(link.ToolStripItem) is BaseEdit be) be.EditValue = value;
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -321,19 +321,60 @@ namespace DevExpress.XtraBars
         internal override ToolStripItem CreateToolStripItem()
         {
             BaseEdit editor = Edit?.CreateEditor() ?? new TextEdit();
-            editor.Width = EditWidth;
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            return new ControlHost(editor) { AutoSize = false, Width = EditWidth };
+            return new CaptionHost(editor, EditWidth);
         }
 
         protected internal override void OnClick(BarItemLink link) { }
 
         internal override void Sync(ToolStripItem tsi, BarItemLink link)
         {
+            (tsi as CaptionHost)?.SetCaption(Caption, CaptionAlignment == HorzAlignment.Far);
             tsi.Enabled = Enabled;
             tsi.Visible = link.Visible && Visibility != BarItemVisibility.Never;
             tsi.ToolTipText = SuperTip?.ToString() ?? Hint;
+        }
+
+        /// <summary>The editor a link's strip item shows.</summary>
+        internal static BaseEdit EditorOf(ToolStripItem tsi) { return (tsi as CaptionHost)?.Editor; }
+
+        /// <summary>Narrows the editor a strip item shows by a percentage of its width (a ribbon page short of room).</summary>
+        internal static void Narrow(ToolStripItem tsi, int percent) { (tsi as CaptionHost)?.Narrow(percent); }
+
+        /// <summary>Hosts the editor with the item's caption, where one is set, beside it: before it, or after it where aligned Far.</summary>
+        private class CaptionHost : ControlHost
+        {
+            private readonly Label label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, Padding = new Padding(3, 0, 0, 0) };
+            private readonly int editWidth;
+            private int shownWidth;
+            internal CaptionHost(BaseEdit editor, int editWidth) : base(new Panel { Height = editor.Height })
+            {
+                Editor = editor;
+                this.editWidth = shownWidth = editWidth;
+                editor.Dock = DockStyle.Fill;
+                Control.Controls.AddRange(new Control[] { editor, label });
+                AutoSize = false;
+                label.FontChanged += (s, e) => Fit(); // the strip's font, once in it
+            }
+            internal BaseEdit Editor { get; }
+
+            internal void SetCaption(string text, bool far)
+            {
+                label.Text = text ?? "";
+                label.Dock = far ? DockStyle.Right : DockStyle.Left;
+                Fit();
+            }
+
+            private void Fit()
+            {
+                label.Width = label.Text.Length > 0 ? TextRenderer.MeasureText(label.Text, label.Font).Width + label.Padding.Horizontal : 0;
+                Width = label.Width + shownWidth;
+            }
+
+            internal void Narrow(int percent) { shownWidth = editWidth * (100 - percent) / 100; Fit(); }
+
+            public override Size GetPreferredSize(Size constrainingSize) { return Size; }
         }
     }
 
@@ -342,7 +383,7 @@ namespace DevExpress.XtraBars
     {
         public object Data { get; set; }
         /// <summary>Gives the strip item the focus (an editor link focuses its editor).</summary>
-        public void Focus() { if (ToolStripItem is ToolStripControlHost h) h.Control.Focus(); else ToolStripItem.Select(); }
+        public void Focus() { if (BarEditItem.EditorOf(ToolStripItem) is BaseEdit editor) editor.Focus(); else ToolStripItem.Select(); }
         private bool visible = true;
         private ToolStripItem tsi;
 
@@ -657,7 +698,7 @@ namespace DevExpress.XtraBars
     public class BarEditItemLink : BarItemLink
     {
         internal BarEditItemLink(BarEditItem item, BarItemLinkCollection owner) : base(item, owner) { }
-        public BaseEdit ActiveEditor { get { return (ToolStripItem as ToolStripControlHost)?.Control as BaseEdit; } }
+        public BaseEdit ActiveEditor { get { return BarEditItem.EditorOf(ToolStripItem); } }
         /// <summary>Focuses the hosted editor.</summary>
         public void ShowEditor() { ActiveEditor?.Focus(); ((BarEditItem)Item).RaiseShownEditor(this); }
     }

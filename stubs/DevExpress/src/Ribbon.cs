@@ -542,6 +542,8 @@ namespace DevExpress.XtraBars.Ribbon
         {
             if (pageStrip.Width == fittedWidth) return;
             fittedWidth = pageStrip.Width;
+            pageStrip.SuspendLayout();
+            bool stack = false;
             foreach (bool large in new[] { true, false })
             {
                 pageStrip.ImageScalingSize = large ? new Size(32, 32) : new Size(16, 16);
@@ -550,31 +552,42 @@ namespace DevExpress.XtraBars.Ribbon
                     group.ItemLinks.LargeItems = large;
                     foreach (var link in group.ItemLinks) link.Sync();
                 }
-                if (pageStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) <= pageStrip.DisplayRectangle.Width) break;
+                // Where DevExpress would collapse groups into buttons, the editors of small items first give up to a third
+                // of their width (the stand-in's font is wider than DevExpress's); columns still wider than the row flow in rows instead.
+                for (int cut = 0; !stack && cut <= (large ? 0 : 33); cut += 3)
+                {
+                    foreach (ToolStripItem item in pageStrip.Items) BarEditItem.Narrow(item, cut);
+                    stack = StackItems(null) <= pageStrip.DisplayRectangle.Width;
+                }
+                if (stack) break;
             }
-            // Columns wider than the row flow in rows instead (where DevExpress would collapse groups into buttons), and
-            // a page showing large items, which all fit the row, keeps its items in it.
-            bool stack = !pageStrip.Items.Cast<ToolStripItem>().Any(i => i.Available && i.TextImageRelation == TextImageRelation.ImageAboveText)
-                && StackItems(null) <= pageStrip.DisplayRectangle.Width;
+            if (!stack) foreach (ToolStripItem item in pageStrip.Items) BarEditItem.Narrow(item, 0);
             pageStrip.LayoutStyle = stack ? ToolStripLayoutStyle.Table : ToolStripLayoutStyle.Flow;
             if (pageStrip.LayoutSettings is TableLayoutSettings table) { table.RowCount = 3; StackItems(table); }
+            pageStrip.ResumeLayout();
         }
 
         // DevExpress stacks small items three to a column, top to bottom in their order, then the next column to the
-        // right; a group's or BeginGroup link's separator stands in a column of its own. Gives the columns' width.
+        // right; a large item, and a group's or BeginGroup link's separator, stands in a column of its own. Gives the columns' width.
         private int StackItems(TableLayoutSettings table)
         {
-            int width = 0, column = 0, col = -1, row = 3;
+            int width = 0, column = 0, col = -1, row = 3, height = 0;
             foreach (var item in pageStrip.Items.Cast<ToolStripItem>().Where(i => i.Available))
             {
-                bool separator = item is ToolStripSeparator;
-                if (separator || row == 3) { col++; row = 0; width += column; column = 0; }
+                bool whole = item is ToolStripSeparator || item.TextImageRelation == TextImageRelation.ImageAboveText;
+                if (whole || row == 3) { col++; row = 0; width += column; column = 0; }
                 table?.SetCellPosition(item, new TableLayoutPanelCellPosition(col, row));
-                table?.SetRowSpan(item, separator ? 3 : 1);
-                column = Math.Max(column, item.GetPreferredSize(Size.Empty).Width + item.Margin.Horizontal);
-                row = separator ? 3 : row + 1;
+                table?.SetRowSpan(item, whole ? 3 : 1);
+                Size size = item.GetPreferredSize(Size.Empty) + item.Margin.Size;
+                column = Math.Max(column, size.Width);
+                height = Math.Max(height, whole ? (size.Height + 2) / 3 : size.Height);
+                row = whole ? 3 : row + 1;
             }
-            if (table != null) table.ColumnCount = col + 1;
+            if (table == null) return width + column;
+            table.ColumnCount = col + 1;
+            // The rows are as high as the highest small item, or a third of a large item (Mono sizes no row from items spanning rows).
+            table.RowStyles.Clear();
+            for (int i = 0; i < 3; i++) table.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
             return width + column;
         }
 
