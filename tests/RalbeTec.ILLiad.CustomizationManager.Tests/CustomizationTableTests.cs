@@ -49,5 +49,31 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Db.Answering(DialogResult.No, () => main.Close());
             FormMain.AuthorizedNVTGC = "all";
         }
+
+        [Fact]
+        public void ARowWhoseSiteTheGridsEditChangesIsSavedUnderThatSiteAndLeavesTheView()
+        {
+            // A saved ILL reason's NVTGC is typed as BRANCH in its cell and the grid ends the edit (as Return does).
+            Db.Scalar("DELETE FROM ReasonsForCancellation WHERE Reason = 'TestMoved'");
+            Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestMoved')");
+            FormMain main = new FormMain();
+            Db.LogOn(main);
+            FormCustomization form = Db.Field<FormCustomization>(main, "_customizationForm");
+            form.LoadKeyByName("ReasonsForCancellation", BaseCustomizationItem.CustomizationItemType.Table);
+            CustomizationTableItem item = Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
+            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Reason"].Value == "TestMoved").Cells["NVTGC"];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = "BRANCH";
+            grid.EndEdit();
+            Application.DoEvents();
+            Assert.Equal(item.View.Count, grid.Rows.Count);
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Reason"].Value == "TestMoved");
+            Db.Click(main, "Save");
+            Assert.Equal("BRANCH", Db.Scalar("SELECT NVTGC FROM ReasonsForCancellation WHERE Reason = 'TestMoved'"));
+            Db.Answering(DialogResult.No, () => main.Close());
+            FormMain.AuthorizedNVTGC = "all";
+        }
     }
 }

@@ -281,7 +281,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string Name { get { return string.IsNullOrEmpty(name) ? fieldName : name; } set { name = value; } }
-        public string Caption { get { return caption; } set { caption = value; Changed(); } }
+        public string Caption { get { return caption; } set { caption = value; View?.CaptionChanged(this); } }
         public int Width { get { return width; } set { width = value; Changed(); } }
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
@@ -1127,18 +1127,20 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (dataLock > 0 || filling) return;
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < DataRowCount && Grid != null && e.NewIndex < Grid.Rows.Count) RefreshRow(e.NewIndex);
+            // A row the edit being ended moves (out of a filter) shows moved once the grid has ended the edit.
+            else if (Grid != null && Grid.IsCurrentCellInEditMode) Grid.BeginInvoke((Action)Reload);
             else Reload();
         }
 
         /// <summary>Reads the list and its fields anew and shows them.</summary>
         internal override void Reload()
         {
-            if (GridControl == null || GridControl.IsUpdateLocked || InitCount > 0) return;
+            if (GridControl == null || InitCount > 0) return;
             list = GridControl.ResolveList();
             props = list == null ? null : ListBindingHelper.GetListItemProperties(list);
-            // Between BeginDataUpdate and EndDataUpdate row handles (focus, expansion) are the new rows'; they show at the end.
-            if (dataLock > 0) { focusedRowHandle = DataRowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focusedRowHandle, DataRowCount - 1)); return; }
             if (Columns.Count == 0 && props != null) PopulateColumns();
+            // Between BeginUpdate (or BeginDataUpdate) and its end row handles (focus, expansion) are the new rows'; they show at the end.
+            if (IsLockUpdate) { focusedRowHandle = DataRowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(focusedRowHandle, DataRowCount - 1)); return; }
             Fill();
         }
 
@@ -1170,11 +1172,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         #region showing
         public override void LayoutChanged() { if (!filling) Fill(); }
+        /// <summary>A caption shows in its column's header alone (the grid is not built again).</summary>
+        internal void CaptionChanged(GridColumn column) { DataGridViewColumn shown = Grid?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column); if (shown != null) shown.HeaderText = column.GetCaption(); }
 
         private void Fill()
         {
             DataGridView grid = Grid;
-            if (grid == null || InitCount > 0 || filling) return;
+            if (grid == null || InitCount > 0 || filling || IsLockUpdate) return;
             HookGrid(grid);
             filling = true;
             int previousFocus = focusedRowHandle;
@@ -1221,7 +1225,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
             int count = DataRowCount;
             int newFocus = count == 0 ? GridControl.InvalidRowHandle : previousFocus < 0 ? 0 : Math.Min(previousFocus, count - 1);
-            // A redraw that keeps the same row focused (a caption or layout change) raises no FocusedRowChanged.
+            // A redraw that keeps the same row focused (a column or layout change) raises no FocusedRowChanged.
             bool sameRow = newFocus >= 0 && newFocus == previousFocus && ReferenceEquals(GetRow(newFocus), focusedRow);
             focusedRowHandle = GridControl.InvalidRowHandle;
             SetFocusedRow(newFocus, previousFocus, !sameRow);
