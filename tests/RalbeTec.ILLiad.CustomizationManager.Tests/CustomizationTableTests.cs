@@ -7,6 +7,15 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
 {
     public class CustomizationTableTests
     {
+        /// <summary>Logs on to the main window and opens the table as from the navigation.</summary>
+        private static CustomizationTableItem OpenTable(FormMain main, string table)
+        {
+            Db.LogOn(main);
+            FormCustomization form = Db.Field<FormCustomization>(main, "_customizationForm");
+            form.LoadKeyByName(table, BaseCustomizationItem.CustomizationItemType.Table);
+            return Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
+        }
+
         [Fact]
         public void RecordsAreAddedCopiedSavedAndDeletedAndTheFilterResets()
         {
@@ -14,10 +23,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             // window's ribbon, which the customization window's ribbon is merged into.
             Db.Scalar("DELETE FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'");
             FormMain main = new FormMain();
-            Db.LogOn(main);
-            FormCustomization form = Db.Field<FormCustomization>(main, "_customizationForm");
-            form.LoadKeyByName("CustomFlags", BaseCustomizationItem.CustomizationItemType.Table);
-            CustomizationTableItem item = Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
+            CustomizationTableItem item = OpenTable(main, "CustomFlags");
 
             Db.Click(main, " New   Record");
             DataRow added = item.Table.Rows[item.Table.Rows.Count - 1];
@@ -57,10 +63,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Db.Scalar("DELETE FROM ReasonsForCancellation WHERE Reason = 'TestMoved'");
             Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestMoved')");
             FormMain main = new FormMain();
-            Db.LogOn(main);
-            FormCustomization form = Db.Field<FormCustomization>(main, "_customizationForm");
-            form.LoadKeyByName("ReasonsForCancellation", BaseCustomizationItem.CustomizationItemType.Table);
-            CustomizationTableItem item = Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
+            CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
             DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
 
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Reason"].Value == "TestMoved").Cells["NVTGC"];
