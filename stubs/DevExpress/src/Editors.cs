@@ -528,7 +528,7 @@ namespace DevExpress.XtraEditors
                 var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
                 btn.Width = b.ShownWidth(btn.Font);
                 btn.Click += (s, e) => PerformClick(b);
-                b.EnabledChanged = () => btn.Enabled = b.Enabled;
+                b.Changed = () => { btn.Enabled = b.Enabled; btn.Text = b.Image == null ? b.DisplayText : ""; btn.Width = b.ShownWidth(btn.Font); };
                 buttonPanel.Controls.Add(btn);
             }
             buttonPanel.Visible = buttonPanel.Controls.Count > 0;

@@ -43,12 +43,13 @@ namespace DevExpress.XtraEditors.Controls
             ImageLocation = imageLocation; Image = image; Shortcut = shortcut; ToolTip = toolTip; Tag = tag; SuperTip = superTip;
         }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
+        private string caption;
+        public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
         public int Width { get; set; } = -1;
         private bool enabled = true;
-        public bool Enabled { get { return enabled; } set { enabled = value; EnabledChanged?.Invoke(); } }
-        /// <summary>Lets the button an editor shows for this one follow Enabled.</summary>
-        internal Action EnabledChanged;
+        public bool Enabled { get { return enabled; } set { enabled = value; Changed?.Invoke(); } }
+        /// <summary>Lets the button an editor shows for this one follow Enabled and Caption.</summary>
+        internal Action Changed;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
         public ImageLocation ImageLocation { get; set; }
