@@ -586,7 +586,8 @@ namespace DevExpress.XtraLayout
                     }
                     else
                     {
-                        int w = Math.Min(captionWidth, box.Width / 2);
+                        // The group's widest caption where the control keeps half the item, never narrower than its own text.
+                        int w = Math.Max(TextRenderer.MeasureText(caption.Text, caption.Font).Width, Math.Min(captionWidth, box.Width / 2));
                         caption.Bounds = new Rectangle(box.X, box.Y, w, Math.Min(box.Height, Math.Max(c.Height, Font.Height + 4)));
                         box = new Rectangle(box.X + w + distance, box.Y, Math.Max(4, box.Width - w - distance), box.Height);
                     }
