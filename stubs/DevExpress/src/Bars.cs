@@ -323,7 +323,8 @@ namespace DevExpress.XtraBars
             BaseEdit editor = Edit?.CreateEditor() ?? new TextEdit();
             editor.EditValue = editValue;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
-            return new CaptionHost(editor, EditWidth);
+            // A date editor's check box (for no date), which DevExpress's has not, takes 21 px (13 px and 4 px each side) from its date.
+            return new CaptionHost(editor, editor is DateEdit ? EditWidth + 21 : EditWidth);
         }
 
         protected internal override void OnClick(BarItemLink link) { }
