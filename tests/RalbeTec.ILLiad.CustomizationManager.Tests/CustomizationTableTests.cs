@@ -16,6 +16,15 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             return Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
         }
 
+        /// <summary>Types the text into the reason's cell of that column and ends the edit (as Return does); false where the grid refuses it.</summary>
+        private static bool TypeInto(DataGridView grid, string reason, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Reason"].Value == reason).Cells[column];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            return grid.EndEdit();
+        }
+
         [Fact]
         public void RecordsAreAddedCopiedSavedAndDeletedAndTheFilterResets()
         {
@@ -66,15 +75,33 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
             DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
 
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Reason"].Value == "TestMoved").Cells["NVTGC"];
-            Assert.True(grid.BeginEdit(true));
-            grid.EditingControl.Text = "BRANCH";
-            grid.EndEdit();
+            TypeInto(grid, "TestMoved", "NVTGC", "BRANCH");
             Application.DoEvents();
             Assert.Equal(item.View.Count, grid.Rows.Count);
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Reason"].Value == "TestMoved");
             Db.Click(main, "Save");
             Assert.Equal("BRANCH", Db.Scalar("SELECT NVTGC FROM ReasonsForCancellation WHERE Reason = 'TestMoved'"));
+            Db.Answering(DialogResult.No, () => main.Close());
+            FormMain.AuthorizedNVTGC = "all";
+        }
+
+        [Fact]
+        public void ATableSavedWhileACellHoldsARefusedValueSavesTheOtherChangeAndShowsTheTable()
+        {
+            // One reason's text is changed in its cell; another's ID is typed as abc, which the grid refuses (its editor stays open); then Save.
+            Db.Scalar("DELETE FROM ReasonsForCancellation WHERE Reason LIKE 'TestRefused%'");
+            Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestRefusedA')");
+            Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestRefusedB')");
+            FormMain main = new FormMain();
+            CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
+            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+
+            Assert.True(TypeInto(grid, "TestRefusedA", "Reason", "TestRefusedA2"));
+            Assert.False(TypeInto(grid, "TestRefusedB", "ID", "abc"));
+            Db.Click(main, "Save");
+            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM ReasonsForCancellation WHERE Reason = 'TestRefusedA2'"));
+            Assert.Equal(item.View.Count, grid.Rows.Count);
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Reason"].Value == "TestRefusedA2");
             Db.Answering(DialogResult.No, () => main.Close());
             FormMain.AuthorizedNVTGC = "all";
         }

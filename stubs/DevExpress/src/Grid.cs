@@ -1180,6 +1180,8 @@ namespace DevExpress.XtraGrid.Views.Base
             DataGridView grid = Grid;
             if (grid == null || InitCount > 0 || filling || IsLockUpdate) return;
             HookGrid(grid);
+            // An edit still open (a value the grid refused) is dropped before its rows go, as DevExpress drops it for new data.
+            HideEditor();
             filling = true;
             int previousFocus = focusedRowHandle;
             try
@@ -1516,7 +1518,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public void HideEditor()
         {
             DataGridView grid = Grid;
-            if (grid != null && grid.IsCurrentCellInEditMode) grid.CancelEdit();
+            // Mono's CancelEdit leaves the focus with the cell editor it hides, where keys go nowhere; the grid takes it back.
+            if (grid != null && grid.IsCurrentCellInEditMode) { bool focused = grid.ContainsFocus; grid.CancelEdit(); if (focused) grid.Focus(); }
             CloseActiveEditor();
         }
 
