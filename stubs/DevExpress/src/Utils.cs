@@ -218,10 +218,11 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) base.Dispose(true); }
     }
 
-    /// <summary>Shows a WinForms tool tip over the controls that use it, with what GetActiveObjectInfo answers for the mouse position.</summary>
+    /// <summary>Shows a WinForms tool tip over the controls that use it, with what GetActiveObjectInfo answers for the mouse position;
+    /// always, as Mono's shows one only in the active form, which an MDI child (a request's OCLC tab) never is.</summary>
     public class ToolTipController : Component
     {
-        private readonly ToolTip tip = new ToolTip();
+        private readonly ToolTip tip = new ToolTip { ShowAlways = true };
         private Control shownOn;
         public ToolTipController(IContainer container) { container?.Add(this); }
         public bool AllowHtmlText { get; set; }
