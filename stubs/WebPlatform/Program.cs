@@ -3,9 +3,11 @@
 // Every call except the Article Exchange download must carry the ApiKey, TimeStamp and Signature
 // headers of 002's SignatureHeaderProviderBase: Base64(HMAC-SHA1(key "secret&apiKey",
 // "url&apiKey&timestamp")), the URL URL-decoded.
-// Usage: WebPlatform <port> [apiKey] [secret]   base URL http://127.0.0.1:<port>/
+// Supplier profiles are read from OCLC's Policies Directory (the OCLC stand-in's) with the WSKey given.
+// Usage: WebPlatform <port> [apiKey] [secret] [policiesDirectory]   base URL http://127.0.0.1:<port>/
 //   apiKey: the only key accepted (any key when left out); secret: the shared secret
-//   (default: the value 002's CommunicationSignature holds).
+//   (default: the value 002's CommunicationSignature holds); policiesDirectory: the Policies
+//   Directory's address (default: the OCLC stand-in's, http://127.0.0.1:18089/illpolicies/).
 using System.Collections.Concurrent;
 using System.Net;
 using System.Security.Cryptography;
@@ -16,9 +18,9 @@ using System.Text.Json.Nodes;
 var port = args.Length > 0 ? int.Parse(args[0]) : 8380;
 var apiKey = args.Length > 1 && args[1] != "" ? args[1] : null;
 var secret = args.Length > 2 ? args[2] : Guid.Empty.ToString();
+var policiesDirectory = new HttpClient { BaseAddress = new Uri(args.Length > 3 ? args[3] : "http://127.0.0.1:18089/illpolicies/") };
 
 var externalRequests = new ConcurrentDictionary<int, JsonObject>();
-var supplierProfiles = new ConcurrentDictionary<string, JsonNode>(StringComparer.OrdinalIgnoreCase);
 var documents = new ConcurrentDictionary<string, (string Password, string FileName, byte[] Data)>();
 var transactionDocuments = new ConcurrentDictionary<int, string>();
 var tokens = new ConcurrentDictionary<string, JsonObject>();
@@ -81,16 +83,16 @@ app.MapPost("/ExternalRequests/{id:int}/Cancel", (int id) =>
     return Results.Ok();
 });
 
-// Policies Directory: profiles stored with PUT, read with a WSKey.
-app.MapPut("/Oclc/PoliciesDirectory/SupplierProfiles/{symbol}", async (string symbol, HttpRequest r) =>
+// Policies Directory: a supplier's profile, the entry OCLC's Policies Directory gives for its symbol.
+app.MapGet("/Oclc/PoliciesDirectory/SupplierProfiles/{symbol}", async (string symbol, string? wskey) =>
 {
-    supplierProfiles[symbol] = (await JsonNode.ParseAsync(r.Body))!;
-    return Results.Json(supplierProfiles[symbol]);
+    if (string.IsNullOrEmpty(wskey)) return Error(400, "A WSKey is required.");
+    using var request = new HttpRequestMessage(HttpMethod.Get, $"servicePolicy/servicePolicySupplierProfile/?inst={Uri.EscapeDataString(symbol)}");
+    request.Headers.Add("wskey", wskey);
+    using var response = (await policiesDirectory.SendAsync(request)).EnsureSuccessStatusCode();
+    var profile = (await JsonNode.ParseAsync(await response.Content.ReadAsStreamAsync()))!["entries"]!.AsArray().FirstOrDefault()?["content"];
+    return profile != null ? Results.Json(profile) : Error(404, $"No supplier profile for {symbol}.");
 });
-app.MapGet("/Oclc/PoliciesDirectory/SupplierProfiles/{symbol}", (string symbol, string? wskey) =>
-    string.IsNullOrEmpty(wskey) ? Error(400, "A WSKey is required.")
-    : supplierProfiles.TryGetValue(symbol, out var profile) ? Results.Json(profile)
-    : Error(404, $"No supplier profile for {symbol}."));
 
 // Article Exchange: upload a document, fetch it back with its password.
 app.MapPost("/Oclc/ArticleExchange/Transactions/{transactionNumber:int}/Document", async (int transactionNumber, HttpRequest r) =>

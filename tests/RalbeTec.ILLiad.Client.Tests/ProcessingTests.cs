@@ -446,6 +446,29 @@ namespace RalbeTec.ILLiad.Client.Tests
             form.Close();
         }
 
+        /// <summary>Searches the request's OCLC number on its OCLC tab and shows All holdings; returns the holdings grid.</summary>
+        private static System.Windows.Forms.DataGridView ShowAllOclcHoldings(FormRequest form)
+        {
+            var oclc = Field<FormOclc>(form, "formOclc");
+            var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
+            tabs.SelectedPage = tabs.Pages[oclc];
+            Field<BarButtonItem>(oclc, "barButtonSearchOclcNumber").PerformClick();
+            DeliveryScanningTests.PumpUntil(() => Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
+            Field<BarButtonItem>(oclc, "barButtonHoldingsAll").PerformClick();
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(oclc, "gridViewHoldingsDefault");
+            DeliveryScanningTests.PumpUntil(() => view.DataRowCount > 0);
+            return Field<System.Windows.Forms.Control>(oclc, "gridControlHoldingsDefault").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+        }
+
+        /// <summary>The middle of a holding's cell in the holdings grid.</summary>
+        private static System.Drawing.Point HoldingMiddle(System.Windows.Forms.DataGridView grid, string symbol)
+        {
+            var cell = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().SelectMany(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>())
+                .Single(c => (c.Value as RalbeTec.Oclc.WorldCatSearching.Holding)?.Symbol == symbol);
+            var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            return new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2);
+        }
+
         [Fact]
         public void LendersPickedFromTheOclcHoldingsMakeTheWorkFormAtTheRequestWindowsDefaultSize()
         {
@@ -457,20 +480,10 @@ namespace RalbeTec.ILLiad.Client.Tests
             Scalar("UPDATE Transactions SET ESPNumber = '1001' WHERE TransactionNumber = @p0", number);
             var form = (FormRequest)FormUtility.OpenRequest(number, RequestFormType.Processing, ProcessType.Borrowing);
             var oclc = Field<FormOclc>(form, "formOclc");
-            var tabs = Field<DevExpress.XtraTabbedMdi.XtraTabbedMdiManager>(form, "xtraTabbedMdiManager");
-            tabs.SelectedPage = tabs.Pages[oclc];
-            Field<BarButtonItem>(oclc, "barButtonSearchOclcNumber").PerformClick();
-            DeliveryScanningTests.PumpUntil(() => Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
-            Field<BarButtonItem>(oclc, "barButtonHoldingsAll").PerformClick();
-            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(oclc, "gridViewHoldingsDefault");
-            DeliveryScanningTests.PumpUntil(() => view.DataRowCount > 0);
-            var grid = Field<System.Windows.Forms.Control>(oclc, "gridControlHoldingsDefault").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            var grid = ShowAllOclcHoldings(form);
             foreach (string symbol in new[] { "AAA", "BBB" })
             {
-                var cell = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().SelectMany(r => r.Cells.Cast<System.Windows.Forms.DataGridViewCell>())
-                    .Single(c => (c.Value as RalbeTec.Oclc.WorldCatSearching.Holding)?.Symbol == symbol);
-                var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-                System.Windows.Forms.Cursor.Position = grid.PointToScreen(new System.Drawing.Point(box.X + box.Width / 2, box.Y + box.Height / 2));
+                System.Windows.Forms.Cursor.Position = grid.PointToScreen(HoldingMiddle(grid, symbol));
                 Call(grid, "OnDoubleClick", EventArgs.Empty);
             }
             var button = Field<System.Windows.Forms.Control>(oclc, "buttonCreateWorkForm");
@@ -488,6 +501,36 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.False(Field<System.Windows.Forms.Control>(oclc, "buttonLendersDelete").Enabled);
             second.Close();
             Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void HoldingsToolTipShowsTheSuppliersFeesFromThePoliciesDirectory()
+        {
+            // The web platform stand-in reads BBB's supplier profile from the OCLC stand-in's Policies Directory.
+            int number = NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC");
+            Scalar("UPDATE Transactions SET ESPNumber = '1001' WHERE TransactionNumber = @p0", number);
+            var config = GlobalSettings.ILLiadWebPlatformConfig;
+            GlobalSettings.ILLiadWebPlatformConfig = new PetaData.UnitOfWork(Settings.CreateConnection()).WebPlatformConfigs.SingleOrDefault(1);
+            // A window of its own, whose OCLC tab loads with the web platform set; closed (hidden), not disposed, as the client
+            // keeps its request windows: disposed, the next request windows failed in Mono's WebBrowser.
+            var form = new FormRequest(number, RequestFormType.Processing);
+            try
+            {
+                form.Show();
+                var oclc = Field<FormOclc>(form, "formOclc");
+                var grid = ShowAllOclcHoldings(form);
+                var middle = HoldingMiddle(grid, "BBB");
+                Call(grid, "OnMouseMove", new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.None, 0, middle.X, middle.Y, 0));
+                var tip = Field<System.Windows.Forms.ToolTip>(Field<DevExpress.Utils.ToolTipController>(oclc, "holdingsToolTipController"), "tip");
+                // The lookup ends with a cleanup on the UI thread, so the messages are pumped until it has run.
+                DeliveryScanningTests.PumpUntil(() => Field<System.Collections.Generic.Dictionary<string, System.Threading.CancellationTokenSource>>(oclc, "_requestedSymbols").Count == 0);
+                Assert.Contains("Copy Fees: 10.00 - 20.00 USD", tip.GetToolTip(grid));
+            }
+            finally
+            {
+                form.Close();
+                GlobalSettings.ILLiadWebPlatformConfig = config;
+            }
         }
     }
 }
