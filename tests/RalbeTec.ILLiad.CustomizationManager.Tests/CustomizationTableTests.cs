@@ -16,6 +16,19 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             return Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
         }
 
+        /// <summary>The grid that shows the table.</summary>
+        private static DataGridView GridOf(CustomizationTableItem item)
+        {
+            return Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+        }
+
+        /// <summary>Closes the main window without saving and gives the next test every site again.</summary>
+        private static void Close(FormMain main)
+        {
+            Db.Answering(DialogResult.No, () => main.Close());
+            FormMain.AuthorizedNVTGC = "all";
+        }
+
         /// <summary>Types the text into the reason's cell of that column and ends the edit (as Return does); false where the grid refuses it.</summary>
         private static bool TypeInto(DataGridView grid, string reason, string column, string text)
         {
@@ -46,7 +59,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.Equal(2, (int)Db.Scalar("SELECT COUNT(*) FROM CustomFlags WHERE FlagName LIKE 'TestFlag%'"));
 
             // The user clicks TestFlagA's row indicator (the copy is focused), then Delete.
-            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+            DataGridView grid = GridOf(item);
             for (int i = 0; i < item.View.Count; i++)
             {
                 if ((string)item.View[i]["FlagName"] != "TestFlagA") continue;
@@ -61,8 +74,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             item.View.RowFilter = "";
             Db.Click(main, "Reset Filter");
             Assert.Equal("[NVTGC] = 'ILL'", item.View.RowFilter);
-            Db.Answering(DialogResult.No, () => main.Close());
-            FormMain.AuthorizedNVTGC = "all";
+            Close(main);
         }
 
         [Fact]
@@ -73,7 +85,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestMoved')");
             FormMain main = new FormMain();
             CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
-            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+            DataGridView grid = GridOf(item);
 
             TypeInto(grid, "TestMoved", "NVTGC", "BRANCH");
             Application.DoEvents();
@@ -81,8 +93,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Reason"].Value == "TestMoved");
             Db.Click(main, "Save");
             Assert.Equal("BRANCH", Db.Scalar("SELECT NVTGC FROM ReasonsForCancellation WHERE Reason = 'TestMoved'"));
-            Db.Answering(DialogResult.No, () => main.Close());
-            FormMain.AuthorizedNVTGC = "all";
+            Close(main);
         }
 
         [Fact]
@@ -94,7 +105,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestRefusedB')");
             FormMain main = new FormMain();
             CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
-            DataGridView grid = Db.Field<DevExpress.XtraGrid.Views.Grid.GridView>(item, "gridView").GridControl.Controls.OfType<DataGridView>().Single();
+            DataGridView grid = GridOf(item);
 
             Assert.True(TypeInto(grid, "TestRefusedA", "Reason", "TestRefusedA2"));
             Assert.False(TypeInto(grid, "TestRefusedB", "ID", "abc"));
@@ -102,8 +113,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM ReasonsForCancellation WHERE Reason = 'TestRefusedA2'"));
             Assert.Equal(item.View.Count, grid.Rows.Count);
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Reason"].Value == "TestRefusedA2");
-            Db.Answering(DialogResult.No, () => main.Close());
-            FormMain.AuthorizedNVTGC = "all";
+            Close(main);
         }
     }
 }

@@ -525,10 +525,10 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || HostsButton(b)) continue;
-                var btn = new Button { Text = b.Image == null ? b.DisplayText : "", Image = b.Image, Enabled = b.Enabled, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
-                btn.Width = b.ShownWidth(btn.Font);
+                var btn = new Button { Image = b.Image, Margin = Padding.Empty, Dock = DockStyle.Right, Tag = b };
                 btn.Click += (s, e) => PerformClick(b);
                 b.Changed = () => { btn.Enabled = b.Enabled; btn.Text = b.Image == null ? b.DisplayText : ""; btn.Width = b.ShownWidth(btn.Font); };
+                b.Changed();
                 buttonPanel.Controls.Add(btn);
             }
             buttonPanel.Visible = buttonPanel.Controls.Count > 0;
