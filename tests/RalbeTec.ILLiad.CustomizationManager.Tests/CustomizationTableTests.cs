@@ -16,6 +16,15 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             return Db.Field<CustomizationTableItem>(form, "_activeCustomizationItem");
         }
 
+        /// <summary>Puts the reasons prefix + A and prefix + B anew in the ILL view and opens their table.</summary>
+        private static CustomizationTableItem OpenTwoReasons(FormMain main, string prefix)
+        {
+            Db.Scalar("DELETE FROM ReasonsForCancellation WHERE Reason LIKE @p0", prefix + "%");
+            foreach (string reason in new[] { prefix + "A", prefix + "B" })
+                Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', @p0)", reason);
+            return OpenTable(main, "ReasonsForCancellation");
+        }
+
         /// <summary>The grid that shows the table.</summary>
         private static DataGridView GridOf(CustomizationTableItem item)
         {
@@ -36,6 +45,24 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             return grid.EndEdit();
+        }
+
+        [Fact]
+        public void AnEditAfterEscapeInAnotherRowsCellIsSavedInItsOwnRowAndTheEscapedRowKeepsItsValue()
+        {
+            // zz typed into one reason's cell and Escape pressed, then another reason's text changed in its cell; then Save.
+            FormMain main = new FormMain();
+            DataGridView grid = GridOf(OpenTwoReasons(main, "TestEscaped"));
+
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Reason"].Value == "TestEscapedA").Cells["Reason"];
+            Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = "zz";
+            Assert.True((bool)Db.Call(grid, "ProcessDialogKey", Keys.Escape));
+            Assert.True(TypeInto(grid, "TestEscapedB", "Reason", "TestEscapedB2"));
+            Db.Click(main, "Save");
+            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM ReasonsForCancellation WHERE Reason = 'TestEscapedA'"));
+            Assert.Equal(1, (int)Db.Scalar("SELECT COUNT(*) FROM ReasonsForCancellation WHERE Reason = 'TestEscapedB2'"));
+            Close(main);
         }
 
         [Fact]
@@ -100,11 +127,8 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
         public void ATableSavedWhileACellHoldsARefusedValueSavesTheOtherChangeAndShowsTheTable()
         {
             // One reason's text is changed in its cell; another's ID is typed as abc, which the grid refuses (its editor stays open); then Save.
-            Db.Scalar("DELETE FROM ReasonsForCancellation WHERE Reason LIKE 'TestRefused%'");
-            Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestRefusedA')");
-            Db.Scalar("INSERT INTO ReasonsForCancellation (NVTGC, Reason) VALUES ('ILL', 'TestRefusedB')");
             FormMain main = new FormMain();
-            CustomizationTableItem item = OpenTable(main, "ReasonsForCancellation");
+            CustomizationTableItem item = OpenTwoReasons(main, "TestRefused");
             DataGridView grid = GridOf(item);
 
             Assert.True(TypeInto(grid, "TestRefusedA", "Reason", "TestRefusedA2"));

@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new CellGrid
             {
                 Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, MultiSelect = false,
@@ -220,6 +220,46 @@ namespace DevExpress.XtraGrid
 
         void ISupportInitialize.BeginInit() { lockCount++; }
         void ISupportInitialize.EndInit() { EndUpdate(); }
+
+        /// <summary>The grid's cells take keys as .NET's do, where Mono's differ.</summary>
+        private sealed class CellGrid : DataGridView
+        {
+            /// <summary>Whether the key being processed may begin an edit.</summary>
+            private bool editKey = true;
+
+            /// <summary>
+            /// Escape ends the edit with CellEndEdit and gives the focus back to the grid, as .NET's does; Mono's cancels it
+            /// without CellEndEdit, which left the view's editor open on the escaped cell for the next edit to be saved into,
+            /// and the focus with the hidden cell editor.
+            /// </summary>
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+            {
+                if (e.KeyData != Keys.Escape || !IsCurrentCellInEditMode) return base.ProcessDataGridViewKey(e);
+                Point cell = CurrentCellAddress;
+                bool focused = ContainsFocus;
+                CancelEdit();
+                OnCellEndEdit(new DataGridViewCellEventArgs(cell.X, cell.Y));
+                if (focused) Focus();
+                return true;
+            }
+
+            /// <summary>
+            /// A key begins an edit as it is pressed without ctrl or alt, as in .NET; Mono's grid began one on ctrl+ or alt+ a letter
+            /// (a shortcut, such as ctrl+s) and on a letter's release (the s of ctrl+s released after ctrl).
+            /// </summary>
+            protected override bool ProcessKeyEventArgs(ref Message m)
+            {
+                editKey = (m.Msg == 0x100 || m.Msg == 0x102) && (ModifierKeys & (Keys.Control | Keys.Alt)) == 0;
+                try { return base.ProcessKeyEventArgs(ref m); }
+                finally { editKey = true; }
+            }
+
+            protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+            {
+                if (!editKey) e.Cancel = true;
+                else base.OnCellBeginEdit(e);
+            }
+        }
     }
 }
 
