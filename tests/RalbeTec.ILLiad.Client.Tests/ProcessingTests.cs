@@ -495,10 +495,13 @@ namespace RalbeTec.ILLiad.Client.Tests
             ((System.Windows.Forms.Button)hit).PerformClick();
             Assert.Equal("AAA,BBB", Field<System.Windows.Forms.Control>(oclc, "buttonEditWorkFormLenders").Text);
             form.Close();
-            // The next request opens in the same window: its emptied Selected Lenders leave Delete off.
+            // The next request opens in the same window: its emptied Selected Lenders leave Delete off, and with no record
+            // searched for it, Copy Info and Holdings are off.
             var second = FormUtility.OpenRequest(NewRequest("Borrowing", "Loan", "Awaiting Request Processing", "OCLC"), RequestFormType.Processing, ProcessType.Borrowing);
             Assert.Same(form, second);
             Assert.False(Field<System.Windows.Forms.Control>(oclc, "buttonLendersDelete").Enabled);
+            Assert.False(Field<BarItem>(oclc, "barButtonCopyInfo").Enabled);
+            Assert.False(Field<BarItem>(oclc, "barButtonDefaultHoldingsMenu").Enabled);
             second.Close();
             Assert.Empty(messages);
         }

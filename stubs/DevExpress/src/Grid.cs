@@ -1269,7 +1269,8 @@ namespace DevExpress.XtraGrid.Views.Base
             int newFocus = count == 0 ? GridControl.InvalidRowHandle : previousFocus < 0 ? 0 : Math.Min(previousFocus, count - 1);
             // A redraw that keeps the same row focused (a column or layout change) raises no FocusedRowChanged.
             bool sameRow = newFocus >= 0 && newFocus == previousFocus && ReferenceEquals(GetRow(newFocus), focusedRow);
-            focusedRowHandle = GridControl.InvalidRowHandle;
+            // A list emptied takes the focus from the row it had, which raises FocusedRowChanged (to no row) as in DevExpress.
+            focusedRowHandle = newFocus == GridControl.InvalidRowHandle ? previousFocus : GridControl.InvalidRowHandle;
             SetFocusedRow(newFocus, previousFocus, !sameRow);
             // With multiselect the newly focused row is selected as the data arrive, which raises SelectionChanged.
             if (!sameRow && OptionsSelection.MultiSelect) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
