@@ -276,6 +276,26 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void LenderWindowSavedByItsSaveButtonSavesTheFaxStillBeingTyped()
+        {
+            // A fax typed into its box, and the ribbon's Save clicked with the focus still in the box.
+            string symbol = Unique("F");
+            Lender lender = Lender.Create(symbol);
+            lender.LibraryName = "Library";
+            lender.Address1 = "1 Main St";
+            lender.Save();
+            using (var form = new FormLenderAddresses(symbol, lender.AddressNumber))
+            {
+                form.Show();
+                System.Windows.Forms.Control box = Field<DevExpress.XtraEditors.TextEdit>(form, "textEditFaxNumber").Controls[0];
+                box.Focus();
+                box.Text = "555-0100";
+                Assert.Empty(OutsideServicesTests.Answer(System.Windows.Forms.DialogResult.OK, () => Field<BarButtonItem>(form, "barButtonItemSave").PerformClick()));
+            }
+            Assert.Equal("555-0100", Scalar("SELECT Fax FROM LenderAddresses WHERE LenderString = @p0 AND AddressNumber = @p1", symbol, lender.AddressNumber));
+        }
+
+        [Fact]
         public void LenderSelectionListsTheNotesOfTheShownAddress()
         {
             string symbol = Unique("T");

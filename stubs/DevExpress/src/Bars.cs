@@ -81,7 +81,9 @@ namespace DevExpress.XtraBars
 
         protected internal virtual void OnClick(BarItemLink link)
         {
-            if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            if (!Enabled) return;
+            BaseEdit.WriteFocusedValue();
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
         }
 
         internal virtual ToolStripItem CreateToolStripItem() { return new ToolStripButton(); }

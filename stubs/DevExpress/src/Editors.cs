@@ -379,6 +379,19 @@ namespace DevExpress.XtraEditors
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); properties.RaiseEnter(this); }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); properties.RaiseLeave(this); }
 
+        /// <summary>
+        /// Writes a value typed into the focused editor since its binding set it to the data source, as .NET's EndEdit takes
+        /// it from the bound controls before a save; Mono's takes none, and a bar item (a save, a send) takes no focus.
+        /// </summary>
+        internal static void WriteFocusedValue()
+        {
+            Control focused = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
+            while (focused != null && !focused.Focused) focused = focused.Controls.Cast<Control>().FirstOrDefault(c => c.ContainsFocus);
+            while (focused != null && !(focused is BaseEdit)) focused = focused.Parent;
+            Binding binding = focused?.DataBindings["EditValue"];
+            if (binding != null && ((BaseEdit)focused).changedSinceBinding && binding.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation) binding.WriteValue();
+        }
+
         /// <summary>Runs the Validating / Validated events; false when a handler cancelled.</summary>
         public bool DoValidate()
         {
