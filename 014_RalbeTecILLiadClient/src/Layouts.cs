@@ -163,7 +163,8 @@ namespace RalbeTec.ILLiad.Client
         }
 
         /// <summary>
-        /// Lets the provider mark the editors of the layout control whose values the user changed.
+        /// Lets the provider mark the editors of the layout control whose values the user changed;
+        /// an editor the designer already excluded (SetProviderEnabled false) stays excluded.
         /// </summary>
         public static void AddModifiedFieldHandling(Control layoutControl, ModifiedFieldExtenderProvider provider)
         {
@@ -171,7 +172,8 @@ namespace RalbeTec.ILLiad.Client
             {
                 if (control is BaseEdit)
                 {
-                    provider.SetProviderEnabled(control, true);
+                    // Registers the editor, enabled, unless it is registered already.
+                    provider.GetProviderEnabled(control);
                 }
                 else if (control.HasChildren)
                 {

@@ -216,8 +216,11 @@ namespace RalbeTec.ILLiad.Client.Tests
                 object detail = Field<object>(form, "formDetail");
                 Assert.Equal(number.ToString(), Field<Control>(detail, "textBoxTransactionNumber").Text);
                 Assert.Equal("Old Title", Field<Control>(detail, "textBoxLoanTitle").Text);
-                // Closed unedited: no "Save Changes?" (Dispose checks), and its empty Yes/No columns stay empty.
-                form.Close();
+                Assert.StartsWith(number + " - Borrowing Request", form.Text);
+                // The status OCLC answers for a request sent through it comes after the load, and is no edit.
+                ((FormRequestDetail)detail).OclcStatus = "SUBMITTING";
+                // Closed unedited: no "Save Changes?", and its empty Yes/No columns stay empty.
+                Assert.Empty(OutsideServicesTests.Answer(DialogResult.No, () => form.Close()));
             }
             Assert.Null(new Transaction(number).AcceptNonEnglishString);
         }

@@ -283,9 +283,18 @@ namespace DevExpress.XtraBars.Ribbon
 
         public string ApplicationButtonKeyTip { get; set; }
 
-        public string ApplicationCaption { get; set; }
+        private string applicationCaption, applicationDocumentCaption;
 
-        public string ApplicationDocumentCaption { get; set; }
+        public string ApplicationCaption { get { return applicationCaption; } set { applicationCaption = value; ShowCaption(); } }
+
+        public string ApplicationDocumentCaption { get { return applicationDocumentCaption; } set { applicationDocumentCaption = value; ShowCaption(); } }
+
+        /// <summary>A ribbon form's title is its ribbon's "document caption - application caption", where they are set.</summary>
+        private void ShowCaption()
+        {
+            string caption = string.Join(" - ", new[] { applicationDocumentCaption, applicationCaption }.Where(c => !string.IsNullOrEmpty(c)));
+            if (caption.Length > 0 && FindForm() is RibbonForm form && form.Ribbon == this) form.Text = caption;
+        }
 
         public bool ShowToolbarCustomizeItem { get; set; } = true;
 
