@@ -141,9 +141,13 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
 
                 try
                 {
-                    // Invalid entries are dropped without an exception, so a key with no valid
-                    // address can leave To empty.
+                    // Invalid entries are dropped without an exception; a key with no valid
+                    // address leaves To empty and is rejected.
                     email.EMailTo = HandleMultipleEmailAddress(noaccaddys);
+                    if (string.IsNullOrWhiteSpace(email.EMailTo))
+                    {
+                        throw new InvalidOperationException("Email does not have a valid ToAddress.");
+                    }
                 }
                 catch (Exception)
                 {
