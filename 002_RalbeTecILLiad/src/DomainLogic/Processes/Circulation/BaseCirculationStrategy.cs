@@ -96,6 +96,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Circulation
                 {
                     log.Error(ex);
                 }
+                throw;
             }
         }
     }

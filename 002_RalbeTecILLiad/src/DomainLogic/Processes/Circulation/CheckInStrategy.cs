@@ -38,8 +38,8 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Circulation
         {
             try
             {
-                // The base class catches and logs its own routing errors, so the ESP return and
-                // the overdue check still run after a failed route.
+                // The base class logs and rethrows its routing errors, so the ESP return and the
+                // overdue check run only after a complete route.
                 base.Process(request, receivedEntry);
 
                 var espService = new ESPService(_unitOfWork);
