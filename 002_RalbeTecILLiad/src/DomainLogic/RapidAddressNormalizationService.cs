@@ -20,7 +20,7 @@ namespace RalbeTec.ILLiad.DomainLogic
             // First trims each line and removes lines holding only a slash, then turns each
             // newline run into one slash. For example, " 1 Main St \n\n Town " becomes "1 Main
             // St/Town". Trimming also removes \r.
-            string newAddress = Regex.Replace( Regex.Replace( inputAddress, @"^\s+|\s+$|^\s*/\s*$", "", RegexOptions.Multiline | RegexOptions.Singleline), @"\n+", "/");
+            string newAddress = Regex.Replace( Regex.Replace( inputAddress, @"\A\s+|\s+\z|^[^\S\n]+|[^\S\n]+$|^[^\S\n]*/[^\S\n]*$", "", RegexOptions.Multiline | RegexOptions.Singleline), @"\n+", "/");
             log.DebugFormat("Normalized address result: {0}", newAddress);
             return newAddress;
         }
