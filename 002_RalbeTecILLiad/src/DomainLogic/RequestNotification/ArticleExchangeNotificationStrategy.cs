@@ -20,10 +20,11 @@ namespace RalbeTec.ILLiad.DomainLogic.RequestNotification
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private NotificationTemplateService _templateService;
         /// <summary>
-        /// The template is cached on the first send and reused for later transactions, even those
-        /// from other parent sites; its ToAddress is overwritten on every send.
+        /// The template is cached on the first send and reused for later transactions from the
+        /// same parent site; its ToAddress is overwritten on every send.
         /// </summary>
         private NotificationTemplate _template;
+        private string _templateSite;
 
         private string _staffUsername = "System";
         public string StaffUsername
@@ -193,9 +194,10 @@ namespace RalbeTec.ILLiad.DomainLogic.RequestNotification
             }
 
             var templateName = "Article Exchange Lending Notification";
-            if (_template == null)
+            if (_template == null || !string.Equals(_templateSite, transactionParentSite))
             {
                 _template = _templateService.RetrieveNotificationTemplate(templateName, transactionParentSite, true);
+                _templateSite = transactionParentSite;
                 if (_template == null)
                 {
                     throw new InvalidOperationException(string.Format("{0} Template was not found for {1}", templateName, transactionParentSite));
