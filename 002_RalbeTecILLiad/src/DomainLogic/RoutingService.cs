@@ -299,8 +299,8 @@ namespace RalbeTec.ILLiad.DomainLogic
                 CleanUpdateTimesCache(serverTime);
                 //If there's no record in the cache, use the server time.
                 dictionaryTime = serverTime;
-                // A first call never stores a time, so the cache only grows once a second stamp is
-                // requested while an earlier one is still later than server time.
+                // A first call stores the server time, so a later stamp requested while that one is
+                // not yet earlier than server time is pushed forward.
                 if (_itemStatusUpdateTimes.ContainsKey(transaction.TransactionNumber))
                 {
                     DateTime existingTime = _itemStatusUpdateTimes[transaction.TransactionNumber];
@@ -310,6 +310,10 @@ namespace RalbeTec.ILLiad.DomainLogic
                     //two calls to Route from within the same load balancer instance, because unlike in some other
                     //responses in ILLiad we aren't going make two sequential requests to the database but rather
                     //just call to route repeatedly in a loop.
+                    _itemStatusUpdateTimes[transaction.TransactionNumber] = dictionaryTime;
+                }
+                else
+                {
                     _itemStatusUpdateTimes[transaction.TransactionNumber] = dictionaryTime;
                 }
             }
