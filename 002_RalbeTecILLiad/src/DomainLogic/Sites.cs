@@ -23,6 +23,7 @@ namespace RalbeTec.ILLiad.DomainLogic
         private Dictionary<string, string> _map;
         private static Dictionary<string, string> _cachedMap = null;
         private static Dictionary<string, string> _cachedDescriptions = null;
+        private static readonly object _cacheLock = new object();
 
         private IUnitOfWork _unitOfWork;
 
@@ -87,13 +88,16 @@ namespace RalbeTec.ILLiad.DomainLogic
         /// </summary>
         private void RefreshFromCache()
         {
-            _parents = new List<string>();
-            _parents.AddRange(_cachedParents);
-
-            _map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (var kvp in _cachedMap)
+            lock (_cacheLock)
             {
-                _map.Add(kvp.Key, kvp.Value);
+                _parents = new List<string>();
+                _parents.AddRange(_cachedParents);
+
+                _map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (var kvp in _cachedMap)
+                {
+                    _map.Add(kvp.Key, kvp.Value);
+                }
             }
         }
 
@@ -103,34 +107,37 @@ namespace RalbeTec.ILLiad.DomainLogic
         /// </summary>
         private static void RefreshCache(IUnitOfWork unitOfWork)
         {
-            log.Debug("Building map of parent/child site codes");
-            _cachedParents = new List<string>();
-            _cachedMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            _cachedDescriptions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-
-            //Get the parent sites from the site URL customization keys.
-            // NOTE: This has historically (at least in ILLiad.net) performed a group/uri -> customization keys lookup per call.
-            // I've refactored this so it's only done once, as it does not change after initialization and will not have a detrimental
-            // effect if it's called more than once. This both reduces chatter to the DB (and the cache) and the amount of code we need to
-            // run for this pattern.
-            var siteCodes = unitOfWork.DeliveryLocations.GetSiteCodes();
-            // Every site code is registered, with its deliveries, before any child mapping is
-            // finalized. This lets a site code that also appears as a delivery keep itself as
-            // parent.
-            foreach (string site in siteCodes)
+            lock (_cacheLock)
             {
-                AddSiteCode(unitOfWork, site);
-            }
+                log.Debug("Building map of parent/child site codes");
+                _cachedParents = new List<string>();
+                _cachedMap = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                _cachedDescriptions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
-            //Go back through to get deliveries, now that all sites are available.
-            var deliveryLocations = unitOfWork.DeliveryLocations.GetAll();
-            foreach (var deliveryLocation in deliveryLocations)
-            {
-                // Only the first description per symbol is kept; blank symbols are skipped and a
-                // null value is stored as an empty string.
-                if (!string.IsNullOrWhiteSpace(deliveryLocation.Symbol) && !_cachedDescriptions.ContainsKey(deliveryLocation.Symbol))
+                //Get the parent sites from the site URL customization keys.
+                // NOTE: This has historically (at least in ILLiad.net) performed a group/uri -> customization keys lookup per call.
+                // I've refactored this so it's only done once, as it does not change after initialization and will not have a detrimental
+                // effect if it's called more than once. This both reduces chatter to the DB (and the cache) and the amount of code we need to
+                // run for this pattern.
+                var siteCodes = unitOfWork.DeliveryLocations.GetSiteCodes();
+                // Every site code is registered, with its deliveries, before any child mapping is
+                // finalized. This lets a site code that also appears as a delivery keep itself as
+                // parent.
+                foreach (string site in siteCodes)
                 {
-                    _cachedDescriptions.Add(deliveryLocation.Symbol, deliveryLocation.Value ?? string.Empty);
+                    AddSiteCode(unitOfWork, site);
+                }
+
+                //Go back through to get deliveries, now that all sites are available.
+                var deliveryLocations = unitOfWork.DeliveryLocations.GetAll();
+                foreach (var deliveryLocation in deliveryLocations)
+                {
+                    // Only the first description per symbol is kept; blank symbols are skipped and a
+                    // null value is stored as an empty string.
+                    if (!string.IsNullOrWhiteSpace(deliveryLocation.Symbol) && !_cachedDescriptions.ContainsKey(deliveryLocation.Symbol))
+                    {
+                        _cachedDescriptions.Add(deliveryLocation.Symbol, deliveryLocation.Value ?? string.Empty);
+                    }
                 }
             }
         }
@@ -267,16 +274,19 @@ namespace RalbeTec.ILLiad.DomainLogic
         {
             // Descriptions are loaded once and never refreshed here; a later Refresh through a
             // Sites instance rebuilds them.
-            if (_cachedDescriptions == null)
+            lock (_cacheLock)
             {
-                RefreshCache(unitOfWork);
-            }
+                if (_cachedDescriptions == null)
+                {
+                    RefreshCache(unitOfWork);
+                }
 
-            if (_cachedDescriptions.ContainsKey(symbol))
-            {
-                return _cachedDescriptions[symbol];
+                if (_cachedDescriptions.ContainsKey(symbol))
+                {
+                    return _cachedDescriptions[symbol];
+                }
+                return string.Empty;
             }
-            return string.Empty;
         }
 
         /// <summary>
@@ -302,22 +312,25 @@ namespace RalbeTec.ILLiad.DomainLogic
         /// <returns></returns>
         public static bool ParentSiteExists(IUnitOfWork unitOfWork, string siteName)
         {
-            if (_cachedParents == null)
+            lock (_cacheLock)
             {
-                RefreshCache(unitOfWork);
-            }
-
-            // Checks map values, not _cachedParents, so a name matches only if some code maps to
-            // it as parent.
-            foreach (var parent in _cachedMap.Values)
-            {
-                if (siteName.Equals(parent, StringComparison.OrdinalIgnoreCase))
+                if (_cachedParents == null)
                 {
-                    return true;
+                    RefreshCache(unitOfWork);
                 }
-            }
 
-            return false;
+                // Checks map values, not _cachedParents, so a name matches only if some code maps to
+                // it as parent.
+                foreach (var parent in _cachedMap.Values)
+                {
+                    if (siteName.Equals(parent, StringComparison.OrdinalIgnoreCase))
+                    {
+                        return true;
+                    }
+                }
+
+                return false;
+            }
         }
     }
 }
