@@ -140,8 +140,8 @@ namespace RalbeTec.ILLiad.DomainLogic
 
             //Initialize the Transaction and add it, retrying in the event of a failure.
             int attempt;
-            // Any exception retries, up to 10 attempts. With an external dataTransaction, a partly
-            // failed attempt is not rolled back here.
+            // Any exception retries, up to 10 attempts. With an external dataTransaction, the
+            // exception is rethrown so the caller can roll back.
             for (attempt = 0; attempt < TransactionCreateRetryAttempts; attempt++)
             {
                 transaction.TransactionNumber = _unitOfWork.Transactions.GetNextAvailableTransactionNumber();
@@ -172,6 +172,10 @@ namespace RalbeTec.ILLiad.DomainLogic
                     if (log.IsDebugEnabled)
                     {
                         log.Error(ex);
+                    }
+                    if (dataTransaction != null)
+                    {
+                        throw;
                     }
                     continue;
                 }
@@ -209,7 +213,7 @@ namespace RalbeTec.ILLiad.DomainLogic
             log.InfoFormat("Successfully created transaction {0}", transaction.TransactionNumber);
 
             // Strategy handling runs inside the same database transaction as the insert, so its
-            // failure also triggers a retry.
+            // failure is handled like an insert failure.
             _strategy.PostCreationHandling(_unitOfWork, transaction);
         }
 
