@@ -78,7 +78,13 @@ namespace RalbeTec.ILLiad.PetaData
 
             // Flags whose site is SYSTEM are included for every site. Both comparisons ignore
             // case.
-            IEnumerable<CustomFlag> flags = _cache.Where(flag => flag.NVTGC.Equals(nvtgc, System.StringComparison.OrdinalIgnoreCase)
+            IList<CustomFlag> cache = _cache;
+            List<CustomFlag> snapshot;
+            lock (cache)
+            {
+                snapshot = cache.ToList();
+            }
+            IEnumerable<CustomFlag> flags = snapshot.Where(flag => flag.NVTGC.Equals(nvtgc, System.StringComparison.OrdinalIgnoreCase)
                                                  || flag.NVTGC.Equals("SYSTEM", System.StringComparison.OrdinalIgnoreCase));
 
             // System flags are excluded by their IsSystem value, not by their site code.
@@ -87,7 +93,7 @@ namespace RalbeTec.ILLiad.PetaData
                 flags = flags.Where(flag => flag.IsSystem == false);
             }
            
-            // The result is a lazy filter over the shared cache list, so it is evaluated only when
+            // The result is a lazy filter over a copy of the cache list, so it is evaluated only when
             // enumerated.
             return flags;
         }
