@@ -36,8 +36,8 @@ namespace RalbeTec.ILLiad.PetaData
         public override void Update(ExternalFieldMapping mapping)
         {
             _database.Update<ExternalFieldMapping>(
-                "WHERE SystemID = @0 AND ExternalType = @1 AND ExternalField = @2",
-                mapping.SystemId, mapping.ExternalType, mapping.ExternalField);
+                "SET Name = @3, Value = @4 WHERE SystemID = @0 AND ExternalType = @1 AND ExternalField = @2",
+                mapping.SystemId, mapping.ExternalType, mapping.ExternalField, mapping.Name, mapping.Value);
         }
 
 
