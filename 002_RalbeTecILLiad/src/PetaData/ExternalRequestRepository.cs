@@ -26,10 +26,10 @@ namespace RalbeTec.ILLiad.PetaData
 
         public ExternalRequest GetByExternalId(string externalId, int webPlatformConfigId)
         {
-            // Single throws if more than one record matches. The ORDER BY has no effect on which
-            // record is returned.
+            // If more than one record matches, the first one in the ORDER BY order is
+            // returned.
             var records = _database.Fetch<ExternalRequest>("WHERE ExternalId = @0 AND WebPlatformConfigID = @1 ORDER BY TransactionNumber ASC, ID DESC", externalId, webPlatformConfigId);
-            return records.Count == 0 ? null : records.Single();
+            return records.Count == 0 ? null : records.First();
         }
 
         public IList<ExternalRequest> GetByState(ExternalRequestState state)
