@@ -281,8 +281,8 @@ namespace RalbeTec.ILLiad.PetaData
         /// <returns></returns>
         public IEnumerable<LenderAddress> FindValidCloningAddresses(LenderAddress address, IList<string> childSites, string additionalSearch)
         {
-            // A null address returns candidates from every lender address; otherwise only the
-            // source address itself is left out.
+            // A null address excludes no lender address; otherwise only the source address
+            // itself is left out.
             var petaSql = Sql.Builder.Select("LenderAddresses.*");
 
             petaSql.From("LenderAddresses");
@@ -290,6 +290,11 @@ namespace RalbeTec.ILLiad.PetaData
             if (address != null)
             {
                 petaSql.Where("(not (LenderAddresses.LenderString = @0 AND LenderAddresses.AddressNumber = @1))", address.LenderString, address.AddressNumber);
+            }
+
+            if (!IsSharedAddresses() && childSites != null && childSites.Count > 0)
+            {
+                petaSql.Where("LenderAddresses.NVTGC IN (@0)", childSites);
             }
 
             if (!string.IsNullOrEmpty(additionalSearch))
@@ -355,9 +360,9 @@ namespace RalbeTec.ILLiad.PetaData
                 // surrounding whitespace.
                 var sql = new Sql($"UPDATE {tableName} SET [OdysseyIP] = @0 WHERE LenderString = @1", odysseyAddress?.Trim(), symbol);
 
-                // The site filter is added only in shared mode; otherwise every address row for
+                // The site filter is added only outside shared mode; otherwise every address row for
                 // the symbol is updated.
-                if (IsSharedAddresses())
+                if ( ! IsSharedAddresses())
                 {
                     sql.Append("AND NVTGC = @0", nvtgc);
                 }
