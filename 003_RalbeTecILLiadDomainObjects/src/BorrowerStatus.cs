@@ -7,7 +7,7 @@ namespace RalbeTec.ILLiad.DomainObjects
     /// value.
     /// </summary>
     [TableName("BorrowerStatus")]
-    [PrimaryKey("Borrower,NVTGC")]
+    [PrimaryKey("Borrower,NVTGC", AutoIncrement = false)]
     public class BorrowerStatus
     {
         public string Borrower { get; set; }
