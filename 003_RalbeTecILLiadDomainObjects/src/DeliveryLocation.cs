@@ -6,7 +6,7 @@ namespace RalbeTec.ILLiad.DomainObjects
     /// Represents the DeliveryLocations table in the ILLiad database.
     /// </summary>
     [TableName("DeliveryLocations")]
-    [PrimaryKey("Symbol")]
+    [PrimaryKey("Symbol", AutoIncrement = false)]
     public class DeliveryLocation
     {
         /// <summary>
