@@ -39,9 +39,10 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions
             // ToDictionary throws if two members share the same stored string.
             var dict = values.ToDictionary(k => k.Key, v => v.Value);
             
-            // Writes the dictionary back into the context property, so that property must accept
+            // Writes the dictionary back into the context property only when that property accepts
             // this dictionary type.
-            context.PropertyDescriptor.SetValue(context.Instance, dict);
+            if (field.IsInstanceOfType(dict))
+                context.PropertyDescriptor.SetValue(context.Instance, dict);
             
             return new StandardValuesCollection(dict.Keys);
         }
@@ -103,11 +104,13 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Extensions
         {
             var enumType = EnumType;
 
-            // GetField returns null for combined flags such as "A, B", and the attribute lookup on
-            // the next line would then throw.
+            // GetField returns null for combined flags such as "A, B", so no attribute is looked up
+            // for them.
             var enumVal = enumType.GetField(value.ToString());
 
-            var stringValueAttributes = enumVal.GetCustomAttributes(typeof (EnumValueStringAttribute), false);
+            var stringValueAttributes = enumVal != null
+                ? enumVal.GetCustomAttributes(typeof (EnumValueStringAttribute), false)
+                : new object[0];
 
             if (stringValueAttributes.Length > 0)
             {
