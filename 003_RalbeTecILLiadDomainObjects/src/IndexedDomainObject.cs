@@ -44,20 +44,20 @@ namespace RalbeTec.ILLiad.DomainObjects
             //
             //That's them so we can store it statically to speed up subsequent creations
             Dictionary<string, FieldCacheEntry> globalCacheEntry = null;
-            // Lock-free first read. The lock below is taken only when this type has no entry yet.
-            if (!globalCache.TryGetValue(GetType(), out globalCacheEntry))
+            // The first read is also taken under the lock, since other threads may write the cache.
+            lock (_globalCacheLock)
             {
-                //obtain lock if none was found
-                lock (_globalCacheLock)
+                //obtain lock before reading
+                if (!globalCache.TryGetValue(GetType(), out globalCacheEntry))
                 {
                     //double check and see if the type is missing or if another thread updated the type while we were waiting
                     //on the lock
                     if (!globalCache.TryGetValue(GetType(), out globalCacheEntry))
                     {
-                        // The first instance of a type registers its own, still empty, dictionary
-                        // as the shared entry. Later lookups on this instance then fill the shared
-                        // cache directly.
-                        globalCache.Add(GetType(), _propertyCache);
+                        // The first instance of a type registers a copy of its own, still empty,
+                        // dictionary as the shared entry. Later lookups on this instance fill only
+                        // its own cache.
+                        globalCache.Add(GetType(), new Dictionary<string, FieldCacheEntry>(_propertyCache, StringComparer.OrdinalIgnoreCase));
                     }
                 }
             }
@@ -285,7 +285,7 @@ namespace RalbeTec.ILLiad.DomainObjects
                     }
                     else
                     {
-                        //add the 'ignore' property for the niche cases where 2 or more
+                        //skip the 'ignore' property for the niche cases where 2 or more
                         //properties might be bound to the same name or if we intentionally
                         //want to assign a field to NULL
                         //
@@ -294,7 +294,7 @@ namespace RalbeTec.ILLiad.DomainObjects
                         //make sure we can't get them
 
 
-                        if(!_propertyCache.ContainsKey(name))
+                        if(!ignore && !_propertyCache.ContainsKey(name))
                         {
                             try
                             {
@@ -310,7 +310,7 @@ namespace RalbeTec.ILLiad.DomainObjects
                             }
                         }
                         //precautionary, same as above
-                        if (!_propertyCache.ContainsKey(originalName))
+                        if (!ignore && !_propertyCache.ContainsKey(originalName))
                         {
                             try
                             {
@@ -362,10 +362,10 @@ namespace RalbeTec.ILLiad.DomainObjects
                 lock (_globalCacheLock)
                 {
                     log.Debug("Updating global cache");
-                    // Republishes this instance's dictionary as the shared one. Another instance
+                    // Publishes a copy of this instance's dictionary as the shared one. Another instance
                     // may still be iterating the old dictionary, so the shared entry is swapped
                     // rather than mutated.
-                    globalCache[GetType()] = _propertyCache;
+                    globalCache[GetType()] = new Dictionary<string, FieldCacheEntry>(_propertyCache, StringComparer.OrdinalIgnoreCase);
                 }
             }
             catch (Exception ex)
