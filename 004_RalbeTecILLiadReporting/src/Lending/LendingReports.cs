@@ -784,7 +784,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
 
             //The first query gets all cancelled requests broken up by ReasonForCancellation,
             //the second one gets the count of finished requests.
-            selectQuery.AppendLine(" SELECT DISTINCT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
+            selectQuery.AppendLine(" SELECT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
             selectQuery.AppendLine(" FROM Transactions t, Users u");
             if (request.Groups.Count > 0)
             {
