@@ -19,10 +19,10 @@ namespace RalbeTec.Marc21 {
         private string idField;
         
         /// <summary>
-        /// Each entry is written as one record element without a namespace; a null array writes
+        /// Each entry is written as one record element in the MARC slim namespace; a null array writes
         /// none.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("record", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        [System.Xml.Serialization.XmlElementAttribute("record", Form=System.Xml.Schema.XmlSchemaForm.Qualified)]
         public Record[] record {
             get {
                 return this.recordField;
