@@ -20,12 +20,12 @@ namespace RalbeTec.Marc21
             // these exact lowercase letters goes to the default branch.
             switch (leader.TypeOfRecord)
             {
-                // Language material is the only type split further: bibliographic level "b" or "s"
-                // gives a continuing resource, and any other level, including an empty one, gives
-                // a book.
+                // Language material is the only type split further: bibliographic level "b", "i" or
+                // "s" gives a continuing resource, and any other level, including an empty one,
+                // gives a book.
                 case "a":
                                         // Language material general
-                    if ((leader.BibliographicLevel == "b") || (leader.BibliographicLevel == "s"))
+                    if ((leader.BibliographicLevel == "b") || (leader.BibliographicLevel == "i") || (leader.BibliographicLevel == "s"))
                     {
                         // This check must stay inside the "a" case; a manuscript ("t") always
                         // becomes a book, whatever its bibliographic level.
@@ -46,6 +46,8 @@ namespace RalbeTec.Marc21
                 case "p":           // Mixed material
                     return new Materials.MixedMaterial(controlField.Value);
                 case "c":           // Notated music
+                    return new Materials.Music(controlField.Value);
+                case "d":           // Manuscript notated music
                     return new Materials.Music(controlField.Value);
                 case "i":           // Nonmusical sound recording
                     return new Materials.Music(controlField.Value);
