@@ -37,9 +37,9 @@ namespace RalbeTec.Marc21.Materials
         {
             get
             {
-                // The switch compares the whole four-character string returned by Relief against
+                // The switch compares the first character of the string returned by Relief against
                 // each case label.
-                switch (Relief)
+                switch (Relief.Substring(0, 1))
                 {
                     case "#":
                         return "No relief shown";
@@ -520,9 +520,9 @@ namespace RalbeTec.Marc21.Materials
         {
             get
             {
-                // The switch compares the whole two-character string returned by
+                // The switch compares the first character of the string returned by
                 // SpecialFormatCharacteristics against each case label.
-                switch (SpecialFormatCharacteristics)
+                switch (SpecialFormatCharacteristics.Substring(0, 1))
                 {
                     case "#":
                         return "No specified special format characteristics";
