@@ -227,10 +227,9 @@ namespace RalbeTec.Marc21.Materials
         {
             get
             {
-                // Each case label holds a single character, so only an exact match on the whole
-                // string returned by AccompanyingMatter produces text. Any other value gives an
-                // empty string.
-                switch (AccompanyingMatter)
+                // Each case label holds a single character, so the first character of the string
+                // returned by AccompanyingMatter is matched. Any other value gives an empty string.
+                switch (AccompanyingMatter.Substring(0, 1))
                 {
                     case "#": return "No accompanying matter";
                     case "a": return "Discography";
@@ -263,10 +262,10 @@ namespace RalbeTec.Marc21.Materials
         {
             get
             {
-                // The comparison is against the whole string returned by
+                // The comparison is against the first character of the string returned by
                 // LiteraryTextForSoundRecordings. A value with no matching case label gives an
                 // empty string.
-                switch (LiteraryTextForSoundRecordings)
+                switch (LiteraryTextForSoundRecordings.Substring(0, 1))
                 {
                     case "#": return "Item is a musical sound recording";
                     case "a": return "Autobiography";
