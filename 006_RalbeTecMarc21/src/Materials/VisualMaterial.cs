@@ -110,10 +110,10 @@ namespace RalbeTec.Marc21.Materials
         {
             get
             {
-                // Each case label holds a single character, so only an exact match on the whole
-                // string returned by AccompanyingMatter produces text. Any other value gives an
+                // Each case label holds a single character, so the first of the left-justified
+                // codes returned by AccompanyingMatter is decoded. Any other value gives an
                 // empty string.
-                switch (AccompanyingMatter)
+                switch (AccompanyingMatter.Substring(0, 1))
                 {
                     case "#": return "No accompanying matter";
                     case "0": return "No [OBSOLETE]";
