@@ -44,21 +44,21 @@ namespace RalbeTec.Oclc.ArticleExchange.Actions
         public override HttpRequestMessage CreateRequestMessage(Uri baseUrl)
         {
             var requestValue = new StringBuilder();
-            requestValue.AppendFormat("autho={0}&password={1}", _oclcAuthorization, _oclcPassword);
+            requestValue.AppendFormat("autho={0}&password={1}", Uri.EscapeDataString(_oclcAuthorization ?? string.Empty), Uri.EscapeDataString(_oclcPassword ?? string.Empty));
 
             // Each id is optional; an empty or null value omits its parameter entirely rather than
             // sending an empty one.
             if (!string.IsNullOrEmpty(_transactionNumber))
             {
-                requestValue.AppendFormat("&illiadRequestId={0}", _transactionNumber);
+                requestValue.AppendFormat("&illiadRequestId={0}", Uri.EscapeDataString(_transactionNumber));
             }
             if (!string.IsNullOrEmpty(_oclcRequest))
             {
-                requestValue.AppendFormat("&oclcRequestId={0}", _oclcRequest);
+                requestValue.AppendFormat("&oclcRequestId={0}", Uri.EscapeDataString(_oclcRequest));
             }
 
             // Credentials and request ids travel in the query string, not the multipart body;
-            // values are inserted as given, with no URL encoding.
+            // values are URL encoded before they are inserted.
             return new HttpRequestMessage(HttpMethod.Post, baseUrl.Append(string.Format("?{0}", requestValue)));
         }
 
