@@ -132,7 +132,9 @@ namespace RalbeTec.Oclc.ResourceSharing {
             object[] results = this.Invoke("messageFile", new object[] {
                         category,
                         content});
-            this.messageFileResultValue = ((MessageFileResult)(results[1]));
+            if ((results.Length > 1)) {
+                this.messageFileResultValue = ((MessageFileResult)(results[1]));
+            }
             return ((MessageFileResults)(results[0]));
         }
         
@@ -146,7 +148,9 @@ namespace RalbeTec.Oclc.ResourceSharing {
         /// <remarks/>
         public MessageFileResults EndmessageFile(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
-            this.messageFileResultValue = ((MessageFileResult)(results[1]));
+            if ((results.Length > 1)) {
+                this.messageFileResultValue = ((MessageFileResult)(results[1]));
+            }
             return ((MessageFileResults)(results[0]));
         }
         
