@@ -57,7 +57,7 @@ namespace RalbeTec.Oclc.ServiceClient {
         public OclcServiceClient(Uri baseUri, ISecurityHeaderProvider securityHeaderProvider = null, params DelegatingHandler[] handlers) {
             this.SecurityHeaderProvider = securityHeaderProvider;
             this._baseUrl = baseUri;
-            this._client = new HttpClient();
+            this._client = HttpClientFactory.Create(handlers);
         }
 
         #endregion
@@ -190,7 +190,7 @@ namespace RalbeTec.Oclc.ServiceClient {
                 string detail = string.Empty;
 
                 //Special handling for JSON type responses
-                if (webResponse.Content.Headers.ContentType.MediaType.Equals(JsonMediaType, StringComparison.OrdinalIgnoreCase)) {
+                if (webResponse.Content.Headers.ContentType != null && webResponse.Content.Headers.ContentType.MediaType != null && webResponse.Content.Headers.ContentType.MediaType.Equals(JsonMediaType, StringComparison.OrdinalIgnoreCase)) {
                     JObject error = JObject.Parse(message);
                     // The code sits in a nested "value" property; missing tokens leave these
                     // values null, which later print as empty text.
