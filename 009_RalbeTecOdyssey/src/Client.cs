@@ -27,6 +27,8 @@ namespace RalbeTec.Odyssey
 
         AsyncOperation currentAsyncOperation;
 
+        readonly object workerLock = new object();
+
         /// <summary>
         /// Seconds. NetStream converts it to milliseconds when the stream is fetched.
         /// </summary>
@@ -100,8 +102,8 @@ namespace RalbeTec.Odyssey
         {
             // Clearing the operation is the only cancellation signal. A worker that has not yet
             // begun skips its transfer; one already transferring runs to the end, and its
-            // completion reports cancelled because the field is null by then. The completion event
-            // is raised in both cases.
+            // completion reports cancelled because the field no longer holds its operation. The
+            // completion event is raised in both cases.
             currentAsyncOperation = null;
         }
 
@@ -263,11 +265,14 @@ namespace RalbeTec.Odyssey
             Status status = null;
 
             // Skips the transfer if the operation was cancelled before the worker began.
-            if (this.currentAsyncOperation != null)
+            if (this.currentAsyncOperation == asyncOperation)
             {
                 try
                 {
-                    status = MoveFile(command, asyncOperation);
+                    lock (workerLock)
+                    {
+                        status = MoveFile(command, asyncOperation);
+                    }
                 }
                 catch (Exception exception)
                 {
@@ -286,7 +291,7 @@ namespace RalbeTec.Odyssey
                     command,
                     status,
                     ex,
-                    this.currentAsyncOperation == null,
+                    this.currentAsyncOperation != asyncOperation,
                     asyncOperation);
         }
 
@@ -407,11 +412,14 @@ namespace RalbeTec.Odyssey
             Status status = null;
 
             // Skips the upload if the operation was cancelled before the worker began.
-            if (this.currentAsyncOperation != null)
+            if (this.currentAsyncOperation == asyncOperation)
             {
                 try
                 {
-                    status = SendFile(command, header, asyncOperation);
+                    lock (workerLock)
+                    {
+                        status = SendFile(command, header, asyncOperation);
+                    }
                 }
                 catch (Exception exception)
                 {
@@ -430,7 +438,7 @@ namespace RalbeTec.Odyssey
                     header,
                     status,
                     ex,
-                    this.currentAsyncOperation == null,
+                    this.currentAsyncOperation != asyncOperation,
                     asyncOperation);
         }
 
@@ -613,11 +621,14 @@ namespace RalbeTec.Odyssey
             Header header = null;
 
             // Skips the download if the operation was cancelled before the worker began.
-            if (this.currentAsyncOperation != null)
+            if (this.currentAsyncOperation == asyncOperation)
             {
                 try
                 {
-                    header = GetFile(command, asyncOperation);
+                    lock (workerLock)
+                    {
+                        header = GetFile(command, asyncOperation);
+                    }
                 }
                 catch (Exception exception)
                 {
@@ -634,7 +645,7 @@ namespace RalbeTec.Odyssey
                     command,
                     header,
                     ex,
-                    this.currentAsyncOperation == null,
+                    this.currentAsyncOperation != asyncOperation,
                     asyncOperation);
         }
 
@@ -964,11 +975,11 @@ namespace RalbeTec.Odyssey
                 while (tempFile.Length < header.Document.ContentLength)
                 {
                     i = NetStream.Read(b, 0, b.Length);
-                    // A read of zero means the server closed the stream. The loop ends, and the
-                    // shorter file is still renamed and saved below.
+                    // A read of zero means the server closed the stream before the whole document
+                    // arrived, so the download fails and nothing is renamed or saved.
                     if (i <= 0)
                     {
-                        break;
+                        throw new IOException("The connection closed before the document was fully received.");
                     }
 
                     tempFile.Write(b, 0, i);
