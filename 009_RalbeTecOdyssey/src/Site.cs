@@ -58,7 +58,7 @@ namespace RalbeTec.Odyssey
         public Site Clone()
         {
             var s = new Site();
-            s.Id = idField;
+            s.idField = idField;
             s.Name = nameField;
             s.Description = descriptionField;
             s.DocumentID = documentIDField;
