@@ -255,8 +255,17 @@ namespace RalbeTec.Odyssey
                         newDocumentName = Path.Combine(destination, String.Format("{0}{1}", newDocumentId, fi.Extension));
                     }
                     // CopyTo does not overwrite. An existing target throws out of the loop,
-                    // leaving earlier copies in place and the originals undeleted.
-                    FileInfo newfi = fi.CopyTo(newDocumentName);
+                    // earlier copies are then removed and the originals left undeleted.
+                    FileInfo newfi;
+                    try
+                    {
+                        newfi = fi.CopyTo(newDocumentName);
+                    }
+                    catch
+                    {
+                        createdNewFiles = true;
+                        throw;
+                    }
                     if (newfi != null)
                     {
                         newFiles.Add(newfi);
