@@ -59,8 +59,9 @@ namespace RalbeTec.Scripting.DatabaseRepository
         /// <param name="packagePath">The package path.</param>
         public PackageManager(string packagePath = "")
         {
-            // When a caller passes an existing directory, _packagePath stays null. Later
-            // GetTempFolder(_packagePath) calls then receive null.
+            // When a caller passes an existing directory, it is kept as _packagePath. Later
+            // GetTempFolder(_packagePath) calls then use that directory.
+            _packagePath = packagePath;
             if (string.IsNullOrWhiteSpace(packagePath) || !Directory.Exists(packagePath))
             {
                 _packagePath = TempFileManager.GetTempFolder("");
@@ -197,6 +198,12 @@ namespace RalbeTec.Scripting.DatabaseRepository
 
                                 // Directory entries end in a separator and have an empty file
                                 // name; ExtractToFile on such a path would throw.
+                                if (string.IsNullOrEmpty(entry.Name))
+                                {
+                                    Directory.CreateDirectory(fileToCreate);
+                                    continue;
+                                }
+
                                 if (!File.Exists(fileToCreate))
                                 {
                                     var subfolders = Path.GetDirectoryName(fileToCreate);
