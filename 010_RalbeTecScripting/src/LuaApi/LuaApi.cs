@@ -749,11 +749,14 @@ namespace RalbeTec.Scripting.LuaApi
          {
             lock (_databaseAddons)
             {
+               InitializePackageManager();
                List<IDatabaseAddon> newAddons = GetMissingDatabaseAddonList(addonList, _databaseAddons);
                List<IDatabaseAddon> removedAddons = GetMissingDatabaseAddonList(_databaseAddons, addonList);
                // Changes are found by ID and a newer LastUpdated, while new and removed addons are
                // found by Name.
                List<Tuple<IDatabaseAddon, IDatabaseAddon>> changedAddons = GetChangedAddonsList(_databaseAddons, addonList);
+               removedAddons.RemoveAll(a => changedAddons.Any(c => c.Item1 == a));
+               newAddons.RemoveAll(a => changedAddons.Any(c => c.Item2 == a));
                
                //Handle removed addons
                if (removedAddons.Count > 0)
@@ -762,7 +765,7 @@ namespace RalbeTec.Scripting.LuaApi
                   {
                      log.InfoFormat("Database Addon {0} has been removed. Cleaning up addon and environments.", addon.ID);
                      //find environments to remove
-                     ScriptEnvironmentBase currentEnv = _environments.FirstOrDefault(e => e is SystemScriptEnvironment && e.UniqueId.Equals(GetUniqueAddonId(addon)));
+                     ScriptEnvironmentBase currentEnv = _environments.FirstOrDefault(e => e is SystemScriptEnvironment && GetUniqueAddonId(addon).Equals(e.UniqueId));
 
                      //Stop and remove the environment
                      if (currentEnv != null)
@@ -804,7 +807,7 @@ namespace RalbeTec.Scripting.LuaApi
                      IDatabaseAddon newAddon = changedAddon.Item2;
 
                      //find environments to remove
-                     ScriptEnvironmentBase currentEnv = _environments.FirstOrDefault(e => e is SystemScriptEnvironment && e.UniqueId.Equals(GetUniqueAddonId(oldAddon)));
+                     ScriptEnvironmentBase currentEnv = _environments.FirstOrDefault(e => e is SystemScriptEnvironment && GetUniqueAddonId(oldAddon).Equals(e.UniqueId));
 
                      //Stop and remove the environment
                      if (currentEnv != null)
@@ -931,8 +934,9 @@ namespace RalbeTec.Scripting.LuaApi
           Dictionary<string, IScriptDataObject> dataObjects, ScriptCommandEventHandler commandHandler)
       {
          log.Debug("Registering a form.");
-         // Only _scripts is locked while environments are added. This list is otherwise guarded by
-         // locking _environments.
+         // Environments are added under the _environments lock, taken before _scripts as
+         // elsewhere.
+         lock (_environments)
          lock (_scripts)
          {
              foreach (ScriptInfo script in _scripts)
