@@ -498,6 +498,8 @@ namespace RalbeTec.Scripting.LuaApi
                 }
                 else
                 {
+                    _running = false;
+                    _unloadPending = false;
                     // The subclass Unload runs before the event handlers are removed and before
                     // the engine is disposed.
                     Unload();
@@ -591,9 +593,9 @@ namespace RalbeTec.Scripting.LuaApi
         {
             lock (SystemEventHandlers)
             {
-                SystemEventHandlers.ForEach(handler =>
+                new List<SystemEventHandlerData>(SystemEventHandlers).ForEach(handler =>
                 {
-                    if (handler.EventName.Equals(eventName, StringComparison.OrdinalIgnoreCase))
+                    if (SystemEventHandlers.Contains(handler) && handler.EventName.Equals(eventName, StringComparison.OrdinalIgnoreCase))
                     {
                         log.DebugFormat("Triggering {0} event in {1} addon.", eventName, handler.Environment.Info.Name ?? "(Unknown Addon Name)");
 
