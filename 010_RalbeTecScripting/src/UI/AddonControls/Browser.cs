@@ -513,6 +513,11 @@ namespace RalbeTec.Scripting.UI.AddonControls
 		public void SubmitForm(string formName)
 		{
 			HtmlElement form = GetForm(WebBrowser.Document.Window, formName);
+			if (form == null)
+			{
+				log.DebugFormat("Form {0} not found; nothing submitted.", formName);
+				return;
+			}
 			form.InvokeMember("submit");
 		}
 
