@@ -30,7 +30,11 @@ namespace RalbeTec.Scripting.UI.AddonControls
 
                 // A table already in a DataSet keeps it, because a DataTable can belong to only
                 // one DataSet. Otherwise a new DataSet is made.
-                if (primaryTable.DataSet != null)
+                if (primaryTable == null)
+                {
+                    this.dataSet = new DataSet();
+                }
+                else if (primaryTable.DataSet != null)
                 {
                     this.dataSet = primaryTable.DataSet;
                 }
