@@ -83,7 +83,7 @@ namespace RalbeTec.Scripting.UI.AddonControls
 
             // The timeout is checked after the handler runs, so the last tick still gets one
             // Elapsed call before TimedOut.
-            if (timeout != TimeSpan.Zero && (DateTime.Now - startTime) > timeout)
+            if (watchTimer.Enabled && timeout != TimeSpan.Zero && (DateTime.Now - startTime) > timeout)
             {
                 watchTimer.Stop();
                 if (TimedOut != null)
