@@ -76,7 +76,7 @@ namespace RalbeTec.Scripting.UI
 
         public HtmlElement GetElementByWindowIndex(HtmlWindow window, int index)
         {
-            return GetElementByWindowIndex(window, index);
+            return browser.GetElementByWindowIndex(window, index);
         }
 
         public HtmlElement GetElementInFrame(string frameName, string elementId)
@@ -106,7 +106,7 @@ namespace RalbeTec.Scripting.UI
 
         public HtmlWindow GetFrameByWindowIndex(HtmlWindow window, int index)
         {
-            return GetFrameByWindowIndex(window, index);
+            return browser.GetFrameByWindowIndex(window, index);
         }
 
         public HtmlElement GetParentElement(HtmlElement source)
