@@ -76,9 +76,10 @@ namespace RalbeTec.Z3950 {
             name = dataRow.IsNull( "SearchName" ) ? string.Empty : (string)dataRow["SearchName"];
 
             string defaultSearchString = dataRow.IsNull( "DefaultSearch" ) ? string.Empty : (string)dataRow["DefaultSearch"];
-            // The stored text must match a DefaultSearchType name; a null column becomes an empty
-            // string, which the converter may reject and throw on.
-            defaultSearch = (DefaultSearchType)TypeDescriptor.GetConverter( typeof( DefaultSearchType ) ).ConvertFromString( defaultSearchString );
+            // The stored text must match a DefaultSearchType name; a null or empty column keeps
+            // the default value.
+            if( defaultSearchString.Length > 0 )
+                defaultSearch = (DefaultSearchType)TypeDescriptor.GetConverter( typeof( DefaultSearchType ) ).ConvertFromString( defaultSearchString );
 
             serverConfigNumbers = dataRow.IsNull( "ServerConfigNumbers" ) ? string.Empty : (string)dataRow["ServerConfigNumbers"];
             // Must run before the loop below, which looks servers up in the shared dictionary.
