@@ -415,6 +415,7 @@ namespace RalbeTec.Z3950
             // completion events are raised there rather than on the worker thread. BeginInvoke
             // runs SearchWorker on a thread-pool thread.
             AsyncOperation asyncOp = AsyncOperationManager.CreateOperation(userState);
+            Interlocked.Increment(ref searchOperationsInProgress);
             WorkerEventHandler workerDelegate = this.SearchWorker;
             workerDelegate.BeginInvoke(query, asyncOp, null, null);
 
@@ -509,6 +510,7 @@ namespace RalbeTec.Z3950
             }
             
                                 
+            Interlocked.Decrement(ref searchOperationsInProgress);
             SearchCompletedEventArgs e = new SearchCompletedEventArgs(result, exception, cancelled, asyncOperation.UserSuppliedState);
 
             // This ends the AsyncOperation, so nothing may be posted through it after this call.
