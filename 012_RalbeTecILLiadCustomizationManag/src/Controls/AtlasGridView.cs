@@ -217,12 +217,13 @@ namespace RalbeTec.ILLiad.CustomizationManager.Controls
 				_firstNewElementIndex--;
 
 				//Update the cached modification indexes to latest values.
+				_modifiedCellData.RemoveAll(data => data.DatasourceRowIndex == dataSourceIndex);
 				foreach (CellModificationData data in _modifiedCellData)
 				{
-					// Cached cell indexes at or above the deleted position shift down by one to
-					// keep pointing at the same object. An entry for the deleted row itself is
-					// shifted too, not removed.
-					if (data.DatasourceRowIndex >= dataSourceIndex)
+					// Cached cell indexes above the deleted position shift down by one to
+					// keep pointing at the same object. Entries for the deleted row itself are
+					// removed before this.
+					if (data.DatasourceRowIndex > dataSourceIndex)
 					{
 						data.DatasourceRowIndex -= 1;
 					}
@@ -322,9 +323,9 @@ namespace RalbeTec.ILLiad.CustomizationManager.Controls
 		#region Cell Changed Event
 		private void AtlasGridView_CellValueChanging(object sender, CellValueChangedEventArgs e)
 		{
-			// The editor's current value is recorded as the cell's original if this is the first
+			// The cell's current value is recorded as the cell's original if this is the first
 			// edit, and e.Value is the value being applied.
-			ProcessValueChanged(e.RowHandle, e.Column.Name, ActiveEditor.EditValue, e.Value);
+			ProcessValueChanged(e.RowHandle, e.Column.Name, GetRowCellValue(e.RowHandle, e.Column), e.Value);
 		}
 
 		private void ProcessValueChanged(int rowHandle, string columnName, object previousValue, object newValue)
@@ -552,7 +553,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Controls
 			try
 			{
 				BeginDataUpdate();
-				for (int i = 0; i < RowCount; i++)
+				for (int i = 0; i < DataController.ListSourceRowCount; i++)
 				{
 					ResetToOriginalValues(GetRowHandle(i));
 				}
@@ -706,7 +707,10 @@ namespace RalbeTec.ILLiad.CustomizationManager.Controls
 				FocusedRowHandle = rowHandle;
 				FocusedColumn = column;
 				ShowEditor();
-				ActiveEditor.EditValue = value;
+				if (ActiveEditor != null)
+				{
+					ActiveEditor.EditValue = value;
+				}
 			}
 		}
 

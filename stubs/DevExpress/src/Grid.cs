@@ -971,6 +971,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private object focusedRow;
         private GridColumn focusedColumn;
         private BaseEdit activeEditor;
+        private BaseGridController dataController;
         private int dataLock, shownRowCount;
         private bool filling, editorSyncing;
         private DataGridView hookedGrid;
@@ -1024,6 +1025,7 @@ namespace DevExpress.XtraGrid.Views.Base
         #region data
         public int DataRowCount { get { return list?.Count ?? 0; } }
         public int RowCount { get { return DataRowCount; } }
+        public BaseGridController DataController { get { return dataController ?? (dataController = new BaseGridController(() => list?.Count ?? 0)); } }
         public int GetRowHandle(int listSourceIndex) { return listSourceIndex >= 0 && listSourceIndex < DataRowCount ? listSourceIndex : GridControl.InvalidRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }

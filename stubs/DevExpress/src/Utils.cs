@@ -349,6 +349,14 @@ namespace DevExpress.Data
         public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+
+    /// <summary>A view's data controller: ListSourceRowCount counts the rows of the bound list, filtered out or not.</summary>
+    public class BaseGridController
+    {
+        private readonly Func<int> listSourceRowCount;
+        public BaseGridController(Func<int> listSourceRowCount) { this.listSourceRowCount = listSourceRowCount; }
+        public int ListSourceRowCount { get { return listSourceRowCount(); } }
+    }
 }
 
 // Namespaces the parts import without using a name from them (a namespace exists in an assembly only with a type in it).
