@@ -342,12 +342,18 @@ namespace RalbeTec.ILLiad.CustomizationManager
 				foreach (BaseCustomizationItem item in e.Favorites)
 				{
 					//Already in list
+					bool alreadyInList = false;
 					foreach (BarItemLink link in popupMenuFavorites.ItemLinks)
 					{
 						if (link.Item.Tag.Equals(item.FavoriteDetails.KeyName))
 						{
-							return;
+							alreadyInList = true;
+							break;
 						}
+					}
+					if (alreadyInList)
+					{
+						continue;
 					}
 
 					// The item is created through the ribbon's item collection, the same
