@@ -318,8 +318,8 @@ namespace RalbeTec.ILLiad.CustomizationManager
 
         public void RefreshTemplate()     
         {
-            // PerformSaveCheck returns false only on Cancel. In that case the reload is skipped
-            // and the pending edits are kept.
+            // PerformSaveCheck returns false on Cancel or when the save does not complete. In that
+            // case the reload is skipped and the pending edits are kept.
             if (editingTemplate && PerformSaveCheck())
             {
                 LoadTemplate(originalName);
@@ -605,7 +605,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
                 if (result == DialogResult.Yes)
                 {
                     SaveTemplate();
-                    return true;
+                    return changedControls.Count == 0;
                 }
                 else if (result == DialogResult.No)
                     return true;
@@ -1049,7 +1049,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
         }
 
         /// <summary>
-        /// Returns false only when the user cancels the save prompt.
+        /// Returns false when the user cancels the save prompt or the save does not complete.
         /// </summary>
         public bool CanProceedWithoutFinalize()
         {
