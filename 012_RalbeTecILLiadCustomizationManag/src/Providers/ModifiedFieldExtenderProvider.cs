@@ -321,13 +321,12 @@ namespace RalbeTec.ILLiad.CustomizationManager.Providers
             if (_originalValues[editor].ProviderEnabled)
             {
                 // Example: a null baseline against DBNull is unmodified. A null baseline against
-                // any other value also counts as unmodified, because the check below requires a
-                // non-null baseline.
+                // any other non-null value counts as modified.
                 if (_originalValues[editor].OriginalEditValue != null || editor.EditValue != DBNull.Value)
                 {
                     // Uses Equals rather than ==, so two boxed values that are equal, such as 5
                     // and 5, compare as unchanged.
-                    return (_originalValues[editor].OriginalEditValue != null && !_originalValues[editor].OriginalEditValue.Equals(editor.EditValue));
+                    return (_originalValues[editor].OriginalEditValue != null ? !_originalValues[editor].OriginalEditValue.Equals(editor.EditValue) : editor.EditValue != null);
                 }
             }
             return false;
