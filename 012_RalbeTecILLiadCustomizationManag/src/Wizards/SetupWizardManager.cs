@@ -146,7 +146,7 @@ namespace RalbeTec.ILLiad.CustomizationManager.Wizards
           break;
       }
 
-      progressPoint.KeyName = wizard.Keys[foundIndex];
+      if (wizard.Keys.Count > 0) progressPoint.KeyName = wizard.Keys[foundIndex];
     }
 
     private KeyNavigationResult BuildKeyNavigationResultFromCurrentWizard()
