@@ -350,10 +350,10 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                 this.textEditDeliveryLocation.Text = string.Empty;
 
 
-                // The due date is shown as MM/dd/yy. ProcessScanning parses this text back with
-                // DateTime.TryParse under the current culture.
+                // The due date is given to the editor as a date, so it shows it in the current
+                // culture's format, which ProcessScanning parses back with DateTime.TryParse.
                 if (this.selectedTransaction.DueDate.HasValue)
-                    this.dateEditDueDate.Text = this.selectedTransaction.DueDate.Value.ToString("MM/dd/yy");
+                    this.dateEditDueDate.DateTime = this.selectedTransaction.DueDate.Value;
                 else
                     this.dateEditDueDate.Text = string.Empty;
 
@@ -613,7 +613,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                                      MessageBoxIcon.Asterisk);
             }
 
-            if (this.selectedTransaction.TransactionStatus == "Received Incorrect/Partial Item")
+            if (this.selectedTransaction.TransactionStatus == "Received Partial/Incorrect Item")
             {
                 XtraMessageBox.Show(this,
                                     "This item was at \"Received Incorrect/Partial Item\" status.",
