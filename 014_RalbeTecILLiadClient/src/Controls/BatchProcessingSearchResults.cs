@@ -275,12 +275,16 @@ namespace RalbeTec.ILLiad.Client.Controls
             }
 
             // @Number is added only when a condition that uses it was written. "TN" and "IN" with
-            // non-numeric input write no condition.
+            // non-numeric input write a condition that matches no rows instead.
             if (parameteAdded)
             {
                // The value is bound as NVarChar even for the numeric columns, so SQL Server
                // converts it when comparing.
                command.Parameters.Add("@Number", SqlDbType.NVarChar).Value = searchNumber;
+            }
+            else
+            {
+               builder.AppendLine("(1 = 0)");
             }
          }
 
