@@ -196,7 +196,7 @@ namespace RalbeTec.ILLiad.Client.Controls
 
             if (!int.TryParse(pages, out numPages))
             {
-                if (pages.IndexOf("-") > 0)
+                if (pages != null && pages.IndexOf("-") > 0)
                 {
                     int startpage, endpage;
                     string[] PageString = pages.Split(new char[] { '-' }, 2, StringSplitOptions.RemoveEmptyEntries);
