@@ -348,7 +348,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                     // For a group row this stores the full Group value, including any "|||state"
                     // suffix. RestoreFocus compares against the same column, so the two stay
                     // consistent.
-                    focused = ((GroupingStatusItem)gridViewStatuses.GetFocusedRow()).Group;
+                    focused = (string)gridViewStatuses.GetGroupRowValue(focusedHandle);
                 }
                 else if (gridViewStatuses.IsDataRow(focusedHandle))
                 {
@@ -938,6 +938,7 @@ namespace RalbeTec.ILLiad.Client.Controls
             try
             {
                 statusGroupMapping = StatusGroupMapping.DeSerializeFromFile(fileName);
+                statusGroupMapping.MappingChanged += new MappingChangedEventHandler(statusGroupMapping_MappingChanged);
                 RefreshList();
                 return true;
             }
