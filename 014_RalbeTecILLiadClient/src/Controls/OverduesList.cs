@@ -638,7 +638,10 @@ namespace RalbeTec.ILLiad.Client.Controls
                             // This runs after all rows of the level are done. It records this
                             // level only for the transactions that went through without an
                             // exception.
-                            UpdateLastNoticeSent(noticeNumber, transactions);
+                            if (transactions.Count > 0)
+                            {
+                                UpdateLastNoticeSent(noticeNumber, transactions);
+                            }
                         }
                     }
                 }
