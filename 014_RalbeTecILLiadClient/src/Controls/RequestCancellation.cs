@@ -923,8 +923,8 @@ namespace RalbeTec.ILLiad.Client.Controls
                 reason = (ReasonForCancellation)comboBoxReasons.SelectedItem;
                 // The reason's default note replaces whatever was typed.
                 textEditNote.Text = reason.DefaultNote;
-                buttonCancel.Enabled = !(comboBoxReasons.SelectedIndex == -1);
             }
+            buttonCancel.Enabled = !(comboBoxReasons.SelectedIndex == -1);
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
@@ -937,6 +937,10 @@ namespace RalbeTec.ILLiad.Client.Controls
             }
 
             ReasonForCancellation selectedReason = (ReasonForCancellation)comboBoxReasons.SelectedItem;
+
+            exception = null;
+            errors = false;
+            sendError = String.Empty;
 
             try
             {
