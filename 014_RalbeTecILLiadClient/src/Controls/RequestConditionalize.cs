@@ -14,6 +14,7 @@ namespace RalbeTec.ILLiad.Client.Controls
     {
         private Transaction transaction;
         private ReasonForConditional reason;
+        private bool conditionalizeSucceeded;
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         public Transaction Transaction
@@ -75,6 +76,7 @@ namespace RalbeTec.ILLiad.Client.Controls
         {
             // Any exception stops the remaining steps, including Save, and is only logged. A null
             // SystemId throws here too.
+            this.conditionalizeSucceeded = false;
             try
             {
                 this.transaction.ReasonForCancellation = this.reason.Name;
@@ -155,6 +157,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                 }
 
                 this.transaction.Save();
+                this.conditionalizeSucceeded = true;
             }
             catch(Exception exception)
             {
@@ -188,8 +191,8 @@ namespace RalbeTec.ILLiad.Client.Controls
 
             this.ConditionalizeRequest();
 
-            // Fires even when ConditionalizeRequest logged an error, because failures there are
-            // swallowed, so listeners cannot tell whether the save happened.
+            // Fires only when ConditionalizeRequest completed, including the save.
+            if(!this.conditionalizeSucceeded) return;
             var cancelled = new RequestConditionalizedEventArgs(this.reason, this.transaction, this.textEditNote.Text);
             this.OnRequestConditionalized(cancelled);
         }
