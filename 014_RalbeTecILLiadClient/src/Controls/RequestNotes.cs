@@ -219,9 +219,9 @@ namespace RalbeTec.ILLiad.Client.Controls
             this.toolStripMenuAddNote.Enabled = true;
 
             GridHitInfo hi = gridViewNotes.CalcHitInfo(gridControlNotes.PointToClient(Cursor.Position));
-            // Delete and change-type are enabled only when the menu opens over the row indicator
-            // of a data row. Group and empty rows disable them.
-            if(hi.HitTest == GridHitTest.RowIndicator && gridViewNotes.IsDataRow(hi.RowHandle))
+            // Delete and change-type are enabled only when the menu opens over a data row.
+            // Group and empty rows disable them.
+            if(hi.InRow && gridViewNotes.IsDataRow(hi.RowHandle))
             {
                 this.toolStripMenuDeleteNote.Enabled = true;
                 this.toolStripMenuChangeNoteType.Enabled = true;
