@@ -172,6 +172,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                                     if (insertAccountsCmd.ExecuteNonQuery() > 0)
                                     {
                                         insertLinkCmd.ExecuteNonQuery();
+                                        row["InternalNo"] = accountNumber;
                                         row.AcceptChanges();
                                         break;
                                     }
@@ -239,6 +240,7 @@ namespace RalbeTec.ILLiad.Client.Controls
                 if (insertTable != null || updateAccountTable != null)
                 {
                     _userAccountsTable = finalTable;
+                    bindingSourceAccounts.DataSource = _userAccountsTable;
                 }
             }
         }
