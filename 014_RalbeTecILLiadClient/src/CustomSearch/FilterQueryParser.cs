@@ -26,9 +26,9 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
             // into bracketed identifiers for listed query fields.
             var where = CriteriaToWhereClauseHelper.GetMsSqlWhere(filterCriteria, new MsSqlFormatterHelper.MSSqlServerVersion(false, true, true));
 
-            where = Regex.Replace(where, @"(""((.*?)\.(.*?))"")", m =>
+            where = Regex.Replace(where, @"(""(([^""]*?)\.([^""]*)|[^""]*)"")", m =>
                                              {
-                                                 if(m.Groups.Count >= 4)
+                                                 if(m.Groups.Count >= 4 && m.Groups[4].Success)
                                                  {
                                                      var fieldName = m.Result("$2");
                                                      // The field list is compared without regard to case,
