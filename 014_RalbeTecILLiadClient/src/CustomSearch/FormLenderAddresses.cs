@@ -60,7 +60,7 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
         //Keydown action
         private void gridViewResults_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && gridViewResults.IsDataRow(gridViewResults.FocusedRowHandle))
             {
                 // The wait cursor is reset in the finally block of OpenLenderFormFromDataRow. That
                 // method must always be reached after this line, or the cursor stays busy.
@@ -257,6 +257,9 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
 
             for (int i = 0; i < selectedRowHandles.Length; i++)
             {
+                if (!gridViewResults.IsDataRow(selectedRowHandles[i]))
+                    continue;
+
                 // The row is read through the selected handle, so the same row is used both for
                 // the open-form check and for the delete call.
                 Tuple<string, int, string> lenderString = this.GetLenderDetails(((DataRowView)gridViewResults.GetRow(selectedRowHandles[i])).Row);
