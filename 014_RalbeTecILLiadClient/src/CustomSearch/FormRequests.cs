@@ -306,9 +306,10 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
                     {
                         log.ErrorFormat("Error loading custom queues from the database ({0}).", ex.Message);
                         log.Debug(ex);
-                        // When custom queues cannot be loaded, the method returns here and the
-                        // drop-down is not assigned, so it keeps the previous menu. Because the
-                        // system queues are already in, this menu will not be filled again.
+                        // When custom queues cannot be loaded, the menu is emptied so it is filled
+                        // again on a later selection, and the drop-down is cleared for now.
+                        popMenu.ItemLinks.Clear();
+                        barButtonItemRoute.DropDownControl = null;
                         return;
                     }
 
