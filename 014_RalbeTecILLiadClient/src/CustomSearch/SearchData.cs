@@ -135,7 +135,7 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
                 // read in this same order.
                 writer.Write(_searchName);
                 writer.Write(_binaryFileVersion);
-                writer.Write(_searchDescription);
+                writer.Write(_searchDescription ?? string.Empty);
                 writer.Write(_filterString);
                 // The layout is written straight onto the file stream after the filter string; the
                 // writer must not hold buffered data at this point for the layout to land after
@@ -172,7 +172,7 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
         /// column layout.</remarks>
         public void LoadDetailData()
         {
-            using (Stream fileStream = File.Open(_fileName, FileMode.Open))
+            using (Stream fileStream = File.Open(_fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 BinaryReader reader = new BinaryReader(fileStream, Encoding.Unicode);
                 // The summary fields are read and discarded only to move the stream past them,
