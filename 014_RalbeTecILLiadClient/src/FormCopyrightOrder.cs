@@ -178,9 +178,10 @@ namespace RalbeTec.ILLiad.Client
                 RefreshFees();
                 feesRefreshed = true;
             }
-            finally
+            catch
             {
                 ToggleWorkingItems(true);
+                throw;
             }
         }
         #endregion
@@ -485,7 +486,7 @@ namespace RalbeTec.ILLiad.Client
             using (DataTable filteredTransactions = dataView.ToTable())
             {
                 log.DebugFormat("Original Pending Transactions: {0}. Filtered Transactions that have not been ordered: {1}.", pendingTransactions.Rows.Count, filteredTransactions.Rows.Count);
-                cop.SubmitOrdersAsync(filteredTransactions, filteredTransactions);
+                cop.SubmitOrdersAsync(filteredTransactions, pendingTransactions);
                 repositoryItemProgressBar.Maximum = filteredTransactions.Rows.Count * 2;
             }
             barEditProgress.EditValue = 0;
