@@ -377,6 +377,7 @@ namespace RalbeTec.ILLiad.Client
 				}
 				log.Debug("Displaying Send Error Dialog");
 				DevExpress.XtraEditors.XtraMessageBox.Show(this, String.Format("Error sending notification: {0}", ex.Message), "Notification Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
 			}
 
 			log.Debug("Message Sent Successfully");
