@@ -273,7 +273,7 @@ namespace RalbeTec.ILLiad.Client
 
                             log.Debug("Saving output file");
                             // Save TIFF image
-                            using (FileStream fsOutput = File.Open(savePath, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream fsOutput = File.Open(savePath, FileMode.Create, FileAccess.Write))
                             {
                                 int bytesRead;
                                 while ((bytesRead = fs.Read(bt, 0, 2048)) > 0)
@@ -544,9 +544,9 @@ namespace RalbeTec.ILLiad.Client
 
             if (errorCount > 0)
             {
-                // This shows a message box on the calling thread. The routine runs under
-                // backgroundWorker, which is not the UI thread.
-                XtraMessageBox.Show(this, "There was an error importing odyssey documents.", "Odyssery Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                // The routine runs under backgroundWorker, which is not the UI thread, so the
+                // message box is shown on the form's thread.
+                Invoke((MethodInvoker)delegate { XtraMessageBox.Show(this, "There was an error importing odyssey documents.", "Odyssery Error", MessageBoxButtons.OK, MessageBoxIcon.Stop); });
             }
 
             state.CurrentStatus = "Finished retrieving Odyssey documents";
@@ -607,7 +607,7 @@ namespace RalbeTec.ILLiad.Client
 
             if (errorCount > 0)
             {
-                XtraMessageBox.Show(this, "There was an error retrieving unmatched odyssey documents.", "Odyssery Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                Invoke((MethodInvoker)delegate { XtraMessageBox.Show(this, "There was an error retrieving unmatched odyssey documents.", "Odyssery Error", MessageBoxButtons.OK, MessageBoxIcon.Stop); });
             }
 
             state.CurrentStatus = "Finished retrieving unmatched Odyssey documents.";
