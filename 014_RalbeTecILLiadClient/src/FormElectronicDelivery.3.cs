@@ -346,8 +346,8 @@ namespace RalbeTec.ILLiad.Client
             this.textEditRequestTransactionNumber.Text = "";
 
             this.textEditRequestPages.Text = "";
-            this.textEditLender.Text = "";
-            this.textEditLender.Tag = -1;
+            this.buttonEditRequestLender.Text = "";
+            this.buttonEditRequestLender.Tag = -1;
             this.textEditRequestType.Text = "";
 
             int transNum;
