@@ -229,7 +229,14 @@ namespace RalbeTec.ILLiad.Client
             if (textEditTransactionNumber.Text != string.Empty)
             {
                 field = "t.TransactionNumber";
-                value = Int32.Parse(textEditTransactionNumber.Text);
+                int parsedTransactionNumber;
+                if (!Int32.TryParse(textEditTransactionNumber.Text, out parsedTransactionNumber))
+                {
+                    XtraMessageBox.Show(this, "The transaction number entered is invalid.  Please enter a valid transaction number.");
+                    textEditTransactionNumber.Focus();
+                    return;
+                }
+                value = parsedTransactionNumber;
             }
             else
             {
@@ -293,6 +300,11 @@ namespace RalbeTec.ILLiad.Client
             // -1 marks that no row was read. The no-row path has already returned by this point.
             if (transactionNumber != -1)
             {
+                if (listBoxControlNoIllMatch.SelectedIndex == -1 || listBoxControlNoIllMatch.SelectedValue == null)
+                {
+                    XtraMessageBox.Show(this, "Select an item from the No ILL Match list to match this record to.");
+                    return;
+                }
                 // The status changes before the files are renamed, so the request leaves the
                 // matchable statuses of the query above.
                 Transaction.SetStatus(transactionNumber, "In Electronic Delivery Processing", Settings.StaffUsername);
@@ -501,6 +513,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 if (listBoxControlPrint.SelectedIndex == -1)
                 {
+                    ToggleProcessing(false);
                     return;
                 }
                 // Print list items are transaction numbers as strings, so the parse and the Remove
@@ -744,7 +757,7 @@ namespace RalbeTec.ILLiad.Client
                     string possibleMatches = "";
                     // DOC system requests show the lending string as it is. All others offer each
                     // lender symbol as a radio choice.
-                    if ((string)dr["SystemID"] != "DOC")
+                    if (Convert.ToString(dr["SystemID"]) != "DOC")
                     {
                         if (dr["Lendingstring"] != DBNull.Value)
                         {
