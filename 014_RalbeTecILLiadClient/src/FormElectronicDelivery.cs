@@ -195,6 +195,8 @@ namespace RalbeTec.ILLiad.Client {
                     log.Error(ex);
                 }
 
+                ToggleProcessing(false);
+
                 XtraMessageBox.Show(this, "An error occurred preventing the request from being selected.", "Error Selecting Request", MessageBoxButtons.OK);
             }
         }
