@@ -300,6 +300,7 @@ namespace RalbeTec.ILLiad.Client
 
                 // Switching to Edit before the save enables the edit-only buttons and makes the
                 // caption show the new symbol and address number.
+                lenderBindingSource.DataSource = _lenderAddress;
                 CurrentFormMode = FormMode.Edit;
 
                 // Update data.
