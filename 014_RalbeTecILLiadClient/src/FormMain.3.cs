@@ -102,8 +102,8 @@ namespace RalbeTec.ILLiad.Client {
                             }
 
                             // store username and last logon accoutn in settings
+                            Properties.Settings.Default.RememberUsername = logon.RememberUsername;
                             if (logon.RememberUsername == true) {
-                                Properties.Settings.Default.RememberUsername = logon.RememberUsername;
                                 Properties.Settings.Default.CurrentUsername = logon.AuthenticatedStaffUser.Username;
                                 if (logon.AuthenticatedLogonAccount != null) {
                                     Properties.Settings.Default.CurrentLogonAccountUsername = logon.AuthenticatedLogonAccount.Username;
@@ -116,6 +116,11 @@ namespace RalbeTec.ILLiad.Client {
                                 }
                                 Properties.Settings.Default.Save();
                             }
+                            else {
+                                Properties.Settings.Default.CurrentUsername = string.Empty;
+                                Properties.Settings.Default.CurrentLogonAccountUsername = string.Empty;
+                                Properties.Settings.Default.Save();
+                            }
 
                             // if it is then we need to copy which user is logged in locally. We don't want to store 
                             // this in the settings file because this should only apply to this version of the client.
@@ -124,17 +129,18 @@ namespace RalbeTec.ILLiad.Client {
                             // CheckPermissions, which both read it.
                             GlobalSettings.StaffUser = logon.AuthenticatedStaffUser;
 
-                            UpdateLoggedInUser(logonType, siteChanged);
-
-                            CheckPermissions();
-
                             // Statuses are cleared only on a site switch during a full logout; a
-                            // fast switch keeps the status tree as it is.
+                            // fast switch keeps the status tree as it is. Clearing happens before
+                            // UpdateLoggedInUser refreshes the tree for the new site.
                             if (logonType == LogonType.Logout) {
                                 if (siteChanged) {
                                     transactionStatuses.ClearStatuses();
                                 }
                             }
+
+                            UpdateLoggedInUser(logonType, siteChanged);
+
+                            CheckPermissions();
 
                             return true;
                         }
