@@ -422,8 +422,14 @@ namespace RalbeTec.ILLiad.Client
             // always runs before add.
             FileSystemEventHandler eventHandler = (object sender, FileSystemEventArgs args) =>
             {
-                RemoveCustomSearchEntries();
-                AddCustomSearchEntries();                
+                if (IsHandleCreated && !IsDisposed && !Disposing)
+                {
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        RemoveCustomSearchEntries();
+                        AddCustomSearchEntries();
+                    }));
+                }
             };
             
             log.Debug("Creating local file system watcher.");
