@@ -120,6 +120,7 @@ namespace RalbeTec.ILLiad.Client
                     // Update the client
                     var downloader = new UpdateDownloader(installationFilePath.ToString(), Path.Combine(TempFileManager.GetTempFolder(), "ILLiadClientUpdate.exe"));
                     DownloadCompletedEventArgs downloadResult = null;
+                    bool downloadFailed = false;
                     downloader.DownloadComplete += (sender, e) =>
                     {
                         downloadResult = e;
@@ -136,6 +137,7 @@ namespace RalbeTec.ILLiad.Client
                     downloader.DownloadError += (sender, e) =>
                     {
                         var errorMessage = $"An error occurred while downloading the update: {e.Exception.Message}";
+                        downloadFailed = true;
                         log.Error(errorMessage);
                         log.Debug(e.Exception);
                         SetUpdateStatusBarText("An update is available");
@@ -148,7 +150,7 @@ namespace RalbeTec.ILLiad.Client
 
                     downloader.Start();
 
-                    while (downloadResult == null)
+                    while (downloadResult == null && !downloadFailed)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
@@ -245,8 +247,19 @@ namespace RalbeTec.ILLiad.Client
                     return;
                 }
 
-                XtraMessageBox.Show(ex.Message, "Client/Server Version Mismatch", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
+                MethodInvoker exitAction = () =>
+                {
+                    XtraMessageBox.Show(ex.Message, "Client/Server Version Mismatch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Application.Exit();
+                };
+                if (IsHandleCreated && !IsDisposed && !Disposing)
+                {
+                    BeginInvoke(exitAction);
+                }
+                else
+                {
+                    exitAction();
+                }
             }
             catch (Exception ex)
             {
@@ -312,6 +325,7 @@ namespace RalbeTec.ILLiad.Client
                     var installationFilePath = !updateChecker.IsClientMajorVersionCurrent(new Version(Application.ProductVersion)) ? _currentReleaseDetails.PathToInstaller.ToString() : _currentReleaseDetails.PathToUpdater.ToString();
                     var downloader = new UpdateDownloader(installationFilePath, Path.Combine(TempFileManager.GetTempFolder(), "ILLiadClientUpdate.exe"));
                     DownloadCompletedEventArgs downloadResult = null;
+                    bool downloadFailed = false;
                     downloader.DownloadComplete += (s, ea) =>
                         {
                             downloadResult = ea;
@@ -326,6 +340,7 @@ namespace RalbeTec.ILLiad.Client
                     downloader.DownloadError += (s, ea) =>
                     {
                         var errorMessage = $"An error occurred while downloading the update: {ea.Exception.Message}";
+                        downloadFailed = true;
                         log.Error(errorMessage);
                         log.Debug(ea.Exception);
                         SetUpdateStatusBarText("An update is available");
@@ -337,7 +352,7 @@ namespace RalbeTec.ILLiad.Client
                     };
 
                     downloader.Start();
-                    while (downloadResult == null)
+                    while (downloadResult == null && !downloadFailed)
                     {
                         Application.DoEvents();
                         System.Threading.Thread.Sleep(50);
