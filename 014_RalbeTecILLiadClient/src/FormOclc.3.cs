@@ -423,7 +423,7 @@ namespace RalbeTec.ILLiad.Client
 			//if we already have the records we need display what we have and then do more searching
 			if (currentResponse.NextRecordPosition > dataTableSearchResults.Rows.Count + 1)
 			{
-				for (var i = dataTableSearchResults.Rows.Count + 1; i < currentResponse.NextRecordPosition; i++)
+				for (var i = dataTableSearchResults.Rows.Count; i < currentResponse.NextRecordPosition - 1; i++)
 				{
 					AddRecord(currentResponse.Records[i]);
 				}
