@@ -495,6 +495,11 @@ namespace RalbeTec.ILLiad.Client {
             }
 
             if (string.Equals(e.Name, "detail1", StringComparison.OrdinalIgnoreCase)) {
+                if (currentRecord.RecordData == null) {
+                    e.ReplacementValue = string.Empty;
+                    return;
+                }
+
                 var sb = new StringBuilder();
                 sb.AppendFormat("{0} ", currentRecord.RecordData.GeneralInformation.LanguageHint);
                 sb.AppendFormat("{0} :", currentRecord.PrimaryDocumentType);
