@@ -246,14 +246,14 @@ namespace RalbeTec.ILLiad.Client
         }
 
         /// <summary>
-        /// Takes the text from the first ':' onward and splits it on commas. More than one
+        /// Takes the text after the first ':' and splits it on commas. More than one
         /// non-empty part is reported as multiple ILL numbers. With a single part, the "&lt;ID:"
-        /// and "&gt;" markers are stripped and the rest must parse as an int, otherwise the
-        /// undetermined-number message is shown.
+        /// and "&gt;" markers are stripped and the rest must parse as an int, which the message
+        /// names; otherwise the undetermined-number message is shown.
         /// </summary>
         private void ProcessDuplicate(string message)
         {
-            string[] parts = message.Substring(message.IndexOf(":")).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = message.Substring(message.IndexOf(":") + 1).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
             if (parts.Length != 1)
             {
@@ -267,6 +267,10 @@ namespace RalbeTec.ILLiad.Client
             if (!int.TryParse(parts[0], out illNumber))
             {
                 XtraMessageBox.Show(this, "This transaction already exists on OCLC; however, the previous ILL number(s) could not be determined. Please contact support for assistance.", "Duplicate Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                XtraMessageBox.Show(this, string.Format("This transaction already exists on OCLC with ILL number {0}.", illNumber), "Duplicate Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -940,11 +944,14 @@ namespace RalbeTec.ILLiad.Client
         {
             List<string> symbols = new List<string>();
 
-            foreach (TreeNode node in treeViewPreviousRequests.Nodes)
+            foreach (TreeNode illNode in treeViewPreviousRequests.Nodes)
             {
-                if (node.Tag != null)
+                foreach (TreeNode node in illNode.Nodes)
                 {
-                    symbols.Add((string)node.Tag);
+                    if (node.Tag != null)
+                    {
+                        symbols.Add((string)node.Tag);
+                    }
                 }
             }
 
