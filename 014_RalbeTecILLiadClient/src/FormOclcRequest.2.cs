@@ -65,9 +65,8 @@ namespace RalbeTec.ILLiad.Client
       }
 
       // Runs after isBorrowingRequest is set, because the lookup method branches on it. When
-      // itemRequest is null, isBorrowingRequest keeps its earlier value and the lookup receives
-      // null.
-      transactionNumber = DetermineTransactionNumber(itemRequest);
+      // itemRequest is null, no lookup is made and the number is set to -1.
+      transactionNumber = itemRequest != null ? DetermineTransactionNumber(itemRequest) : -1;
 
       InitializeService();
       InitializeMenus();
@@ -141,24 +140,24 @@ namespace RalbeTec.ILLiad.Client
         else
         {
           // complete
-          barButtonProcessComplete.Enabled = (acceptableCompleteStatuses.Contains(itemRequest.Status.Value) ||
+          barButtonProcessComplete.Enabled = ((itemRequest.Status.HasValue && acceptableCompleteStatuses.Contains(itemRequest.Status.Value)) ||
                                              (itemRequest.ProblemStatus.HasValue &&
                                               itemRequest.ProblemStatus.Value == ProblemStatus.PatronReturnedItem)) &&
                                              !isBorrowingRequest;
 
           // not received
-          barButtonProcessNotReceived.Enabled = acceptableNotReceivedStatuses.Contains(itemRequest.Status.Value) &&
-                                                 (itemRequest.ProblemStatus.HasValue && itemRequest.ProblemStatus.Value == ProblemStatus.TooLateToSend) &&
+          barButtonProcessNotReceived.Enabled = ((itemRequest.Status.HasValue && acceptableNotReceivedStatuses.Contains(itemRequest.Status.Value)) ||
+                                                 (itemRequest.ProblemStatus.HasValue && itemRequest.ProblemStatus.Value == ProblemStatus.TooLateToSend)) &&
                                                  isBorrowingRequest;
 
           // receive
-          barButtonProcessReceive.Enabled = acceptableReceiveStatuses.Contains(itemRequest.Status.Value) && isBorrowingRequest;
+          barButtonProcessReceive.Enabled = itemRequest.Status.HasValue && acceptableReceiveStatuses.Contains(itemRequest.Status.Value) && isBorrowingRequest;
 
           // return
-          barButtonProcessReturn.Enabled = acceptableReturnStatuses.Contains(itemRequest.Status.Value) && isBorrowingRequest;
+          barButtonProcessReturn.Enabled = itemRequest.Status.HasValue && acceptableReturnStatuses.Contains(itemRequest.Status.Value) && isBorrowingRequest;
 
           // undo shipped
-          barButtonProcessUndoShipped.Enabled = acceptableUndoShippedStatuses.Contains(itemRequest.Status.Value) && !isBorrowingRequest;
+          barButtonProcessUndoShipped.Enabled = itemRequest.Status.HasValue && acceptableUndoShippedStatuses.Contains(itemRequest.Status.Value) && !isBorrowingRequest;
         }
       }
       else
@@ -638,20 +637,21 @@ namespace RalbeTec.ILLiad.Client
           }
           else
           {
-            // Both messages read Status.Value, so a request with no status throws at this point.
+            // Both messages show the status text, which is empty when the request has no status.
+            string statusText = latestItemRequest.Status.HasValue ? GetXmlEnumAttribute(latestItemRequest.Status.Value) : string.Empty;
             if (!latestItemRequest.ProblemStatus.HasValue)
             {
               if (log.IsDebugEnabled)
-                log.DebugFormat("The current status ({0}) does not allow this record to be updated to {1}.", GetXmlEnumAttribute(latestItemRequest.Status.Value), GetXmlEnumAttribute(updateType));
+                log.DebugFormat("The current status ({0}) does not allow this record to be updated to {1}.", statusText, GetXmlEnumAttribute(updateType));
 
-              XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow this record to be updated to {1}.", GetXmlEnumAttribute(latestItemRequest.Status.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+              XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow this record to be updated to {1}.", statusText, GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
               if (log.IsDebugEnabled)
-                log.DebugFormat("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", GetXmlEnumAttribute(latestItemRequest.Status.Value), GetXmlEnumAttribute(latestItemRequest.ProblemStatus.Value), GetXmlEnumAttribute(updateType));
+                log.DebugFormat("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", statusText, GetXmlEnumAttribute(latestItemRequest.ProblemStatus.Value), GetXmlEnumAttribute(updateType));
 
-              XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", GetXmlEnumAttribute(latestItemRequest.Status.Value), GetXmlEnumAttribute(latestItemRequest.ProblemStatus.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+              XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", statusText, GetXmlEnumAttribute(latestItemRequest.ProblemStatus.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
           }
         }
