@@ -260,23 +260,24 @@ namespace RalbeTec.ILLiad.Client
                     }
                     else
                     {
+                        string currentStatus = fetchItemRequest.Status.HasValue ? GetXmlEnumAttribute(fetchItemRequest.Status.Value) : string.Empty;
                         if (fetchItemRequest.ProblemStatus == null)
                         {
                             if (log.IsDebugEnabled)
                             {
-                                log.DebugFormat("The current status ({0}) does not allows this record to be updated to {1}.", GetXmlEnumAttribute(fetchItemRequest.Status.Value));
+                                log.DebugFormat("The current status ({0}) does not allows this record to be updated to {1}.", currentStatus);
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow undo shipped.", GetXmlEnumAttribute(fetchItemRequest.Status.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow undo shipped.", currentStatus), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         else
                         {
                             if (log.IsDebugEnabled)
                             {
-                                log.DebugFormat("The current status ({0}\\{1}) does not allow undo shipped.", GetXmlEnumAttribute(fetchItemRequest.Status.Value), GetXmlEnumAttribute(fetchItemRequest.ProblemStatus.Value));
+                                log.DebugFormat("The current status ({0}\\{1}) does not allow undo shipped.", currentStatus, GetXmlEnumAttribute(fetchItemRequest.ProblemStatus.Value));
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow undo shipped.", GetXmlEnumAttribute(fetchItemRequest.Status.Value), GetXmlEnumAttribute(fetchItemRequest.ProblemStatus.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow undo shipped.", currentStatus, GetXmlEnumAttribute(fetchItemRequest.ProblemStatus.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
