@@ -234,6 +234,7 @@ namespace RalbeTec.ILLiad.Client
                         {
                             var directRequestList = this.directRequestProfiles == null ? new List<DirectRequestProfile>() : new List<DirectRequestProfile>(this.directRequestProfiles);
                             directRequestList.Add(this.currentDirectRequestProfile);
+                            this.directRequestProfiles = directRequestList.ToArray();
                             this.comboBoxDirectRequestName.Properties.Items.Add(this.currentDirectRequestProfile.Name);
                             this.comboBoxDirectRequestName.Properties.Sorted = true;
                         }
