@@ -225,8 +225,8 @@ namespace RalbeTec.ILLiad.Client
 					// Repainting is suspended while several items are removed, then resumed once
 					// at the end.
 					listBoxGroupSymbols.BeginUpdate();
-					for (int i = 0; i < listBoxGroupSymbols.SelectedItems.Count; i++)
-						listBoxGroupSymbols.Items.Remove(listBoxGroupSymbols.SelectedItems[i]);
+					foreach (object selectedSymbol in listBoxGroupSymbols.SelectedItems.Cast<object>().ToList())
+						listBoxGroupSymbols.Items.Remove(selectedSymbol);
 					listBoxGroupSymbols.EndUpdate();
 				}
 			}
