@@ -1035,6 +1035,20 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
+            if (e.Cancelled)
+            {
+                ToggleProcessing(false);
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                ToggleProcessing(false);
+                XtraMessageBox.Show(this, string.Format("Failed to retrieve the item requests.\n\n{0}", e.Error.Message),
+                    "OCLC Current Statuses", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             var searchState = (SearchResultState)e.UserState;
             if (e.Result == null)
             {
@@ -1080,6 +1094,20 @@ namespace RalbeTec.ILLiad.Client
                 return;
             }
 
+            if (e.Cancelled)
+            {
+                ToggleProcessing(false);
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                ToggleProcessing(false);
+                XtraMessageBox.Show(this, string.Format("Failed to retrieve the requests for the selected category.\n\n{0}", e.Error.Message),
+                    "OCLC Current Statuses", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // Clearing here, and not in RetrieveResultsCompleted, is what lets later pages add
             // onto earlier ones.
             currentItemRequests.Clear();
@@ -1107,6 +1135,20 @@ namespace RalbeTec.ILLiad.Client
             if (IsDisposed || Disposing)
             {
                 // Form was closed because it was already disposed.
+                return;
+            }
+
+            if (e.Cancelled)
+            {
+                ToggleProcessing(false);
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                ToggleProcessing(false);
+                XtraMessageBox.Show(this, string.Format("Failed to search for item requests.\n\n{0}", e.Error.Message),
+                    "OCLC Current Statuses", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
