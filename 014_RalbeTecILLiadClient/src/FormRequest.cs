@@ -192,9 +192,8 @@ namespace RalbeTec.ILLiad.Client
         {
             InitializeComponent();
 
-            // Only the parameterless constructor registers these controls in the container, so
-            // they are disposed along with the form. The constructor taking a transaction number
-            // never adds them.
+            // Both constructors register these controls in the container, so they are disposed
+            // along with the form.
             if (components == null)  // default to our own components so related components know when we're shutting down
             {
                 components = new System.ComponentModel.Container();
@@ -202,8 +201,7 @@ namespace RalbeTec.ILLiad.Client
             }
 
             // These controls are in the container so they are disposed with the form and can tell
-            // when it is shutting down. Adding them again on a second construction path would
-            // register them twice.
+            // when it is shutting down.
             components.Add(requestCancellation);
             components.Add(requestConditionalize);
             components.Add(requestClone);
@@ -222,14 +220,25 @@ namespace RalbeTec.ILLiad.Client
         { }
 
         /// <summary>
-        /// This constructor sets the backing fields directly, so neither the TransactionNumber
-        /// setter nor the RequestFormType setter runs. Ribbon visibility, captions and the child
-        /// form types are not updated here. The request is loaded only when the form is first
-        /// shown.
+        /// This constructor sets the transaction number field directly, so the TransactionNumber
+        /// setter does not run. The RequestFormType setter runs to update the ribbon and child
+        /// form types. The request is loaded only when the form is first shown.
         /// </summary>
         public FormRequest(int transactionNumber, RequestFormType requestFormType)
         {
             InitializeComponent();
+
+            if (components == null)  // default to our own components so related components know when we're shutting down
+            {
+                components = new System.ComponentModel.Container();
+                log.Warn("Components was not defined. Creating a new component container.");
+            }
+
+            components.Add(requestCancellation);
+            components.Add(requestConditionalize);
+            components.Add(requestClone);
+            components.Add(copyrightStatus);
+            components.Add(requestPendingUpdates);
 
             FormUtility.DisableRibbonAnimations(ribbon);
 
@@ -239,9 +248,9 @@ namespace RalbeTec.ILLiad.Client
             // yet initialized and its child forms have no handles. FormRequest_Shown does the load
             // instead.
             this.transactionNumber = transactionNumber;
-            // Assigning the field skips the property setter, so the ribbon buttons and captions
-            // keep their designer state until RequestFormType is set again.
-            this.requestFormType = requestFormType;
+            // Assigning the property runs its setter, so the ribbon buttons, captions and child
+            // form types match the given form type.
+            this.RequestFormType = requestFormType;
             this.customization = Customization.Create(Settings.Site);
         }
 
