@@ -230,9 +230,10 @@ namespace RalbeTec.ILLiad.Client
 			if ((e.RefreshedInfo & RequestDataInfo.Request) == RequestDataInfo.Request)
 			{
 				e.Cancel = !SaveAnyChanges();
-				// Monitoring is suspended here and is resumed in the Refreshed handler only when
-				// the refresh includes Request data.
-				modifiedFieldExtenderProvider.SuspendMonitoring();
+				// Unless the refresh is cancelled, monitoring is suspended here and is resumed in
+				// the Refreshed handler only when the refresh includes Request data.
+				if (!e.Cancel)
+					modifiedFieldExtenderProvider.SuspendMonitoring();
 			}
 		}     
 
