@@ -29,7 +29,7 @@ namespace RalbeTec.ILLiad.Client
 
                 // A null process type adds no SMS history. Only a known type other than
                 // ILLiadBorrowing requests it.
-                if (currentRequest.Transaction.ProcessType.HasValue)
+                if (currentRequest.Transaction != null && currentRequest.Transaction.ProcessType.HasValue)
                 {
                     // If the transaction's process type supports SMS notifications, include the SMS history.
                     if (currentRequest.Transaction.ProcessType.Value != ProcessType.ILLiadBorrowing)
@@ -196,7 +196,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 // Same Borrowing-only test as when the request changes; a null process type hides
                 // the section.
-                if (currentRequest.Transaction.ProcessType != null && currentRequest.Transaction.ProcessType.Value == ProcessType.Borrowing)
+                if (currentRequest != null && currentRequest.Transaction != null && currentRequest.Transaction.ProcessType != null && currentRequest.Transaction.ProcessType.Value == ProcessType.Borrowing)
                 {
                     layoutGroupResubmission.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                     requestResubmission.DataSource = currentRequest;
@@ -213,7 +213,7 @@ namespace RalbeTec.ILLiad.Client
             // when the request changes.
             if ((e.RefreshedInfo & RequestDataInfo.ReasonForNo) == RequestDataInfo.ReasonForNo)
             {
-                if (this.currentRequest.Transaction.ProcessType != null && (this.currentRequest.Transaction.ProcessType.Value == ProcessType.Borrowing || this.currentRequest.Transaction.ProcessType.Value == ProcessType.ILLLending))
+                if (this.currentRequest != null && this.currentRequest.Transaction != null && this.currentRequest.Transaction.ProcessType != null && (this.currentRequest.Transaction.ProcessType.Value == ProcessType.Borrowing || this.currentRequest.Transaction.ProcessType.Value == ProcessType.ILLLending))
                 {
                     layoutGroupReasonsForNo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                     reasonForNoHistory.DataSource = this.currentRequest;
