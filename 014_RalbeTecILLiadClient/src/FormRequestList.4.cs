@@ -170,7 +170,7 @@ namespace RalbeTec.ILLiad.Client {
                 // A result with exactly one data row opens directly. When the grid is grouped,
                 // focus can rest on the group row, so the first child row supplies the
                 // TransactionNumber. transNum stays -1 if neither case applies, and nothing opens.
-                if(autoLoadSingleRecord && options.LoadSingleResult && gridViewRequestList.DataRowCount == 1) {
+                if(autoLoadSingleRecord && options != null && options.LoadSingleResult && gridViewRequestList.DataRowCount == 1) {
                     int transNum = -1;
 
                     if(gridViewRequestList.IsDataRow(gridViewRequestList.FocusedRowHandle)) {
