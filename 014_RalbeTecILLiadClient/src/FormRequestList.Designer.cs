@@ -385,7 +385,7 @@ namespace RalbeTec.ILLiad.Client
             this.barCheckSearchActive.AllowAllUp = true;
             this.barCheckSearchActive.Caption = "Active";
             this.barCheckSearchActive.Glyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Edit16;
-            this.barCheckSearchActive.GroupIndex = 2;
+            this.barCheckSearchActive.GroupIndex = 4;
             this.barCheckSearchActive.Id = 19;
             this.barCheckSearchActive.LargeGlyph = global::RalbeTec.ILLiad.Client.Properties.Resources.EditRecord32;
             this.barCheckSearchActive.Name = "barCheckSearchActive";
@@ -401,7 +401,7 @@ namespace RalbeTec.ILLiad.Client
             this.barCheckSearchCheckedOut.AllowAllUp = true;
             this.barCheckSearchCheckedOut.Caption = "Checked Out";
             this.barCheckSearchCheckedOut.Glyph = global::RalbeTec.ILLiad.Client.Properties.Resources.CheckOut16;
-            this.barCheckSearchCheckedOut.GroupIndex = 2;
+            this.barCheckSearchCheckedOut.GroupIndex = 4;
             this.barCheckSearchCheckedOut.Id = 63;
             this.barCheckSearchCheckedOut.LargeGlyph = global::RalbeTec.ILLiad.Client.Properties.Resources.CheckOut32;
             this.barCheckSearchCheckedOut.Name = "barCheckSearchCheckedOut";
@@ -417,7 +417,7 @@ namespace RalbeTec.ILLiad.Client
             this.barCheckSearchCancelled.AllowAllUp = true;
             this.barCheckSearchCancelled.Caption = "Cancelled";
             this.barCheckSearchCancelled.Glyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Cancel16;
-            this.barCheckSearchCancelled.GroupIndex = 2;
+            this.barCheckSearchCancelled.GroupIndex = 4;
             this.barCheckSearchCancelled.Id = 20;
             this.barCheckSearchCancelled.LargeGlyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Cancel32;
             this.barCheckSearchCancelled.Name = "barCheckSearchCancelled";
@@ -433,7 +433,7 @@ namespace RalbeTec.ILLiad.Client
             this.barCheckSearchFinished.AllowAllUp = true;
             this.barCheckSearchFinished.Caption = "Finished";
             this.barCheckSearchFinished.Glyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Savings16;
-            this.barCheckSearchFinished.GroupIndex = 2;
+            this.barCheckSearchFinished.GroupIndex = 4;
             this.barCheckSearchFinished.Id = 21;
             this.barCheckSearchFinished.LargeGlyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Savings32;
             this.barCheckSearchFinished.Name = "barCheckSearchFinished";
