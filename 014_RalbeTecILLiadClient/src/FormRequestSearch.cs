@@ -77,9 +77,10 @@ namespace RalbeTec.ILLiad.Client
 						log.ErrorFormat("Error loading custom queues from the database ({0}).", generalException.Message);
 						log.Debug(generalException);
 
-						// If custom queues fail to load, the method returns before assigning
-						// DropDownControl. The system queues already added stay in the cached
-						// menu, and custom queues are never retried for it.
+						// If custom queues fail to load, the partly built menu is emptied so it is
+						// built again on the next call, and no dropdown is shown meanwhile.
+						popupMenu.ItemLinks.Clear();
+						this.barButtonRoute.DropDownControl = null;
 						return;
 					}
 
