@@ -438,7 +438,7 @@ namespace RalbeTec.ILLiad.Client
                     }
 
                     query.Append(@"
-						UNION
+						UNION ALL
 
 						SELECT COUNT(CASE WHEN s.ReferenceType = N'User' OR t.ProcessType = N'Borrowing' THEN 1 ELSE null end) as Borrowing,
 	                        COUNT(CASE WHEN s.ReferenceType = N'Symbol' OR t.ProcessType = N'Lending' THEN 1 ELSE null END) as Lending,
