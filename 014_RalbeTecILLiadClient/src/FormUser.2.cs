@@ -518,6 +518,7 @@ namespace RalbeTec.ILLiad.Client
 						MessageBox.Show("Your changes will not be saved because you do not have write privileges for this user.", "Invalid Permissions", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						// Staff without either change permission are told their edits are lost.
 						// The close is not cancelled.
+						LuaApi.UnregisterForm(this);
 						return;
 					}
 					else
@@ -662,6 +663,8 @@ namespace RalbeTec.ILLiad.Client
 					MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question) != DialogResult.Yes)
 				{
+					// A refused change is undone; the binding's load of the stored location is kept.
+					e.Cancel = !string.Equals(Convert.ToString(e.NewValue), user.Location, StringComparison.OrdinalIgnoreCase);
 					return;
 				}
 
