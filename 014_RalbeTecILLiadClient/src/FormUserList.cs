@@ -425,7 +425,8 @@ namespace RalbeTec.ILLiad.Client
         /// <param name="e">The events arguments.</param>
         private void FormUserList_Shown(object sender, EventArgs e)
         {
-            RefreshList();
+            // The single record is opened below, so the list load itself does not open it.
+            RefreshList(false);
             gridViewUserList.Focus();
             if (gridViewUserList.RowCount == 1)
             {
