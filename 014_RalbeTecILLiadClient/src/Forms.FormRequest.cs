@@ -755,6 +755,7 @@ namespace RalbeTec.ILLiad.Client
             {
                 log.ErrorFormat("An error occurred renewing the request. {0}", ex.Message);
                 if (log.IsDebugEnabled) log.Error(ex);
+                XtraMessageBox.Show(this, $"An error occurred renewing the request. The renewal was not saved.\r\n{ex.Message}", "Failed to Renew Request", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
