@@ -1126,8 +1126,12 @@ namespace RalbeTec.ILLiad.Client.Lending
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void radioGroupRequestType_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Index changes made while a request is loading are not user switches.
+            if (loadingSelectedRecord)
+                return;
+
             // Prompt user to confirm change.
-            if (lastRequestTypeIndex != radioGroupRequestType.SelectedIndex)
+            if (selectedTransaction != null && lastRequestTypeIndex != radioGroupRequestType.SelectedIndex)
             {
                 // Check if Article to Loan
                 if (selectedTransaction.RequestType == RequestType.Article)
@@ -1152,8 +1156,8 @@ namespace RalbeTec.ILLiad.Client.Lending
                                 MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             // This must be set before any further change to the radio group.
-                            // Otherwise the reload in LoadTransaction would see a mismatch and
-                            // prompt again.
+                            // Otherwise a later change to the radio group would see a mismatch
+                            // and prompt again.
                             lastRequestTypeIndex = radioGroupRequestType.SelectedIndex;
 
                             History.Add(new HistoryEntry(selectedTransaction.TransactionNumber,
