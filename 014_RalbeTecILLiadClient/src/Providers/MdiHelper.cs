@@ -219,6 +219,7 @@ namespace RalbeTec.ILLiad.Client.Providers
                 }
             }
 
+            if (mdiManager.SelectedPage == null) { return; }
             var selectedPage = mdiManager.SelectedPage.MdiChild as XtraForm;
 
             bool isTabPage = false;
@@ -258,7 +259,11 @@ namespace RalbeTec.ILLiad.Client.Providers
         {
             if (ribbonControl.MergedCategories.Count > 0)
             {
-                ribbonControl.SelectedPage = ribbonControl.MergedCategories[e.MergedChild.SelectedPage.Category.Text].Pages[e.MergedChild.SelectedPage.Text];
+                var mergedCategory = ribbonControl.MergedCategories[e.MergedChild.SelectedPage.Category.Text];
+                if (mergedCategory != null)
+                {
+                    ribbonControl.SelectedPage = mergedCategory.Pages[e.MergedChild.SelectedPage.Text];
+                }
             }
             else
             {
