@@ -48,9 +48,23 @@ namespace RalbeTec.ILLiad.Client.Scanning
             }
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (this.ParentForm != null)
+            {
+                this.ParentForm.FormClosing -= this.parentForm_FormClosing;
+                this.ParentForm.FormClosing += this.parentForm_FormClosing;
+            }
+        }
+
         private void parentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.SaveScannerSettings();
+            // Without a scanner there is no source to save settings for, as in SaveDefaultScanner.
+            if (!string.IsNullOrEmpty(this.ActiveSource))
+            {
+                this.SaveScannerSettings();
+            }
         }
 
         public event EventHandler<ProgressEventArgs> Progress;
