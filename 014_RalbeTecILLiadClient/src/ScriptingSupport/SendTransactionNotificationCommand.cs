@@ -55,21 +55,21 @@ namespace RalbeTec.ILLiad.Client.ScriptingSupport
             var notificationTemplateData = new RequestNotificationTemplateData(_unitOfWork, tx, Settings.StaffUsername);
 
             var emailData = new EmailCommandData(site, templateName, subject, transactionNumber, notificationTemplateData);
-            // ToString here throws on a null argument; a non-string argument passes the check but
+            // A null argument is skipped; a non-string argument passes the check but
             // becomes a null address through the "as" cast.
-            if (parameters.Length >= 4 && !String.IsNullOrEmpty(parameters[3].ToString()))
+            if (parameters.Length >= 4 && !String.IsNullOrEmpty(Convert.ToString(parameters[3])))
             {
                 emailData.ToAddress = parameters[3] as string;
             }
-            if (parameters.Length >= 5 && !String.IsNullOrEmpty(parameters[4].ToString()))
+            if (parameters.Length >= 5 && !String.IsNullOrEmpty(Convert.ToString(parameters[4])))
             {
                 emailData.FromAddress = parameters[4] as string;
             }
-            if (parameters.Length >= 6 && !String.IsNullOrEmpty(parameters[5].ToString()))
+            if (parameters.Length >= 6 && !String.IsNullOrEmpty(Convert.ToString(parameters[5])))
             {
                 emailData.CCAddress = parameters[5] as string;
             }
-            if (parameters.Length >= 7 && !String.IsNullOrEmpty(parameters[6].ToString()))
+            if (parameters.Length >= 7 && !String.IsNullOrEmpty(Convert.ToString(parameters[6])))
             {
                 emailData.BCCAddress = parameters[6] as string;
             }
