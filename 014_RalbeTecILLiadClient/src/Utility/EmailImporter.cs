@@ -225,6 +225,9 @@ namespace RalbeTec.ILLiad.Client.Utility
                 SqlCommand command = new SqlCommand("INSERT INTO BorrowingRequests (TransactionNumber, RequestText) VALUES (@TransactionNumber, @RequestText)", cnn);
                 command.Parameters.Add("@TransactionNumber", SqlDbType.Int).Value = transactionNumber;
                 command.Parameters.Add("@RequestText", SqlDbType.Text).Value = importData;
+
+                cnn.Open();
+                command.ExecuteNonQuery();
             }
         }
 
@@ -357,7 +360,7 @@ namespace RalbeTec.ILLiad.Client.Utility
         private static string RemoveHtml(string text)
         {
             //Replace break tags with line breaks
-            Regex regex = new System.Text.RegularExpressions.Regex("<\\s*?br\\s*?/\\s*?\\>");
+            Regex regex = new System.Text.RegularExpressions.Regex("<\\s*?br\\s*?/?\\s*?\\>");
             text = regex.Replace(text, "\n");
 
             // Remove all HTML tags
