@@ -231,7 +231,7 @@ namespace RalbeTec.ILLiad.Client.Utility
 
 				// Comparators are tried in document order, and the first whose value matches
 				// without regard to case wins.
-				if (kvp.Key != null && matchValue.Equals(kvp.Value.ToString(), StringComparison.OrdinalIgnoreCase))
+				if (kvp.Key != null && string.Equals(matchValue, kvp.Value?.ToString(), StringComparison.OrdinalIgnoreCase))
 				{
 					return comparatorNode.Attributes["Target"]?.Value;
 				}
@@ -264,7 +264,7 @@ namespace RalbeTec.ILLiad.Client.Utility
 
             // With no matching Option, DefaultValue is used; the result is still reported as
             // found.
-            XmlNode option = optionMap.SelectSingleNode(string.Format("Option[@SourceValue='{0}']", rowValue));
+            XmlNode option = optionMap.SelectSingleNode(string.Format("Option[@SourceValue={0}]", ToXPathLiteral(rowValue)));
 
             if (option != null)
             {
@@ -276,6 +276,13 @@ namespace RalbeTec.ILLiad.Client.Utility
             }
 
             return result;
+        }
+
+        private static string ToXPathLiteral(string value)
+        {
+            if (!value.Contains("'")) return "'" + value + "'";
+            if (!value.Contains("\"")) return "\"" + value + "\"";
+            return "concat('" + value.Replace("'", "', \"'\", '") + "')";
         }
 
         private FieldValueResult GetResultFromTargetString(string targetString)
