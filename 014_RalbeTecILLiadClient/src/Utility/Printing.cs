@@ -776,7 +776,7 @@ namespace RalbeTec.ILLiad.Client.Utility
             if (!customization.ReadBoolean("AutoPrintWordDocuments", true))
             {
                 log.Debug("Skipping merge. AutoPrintWordDocuments is disabled.");
-                return false;
+                return true;
             }
 
             if (log.IsDebugEnabled) {
