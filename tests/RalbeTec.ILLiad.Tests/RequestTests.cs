@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using RalbeTec.ILLiad.DomainLogic;
 using RalbeTec.ILLiad.DomainObjects;
@@ -39,6 +40,25 @@ namespace RalbeTec.ILLiad.Tests
                 var request = Db.AddRequest(uow, "Request Sent");
                 Assert.Equal("In Stacks Searching", new RoutingService(uow).Route(request.TransactionNumber, "In Stacks Searching", "tester", false));
                 Assert.Equal(0, uow.TrackingEntries.CountOfStatusMovementsFor(request.TransactionNumber, "Awaiting Request Processing"));
+            }
+        }
+
+        [Fact]
+        public void Route_StampsEachStatusChangeOfARequestLaterThanTheLast()
+        {
+            using (var uow = Db.Open())
+            {
+                var request = Db.AddRequest(uow, "Request Sent");
+                var routing = new RoutingService(uow);
+                var times = new List<DateTime>();
+                for (int i = 0; i < 10; i++)
+                {
+                    routing.Route(request, i % 2 == 0 ? "In Stacks Searching" : "Awaiting Request Processing", "tester", false);
+                    times.Add(request.TransactionDate.Value);
+                }
+
+                Assert.Equal(times.OrderBy(t => t), times);
+                Assert.Equal(10, times.Distinct().Count());
             }
         }
     }
