@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using RalbeTec.ILLiad.DomainLogic.Notification;
 using RalbeTec.ILLiad.DomainLogic.Templates.Notification;
@@ -63,6 +64,22 @@ namespace RalbeTec.ILLiad.Tests
                 Assert.Null(notification.Email);
                 Assert.Null(notification.SMS);
                 Assert.True(uow.HistoryEntries.EntryExists(request.TransactionNumber, "Request Other notification skipped due to user preference"));
+            }
+        }
+
+        [Fact]
+        public void Notifications_AreRefusedForAPatronWithNoEMailAddress()
+        {
+            using (var uow = Db.Open())
+            {
+                var request = Db.AddRequest(uow);
+                Db.Sql("UPDATE Users SET EMailAddress = NULL WHERE UserName = @p0", request.Username);
+                uow.UserNotifications.AddByUsernameActivityNotification(request.Username, ActivityType.RequestOther, NotificationType.Email);
+                var service = new NotificationService(uow, "tester");
+                var notification = service.GenerateNotification(Template(), new RequestNotificationTemplateData(uow, request, "tester"));
+
+                Assert.Throws<InvalidOperationException>(() => service.SendNotification(notification));
+                Assert.DoesNotContain(uow.EmailCopies.GetAll(), e => e.TransactionNumber == request.TransactionNumber);
             }
         }
     }
