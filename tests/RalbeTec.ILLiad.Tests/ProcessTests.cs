@@ -41,6 +41,21 @@ namespace RalbeTec.ILLiad.Tests
         }
 
         [Fact]
+        public void RapidLenderShipped_KeepsEachLineOfTheShippingAddress()
+        {
+            using (var uow = Db.Open())
+            {
+                var request = Db.AddRequest(uow);
+                var billing = Db.Unique("XYZ:Main Library ");
+                new RapidLenderShippedService(uow, "ILL").Process(new LenderShippedInfo(request, "RAPID:XYZ", null, billing, "Main Library \n\n 1 Main St\nSpringfield"));
+
+                var lender = uow.LenderAddresses.FindLender(billing, "ILL");
+                Assert.Equal("Main Library/1 Main St/Springfield", lender.ESPShipTo);
+                Assert.Equal("1 Main St", lender.Address2);
+            }
+        }
+
+        [Fact]
         public void EspUpdates_AreQueuedOnceForOclcReturns()
         {
             using (var uow = Db.Open())
