@@ -23,8 +23,8 @@ namespace RalbeTec.Marc21.Tests
         {
             const string xml =
                 "<collection xmlns='http://www.loc.gov/MARC21/slim'>" +
-                "<record xmlns=''><leader xmlns='http://www.loc.gov/MARC21/slim'>01142cam  2200301 a 4500</leader></record>" +
-                "<record xmlns=''><datafield xmlns='http://www.loc.gov/MARC21/slim' tag='245' ind1='1' ind2='0'>" +
+                "<record><leader>01142cam  2200301 a 4500</leader></record>" +
+                "<record><datafield tag='245' ind1='1' ind2='0'>" +
                 "<subfield code='a'>Arithmetic /</subfield><subfield code='c'>Carl Sandburg.</subfield></datafield></record>" +
                 "</collection>";
 
