@@ -33,7 +33,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
 
             // Grouping is by reason and status together, so one reason can appear on several rows,
             // one per distinct cancelled status.
-            queryString.AppendLine("SELECT DISTINCT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
+            queryString.AppendLine("SELECT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
             queryString.AppendLine("FROM");
             queryString.AppendLine(" Transactions t");
             queryString.AppendLine(" LEFT JOIN Users u ON t.Username = u.Username ");
@@ -963,7 +963,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             StringBuilder queryString = new StringBuilder();
             StringBuilder queryString1 = new StringBuilder();
 
-            queryString.AppendLine(" SELECT DISTINCT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
+            queryString.AppendLine(" SELECT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
             queryString.AppendLine(" FROM Transactions t, Users u ");
             queryString.AppendLine(" WHERE t.Username = u.Username ");
             // A cancelled request is counted here regardless of its exact cancelled status.
