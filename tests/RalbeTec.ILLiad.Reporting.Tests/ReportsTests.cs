@@ -42,6 +42,11 @@ namespace RalbeTec.ILLiad.Reporting.Tests
             Transaction(40400021, "a", "Borrowing", "Article", "Request Sent", 2, 9, "OCLC", "02 10:15", "02 14:30");
             Transaction(40400022, "a", "Borrowing", "Loan", "Request Sent", 2, 11, "DOC", "03 10:45");
             Transaction(40400023, "n", "Borrowing", "Article", "Request Sent", 3, 12, "OCLC", "03 13");
+            Transaction(40400031, "a", "Lending", "Article", "Cancelled by ILL Staff", 10, 8, null);
+            Transaction(40400032, "a", "Lending", "Article", "Cancelled by Customer", 10, 9, null);
+            Transaction(40400033, "a", "Doc Del", "Article", "Cancelled by ILL Staff", 10, 8, null);
+            Transaction(40400034, "a", "Doc Del", "Article", "Cancelled by Customer", 10, 9, null);
+            Exec("UPDATE Transactions SET ReasonForCancellation = N'Not owned' WHERE TransactionNumber BETWEEN 40400031 AND 40400034");
         }
 
         /// <summary>
@@ -144,6 +149,16 @@ namespace RalbeTec.ILLiad.Reporting.Tests
         {
             var report = BorrowingReports.GenerateRequestsReceivedByDayReport(new RequestsReceivedByDayRequest { BeginDate = Day1, EndDate = Day1.AddDays(4) });
             Assert.Equal(new[] { "1: 0,0", "2: 1,1", "3: 1,0" }, Rows(report.ResultsTable));
+        }
+
+        [Fact]
+        public void CancelledTotalsCountAReasonUnderEachCancelledStatus()
+        {
+            // One reason, one request under each of two cancelled statuses: two rows of 1.
+            var lending = Lending.LendingReports.GenerateRequestsFilledAndUnfilledReport(new Lending.RequestsFilledAndUnfilledRequest { BeginDate = Day1.AddDays(9), EndDate = Day1.AddDays(10), Groups = new List<int>() });
+            Assert.Equal(2, lending.TotalNumberCancelled);
+            var docDel = DocDel.DocumentDeliveryReports.GenerateRequestsFinishedAndCancelledReport(new DocDel.RequestsFinishedAndCancelledRequest { BeginDate = Day1.AddDays(9), EndDate = Day1.AddDays(10) });
+            Assert.Equal(2, docDel.TotalNumberCancelled);
         }
 
         [Fact]
