@@ -14,13 +14,7 @@ namespace RalbeTec.Z3950.Tests
         [Fact]
         public void SharedServerLoadsTheSitesGroupsAndServers()
         {
-            string site = "Z" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string logonFile = Path.Combine(Path.GetTempPath(), site + ".dbc");
-            File.WriteAllText(logonFile, string.Format("Server=127.0.0.1\nPort={0}\nDatabase=ILLiadData\nUser=sa\nPassword=sa\nAccount={1},secret\n",
-                Environment.GetEnvironmentVariable("Z3950_TEST_SQL_PORT") ?? "1433", site));
-            Settings.InitializeLogonSettings(logonFile);
-            Settings.LogonAccount = new LogonAccount(site, "secret");
-            Settings.Product = Product.MultiSite;
+            string site = UseNewSite();
 
             int catalog, other;
             using (SqlConnection connection = Settings.CreateConnection())
@@ -62,6 +56,44 @@ namespace RalbeTec.Z3950.Tests
                     Execute(connection, "DELETE FROM ZServerConfig WHERE NVTGC IN (@Site, @Name)", site, "ELSEWHERE", DBNull.Value);
                 }
             }
+        }
+
+        [Fact]
+        public void GroupWithoutDefaultSearchLoadsWithNone()
+        {
+            string site = UseNewSite();
+
+            using (SqlConnection connection = Settings.CreateConnection())
+            {
+                connection.Open();
+                Execute(connection, "INSERT INTO ZSearches (NVTGC, SearchName, ServerConfigNumbers, SortOrder) VALUES (@Site, @Name, @Value, @SortOrder)", site, "No default", "", 1);
+            }
+
+            try
+            {
+                Assert.Equal(DefaultSearchType.None, Assert.Single(new SearchGroups()).DefaultSearch);
+            }
+            finally
+            {
+                using (SqlConnection connection = Settings.CreateConnection())
+                {
+                    connection.Open();
+                    Execute(connection, "DELETE FROM ZSearches WHERE NVTGC = @Site", site, site, DBNull.Value);
+                }
+            }
+        }
+
+        /// <summary>Logs on to a new site of a shared server on the SQL Server stand-in.</summary>
+        private static string UseNewSite()
+        {
+            string site = "Z" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string logonFile = Path.Combine(Path.GetTempPath(), site + ".dbc");
+            File.WriteAllText(logonFile, string.Format("Server=127.0.0.1\nPort={0}\nDatabase=ILLiadData\nUser=sa\nPassword=sa\nAccount={1},secret\n",
+                Environment.GetEnvironmentVariable("Z3950_TEST_SQL_PORT") ?? "1433", site));
+            Settings.InitializeLogonSettings(logonFile);
+            Settings.LogonAccount = new LogonAccount(site, "secret");
+            Settings.Product = Product.MultiSite;
+            return site;
         }
 
         private static int AddServer(SqlConnection connection, string site, string name, int port)
