@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Xml.Serialization;
 using RalbeTec.Odyssey;
 using Xunit;
 
@@ -144,6 +145,45 @@ namespace RalbeTec.Odyssey.Tests
             ex = Assert.Throws<UnexpectedResponseException>(() => NewClient().SendFile(new Command(CommandType.Put, "42"), NewHeader()));
             Assert.Equal(StatusCode.AuthenticationError, ex.Status.Code);
             Assert.Empty(Documents(dirs.TemporaryIncoming));
+        }
+
+        [Fact]
+        public void GetFile_ServerClosingBeforeTheWholeDocument_Fails()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var header = NewHeader();
+            var peer = new Thread(() =>
+            {
+                using (var tcp = listener.AcceptTcpClient())
+                {
+                    var stream = tcp.GetStream();
+                    var reader = new StreamReader(stream);
+                    Action awaitMessage = () => { while (!string.IsNullOrEmpty(reader.ReadLine())) { } };
+                    Action<object> say = message =>
+                    {
+                        var writer = new StreamWriter(stream);
+                        new XmlSerializer(message.GetType()).Serialize(writer, message);
+                        writer.WriteLine("");
+                        writer.WriteLine("");
+                        writer.Flush();
+                    };
+                    awaitMessage();
+                    say(new Status(StatusCode.ReadyToSend));
+                    awaitMessage();
+                    say(header);
+                    awaitMessage();
+                    stream.Write(new byte[1000], 0, 1000);
+                }
+            });
+            peer.Start();
+            var client = new Client(new Url("127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port)) { BaseDirectory = Dir("client") };
+
+            Assert.Throws<IOException>(() => client.GetFile(new Command(CommandType.Get, "42")));
+
+            peer.Join();
+            listener.Stop();
+            Assert.Empty(Documents(client.BaseDirectory));
         }
 
         [Fact]
