@@ -154,5 +154,15 @@ namespace RalbeTec.Oclc.Tests
                 Assert.Equal("%PDF-1.4 article", client.DownloadString(upload.AccessInformation.Url + "?password=" + upload.AccessInformation.Password));
             }
         }
+
+        [Fact]
+        public void UploadSignsOnWithAPasswordHoldingAnAmpersand()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            File.WriteAllText(file, "%PDF-1.4 article");
+            var upload = new ArticleExchangeService("key", "secret", Url + "articleexchange/") { OclcAuthorizationNumber = "300300300", OclcPassword = "gamma&7" }
+                .UploadDocument(file, "42", "1001");
+            Assert.False(string.IsNullOrEmpty(upload.AccessInformation.Password));
+        }
     }
 }
