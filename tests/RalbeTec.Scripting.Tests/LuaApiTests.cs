@@ -174,6 +174,53 @@ namespace RalbeTec.Scripting.Tests
         }
 
         [Fact]
+        public void PackageWithFolderEntriesIsImported()
+        {
+            Directory.CreateDirectory(root);
+            var zip = Path.Combine(root, "Folders.zip");
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                archive.CreateEntry("images/");
+                using (var writer = new StreamWriter(archive.CreateEntry("config.xml").Open())) writer.Write(Config("Folders", "System"));
+                using (var writer = new StreamWriter(archive.CreateEntry("main.lua").Open())) writer.Write(GreetingScript);
+            }
+
+            Assert.Equal("Folders", new PackageManager().UnpackageAddon(zip).Name);
+        }
+
+        [Fact]
+        public void DatabaseAddonListUpdateStartsNewAndRenamedAddonOnce()
+        {
+            var source = WriteAddon("source", Config("Listed", "System", GreetingSetting), GreetingScript);
+            var zip = Path.Combine(root, "Listed.zip");
+            ZipFile.CreateFromDirectory(source, zip);
+            Directory.Delete(source, true);
+            var package = File.ReadAllBytes(zip);
+            Start();
+
+            LuaApi.LuaApi.UpdateDatabaseAddonList(new List<IDatabaseAddon> { new DatabaseAddon { ID = 8, Active = true, Name = "Listed", Package = package, LastUpdated = DateTime.Now.AddMinutes(-1) } });
+            Assert.Single(commands, c => c.StartsWith("Started="));
+
+            // The same addon, renamed and updated.
+            LuaApi.LuaApi.UpdateDatabaseAddonList(new List<IDatabaseAddon> { new DatabaseAddon { ID = 8, Active = true, Name = "Listed Renamed", Package = package, LastUpdated = DateTime.Now } });
+            Assert.Equal(2, commands.Count(c => c.StartsWith("Started=")));
+        }
+
+        [Fact]
+        public void SystemEventHandlerMayRemoveItsOwnRegistration()
+        {
+            WriteAddon("Once", Config("Once", "System"),
+                "function Init() RegisterSystemEventHandler('TestOnce', 'OnOnce') end\n" +
+                "function OnOnce(args) RemoveSystemEventHandler('TestOnce') ExecuteCommand('Handled', args) end");
+            Start();
+
+            LuaApi.LuaApi.TriggerSystemEvent("TestOnce", new Dictionary<string, IScriptDataObject>(), "first");
+            LuaApi.LuaApi.TriggerSystemEvent("TestOnce", new Dictionary<string, IScriptDataObject>(), "second");
+
+            Assert.Equal(new[] { "Handled=first" }, commands.Where(c => c.StartsWith("Handled=")));
+        }
+
+        [Fact]
         public void ManagedQueryRunsAndWriteToInternalTableIsRefused()
         {
             // Needs the SQL Server stand-in (stubs/SqlServer) on 127.0.0.1:1433, as .ci/run starts it.
