@@ -42,5 +42,23 @@ namespace RalbeTec.ILLiad.CustomizationManager.Tests
             Assert.Equal(1, Count("TestTemplate"));
             form.Dispose();
         }
+
+        [Fact]
+        public void UnsavedTemplateStaysWhenItsSaveFails()
+        {
+            Db.Init();
+            FormNotificationTemplates form = new FormNotificationTemplates();
+            Db.Answering(DialogResult.OK, () => form.Show());
+            Db.Call(form, "NewEmailTemplate_ItemClick", null, null);
+            NotificationTemplateControl template = Db.Field<NotificationTemplateControl>(form, "activeEmailTemplateControl");
+            template.TemplateSubject = "Your request";
+
+            // Yes at the save prompt; the save stops because the new template has no name.
+            Db.Answering(DialogResult.Yes, () => Db.Call(form, "NewEmailTemplate_ItemClick", null, null));
+
+            Assert.Same(template, Db.Field<NotificationTemplateControl>(form, "activeEmailTemplateControl"));
+            Assert.Equal("Your request", template.TemplateSubject);
+            form.Dispose();
+        }
     }
 }
