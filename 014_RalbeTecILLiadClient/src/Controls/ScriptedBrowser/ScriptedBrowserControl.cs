@@ -1315,7 +1315,11 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
     private void SubmitForm(string formName)
     {
       HtmlElement form = GetForm(webBrowser.Document.Window, formName);
-      // No null check: a form that is not found makes this throw into the calling script.
+      if (form == null)
+      {
+        log.DebugFormat("Form {0} not found; nothing submitted.", formName);
+        return;
+      }
       form.InvokeMember("submit");
     }
 
