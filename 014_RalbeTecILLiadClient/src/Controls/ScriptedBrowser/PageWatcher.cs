@@ -87,7 +87,7 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
 
             // The timeout is checked only on a tick. For example, with a 500 ms interval and a
             // 1200 ms timeout, it fires on the tick near 1500 ms.
-            if (timeout != TimeSpan.Zero && DateTime.Now - startTime > timeout)
+            if (watchTimer.Enabled && timeout != TimeSpan.Zero && DateTime.Now - startTime > timeout)
             {
                 watchTimer.Stop();
                 if (timedout != null)
