@@ -286,7 +286,7 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                 XtraMessageBox.Show(this, "This user is currently blocked.", "User Blocked", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            if (selectedTransaction.TransactionStatus == "Received Incorrect/Partial Item")
+            if (selectedTransaction.TransactionStatus == "Received Partial/Incorrect Item")
             {
                 XtraMessageBox.Show(this, "This item was at \"Received Incorrect/Partial Item\" status.", "Status Notice", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
