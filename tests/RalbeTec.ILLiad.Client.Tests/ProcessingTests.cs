@@ -229,6 +229,40 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal(new[] { "Status Changed: This item has been set to \"Received Partial/Incorrect Item\" status." }, messages);
         }
         [Fact]
+        public void CheckInFromLibraryOfAPartialLoanWarnsAndMovesTheDueDateOnADayFirstWorkstation()
+        {
+            // A loan marked partial/incorrect is found again and scanned later under en-GB: the earlier status is told,
+            // and the lender's due date, 20 June, moves back by BorrowingDueDateDays (7).
+            var messages = WatchMessages();
+            int loan = NewRequest("Borrowing", "Loan", "Received Partial/Incorrect Item");
+            Scalar("UPDATE Transactions SET DueDate = @p0, LendingString = N'AAA' WHERE TransactionNumber = @p1", new DateTime(2030, 6, 20), loan);
+            Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey = 'BorrowingDueDateDays'");
+            Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('BorrowingDueDateDays', '7', 'ILL')");
+            RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (var form = new Borrowing.FormCheckInFromLibrary())
+                {
+                    IntPtr window = form.Handle;
+                    Field<BarCheckItem>(form, "barCheckSearchSentOnly").Checked = false;
+                    Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = loan.ToString();
+                    Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                    Field<BarButtonItem>(form, "barButtonScanLater").PerformClick();
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey = 'BorrowingDueDateDays'");
+                RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            }
+            Assert.Equal("Awaiting Borrowing Scanning", Status(loan));
+            Assert.Equal(new DateTime(2030, 6, 13), Convert.ToDateTime(Scalar("SELECT DueDate FROM Transactions WHERE TransactionNumber = @p0", loan)));
+            Assert.Equal(new[] { "Status Alert: This item was at \"Received Incorrect/Partial Item\" status." }, messages);
+        }
+        [Fact]
         public void OverduesListedNoticePrintedUserBlockedThenReset()
         {
             var messages = WatchMessages();
