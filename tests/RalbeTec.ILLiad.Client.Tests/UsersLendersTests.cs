@@ -323,6 +323,31 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void AccountAddedAndSavedThenEditedIsSavedAgain()
+        {
+            User user = AddUser("Holder");
+            using (var form = new System.Windows.Forms.Form())
+            using (var accounts = new Controls.UserAccounts())
+            {
+                form.Controls.Add(accounts);
+                form.Show();
+                accounts.LoadAccountInformation(user);
+                var binding = Field<System.Windows.Forms.BindingSource>(accounts, "bindingSourceAccounts");
+                var added = (DataRowView)binding.AddNew();
+                added["AccountNo"] = "1234";
+                added["Description"] = "Department";
+                binding.EndEdit();
+                accounts.SaveAccountInformation();
+
+                ((DataRowView)binding[0])["Description"] = "Grant";
+                binding.EndEdit();
+                Assert.True(accounts.AccountChanges);
+                accounts.SaveAccountInformation();
+            }
+            Assert.Equal("Grant", Scalar("SELECT a.Description FROM UserAccounts a JOIN UserAccountsLink l ON l.InternalNo = a.InternalNo WHERE l.Username = @p0", user.Username));
+        }
+
+        [Fact]
         public void RequestAddedFromAUserWindowOpens()
         {
             User user = AddUser("Adder");
