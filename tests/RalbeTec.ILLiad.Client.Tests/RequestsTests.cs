@@ -364,6 +364,29 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
         }
 
+        [Fact]
+        public void NoteRowRightClickedCanBeDeletedOrRetyped()
+        {
+            // The notes grid shows no row indicator: the menu opened over a note's cells offers Delete and Change Note Type.
+            int number = NewRequest("Awaiting Request Processing");
+            Transaction.AddNote(number, "Checked the shelf", "admin", "Staff");
+            using (var form = new Form { Width = 600, Height = 300 })
+            using (var notes = new RalbeTec.ILLiad.Client.Controls.RequestNotes { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(notes);
+                form.Show();
+                notes.DataSource = new RequestData(number, RequestDataInfo.Transaction | RequestDataInfo.Notes);
+                Application.DoEvents();
+                var grid = Field<DevExpress.XtraGrid.GridControl>(notes, "gridControlNotes");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                System.Drawing.Rectangle row = ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)view.GetViewInfo()).GetGridRowInfo(0).Bounds;
+                Cursor.Position = grid.PointToScreen(new System.Drawing.Point(row.Left + 40, row.Top + row.Height / 2));
+                notes.GetType().GetMethod("contextMenuStrip_Opening", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.True(Field<ToolStripMenuItem>(notes, "toolStripMenuDeleteNote").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(notes, "toolStripMenuChangeNoteType").Enabled);
+            }
+        }
+
         // Pumps messages until the condition holds (an answer came back), for at most 15 seconds.
         private static void PumpUntil(Func<bool> done)
         {
