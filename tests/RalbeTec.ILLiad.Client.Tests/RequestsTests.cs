@@ -141,6 +141,21 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void CustomSearchFindsATitleInQuotesTogetherWithItsUser()
+        {
+            // The title's double quotes stand before the user's field in the where clause; both fields are still columns.
+            int number = NewRequest("Awaiting Request Processing");
+            Transaction.Execute("UPDATE Transactions SET LoanTitle = N'The \"Old\" Title' WHERE TransactionNumber = @p0", number);
+            using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.FilterControl>(form, "filterControl").FilterString = "[Transactions.LoanTitle] = 'The \"Old\" Title' And [Transactions.Username] = 'rq" + number + "'";
+                form.Search();
+                Assert.Single(((DataTable)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").DataSource).Rows);
+            }
+        }
+
+        [Fact]
         public void RenewalMovesTheDueDateAndWritesHistory()
         {
             int number = NewRequest("Checked Out to Customer");
