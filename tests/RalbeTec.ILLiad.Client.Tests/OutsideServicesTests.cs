@@ -198,6 +198,36 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void StopDuringACopyrightSubmitPlacesNoFurtherOrders()
+        {
+            Properties.Settings.Default.CccCatalogGatewayUrl = Ccc + "catalogWS";
+            Properties.Settings.Default.CccTrsGatewayUrl = Ccc + "academicWS";
+            Settings.StaffUsername = "admin";
+            Transaction.Execute("DELETE FROM Users WHERE Username = 'outside'");
+            Transaction.Execute("INSERT INTO Users (Username, NVTGC) VALUES ('outside', 'ILL')");
+            int[] numbers = Enumerable.Range(0, 3).Select(i => NewArticle("Request Finished", "PhotoJournalTitle, ISSN, PhotoJournalInclusivePages", "Journal of Library Logistics", "1234-5678", "1-10")).ToArray();
+            foreach (int number in numbers)
+                Transaction.Execute("UPDATE Transactions SET PhotoJournalYear = '2005', Pages = 10, BaseFee = 5.50, CCCNumber = '1001', CCCOrder = 'Yes', CreationDate = @p0 WHERE TransactionNumber = @p1", DateTime.Today, number);
+            using (var form = new FormCopyrightOrder(RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing))
+            {
+                form.Show();
+                Field<DevExpress.XtraBars.BarEditItem>(form, "barEditCopyrightBeginDate").EditValue = DateTime.Today;
+                Field<DevExpress.XtraBars.BarEditItem>(form, "barEditCopyrightEndDate").EditValue = DateTime.Today;
+                Click(form, "barButtonItemLoadCopyright_ItemClick");
+                form.GetType().GetMethod("SubmitOrders", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+                Click(form, "barButtonItemStop_ItemClick");
+                var status = Field<DevExpress.XtraEditors.LabelControl>(form, "labelCopyrightStatus");
+                for (int i = 0; i < 300 && status.Text == "Processing cancelled."; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            }
+            // Stop comes before the processor reaches the rows: none of them is ordered.
+            Assert.Empty(Transaction.Query("SELECT ID FROM CopyrightSessions WHERE TransactionNumber IN (@p0, @p1, @p2)", numbers.Cast<object>().ToArray()).Rows);
+        }
+
+        [Fact]
         public void StatusesCountTheRequestsTheLenderMoved()
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
