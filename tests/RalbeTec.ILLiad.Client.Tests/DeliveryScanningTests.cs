@@ -287,6 +287,16 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void PrintCheckInWithNoItemChosenLeavesTheFormUsable()
+        {
+            using (FormElectronicDelivery form = OpenElectronicDelivery(Dir("ariel")))
+            {
+                Call(form, "barButtonItemPrintCheckIn_ItemClick", null, null);
+                Assert.False(Field<bool>(form, "isInProcessing"));
+            }
+        }
+
+        [Fact]
         public void ElectronicDeliveryShowsAnUnmatchedOdysseyDocument()
         {
             string id = "O" + random.Next(100000, 999999);
