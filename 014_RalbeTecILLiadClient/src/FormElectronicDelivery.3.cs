@@ -597,7 +597,7 @@ namespace RalbeTec.ILLiad.Client
                 if (userReader.Read())
                 {
                     username = (string)userReader["Username"];
-                    systemId = (string)userReader["SystemId"];
+                    systemId = Convert.ToString(userReader["SystemId"]);
                 }
                 else
                 {
