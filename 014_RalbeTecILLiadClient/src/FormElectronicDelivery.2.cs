@@ -176,7 +176,7 @@ namespace RalbeTec.ILLiad.Client
                                 else
                                 {
                                     transid = Convert.ToInt32(reader["TransactionNumber"]);
-                                    systemID = (string)reader["SystemID"];
+                                    systemID = Convert.ToString(reader["SystemID"]);
                                 }
                             }
 
