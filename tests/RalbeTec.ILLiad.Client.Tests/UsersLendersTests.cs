@@ -183,6 +183,25 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void NewAddressKeepsAnEditSavedAfterItsFirstSave()
+        {
+            string symbol = Unique("E");
+            using (var form = new FormLenderAddresses())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditSymbol").Text = symbol;
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditLibraryName").Text = "Library";
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditShippingAddress1").Text = "9 Elm St";
+                Assert.True((bool)Call(form, "SaveLender"));
+                var libraryName = Field<DevExpress.XtraEditors.TextEdit>(form, "textEditLibraryName");
+                libraryName.Text = "Renamed Library";
+                libraryName.DoValidate(); // as when the user leaves the field
+                Assert.True((bool)Call(form, "SaveLender"));
+            }
+            Assert.Equal("Renamed Library", Scalar("SELECT LibraryName FROM LenderAddresses WHERE LenderString = @p0", symbol));
+        }
+
+        [Fact]
         public void SelectingALenderSetsTheRequestsLenderAddress()
         {
             string symbol = Unique("S");
