@@ -315,6 +315,29 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void PrintReceivesWithWordPrintingTurnedOffReportsNoError()
+        {
+            var messages = WatchMessages();
+            int article = NewRequest("Borrowing", "Article", "Awaiting Post Receipt Processing");
+            string template = Path.Combine(Path.GetTempPath(), "Receives.doc");
+            File.WriteAllText(template, "");
+            Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('AutoPrintWordDocuments', 'BorrowingPrintReceivesDocsArticle')");
+            Scalar("INSERT INTO Customization (CustKey, Value, NVTGC) VALUES ('AutoPrintWordDocuments', 'No', 'ILL'), ('BorrowingPrintReceivesDocsArticle', @p0, 'ILL')", template);
+            RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            try
+            {
+                Printing.PrintRequests("Borrowing Receives", 0, true, false, false);
+            }
+            finally
+            {
+                Scalar("DELETE FROM Customization WHERE NVTGC = 'ILL' AND CustKey IN ('AutoPrintWordDocuments', 'BorrowingPrintReceivesDocsArticle')");
+                RalbeTec.Configuration.Customization.PreloadCache("ILL");
+            }
+            Assert.Equal("In Transit to Pickup Location", Status(article));
+            Assert.All(messages, m => Assert.StartsWith("Warning: The number of fields", m));
+        }
+
+        [Fact]
         public void StacksSearchMarkFoundAndShippingLabels()
         {
             var messages = WatchMessages();
