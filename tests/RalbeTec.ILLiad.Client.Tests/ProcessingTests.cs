@@ -390,6 +390,18 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void StacksSearchRequestTypeClickedWithNoRequestLoadedDoesNothing()
+        {
+            using (var form = new Lending.FormUpdateStacksSearch())
+            {
+                IntPtr window = form.Handle;
+                var requestType = Field<DevExpress.XtraEditors.RadioGroup>(form, "radioGroupRequestType");
+                requestType.SelectedIndex = 1;
+                Assert.Equal(1, requestType.SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void MainWindowMovesNotFoundSendsRenewalsAndQueuesInvoices()
         {
             var messages = WatchMessages();
