@@ -76,10 +76,10 @@ namespace RalbeTec.ILLiad.Client
                             || (itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.PatronReturnedItem))
                             && !isBorrowing);
 
-                        // Not Received is for borrowing only. It needs both a status in the
-                        // not-received list and a problem status of Problem.
+                        // Not Received is for borrowing only. It needs a status in the not-received
+                        // list or a problem status of too late to send.
                         barButtonOclcManualNotReceived.Enabled = ((acceptableNotReceivedStatuses.Contains(itemRequest.Status.Value)
-                            && itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.TooLateToSend) 
+                            || (itemRequest.ProblemStatus != null && itemRequest.ProblemStatus == ProblemStatus.TooLateToSend)) 
                             && isBorrowing);
                         
                         // Receive and Return are for borrowing only, and Undo Shipped is for
@@ -162,6 +162,7 @@ namespace RalbeTec.ILLiad.Client
                     // and the only message is the one already shown.
                     if (request != null)
                     {
+                        string statusText = request.Status != null ? GetXmlEnumAttribute(request.Status.Value) : string.Empty;
                         // These checks repeat the button rules, because the network status may
                         // have changed since the buttons were last set.
                         if (
@@ -216,21 +217,19 @@ namespace RalbeTec.ILLiad.Client
                         {
                             if (log.IsDebugEnabled)
                             {
-                                // request.Status.Value throws if Status is null, and a null Status
-                                // also reaches this branch.
-                                log.DebugFormat("The current status ({0}) does not allow this record to be updated to {1}.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(updateType));
+                                log.DebugFormat("The current status ({0}) does not allow this record to be updated to {1}.", statusText, GetXmlEnumAttribute(updateType));
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow this record to be updated to {1}.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow this record to be updated to {1}.", statusText, GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         else
                         {
                             if (log.IsDebugEnabled)
                             {
-                                log.DebugFormat("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(request.ProblemStatus.Value), GetXmlEnumAttribute(updateType));
+                                log.DebugFormat("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", statusText, GetXmlEnumAttribute(request.ProblemStatus.Value), GetXmlEnumAttribute(updateType));
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(request.ProblemStatus.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow this record to be updated to {2}.", statusText, GetXmlEnumAttribute(request.ProblemStatus.Value), GetXmlEnumAttribute(updateType)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -314,6 +313,7 @@ namespace RalbeTec.ILLiad.Client
 
                     if (request != null)
                     {
+                        string statusText = request.Status != null ? GetXmlEnumAttribute(request.Status.Value) : string.Empty;
                         // Only the status list allows an undo. Unlike the other updates, a problem
                         // status never permits it.
                         if (request.Status != null && acceptableUndoShippedStatuses.Contains(request.Status.Value))
@@ -386,19 +386,19 @@ namespace RalbeTec.ILLiad.Client
                             {
                                 // This format string has two placeholders but only one argument is
                                 // passed.
-                                log.DebugFormat("The current status ({0}) does not allows this record to be updated to {1}.", GetXmlEnumAttribute(request.Status.Value));
+                                log.DebugFormat("The current status ({0}) does not allows this record to be updated to {1}.", statusText);
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow undo shipped.", GetXmlEnumAttribute(request.Status.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}) does not allow undo shipped.", statusText), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         else
                         {
                             if (log.IsDebugEnabled)
                             {
-                                log.DebugFormat("The current status ({0}\\{1}) does not allow undo shipped.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(request.ProblemStatus.Value));
+                                log.DebugFormat("The current status ({0}\\{1}) does not allow undo shipped.", statusText, GetXmlEnumAttribute(request.ProblemStatus.Value));
                             }
 
-                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow undo shipped.", GetXmlEnumAttribute(request.Status.Value), GetXmlEnumAttribute(request.ProblemStatus.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            XtraMessageBox.Show(this, string.Format("The current status ({0}\\{1}) does not allow undo shipped.", statusText, GetXmlEnumAttribute(request.ProblemStatus.Value)), "Invalid Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
