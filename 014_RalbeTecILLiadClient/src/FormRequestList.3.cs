@@ -205,10 +205,10 @@ namespace RalbeTec.ILLiad.Client
                     {
                         log.ErrorFormat("Error loading custom queues from the database ({0}).", ex.Message);
                         log.Debug(ex);
-                        // If custom queues fail to load, only the system queues stay in the menu.
-                        // Because the menu is now non-empty, custom queues are not retried on
-                        // later calls, and this return also skips attaching the drop-down for this
-                        // call.
+                        // If custom queues fail to load, the partly built menu is emptied so it is
+                        // built again on the next call, and no drop-down is shown meanwhile.
+                        routeMenu.ItemLinks.Clear();
+                        barButtonRoute.DropDownControl = null;
                         return;
                     }
 
