@@ -321,6 +321,21 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void UnfilledOclcRequestIsMarkedNotReceived()
+        {
+            // The lender (BBB) answers No: the borrower's request is unfilled with no problem status, which Not Received takes.
+            string ws = UseOclcStandIn();
+            var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Not received " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
+            new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.No, created);
+            using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
+            {
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonProcessNotReceived").Enabled);
+                Assert.Empty(Answer(System.Windows.Forms.DialogResult.OK, () => Click(form, "barButtonProcessNotReceived_ItemClick")));
+            }
+        }
+
+        [Fact]
         public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
         {
             // System Information's Resend All, on three failed e-mails and a failed SMS, after the last e-mail is focused and
