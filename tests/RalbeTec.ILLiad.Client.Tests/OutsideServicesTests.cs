@@ -336,6 +336,24 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void SelectedGroupSymbolsAreAllDeleted()
+        {
+            // The OCLC settings' custom holdings group: four symbols selected, Delete pressed and confirmed.
+            UseOclcStandIn();
+            using (var form = new FormOclcResourceSharingSettings())
+            {
+                form.Show();
+                var symbols = Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxGroupSymbols");
+                foreach (string symbol in new[] { "AAA", "BBB", "CCC", "DDD" })
+                    symbols.Items.Add(symbol);
+                symbols.SelectAll();
+                var keyUp = typeof(FormOclcResourceSharingSettings).GetMethod("listBoxGroupSymbols_KeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Answer(System.Windows.Forms.DialogResult.Yes, () => keyUp.Invoke(form, new object[] { symbols, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete) }));
+                Assert.Equal(0, symbols.Items.Count);
+            }
+        }
+
+        [Fact]
         public void ResendAllCancelsEachFailedNotificationAndQueuesACopy()
         {
             // System Information's Resend All, on three failed e-mails and a failed SMS, after the last e-mail is focused and
