@@ -198,6 +198,36 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void StopDuringACopyrightSubmitPlacesNoFurtherOrders()
+        {
+            Properties.Settings.Default.CccCatalogGatewayUrl = Ccc + "catalogWS";
+            Properties.Settings.Default.CccTrsGatewayUrl = Ccc + "academicWS";
+            Settings.StaffUsername = "admin";
+            Transaction.Execute("DELETE FROM Users WHERE Username = 'outside'");
+            Transaction.Execute("INSERT INTO Users (Username, NVTGC) VALUES ('outside', 'ILL')");
+            int[] numbers = Enumerable.Range(0, 3).Select(i => NewArticle("Request Finished", "PhotoJournalTitle, ISSN, PhotoJournalInclusivePages", "Journal of Library Logistics", "1234-5678", "1-10")).ToArray();
+            foreach (int number in numbers)
+                Transaction.Execute("UPDATE Transactions SET PhotoJournalYear = '2005', Pages = 10, BaseFee = 5.50, CCCNumber = '1001', CCCOrder = 'Yes', CreationDate = @p0 WHERE TransactionNumber = @p1", DateTime.Today, number);
+            using (var form = new FormCopyrightOrder(RalbeTec.ILLiad.DomainObjects.Enumerations.ProcessType.Borrowing))
+            {
+                form.Show();
+                Field<DevExpress.XtraBars.BarEditItem>(form, "barEditCopyrightBeginDate").EditValue = DateTime.Today;
+                Field<DevExpress.XtraBars.BarEditItem>(form, "barEditCopyrightEndDate").EditValue = DateTime.Today;
+                Click(form, "barButtonItemLoadCopyright_ItemClick");
+                form.GetType().GetMethod("SubmitOrders", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+                Click(form, "barButtonItemStop_ItemClick");
+                var status = Field<DevExpress.XtraEditors.LabelControl>(form, "labelCopyrightStatus");
+                for (int i = 0; i < 300 && status.Text == "Processing cancelled."; i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+            }
+            // Stop comes before the processor reaches the rows: none of them is ordered.
+            Assert.Empty(Transaction.Query("SELECT ID FROM CopyrightSessions WHERE TransactionNumber IN (@p0, @p1, @p2)", numbers.Cast<object>().ToArray()).Rows);
+        }
+
+        [Fact]
         public void StatusesCountTheRequestsTheLenderMoved()
         {
             // The borrower (AAA, the seed's keys) sends a request; the lender BBB ships it; the statuses screen counts it.
@@ -288,6 +318,39 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Click(form, "barButtonProcessReceive_ItemClick");
             }
             Assert.Equal(RequestStatus.Received, borrower.RetrieveRequest(created.ID, false).Status);
+        }
+
+        [Fact]
+        public void UnfilledOclcRequestIsMarkedNotReceived()
+        {
+            // The lender (BBB) answers No: the borrower's request is unfilled with no problem status, which Not Received takes.
+            string ws = UseOclcStandIn();
+            var borrower = new ResourceSharingService(ws, "100100100", "alpha", "tests");
+            var created = borrower.CreateRequest(CreateType.Produce, new ItemRequest { Title = "Not received " + Guid.NewGuid(), Verified = "<TN:1001>", LendingString = "BBB" });
+            new ResourceSharingService(ws, "200200200", "beta", "tests").UpdateRequest(UpdateType.No, created);
+            using (FormOclcRequest form = FormUtility.OpenOclcRequest(borrower.RetrieveRequest(created.ID, false)))
+            {
+                Assert.True(Field<DevExpress.XtraBars.BarItem>(form, "barButtonProcessNotReceived").Enabled);
+                Assert.Empty(Answer(System.Windows.Forms.DialogResult.OK, () => Click(form, "barButtonProcessNotReceived_ItemClick")));
+            }
+        }
+
+        [Fact]
+        public void SelectedGroupSymbolsAreAllDeleted()
+        {
+            // The OCLC settings' custom holdings group: four symbols selected, Delete pressed and confirmed.
+            UseOclcStandIn();
+            using (var form = new FormOclcResourceSharingSettings())
+            {
+                form.Show();
+                var symbols = Field<DevExpress.XtraEditors.ListBoxControl>(form, "listBoxGroupSymbols");
+                foreach (string symbol in new[] { "AAA", "BBB", "CCC", "DDD" })
+                    symbols.Items.Add(symbol);
+                symbols.SelectAll();
+                var keyUp = typeof(FormOclcResourceSharingSettings).GetMethod("listBoxGroupSymbols_KeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Answer(System.Windows.Forms.DialogResult.Yes, () => keyUp.Invoke(form, new object[] { symbols, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Delete) }));
+                Assert.Equal(0, symbols.Items.Count);
+            }
         }
 
         [Fact]

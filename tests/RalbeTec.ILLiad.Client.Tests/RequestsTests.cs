@@ -141,6 +141,21 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void CustomSearchFindsATitleInQuotesTogetherWithItsUser()
+        {
+            // The title's double quotes stand before the user's field in the where clause; both fields are still columns.
+            int number = NewRequest("Awaiting Request Processing");
+            Transaction.Execute("UPDATE Transactions SET LoanTitle = N'The \"Old\" Title' WHERE TransactionNumber = @p0", number);
+            using (var form = new RalbeTec.ILLiad.Client.CustomSearch.FormRequests())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.FilterControl>(form, "filterControl").FilterString = "[Transactions.LoanTitle] = 'The \"Old\" Title' And [Transactions.Username] = 'rq" + number + "'";
+                form.Search();
+                Assert.Single(((DataTable)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlResults").DataSource).Rows);
+            }
+        }
+
+        [Fact]
         public void RenewalMovesTheDueDateAndWritesHistory()
         {
             int number = NewRequest("Checked Out to Customer");
@@ -361,6 +376,29 @@ namespace RalbeTec.ILLiad.Client.Tests
                 Assert.Same(grid, form.GetChildAtPoint(form.PointToClient(grid.PointToScreen(click))));
                 int found = view.CalcHitInfo(click).RowHandle;
                 Assert.Equal(new object[] { 1, number }, new object[] { view.DataRowCount, Convert.ToInt32(view.GetRowCellValue(found, "TransactionNumber")) });
+            }
+        }
+
+        [Fact]
+        public void NoteRowRightClickedCanBeDeletedOrRetyped()
+        {
+            // The notes grid shows no row indicator: the menu opened over a note's cells offers Delete and Change Note Type.
+            int number = NewRequest("Awaiting Request Processing");
+            Transaction.AddNote(number, "Checked the shelf", "admin", "Staff");
+            using (var form = new Form { Width = 600, Height = 300 })
+            using (var notes = new RalbeTec.ILLiad.Client.Controls.RequestNotes { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(notes);
+                form.Show();
+                notes.DataSource = new RequestData(number, RequestDataInfo.Transaction | RequestDataInfo.Notes);
+                Application.DoEvents();
+                var grid = Field<DevExpress.XtraGrid.GridControl>(notes, "gridControlNotes");
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                System.Drawing.Rectangle row = ((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)view.GetViewInfo()).GetGridRowInfo(0).Bounds;
+                Cursor.Position = grid.PointToScreen(new System.Drawing.Point(row.Left + 40, row.Top + row.Height / 2));
+                notes.GetType().GetMethod("contextMenuStrip_Opening", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notes, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                Assert.True(Field<ToolStripMenuItem>(notes, "toolStripMenuDeleteNote").Enabled);
+                Assert.True(Field<ToolStripMenuItem>(notes, "toolStripMenuChangeNoteType").Enabled);
             }
         }
 

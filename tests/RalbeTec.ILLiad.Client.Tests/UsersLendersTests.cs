@@ -183,6 +183,25 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void NewAddressKeepsAnEditSavedAfterItsFirstSave()
+        {
+            string symbol = Unique("E");
+            using (var form = new FormLenderAddresses())
+            {
+                form.Show();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditSymbol").Text = symbol;
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditLibraryName").Text = "Library";
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditShippingAddress1").Text = "9 Elm St";
+                Assert.True((bool)Call(form, "SaveLender"));
+                var libraryName = Field<DevExpress.XtraEditors.TextEdit>(form, "textEditLibraryName");
+                libraryName.Text = "Renamed Library";
+                libraryName.DoValidate(); // as when the user leaves the field
+                Assert.True((bool)Call(form, "SaveLender"));
+            }
+            Assert.Equal("Renamed Library", Scalar("SELECT LibraryName FROM LenderAddresses WHERE LenderString = @p0", symbol));
+        }
+
+        [Fact]
         public void SelectingALenderSetsTheRequestsLenderAddress()
         {
             string symbol = Unique("S");
@@ -320,6 +339,31 @@ namespace RalbeTec.ILLiad.Client.Tests
                 form.Show();
                 Assert.Equal(user.Status, Field<DevExpress.XtraEditors.LookUpEdit>(form, "lookupEditStatus").EditValue);
             }
+        }
+
+        [Fact]
+        public void AccountAddedAndSavedThenEditedIsSavedAgain()
+        {
+            User user = AddUser("Holder");
+            using (var form = new System.Windows.Forms.Form())
+            using (var accounts = new Controls.UserAccounts())
+            {
+                form.Controls.Add(accounts);
+                form.Show();
+                accounts.LoadAccountInformation(user);
+                var binding = Field<System.Windows.Forms.BindingSource>(accounts, "bindingSourceAccounts");
+                var added = (DataRowView)binding.AddNew();
+                added["AccountNo"] = "1234";
+                added["Description"] = "Department";
+                binding.EndEdit();
+                accounts.SaveAccountInformation();
+
+                ((DataRowView)binding[0])["Description"] = "Grant";
+                binding.EndEdit();
+                Assert.True(accounts.AccountChanges);
+                accounts.SaveAccountInformation();
+            }
+            Assert.Equal("Grant", Scalar("SELECT a.Description FROM UserAccounts a JOIN UserAccountsLink l ON l.InternalNo = a.InternalNo WHERE l.Username = @p0", user.Username));
         }
 
         [Fact]
