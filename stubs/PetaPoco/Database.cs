@@ -1,4 +1,4 @@
-// Stand-in for PetaPoco's Database: only the members 002_RalbeTecILLiad calls, running SQL through the
+// Stand-in for PetaPoco's Database: only the members RalbeTec.ILLiad calls, running SQL through the
 // ADO.NET provider given (System.Data.SqlClient by default).
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for PetaPoco's mapping types (IMapper, TableInfo, ColumnInfo, Mappers): only the members
-// that 002_RalbeTecILLiad uses, written from its callers.
+// that RalbeTec.ILLiad uses, written from its callers.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,4 +1,4 @@
-// Stand-in for PetaPoco's Sql builder and parameter rewriting: only the members 002_RalbeTecILLiad calls.
+// Stand-in for PetaPoco's Sql builder and parameter rewriting: only the members RalbeTec.ILLiad calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
