@@ -56,9 +56,9 @@ namespace RalbeTec.ILLiad.Client {
                 string username = userList[i].StaffUser.Username;
 
                 DevExpress.XtraBars.Ribbon.AppMenuFileLabel label = new DevExpress.XtraBars.Ribbon.AppMenuFileLabel();
-                // Only entries below maxFailCount get a mnemonic caption, "&" followed by the
+                // Only the first ten entries get a mnemonic caption, "&" followed by the
                 // index. For example, index 2 shows as "&2".
-                if (i < maxFailCount)
+                if (i < 10)
                     label.Caption = String.Format("&{0}", i);
 
                 // On a shared server the logon account is shown next to the name, so that the same

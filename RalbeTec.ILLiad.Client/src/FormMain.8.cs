@@ -617,7 +617,7 @@ namespace RalbeTec.ILLiad.Client
             this.barButtonItemChangePassword.Caption = "Change Password";
             this.barButtonItemChangePassword.Description = "Change the password you use to log onto ILLiad.";
             this.barButtonItemChangePassword.Glyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Lock16;
-            this.barButtonItemChangePassword.Id = maxFailCount;
+            this.barButtonItemChangePassword.Id = 10;
             this.barButtonItemChangePassword.LargeGlyph = global::RalbeTec.ILLiad.Client.Properties.Resources.Lock32;
             this.barButtonItemChangePassword.Name = "barButtonItemChangePassword";
             toolTipTitleItem3.Text = "Change Password";
@@ -649,7 +649,7 @@ namespace RalbeTec.ILLiad.Client
             this.popupControlContainerUsers.Name = "popupControlContainerUsers";
             this.popupControlContainerUsers.Ribbon = this.ribbon;
             this.popupControlContainerUsers.Size = new System.Drawing.Size(378, 243);
-            this.popupControlContainerUsers.TabIndex = maxFailCount;
+            this.popupControlContainerUsers.TabIndex = 10;
             this.popupControlContainerUsers.Visible = false;
             // 
             // labelControlRecentUsers
