@@ -423,9 +423,9 @@ namespace RalbeTec.ILLiad.Client.Lending
                 && !string.IsNullOrEmpty(selectedTransaction.LendingLibrary))
             {
                 if (Configuration.Settings.IsSharedServer)
-                    lender = new Lender(selectedTransaction.LendingLibrary, (int)selectedTransaction.LenderAddressNumber.Value, Configuration.Settings.Site);
+                    lender = new Lender(selectedTransaction.LendingLibrary, selectedTransaction.LenderAddressNumber.Value, Configuration.Settings.Site);
                 else
-                    lender = new Lender(selectedTransaction.LendingLibrary, (int)selectedTransaction.LenderAddressNumber.Value);
+                    lender = new Lender(selectedTransaction.LendingLibrary, selectedTransaction.LenderAddressNumber.Value);
             }
 
             //Handle billing the request
@@ -481,9 +481,9 @@ namespace RalbeTec.ILLiad.Client.Lending
                 && !string.IsNullOrEmpty(selectedTransaction.LendingLibrary))
             {
                 if (Configuration.Settings.IsSharedServer)
-                    lender = new Lender(selectedTransaction.LendingLibrary, (int)selectedTransaction.LenderAddressNumber.Value, Configuration.Settings.Site);
+                    lender = new Lender(selectedTransaction.LendingLibrary, selectedTransaction.LenderAddressNumber.Value, Configuration.Settings.Site);
                 else
-                    lender = new Lender(selectedTransaction.LendingLibrary, (int)selectedTransaction.LenderAddressNumber.Value);
+                    lender = new Lender(selectedTransaction.LendingLibrary, selectedTransaction.LenderAddressNumber.Value);
             }
 
             //Handle billing the request

@@ -1029,8 +1029,7 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
       var frame = GetFrameByName(webBrowser.Document.Window, frameName);
       if (frame != null)
       {
-        HtmlElement obj = frame.Document.GetElementById(elementId);
-        return obj;
+        return frame.Document.GetElementById(elementId);
       }
 
       return null;
