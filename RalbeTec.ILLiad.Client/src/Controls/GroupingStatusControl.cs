@@ -311,11 +311,11 @@ namespace RalbeTec.ILLiad.Client.Controls
             DefaultStatusTypeSetting item = null;
             // There is no break, so if two settings share a StatusType the last one wins. If none
             // match, the item is created with a null setting.
-            foreach (DefaultStatusTypeSetting step in DefaultStatusTypeSettings)
+            foreach (DefaultStatusTypeSetting setting in DefaultStatusTypeSettings)
             {
-                if (step.StatusType == type)
+                if (setting.StatusType == type)
                 {
-                    item = step;
+                    item = setting;
                 }
             }
 

@@ -193,8 +193,8 @@ namespace RalbeTec.ILLiad.Client.Controls
 
             // Fires only when ConditionalizeRequest completed, including the save.
             if(!this.conditionalizeSucceeded) return;
-            var cancelled = new RequestConditionalizedEventArgs(this.reason, this.transaction, this.textEditNote.Text);
-            this.OnRequestConditionalized(cancelled);
+            var conditionalized = new RequestConditionalizedEventArgs(this.reason, this.transaction, this.textEditNote.Text);
+            this.OnRequestConditionalized(conditionalized);
         }
 
         public event RequestConditionalizedEventHandler RequestConditionalized;

@@ -83,15 +83,15 @@ namespace RalbeTec.ILLiad.Client.CustomSearch
             // cell, so only data rows (handle 0 or above) are coloured.
             if (e.RowHandle >= 0)
             {
-                var status = view.GetRowCellDisplayText(e.RowHandle, "ProcessType");
+                var processType = view.GetRowCellDisplayText(e.RowHandle, "ProcessType");
                 // Only an exact "Borrowing" match gets the borrowing colour and any value starting
                 // with "Lending" counts as lending; everything else, including an empty value,
                 // falls through to the document delivery colour.
-                if (status.Equals("Borrowing", StringComparison.OrdinalIgnoreCase))
+                if (processType.Equals("Borrowing", StringComparison.OrdinalIgnoreCase))
                 {
                     e.Appearance.ForeColor = RalbeTec.ILLiad.Client.Properties.Settings.Default.ColorBorrowing;
                 }
-                else if (status.StartsWith("Lending", StringComparison.OrdinalIgnoreCase))
+                else if (processType.StartsWith("Lending", StringComparison.OrdinalIgnoreCase))
                 {
                     e.Appearance.ForeColor = RalbeTec.ILLiad.Client.Properties.Settings.Default.ColorLending;
                 }

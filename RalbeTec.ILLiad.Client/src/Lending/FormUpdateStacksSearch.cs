@@ -690,11 +690,11 @@ namespace RalbeTec.ILLiad.Client.Lending
             }
             else if (!e.Cancelled)
             {
-                int tn = 0;
+                int illNumber = 0;
                 //Check that the response is part of the selected request
-                if (Int32.TryParse(selectedTransaction.IllNumber, out tn)
+                if (Int32.TryParse(selectedTransaction.IllNumber, out illNumber)
                     && e.UserState != null
-                    && (int)e.UserState == tn)
+                    && (int)e.UserState == illNumber)
                 {
                     buttonEditOCLCStatus.Text = e.Result;
                     // Any status other than CONSIDERING turns the read-only box yellow to flag it

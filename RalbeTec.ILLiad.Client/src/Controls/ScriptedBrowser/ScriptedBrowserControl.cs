@@ -433,9 +433,9 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
       if (_eventList.ContainsKey(eventName))
       {
         var eventsToProcess = _eventList[eventName];
-        foreach (var con in eventsToProcess)
+        foreach (var handlerName in eventsToProcess)
         {
-          ExecuteLuaFunction(con, eventName, args);
+          ExecuteLuaFunction(handlerName, eventName, args);
         }
       }
     }
@@ -1187,16 +1187,16 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
       // twice.
       if (!_eventList.ContainsKey(eventName))
       {
-        var charList = new List<string>();
-        charList.Add(handlerName);
-        _eventList.Add(eventName, charList);
+        var handlerNames = new List<string>();
+        handlerNames.Add(handlerName);
+        _eventList.Add(eventName, handlerNames);
       }
       else
       {
-        var charList = _eventList[eventName];
-        if (!charList.Contains(handlerName))
+        var handlerNames = _eventList[eventName];
+        if (!handlerNames.Contains(handlerName))
         {
-          charList.Add(handlerName);
+          handlerNames.Add(handlerName);
         }
       }
     }
@@ -1242,10 +1242,10 @@ namespace RalbeTec.ILLiad.Client.Controls.ScriptedBrowser
     {
       if (_eventList.ContainsKey(eventName))
       {
-        var charList = _eventList[eventName];
-        if (charList.Contains(handlerName))
+        var handlerNames = _eventList[eventName];
+        if (handlerNames.Contains(handlerName))
         {
-          charList.Remove(handlerName);
+          handlerNames.Remove(handlerName);
         }
       }
     }
