@@ -202,9 +202,7 @@ namespace RalbeTec.ILLiad.Client
                         connection);
 
                 // COUNT(*) always returns exactly one int row, even when no users match.
-                var count = (int)usersToClearCommand.ExecuteScalar();
-                    
-                return count;
+                return (int)usersToClearCommand.ExecuteScalar();
             }
             catch (Exception ex)
             {
@@ -224,7 +222,7 @@ namespace RalbeTec.ILLiad.Client
         private int[] GetErrors(SqlConnection connection, string errorRow)
         {
             // 0-borrow count, 1-doc del count, 2-lending count
-            var temp = new int[3];
+            var errorCounts = new int[3];
             try
             {
                 var errorQuery = new StringBuilder();
@@ -241,28 +239,28 @@ namespace RalbeTec.ILLiad.Client
                 errorQuery.AppendLine("GROUP BY ProcessType");
 
                 using (SqlCommand errorCommand = new SqlCommand(errorQuery.ToString(), connection))
-                using (SqlDataReader rdr1 = errorCommand.ExecuteReader())
+                using (SqlDataReader reader = errorCommand.ExecuteReader())
                 {
                     // An empty result leaves all three counts at zero.
-                    if (rdr1.HasRows)
+                    if (reader.HasRows)
                     {
-                        while (rdr1.Read())
+                        while (reader.Read())
                         {
-                            var processType = rdr1[0].ToString();
-                            var count = (int) rdr1[1];
+                            var processType = reader[0].ToString();
+                            var count = (int) reader[1];
 
                             // ProcessType values other than the three known names are ignored.
                             if (processType.Equals("Borrowing", StringComparison.OrdinalIgnoreCase))
                             {
-                                temp[0] = count;
+                                errorCounts[0] = count;
                             }
                             else if (processType.Equals("Doc Del", StringComparison.OrdinalIgnoreCase))
                             {
-                                temp[1] = count;
+                                errorCounts[1] = count;
                             }
                             else if (processType.Equals("Lending", StringComparison.OrdinalIgnoreCase))
                             {
-                                temp[2] = count;
+                                errorCounts[2] = count;
                             }
                         }
                     }
@@ -275,7 +273,7 @@ namespace RalbeTec.ILLiad.Client
                 log.Error(ex);
             }
 
-            return temp;
+            return errorCounts;
         }
 
         /// <summary>
@@ -395,25 +393,25 @@ namespace RalbeTec.ILLiad.Client
                 try
                 {
                     connection.Open();
-                    int[] temp;
+                    int[] errorCounts;
                     StringBuilder query;
                     SqlCommand cmd;
                     SqlDataReader rdr;
 
                     // Rows are added in the order they should appear in the System grid.
-                    temp = GetErrors(connection, "ConnectorErrorStatus");
-                    systemAlertTable.Rows.Add(new object[] { "Connection Manager", temp[0], temp[1], temp[2] });
+                    errorCounts = GetErrors(connection, "ConnectorErrorStatus");
+                    systemAlertTable.Rows.Add(new object[] { "Connection Manager", errorCounts[0], errorCounts[1], errorCounts[2] });
 
                     // The ISO Manager row appears only when ISOEnabled is set; the default is
                     // false.
                     if (settings.ReadBoolean("ISOEnabled", false))
                     {
-                        temp = GetErrors(connection, "ISOStatus");
-                        systemAlertTable.Rows.Add(new object[] { "ISO Manager", temp[0], temp[1], temp[2] });
+                        errorCounts = GetErrors(connection, "ISOStatus");
+                        systemAlertTable.Rows.Add(new object[] { "ISO Manager", errorCounts[0], errorCounts[1], errorCounts[2] });
                     }
 
-                    temp = GetErrors(connection, "OdysseyErrorStatus");
-                    systemAlertTable.Rows.Add(new object[] { "Odyssey Manager", temp[0], temp[1], temp[2] });
+                    errorCounts = GetErrors(connection, "OdysseyErrorStatus");
+                    systemAlertTable.Rows.Add(new object[] { "Odyssey Manager", errorCounts[0], errorCounts[1], errorCounts[2] });
                     
                     // Failed email and SMS copies are counted separately, then combined with the
                     // outer SUM. A User or Symbol reference, or the linked transaction's process
