@@ -125,12 +125,12 @@ namespace RalbeTec.ILLiad.Client
         /// </summary>
         public void ExpandContainingGroup (GridView view, int rowHandle)
         {
-            int n = view.GetParentRowHandle(rowHandle);
+            int parentRowHandle = view.GetParentRowHandle(rowHandle);
 
-            if (view.IsValidRowHandle(n))
+            if (view.IsValidRowHandle(parentRowHandle))
             {
-                view.ExpandGroupRow(n);
-                ExpandContainingGroup(view, n);
+                view.ExpandGroupRow(parentRowHandle);
+                ExpandContainingGroup(view, parentRowHandle);
             }
         }
 
@@ -398,28 +398,27 @@ namespace RalbeTec.ILLiad.Client
             if (this.IsDisposed)
                 return;
             
-            // currentHandle and newHandle hold TransactionNumber values; handle is the grid row
-            // handle.
-            int currentHandle = e.CurrentTransactionNumber;
-            int handle = this.gridViewFlaggedRequests.LocateByValue(0, this.gridViewFlaggedRequests.Columns["TransactionNumber"], currentHandle);
+            // handle is the grid row handle.
+            int currentTransactionNumber = e.CurrentTransactionNumber;
+            int handle = this.gridViewFlaggedRequests.LocateByValue(0, this.gridViewFlaggedRequests.Columns["TransactionNumber"], currentTransactionNumber);
             this.gridViewFlaggedRequests.FocusedRowHandle = handle;
-            // int.MinValue is the grid's invalid row handle, returned when the request is not in
-            // this list. In that case the event is left unhandled.
-            if (this.gridViewFlaggedRequests.FocusedRowHandle != int.MinValue)
+            // The grid's invalid row handle is returned when the request is not in this list. In
+            // that case the event is left unhandled.
+            if (this.gridViewFlaggedRequests.FocusedRowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle)
             {
                 if (e.NextTransaction)
                     this.gridViewFlaggedRequests.MoveNext();
                 else
                     this.gridViewFlaggedRequests.MovePrev();
 
-                if (this.gridViewFlaggedRequests.FocusedRowHandle != int.MinValue && this.gridViewFlaggedRequests.IsDataRow(this.gridViewFlaggedRequests.FocusedRowHandle))
+                if (this.gridViewFlaggedRequests.FocusedRowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle && this.gridViewFlaggedRequests.IsDataRow(this.gridViewFlaggedRequests.FocusedRowHandle))
                 {
-                    int newHandle = Convert.ToInt32(this.gridViewFlaggedRequests.GetFocusedRowCellValue("TransactionNumber"));
+                    int newTransactionNumber = Convert.ToInt32(this.gridViewFlaggedRequests.GetFocusedRowCellValue("TransactionNumber"));
                     // The request form gets a new number only when the step lands on a different
                     // data row.
-                    if (currentHandle != newHandle)
+                    if (currentTransactionNumber != newTransactionNumber)
                     {
-                        e.NewTransactionNumber = newHandle;
+                        e.NewTransactionNumber = newTransactionNumber;
                         e.Handled = true;
                     }
                 }
