@@ -441,12 +441,12 @@ namespace RalbeTec.ILLiad.Client
                         // name. This relies on the view having built its columns from the table in
                         // the same column order. A saved layout with different columns ends in the
                         // InvalidOperationException handler below.
-                        var column = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf("ProcessType")];
-                        column.GroupIndex = 0;
-                        column.Caption = "Process Type";
-                        var column2 = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf(errorColumnName)];
-                        column2.GroupIndex = 1;
-                        column2.Caption = "Error";
+                        var processTypeColumn = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf("ProcessType")];
+                        processTypeColumn.GroupIndex = 0;
+                        processTypeColumn.Caption = "Process Type";
+                        var errorColumn = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf(errorColumnName)];
+                        errorColumn.GroupIndex = 1;
+                        errorColumn.Caption = "Error";
                         if (newTable)
                         {
                             // Groups are expanded only on the first load, so a user's collapsed
@@ -454,13 +454,13 @@ namespace RalbeTec.ILLiad.Client
                             gridViewTransactions.ExpandAllGroups();
                         }
                         gridViewTransactions.ClearSelection();
-                        var column3 = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf("TransactionNumber")];
+                        var transactionNumberColumn = gridViewTransactions.Columns[errorDataTable.Columns.IndexOf("TransactionNumber")];
                         foreach (var transactionNumber in transactionNumbers)
                         {
                             // LocateByValue starts at row 0 and returns InvalidRowHandle when the
                             // transaction is gone, for example after its error was cleared. Such
                             // numbers are skipped.
-                            int handle = gridViewTransactions.LocateByValue(0, column3, transactionNumber);
+                            int handle = gridViewTransactions.LocateByValue(0, transactionNumberColumn, transactionNumber);
                             if (handle != GridControl.InvalidRowHandle)
                             {
                                 gridViewTransactions.SelectRow(handle);
