@@ -104,7 +104,7 @@ namespace RalbeTec.ILLiad.Client
 		/// initialNotification must be non-null, because it is dereferenced here and in the
 		/// visibility setters. routing may be null, and then status change is never offered.
 		/// </summary>
-		public FormEditNotification(NotificationService notificationService, RalbeTec.ILLiad.DomainObjects.Models.Notification inititialNotification, DomainObjects.EmailRouting routing = null, bool allowTransactionChange = false)
+		public FormEditNotification(NotificationService notificationService, RalbeTec.ILLiad.DomainObjects.Models.Notification initialNotification, DomainObjects.EmailRouting routing = null, bool allowTransactionChange = false)
 		{
 			InitializeComponent();
 
@@ -122,13 +122,13 @@ namespace RalbeTec.ILLiad.Client
 				EmailNotificationService = notificationService;
 			}
 
-			_notification = inititialNotification;
+			_notification = initialNotification;
 			EmailRouting = routing;
 
 			// Hiding SMS here runs the SMSVisible setter, which reads _notification, so the field
 			// must be assigned first. Lending routing or a lender reference always gets SMS hidden
 			// and disabled.
-			if ((EmailRouting != null && EmailRouting.ProcessType == ProcessType.Lending) || inititialNotification.NotificationReferenceType == Notification.ReferenceType.Lender)
+			if ((EmailRouting != null && EmailRouting.ProcessType == ProcessType.Lending) || initialNotification.NotificationReferenceType == Notification.ReferenceType.Lender)
 			{
 				log.Debug("Hiding SMS layout due to lending routing or lender email");
 				SMSVisible = false;

@@ -269,20 +269,20 @@ namespace RalbeTec.ILLiad.Client
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
             try
             {
-                System.Windows.Forms.Form lendedForm = null;
+                System.Windows.Forms.Form lenderForm = null;
 
-                lendedForm = GetExistingLenderForm(lender);
-                if (lendedForm != null)
+                lenderForm = GetExistingLenderForm(lender);
+                if (lenderForm != null)
                 {
-                    lendedForm.Activate();
+                    lenderForm.Activate();
                 }
                 else
                 {
-                    lendedForm = new FormLenderAddresses(lender.LenderString, lender.AddressNumber);
-                    lendedForm.Show();
+                    lenderForm = new FormLenderAddresses(lender.LenderString, lender.AddressNumber);
+                    lenderForm.Show();
                 }
 
-                return lendedForm;
+                return lenderForm;
             }
             finally
             {
@@ -375,7 +375,7 @@ namespace RalbeTec.ILLiad.Client
         /// </summary>
         public static System.Windows.Forms.Form InitializeForm(Type formType)
         {
-            System.Windows.Forms.Form requestForm = null;
+            System.Windows.Forms.Form form = null;
             foreach(System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms)
             {
                 if (f.GetType() == formType)
@@ -384,10 +384,10 @@ namespace RalbeTec.ILLiad.Client
                 }
             }
 
-            requestForm = null;
-            requestForm = (System.Windows.Forms.Form)Activator.CreateInstance(formType);
+            form = null;
+            form = (System.Windows.Forms.Form)Activator.CreateInstance(formType);
 
-            return requestForm;
+            return form;
             
         }
 

@@ -358,7 +358,7 @@ namespace RalbeTec.ILLiad.Client
 
             // The clicked item's Tag is expected to hold the EmailRouting template for this
             // notice.
-            var emailTemplateId = (DomainObjects.EmailRouting)e.Item.Tag;
+            var emailRouting = (DomainObjects.EmailRouting)e.Item.Tag;
             try
             {
                 var unitOfWork = TypeResolver.Resolve<IUnitOfWork>();
@@ -378,14 +378,14 @@ namespace RalbeTec.ILLiad.Client
 
                 // GenerateNotification may return null when a customization chooses not to
                 // generate a notice.
-                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, routing: emailTemplateId);
+                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, routing: emailRouting);
 
                 // If the custom email routing doesn't have a NotificationText, then do not show the
                 // edit form. The customization overrode the notification behavior and chose not to
                 // generate a notification.
                 if (notification != null)
                 {
-                    var frmDetail = new FormEditNotification(notificationService, notification, emailTemplateId, true);
+                    var frmDetail = new FormEditNotification(notificationService, notification, emailRouting, true);
                     // The SMS option is hidden only for DocClientLending requests.
                     frmDetail.SMSVisible = !(transaction.ProcessType == DomainObjects.Enumerations.ProcessType.DocClientLending);
                     frmDetail.EmailSent += formEditNotification_NotificationSent;
