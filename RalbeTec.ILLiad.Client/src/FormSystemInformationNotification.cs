@@ -102,7 +102,7 @@ namespace RalbeTec.ILLiad.Client
                         if (Settings.IsSharedServer)
                         {
                             commandText.Append(" AND NVTGC = @Site");
-                            myCommand.Parameters.Add("@Site", SqlDbType.NVarChar).Value = (object)Settings.Site ?? string.Empty;
+                            myCommand.Parameters.Add("@Site", SqlDbType.NVarChar).Value = Settings.Site ?? string.Empty;
                         }
 
                         myCommand.CommandText = commandText.ToString();
