@@ -316,7 +316,7 @@ namespace RalbeTec.ILLiad.Client
             this.Name = "FormOverdues";
             this.Text = "{0} Overdues";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormOverdues_FormClosed);
-            this.Load += new System.EventHandler(this.FormOverduesListLending_Load);
+            this.Load += new System.EventHandler(this.FormOverdues_Load);
             ((System.ComponentModel.ISupportInitialize)(this.popupMenuEmailRoute)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemProgressBar)).EndInit();

@@ -371,7 +371,7 @@ namespace RalbeTec.ILLiad.Client
             SetStatus(e.StatusText, e.ProgressCurrent, e.ProgressMax);
         }
         
-        private void FormOverduesListLending_Load(object sender, EventArgs e)
+        private void FormOverdues_Load(object sender, EventArgs e)
         {
             overduesList.InitializeOverdues();
         }

@@ -1044,7 +1044,7 @@ namespace RalbeTec.ILLiad.Client
             this.Icon = global::RalbeTec.ILLiad.Client.Properties.Resources.Home;
             this.Name = "FormStatuses";
             this.Text = "Main";
-            this.Load += new System.EventHandler(this.FormTransactionStatuses_Load);
+            this.Load += new System.EventHandler(this.FormStatuses_Load);
             ((System.ComponentModel.ISupportInitialize)(xyDiagram1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(sideBySideBarSeriesLabel1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(sideBySideBarSeriesView1)).EndInit();

@@ -133,7 +133,7 @@ namespace RalbeTec.ILLiad.Client
         /// Layouts are registered before the first refresh, so saved visibility decides which
         /// charts the worker queries.
         /// </summary>
-        private void FormTransactionStatuses_Load(object sender, EventArgs e)
+        private void FormStatuses_Load(object sender, EventArgs e)
         {
             // The dashboard has no control box, so it cannot be closed or minimized on its own.
             ControlBox = false;

@@ -1089,9 +1089,9 @@ namespace RalbeTec.ILLiad.Client
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "FormSystemInformationNotification";
             this.Text = "Outgoing Notifications";
-            this.Activated += new System.EventHandler(this.FormSystemInformationEmail_Activated);
-            this.Deactivate += new System.EventHandler(this.FormSystemInformationEmail_Deactivate);
-            this.Load += new System.EventHandler(this.FormSystemInformationEmail_Load);
+            this.Activated += new System.EventHandler(this.FormSystemInformationNotification_Activated);
+            this.Deactivate += new System.EventHandler(this.FormSystemInformationNotification_Deactivate);
+            this.Load += new System.EventHandler(this.FormSystemInformationNotification_Load);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlEmail)).EndInit();
             this.layoutControlEmail.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.textBoxSubject.Properties)).EndInit();

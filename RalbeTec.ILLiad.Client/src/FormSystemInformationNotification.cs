@@ -496,7 +496,7 @@ namespace RalbeTec.ILLiad.Client
             Refresh();
         }
 
-        private void FormSystemInformationEmail_Load(object sender, EventArgs e)
+        private void FormSystemInformationNotification_Load(object sender, EventArgs e)
         {
             refreshTimer.Tick += new EventHandler(refreshTimer_Tick);
             // 2 × 60 × 1000 = 120000 ms. The activation check uses the same two-minute span.
@@ -984,12 +984,12 @@ namespace RalbeTec.ILLiad.Client
         /// The timer runs only while the form is active, so background windows do not poll the
         /// database.
         /// </summary>
-        private void FormSystemInformationEmail_Deactivate(object sender, EventArgs e)
+        private void FormSystemInformationNotification_Deactivate(object sender, EventArgs e)
         {
             refreshTimer.Stop();
         }
 
-        private void FormSystemInformationEmail_Activated(object sender, EventArgs e)
+        private void FormSystemInformationNotification_Activated(object sender, EventArgs e)
         {
             // Reloads on activation only when the last completed refresh is over two minutes old.
             // This also restarts the timer through Refresh.
