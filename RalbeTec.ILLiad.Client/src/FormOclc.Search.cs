@@ -309,11 +309,11 @@ namespace RalbeTec.ILLiad.Client
 			var derived = (string)barEditDerived.EditValue;
 			// The number of commas picks the derived key form. Example: "=abc,def,g" has two
 			// commas and a leading "=", so it searches corporate name with "abc,def,g".
-			var derivedCount = Regex.Matches(derived, ",");
+			var commaMatches = Regex.Matches(derived, ",");
 			//if only author, title, look for 1 comma
 			//if personal name or corporate name, look for 2 commas
 			//if personal name title or corporate name title, look for 3 commas
-			switch (derivedCount.Count)
+			switch (commaMatches.Count)
 			{
 				case 1:
 					query = string.Format(SearchQueryAuthorTitle, derived);

@@ -810,16 +810,16 @@ namespace RalbeTec.ILLiad.Client
                 && !(comboBoxLanguage.SelectedItem.ToString().Equals("All", StringComparison.OrdinalIgnoreCase))
                 && comboBoxLanguage.SelectedItem.GetType() == typeof(OclcSearchLanguage))
             {
-                OclcSearchLanguage ils = (OclcSearchLanguage)comboBoxLanguage.SelectedItem;
-                sb.Append(string.Format(" and (ln all \"{0}\")", ils.Code));
+                OclcSearchLanguage language = (OclcSearchLanguage)comboBoxLanguage.SelectedItem;
+                sb.Append(string.Format(" and (ln all \"{0}\")", language.Code));
             }
 
             if (comboBoxNumberOfLibraries.SelectedItem != null
                 && !(comboBoxNumberOfLibraries.SelectedItem.ToString().Equals("All", StringComparison.OrdinalIgnoreCase))
                 && comboBoxNumberOfLibraries.SelectedItem.GetType() == typeof(OclcSearchNumberOfHolding))
             {
-                OclcSearchNumberOfHolding holding = (OclcSearchNumberOfHolding)comboBoxNumberOfLibraries.SelectedItem;
-                sb.Append(string.Format(" and (cg = \"{0}\")", holding.Code));
+                OclcSearchNumberOfHolding numberOfHoldings = (OclcSearchNumberOfHolding)comboBoxNumberOfLibraries.SelectedItem;
+                sb.Append(string.Format(" and (cg = \"{0}\")", numberOfHoldings.Code));
             }
 
             log.DebugFormat("Limit Other: {0}", sb.ToString());

@@ -175,9 +175,9 @@ namespace RalbeTec.ILLiad.Client
                 // DragEventArgs carries screen coordinates, so they are converted to client
                 // coordinates before hit testing.
                 dropPoint = listBox.PointToClient(dropPoint);
-                // Despite its name, this is the index under the drop point, not the dragged item's
-                // index. It is -1 over empty space below the last item.
-                var oldIndex = listBox.IndexFromPoint(dropPoint);
+                // This is the index under the drop point, not the dragged item's index. It is -1
+                // over empty space below the last item.
+                var dropIndex = listBox.IndexFromPoint(dropPoint);
 
                 // Swap the items in the list.
                 if (listBox.IndexFromPoint(this.currentMousePoint) != -1)
@@ -198,14 +198,14 @@ namespace RalbeTec.ILLiad.Client
                         listBox.Items.Remove(item);
 
                         // If dropping into the empty area below the last item.
-                        if (oldIndex == -1)
+                        if (dropIndex == -1)
                         {
                             listBox.Items.Add(item);
                         }
                         else
                         {
-                            listBox.Items.Insert(oldIndex, item);
-                            listBox.SetSelected(oldIndex, true);
+                            listBox.Items.Insert(dropIndex, item);
+                            listBox.SetSelected(dropIndex, true);
                         }
                     }
                 }
@@ -315,8 +315,8 @@ namespace RalbeTec.ILLiad.Client
                 && !this.comboBoxLanguage.SelectedItem.ToString().Equals("All", StringComparison.OrdinalIgnoreCase)
                 && this.comboBoxLanguage.SelectedItem.GetType() == typeof(OclcSearchLanguage))
             {
-                var str = (OclcSearchLanguage)this.comboBoxLanguage.SelectedItem;
-                textList.Add(str.Name);
+                var language = (OclcSearchLanguage)this.comboBoxLanguage.SelectedItem;
+                textList.Add(language.Name);
             }
 
             // Number of Holdings lookup
@@ -324,8 +324,8 @@ namespace RalbeTec.ILLiad.Client
                 && !this.comboBoxNumberOfLibraries.SelectedItem.ToString().Equals("All", StringComparison.OrdinalIgnoreCase)
                 && this.comboBoxNumberOfLibraries.SelectedItem.GetType() == typeof(OclcSearchNumberOfHolding))
             {
-                var str = (OclcSearchNumberOfHolding)this.comboBoxNumberOfLibraries.SelectedItem;
-                textList.Add(str.Name);
+                var numberOfHoldings = (OclcSearchNumberOfHolding)this.comboBoxNumberOfLibraries.SelectedItem;
+                textList.Add(numberOfHoldings.Name);
             }
 
             // No chosen limits gives a null value, which QueryDisplayText shows as "All".
@@ -810,16 +810,16 @@ namespace RalbeTec.ILLiad.Client
 
         private SuperToolTip BuildSupertip(SuperToolTipSetupArgs args)
         {
-            var superTip1 = new SuperToolTip { AllowHtmlText = DevExpress.Utils.DefaultBoolean.True };
-            superTip1.Setup(args);
+            var superTip = new SuperToolTip { AllowHtmlText = DevExpress.Utils.DefaultBoolean.True };
+            superTip.Setup(args);
 
-            return superTip1;
+            return superTip;
         }
 
         private ToolTipControlInfo BuildHoldingsToolTip(Oclc.WorldCatSearching.Holding holding)
         {
             var setupArgs = BuildSupertipArgs(BuildHoldingTitle(holding), BuildHoldingContents(holding.Symbol));
-            var superTip1 = BuildSupertip(setupArgs);
+            var superTip = BuildSupertip(setupArgs);
 
             // Object differs per title and symbol, so moving to another holding shows a fresh
             // tooltip.
@@ -828,7 +828,7 @@ namespace RalbeTec.ILLiad.Client
                 //Show the Holding Symbol in the object associated with the tooltip because the tooltip isn't tied to the cell rows.
                 Object = string.Format("{0}/{1}", setupArgs.Title.Text, holding.Symbol),
                 ToolTipType = ToolTipType.SuperTip,
-                SuperTip = superTip1,
+                SuperTip = superTip,
                 Title = setupArgs.Title.Text,
                 Text = setupArgs.Contents.Text,
                 ImmediateToolTip = true,
