@@ -103,7 +103,6 @@ namespace RalbeTec.ILLiad.Client
                                     if (currentCtrlInfo != null)
                                     {
                                         string title = BuildHoldingTitle(holding);
-                                        string expectedTitle = string.Format("{0}/{1}", title, holding.Symbol);
 
                                         if (title.Equals(currentCtrlInfo.Title))
                                         {

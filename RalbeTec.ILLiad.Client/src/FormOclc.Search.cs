@@ -453,13 +453,13 @@ namespace RalbeTec.ILLiad.Client
 			// A cached query is shown at once with no request.
 			if (cachedResponses.ContainsKey(query))
 			{
-				log.DebugFormat("Using cached result for {0}", (string)query);
+				log.DebugFormat("Using cached result for {0}", query);
 				currentResponse = cachedResponses[query];
 				LoadResponse(currentResponse, true);
 			}
 			else
 			{
-				log.DebugFormat("Submitting Search Query: {0}", (string)query);
+				log.DebugFormat("Submitting Search Query: {0}", query);
 				var request = new WorldCatSearching.SearchRetrieveRequest();
 				request.Query = query;
 				// New queries always start from the first record.

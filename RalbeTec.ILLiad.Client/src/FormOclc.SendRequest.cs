@@ -693,7 +693,6 @@ namespace RalbeTec.ILLiad.Client
             PopupContainerEdit edit = sender as PopupContainerEdit;
             if (edit != null)
             {
-                PopupContainerControl popup = edit.Properties.PopupControl;
                 edit.IsModified = true;
             }
         }

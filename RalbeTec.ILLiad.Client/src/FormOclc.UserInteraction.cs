@@ -823,7 +823,7 @@ namespace RalbeTec.ILLiad.Client
 
             // Object differs per title and symbol, so moving to another holding shows a fresh
             // tooltip.
-            var info = new ToolTipControlInfo
+            return new ToolTipControlInfo
             {
                 //Show the Holding Symbol in the object associated with the tooltip because the tooltip isn't tied to the cell rows.
                 Object = string.Format("{0}/{1}", setupArgs.Title.Text, holding.Symbol),
@@ -835,8 +835,6 @@ namespace RalbeTec.ILLiad.Client
                 IconType = ToolTipIconType.Information,
                 ToolTipLocation = ToolTipLocation.RightBottom,
             };
-
-            return info;
         }
 
         private static string BuildHoldingTitle(Oclc.WorldCatSearching.Holding holding)
