@@ -473,11 +473,11 @@ namespace RalbeTec.ILLiad.Client
             this.listBoxSelectedGroups.Size = new System.Drawing.Size(255, 344);
             this.listBoxSelectedGroups.TabIndex = 0;
             this.listBoxSelectedGroups.DragDrop += new System.Windows.Forms.DragEventHandler(this.pathGroups_DragDrop);
-            this.listBoxSelectedGroups.DragOver += new System.Windows.Forms.DragEventHandler(this.pathGroupsMouseDown_DragOver);
+            this.listBoxSelectedGroups.DragOver += new System.Windows.Forms.DragEventHandler(this.pathGroups_DragOver);
             this.listBoxSelectedGroups.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listBoxSelectedGroups_KeyDown);
             this.listBoxSelectedGroups.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listBoxSelectedGroups_MouseDoubleClick);
-            this.listBoxSelectedGroups.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pathGroupsMouseDown_MouseDown);
-            this.listBoxSelectedGroups.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pathGroupsMouseDown_MouseMove);
+            this.listBoxSelectedGroups.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pathGroups_MouseDown);
+            this.listBoxSelectedGroups.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pathGroups_MouseMove);
             this.groupControlAvailableGroups.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
             this.groupControlAvailableGroups.Controls.Add(this.listBoxAvailableGroups);

@@ -27,9 +27,9 @@ namespace RalbeTec.ILLiad.Client
             {
                 // Every tab starts in Save state. The tab-change handler casts each page's Tag
                 // back to RibbonBarState, so every page needs a Tag set here.
-                foreach (XtraTabPage quickTap in tabControlResourceSharingSettings.TabPages)
+                foreach (XtraTabPage tabPage in tabControlResourceSharingSettings.TabPages)
                 {
-                    quickTap.Tag = RibbonBarState.Save;
+                    tabPage.Tag = RibbonBarState.Save;
                 }
 
                 InitializeLanguages();
@@ -129,7 +129,7 @@ namespace RalbeTec.ILLiad.Client
             this.Save();
         }
 
-        private void xtraTabControl1_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
+        private void tabControlResourceSharingSettings_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
         {
             // The field-order lists are built lazily, the first time their tab is shown while the
             // borrowing list is empty.
@@ -146,7 +146,7 @@ namespace RalbeTec.ILLiad.Client
             this.buttonCustomHoldingsGroupRemoveAllSymbols.Enabled = this.listBoxGroupSymbols.Items.Count > 0;
         }
 
-        private void pathGroupsMouseDown_MouseDown(object sender, MouseEventArgs e)
+        private void pathGroups_MouseDown(object sender, MouseEventArgs e)
         {
             var listControl = sender as ListBoxControl;
             this.currentMousePoint = new Point(e.X, e.Y);
@@ -161,7 +161,7 @@ namespace RalbeTec.ILLiad.Client
             }
         }
 
-        private void pathGroupsMouseDown_MouseMove(object sender, MouseEventArgs e)
+        private void pathGroups_MouseMove(object sender, MouseEventArgs e)
         {
             var listControl = sender as ListBoxControl;
             if (e.Button == MouseButtons.Left && this.currentMousePoint != Point.Empty)
@@ -175,7 +175,7 @@ namespace RalbeTec.ILLiad.Client
             }
         }
 
-        private void pathGroupsMouseDown_DragOver(object sender, DragEventArgs e)
+        private void pathGroups_DragOver(object sender, DragEventArgs e)
         {
             e.Effect = DragDropEffects.Move;
         }

@@ -9,10 +9,10 @@ namespace RalbeTec.ILLiad.Client
     {
         private void InitializeComponentPart4()
         {
-            this.listBoxAvailableGroups.DragOver += new System.Windows.Forms.DragEventHandler(this.pathGroupsMouseDown_DragOver);
+            this.listBoxAvailableGroups.DragOver += new System.Windows.Forms.DragEventHandler(this.pathGroups_DragOver);
             this.listBoxAvailableGroups.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listBoxAvailableGroups_MouseDoubleClick);
-            this.listBoxAvailableGroups.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pathGroupsMouseDown_MouseDown);
-            this.listBoxAvailableGroups.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pathGroupsMouseDown_MouseMove);
+            this.listBoxAvailableGroups.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pathGroups_MouseDown);
+            this.listBoxAvailableGroups.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pathGroups_MouseMove);
             // 
             // labelPathDescription
             // 
@@ -80,7 +80,7 @@ namespace RalbeTec.ILLiad.Client
             this.tabConstantData,
             this.tabDirectRequestProfiles,
             this.tabSavedRequestFieldOrder});
-            this.tabControlResourceSharingSettings.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.xtraTabControl1_SelectedPageChanged);
+            this.tabControlResourceSharingSettings.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.tabControlResourceSharingSettings_SelectedPageChanged);
             // 
             // tabCustomHoldingsGroup
             // 

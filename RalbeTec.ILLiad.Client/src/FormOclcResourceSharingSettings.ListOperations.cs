@@ -41,31 +41,31 @@ namespace RalbeTec.ILLiad.Client
 					case Keys.Up:
                         if (checkedListBoxControl.SelectedIndex <= 0)
                             return;
-                        int tmpUp = checkedListBoxControl.SelectedIndex;
+                        int indexUp = checkedListBoxControl.SelectedIndex;
 						// Removing and reinserting an item does not carry its check state, so it
 						// is saved here and reapplied at the new index.
 						CheckState checkStateUp = checkedListBoxControl.Items[checkedListBoxControl.SelectedIndex].CheckState;
 			
 						checkedListBoxControl.Items.RemoveAt(checkedListBoxControl.SelectedIndex); //remove the item
-						checkedListBoxControl.Items.Insert(tmpUp - 1, item); //put in new position
+						checkedListBoxControl.Items.Insert(indexUp - 1, item); //put in new position
 			
-						checkedListBoxControl.Items[tmpUp - 1].CheckState = checkStateUp;
+						checkedListBoxControl.Items[indexUp - 1].CheckState = checkStateUp;
 						//re-select the brought up item
-						checkedListBoxControl.SetSelected(tmpUp, true);
+						checkedListBoxControl.SetSelected(indexUp, true);
 						break;
 					//move down
 					case Keys.Down:
                         if (checkedListBoxControl.SelectedIndex == checkedListBoxControl.ItemCount - 1)
                             return;
-                        int tmpDown = checkedListBoxControl.SelectedIndex;
+                        int indexDown = checkedListBoxControl.SelectedIndex;
 						CheckState checkStateDown =  checkedListBoxControl.Items[checkedListBoxControl.SelectedIndex].CheckState;
 			
 						checkedListBoxControl.Items.RemoveAt(checkedListBoxControl.SelectedIndex); //remove the item
-						checkedListBoxControl.Items.Insert(tmpDown + 1, item); //put in new position
+						checkedListBoxControl.Items.Insert(indexDown + 1, item); //put in new position
 			
-						checkedListBoxControl.Items[tmpDown + 1].CheckState = checkStateDown;
+						checkedListBoxControl.Items[indexDown + 1].CheckState = checkStateDown;
 						//re-select the brought down item
-						checkedListBoxControl.SetSelected(tmpDown, true);
+						checkedListBoxControl.SetSelected(indexDown, true);
 						break;
 					//move top
 					case Keys.Home:

@@ -343,7 +343,7 @@ namespace RalbeTec.ILLiad.Client
                 // exception part way through leaves the earlier rows already written.
                 for (int i = 0; i < listBox.Items.Count; i++)
                 {
-                    using (var sql = dbConn.CreateCommand())
+                    using (var command = dbConn.CreateCommand())
                     {
                         var sb = new StringBuilder("UPDATE OCLCRequestFieldDisplayOrder SET");
 
@@ -358,16 +358,16 @@ namespace RalbeTec.ILLiad.Client
                         if (Settings.IsSharedServer)
                             sb.Append(" AND NVTGC = @Site");
 
-                        sql.CommandText = sb.ToString();
-                        sql.Parameters.Add("@Field", SqlDbType.NVarChar).Value = ((CheckedListBoxItem)listBox.Items[i]).Value.ToString();
+                        command.CommandText = sb.ToString();
+                        command.Parameters.Add("@Field", SqlDbType.NVarChar).Value = ((CheckedListBoxItem)listBox.Items[i]).Value.ToString();
                         // ProcessType is stored as the string its TypeConverter produces, so the
                         // stored values follow that converter's output.
-                        sql.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value =
+                        command.Parameters.Add("@ProcessType", SqlDbType.NVarChar).Value =
                             TypeDescriptor.GetConverter(typeof(ProcessType)).ConvertToString(processType);
                         if (Settings.IsSharedServer)
-                            sql.Parameters.Add("@Site", SqlDbType.NVarChar).Value = (object)Settings.Site ?? DBNull.Value;
+                            command.Parameters.Add("@Site", SqlDbType.NVarChar).Value = (object)Settings.Site ?? DBNull.Value;
 
-                        sql.ExecuteNonQuery();
+                        command.ExecuteNonQuery();
                     }
                 }
             }
