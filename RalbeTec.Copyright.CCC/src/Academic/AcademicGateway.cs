@@ -555,9 +555,7 @@ namespace RalbeTec.Copyright.CCC.Academic
 
                 Utility.ReportProgress(onCheckOrderStatusProgressReportDelegate, asyncOperation, "Processing Result", 2);
 
-                OrderDetail result = (OrderDetail)TypeDescriptor.GetConverter(typeof(OrderDetail)).ConvertFrom(r.OrderDetail);
-
-                return result;
+                return (OrderDetail)TypeDescriptor.GetConverter(typeof(OrderDetail)).ConvertFrom(r.OrderDetail);
             }
             catch (GatewayException gex)
             {
@@ -640,9 +638,7 @@ namespace RalbeTec.Copyright.CCC.Academic
                 // long.MaxValue become negative.
                 Internal.Response r = this.gateway.cancelOrderDetail(this.username, this.password, (long)orderDetailId);
 
-                CancelledOrderDetail result = (CancelledOrderDetail)TypeDescriptor.GetConverter(typeof(CancelledOrderDetail)).ConvertFrom(r.CancelledOrderDetail);
-
-                return result;
+                return (CancelledOrderDetail)TypeDescriptor.GetConverter(typeof(CancelledOrderDetail)).ConvertFrom(r.CancelledOrderDetail);
             }
             catch (GatewayException gex)
             {

@@ -865,7 +865,6 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             DateTime currentDate = request.BeginDate;
 
             bool first = true;
-            List<string> shouldBe5 = new List<string>();
             int articleCount = 0;
             int loanCount = 0;
             int overallArticleCount = 0;

@@ -27,8 +27,7 @@ namespace RalbeTec.ILLiad.PetaData
 
             _log.DebugFormat("Retrieving Default Account. NVTGC: {0}. Status: {1}", nvtgc, status);
             
-            DefaultAccount account = _database.SingleOrDefault<DefaultAccount>("WHERE NVTGC = @0 AND Status = @1", nvtgc, status);
-            return account;
+            return _database.SingleOrDefault<DefaultAccount>("WHERE NVTGC = @0 AND Status = @1", nvtgc, status);
         }
         
         private static readonly ILog _log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

@@ -144,8 +144,7 @@ namespace RalbeTec.ILLiad.PetaData
         {
             // An empty table yields 1, because ISNULL turns the NULL max into 0. Two callers
             // running at once can get the same number.
-            int nextAvailableTransactionNumber = _database.ExecuteScalar<int>( "SELECT ISNULL(MAX(TransactionNumber), 0) + 1 FROM Transactions" );
-            return nextAvailableTransactionNumber;
+            return _database.ExecuteScalar<int>( "SELECT ISNULL(MAX(TransactionNumber), 0) + 1 FROM Transactions" );
         }
 
         public IEnumerable<Transaction> GetUserRequests( string username )

@@ -94,9 +94,7 @@ namespace RalbeTec.ILLiad.DomainLogic.RequestDelivery
 			var deliveryLocation = _unitOfWork.Transactions.GetDeliveryLocationCodeForTransaction(transactionNumber);
 			var parentSiteCode = Sites.GetParentSiteCode(_unitOfWork, deliveryLocation);
 
-			var isEnabled = IsEnabled(parentSiteCode);
-
-			return isEnabled;
+			return IsEnabled(parentSiteCode);
 		}
 
 		public bool IsEnabled(string site)

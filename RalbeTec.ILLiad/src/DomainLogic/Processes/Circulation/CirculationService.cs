@@ -107,8 +107,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Circulation
 
             // Both lists are bound as parameters and expanded by the IN clauses; an empty
             // transactionNumbers list leaves nothing for the second IN to match.
-            var result = _unitOfWork.Transactions.ByTransactionStatus(statuses, notStatuses, sites, "Transactions.ProcessType IN (@inTransitProcessTypes) AND Transactions.TransactionNumber IN (@inTransitRequestNumbers)", paramObject).ToList();
-            return result;
+            return _unitOfWork.Transactions.ByTransactionStatus(statuses, notStatuses, sites, "Transactions.ProcessType IN (@inTransitProcessTypes) AND Transactions.TransactionNumber IN (@inTransitRequestNumbers)", paramObject).ToList();
         }
     }
 }

@@ -67,9 +67,8 @@ namespace RalbeTec.ILLiad.WebPlatformInterface.Models.V1.Oclc.PoliciesDirectory
             get
             {
                 int? days = DaysToRespond;
-                const int daysInGroup = DaysInDaysToRespondGroup;
-                if (days.HasValue && days.Value % daysInGroup == 0)
-                    return days / daysInGroup;
+                if (days.HasValue && days.Value % DaysInDaysToRespondGroup == 0)
+                    return days / DaysInDaysToRespondGroup;
                 return null;
             }
         }
