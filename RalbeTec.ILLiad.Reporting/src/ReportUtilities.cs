@@ -98,34 +98,34 @@ namespace RalbeTec.ILLiad.Reporting
             // Clone copies the schema only, so the result has the same columns as the query.
             DataTable parsedTable = queryResults.Clone();
             parsedTable.Clear();
-            DataTable tempTable = queryResults.Clone();
+            DataTable transactionTable = queryResults.Clone();
             foreach (string transNum in transactionNumbers)
             {
-                tempTable.Clear();
+                transactionTable.Clear();
                 // Single quotes are doubled so a number containing one stays a valid filter
                 // literal.
                 DataRow[] rows = queryResults.Select(string.Format("TransactionNumber = '{0}'", transNum.Replace("'", "''")));
                 foreach (DataRow row in rows)
                 {
-                    tempTable.ImportRow(row);
+                    transactionTable.ImportRow(row);
                 }
                 DataRow newRow = parsedTable.NewRow();
                 newRow["TransactionNumber"] = transNum;
                 // Find Step 1.
-                DateTime last = (DateTime)tempTable.Compute("MAX(Step1)", string.Empty);
+                DateTime last = (DateTime)transactionTable.Compute("MAX(Step1)", string.Empty);
                 newRow["Step1"] = last;
                 // Find each following step after the previous one.
-                last = (DateTime)tempTable.Compute("MIN(Step2)", string.Format("Step2 > '{0}'", last));
+                last = (DateTime)transactionTable.Compute("MIN(Step2)", string.Format("Step2 > '{0}'", last));
                 newRow["Step2"] = last;
-                last = (DateTime)tempTable.Compute("MIN(Step3)", string.Format("Step3 > '{0}'", last));
+                last = (DateTime)transactionTable.Compute("MIN(Step3)", string.Format("Step3 > '{0}'", last));
                 newRow["Step3"] = last;
-                last = (DateTime)tempTable.Compute("MIN(Step4)", string.Format("Step4 > '{0}'", last));
+                last = (DateTime)transactionTable.Compute("MIN(Step4)", string.Format("Step4 > '{0}'", last));
                 newRow["Step4"] = last;
                 // A fifth step is read only when the table has more than five columns, counting
                 // TransactionNumber.
                 if (parsedTable.Columns.Count > 5)
                 {
-                    last = (DateTime)tempTable.Compute("MIN(Step5)", string.Format("Step5 > '{0}'", last));
+                    last = (DateTime)transactionTable.Compute("MIN(Step5)", string.Format("Step5 > '{0}'", last));
                     newRow["Step5"] = last;
                 }
                 parsedTable.Rows.Add(newRow);

@@ -651,7 +651,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             DataTable statusCountTable = new DataTable();
             DataTable departmentStatusCountTable = new DataTable();
             StringBuilder queryString = new StringBuilder();
-            StringBuilder queryString1 = new StringBuilder();
+            StringBuilder departmentStatusCountQuery = new StringBuilder();
 
             // This first query fixes which status columns exist and in what order. Every status in
             // the second query must be one of these, or the indexer on newRow will throw.
@@ -666,17 +666,17 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
 
             // Rows come back ordered by department. The loop below relies on this to build one
             // output row per run of the same department.
-            queryString1.AppendLine("select u.Department, u.Status, count(t.transactionnumber) as StatusCount from transactions t, users u ");
-            queryString1.AppendLine(" where t.username = u.username and t.ProcessType = N'Doc Del'");
-            queryString1.AppendLine(" and u.Department <> N'' and u.Status <> N''");
-            queryString1.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate");
+            departmentStatusCountQuery.AppendLine("select u.Department, u.Status, count(t.transactionnumber) as StatusCount from transactions t, users u ");
+            departmentStatusCountQuery.AppendLine(" where t.username = u.username and t.ProcessType = N'Doc Del'");
+            departmentStatusCountQuery.AppendLine(" and u.Department <> N'' and u.Status <> N''");
+            departmentStatusCountQuery.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate");
 
             if (request.Sites.Count > 0)
             {
-                AddSitesCriteriaAdditions(queryString1, request.Sites);
+                AddSitesCriteriaAdditions(departmentStatusCountQuery, request.Sites);
             }
 
-            queryString1.AppendLine(" GROUP BY u.department, u.status ORDER BY u.department, u.status");
+            departmentStatusCountQuery.AppendLine(" GROUP BY u.department, u.status ORDER BY u.department, u.status");
 
             using (SqlConnection connection = Settings.CreateConnection())
             {
@@ -685,7 +685,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
                 adapter.SelectCommand.CommandTimeout = Properties.Settings.Default.QueryTimeout;
                 adapter.Fill(statusCountTable);
 
-                adapter.SelectCommand = new SqlCommand(queryString1.ToString(), connection);
+                adapter.SelectCommand = new SqlCommand(departmentStatusCountQuery.ToString(), connection);
                 adapter.SelectCommand.CommandTimeout = Properties.Settings.Default.QueryTimeout;
                 adapter.SelectCommand.Parameters.Add(new SqlParameter("beginDate", SqlDbType.DateTime)).Value = request.BeginDate.Date;
                 adapter.SelectCommand.Parameters.Add(new SqlParameter("endDate", SqlDbType.DateTime)).Value = request.EndDate.Date;
@@ -890,12 +890,12 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
                 // deliveries between two data days produce no row.
                 if (currentDate != currentExpectedDate)
                 {
-                    DataRow temp = report.ResultsTable.NewRow();
-                    temp["Date"] = currentDate.ToShortDateString();
-                    temp["Article Requests Filled"] = articleCount;
-                    temp["Loan Requests Filled"] = loanCount;
-                    temp["Total Requests Filled"] = articleCount + loanCount;
-                    report.ResultsTable.Rows.Add(temp);
+                    DataRow dayRow = report.ResultsTable.NewRow();
+                    dayRow["Date"] = currentDate.ToShortDateString();
+                    dayRow["Article Requests Filled"] = articleCount;
+                    dayRow["Loan Requests Filled"] = loanCount;
+                    dayRow["Total Requests Filled"] = articleCount + loanCount;
+                    report.ResultsTable.Rows.Add(dayRow);
 
                     report.ArticleSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { articleCount }));
                     report.LoanSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { loanCount }));
@@ -922,12 +922,12 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             // all when the query returns nothing.
             if (!first)
             {
-                DataRow temp = report.ResultsTable.NewRow();
-                temp["Date"] = currentDate.ToShortDateString();
-                temp["Article Requests Filled"] = articleCount;
-                temp["Loan Requests Filled"] = loanCount;
-                temp["Total Requests Filled"] = articleCount + loanCount;
-                report.ResultsTable.Rows.Add(temp);
+                DataRow dayRow = report.ResultsTable.NewRow();
+                dayRow["Date"] = currentDate.ToShortDateString();
+                dayRow["Article Requests Filled"] = articleCount;
+                dayRow["Loan Requests Filled"] = loanCount;
+                dayRow["Total Requests Filled"] = articleCount + loanCount;
+                report.ResultsTable.Rows.Add(dayRow);
 
                 report.ArticleSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { articleCount }));
                 report.LoanSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { loanCount }));
@@ -960,7 +960,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             RequestsFinishedAndCancelledReport report = new RequestsFinishedAndCancelledReport(request);
             DataTable cancelReasonTable = new DataTable();
             StringBuilder queryString = new StringBuilder();
-            StringBuilder queryString1 = new StringBuilder();
+            StringBuilder finishedCountQuery = new StringBuilder();
 
             queryString.AppendLine(" SELECT ReasonForCancellation, COUNT(t.TransactionNumber) as Number ");
             queryString.AppendLine(" FROM Transactions t, Users u ");
@@ -985,27 +985,27 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             queryString.AppendLine("GROUP BY ReasonForCancellation, TransactionStatus ");
             queryString.AppendLine("order by Number DESC ");
 
-            queryString1.AppendLine(" select Count(t.TransactionNumber) as FinishedNumber ");
-            queryString1.AppendLine(" from Transactions t, Users u ");
-            queryString1.AppendLine(" where t.Username = u.Username ");
-            queryString1.AppendLine(" AND t.ProcessType = 'Doc Del' ");
+            finishedCountQuery.AppendLine(" select Count(t.TransactionNumber) as FinishedNumber ");
+            finishedCountQuery.AppendLine(" from Transactions t, Users u ");
+            finishedCountQuery.AppendLine(" where t.Username = u.Username ");
+            finishedCountQuery.AppendLine(" AND t.ProcessType = 'Doc Del' ");
             if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.Both)
             {
-                queryString1.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
+                finishedCountQuery.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
             }
             // 'Finished' covers four statuses: finished, delivered to web, any 'Customer Notified'
             // variant and checked out. This set differs slightly from the one used in the fill
             // rate report.
-            queryString1.AppendLine(" AND ((t.TransactionStatus = N'Request Finished') OR (t.TransactionStatus = N'Delivered to Web') OR (t.TransactionStatus LIKE N'Customer Notified%') OR (t.TransactionStatus = N'Checked Out to Customer'))");
+            finishedCountQuery.AppendLine(" AND ((t.TransactionStatus = N'Request Finished') OR (t.TransactionStatus = N'Delivered to Web') OR (t.TransactionStatus LIKE N'Customer Notified%') OR (t.TransactionStatus = N'Checked Out to Customer'))");
             if (request.RequestType != RequestsFinishedAndCancelledRequest.ReportRequestType.Both)
             {
-                queryString1.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
+                finishedCountQuery.AppendLine(" and t.RequestType = N'" + request.RequestType + "'");
             }
-            queryString1.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate");
+            finishedCountQuery.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate");
 
             if (request.Sites.Count > 0)
             {
-                AddSitesCriteriaAdditions(queryString1, request.Sites);
+                AddSitesCriteriaAdditions(finishedCountQuery, request.Sites);
             }
 
             using (SqlConnection connection = Settings.CreateConnection())
@@ -1022,7 +1022,7 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
                 adapter.Fill(cancelReasonTable);
                 connection.Open();
 
-                SqlCommand command = new SqlCommand(queryString1.ToString(), connection);
+                SqlCommand command = new SqlCommand(finishedCountQuery.ToString(), connection);
                 command.CommandTimeout = Properties.Settings.Default.QueryTimeout;
 
                 command.Parameters.Add(new SqlParameter("beginDate", SqlDbType.DateTime)).Value = request.BeginDate;
@@ -1185,13 +1185,13 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
                 currentExpectedDate = DateTime.Parse((row["M"] + "/" + row["D"] + "/" + row["Y"]), CultureInfo.InvariantCulture);
                 if (currentDate != currentExpectedDate)
                 {
-                    DataRow temp = report.ResultsTable.NewRow();
-                    temp["Date"] = currentDate.ToShortDateString();
-                    temp["Article Requests Received"] = currentArticleRequestCount;
-                    temp["Loan Requests Received"] = currentLoanRequestCount;
-                    temp["Total Requests Received"] = currentArticleRequestCount + currentLoanRequestCount;
+                    DataRow dayRow = report.ResultsTable.NewRow();
+                    dayRow["Date"] = currentDate.ToShortDateString();
+                    dayRow["Article Requests Received"] = currentArticleRequestCount;
+                    dayRow["Loan Requests Received"] = currentLoanRequestCount;
+                    dayRow["Total Requests Received"] = currentArticleRequestCount + currentLoanRequestCount;
 
-                    report.ResultsTable.Rows.Add(temp);
+                    report.ResultsTable.Rows.Add(dayRow);
                     report.ArticleSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { currentArticleRequestCount }));
                     report.LoanSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { currentLoanRequestCount }));
                     totalArticleCount += currentArticleRequestCount;
@@ -1220,13 +1220,13 @@ namespace RalbeTec.ILLiad.Reporting.DocumentDelivery
             // Flushes the last open date. An empty result adds no rows.
             if (receivingTable.Rows.Count > 0)
             {
-                DataRow temp = report.ResultsTable.NewRow();
-                temp["Date"] = currentDate.ToShortDateString();
-                temp["Article Requests Received"] = currentArticleRequestCount;
-                temp["Loan Requests Received"] = currentLoanRequestCount;
-                temp["Total Requests Received"] = currentArticleRequestCount + currentLoanRequestCount;
+                DataRow dayRow = report.ResultsTable.NewRow();
+                dayRow["Date"] = currentDate.ToShortDateString();
+                dayRow["Article Requests Received"] = currentArticleRequestCount;
+                dayRow["Loan Requests Received"] = currentLoanRequestCount;
+                dayRow["Total Requests Received"] = currentArticleRequestCount + currentLoanRequestCount;
 
-                report.ResultsTable.Rows.Add(temp);
+                report.ResultsTable.Rows.Add(dayRow);
 
                 report.ArticleSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { currentArticleRequestCount }));
                 report.LoanSeries.Points.Add(new SeriesPoint(currentDate.ToShortDateString(), new double[] { currentLoanRequestCount }));

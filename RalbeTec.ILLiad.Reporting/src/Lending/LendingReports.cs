@@ -616,7 +616,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
                 // to stay inside the quotes.
                 if (RalbeTec.Configuration.Settings.IsSharedServer)
                 {
-                    StringBuilder returner = new StringBuilder();
+                    StringBuilder sitesToInclude = new StringBuilder();
 
                     using (SqlConnection connection = Settings.CreateConnection())
                     {
@@ -629,7 +629,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
                             {
                                 while (usersReader.Read())
                                 {
-                                    returner.AppendFormat("N'{0}',", usersReader["NVTGC"].ToString().Replace("'", "''"));
+                                    sitesToInclude.AppendFormat("N'{0}',", usersReader["NVTGC"].ToString().Replace("'", "''"));
                                 }
                             }
                         }
@@ -637,7 +637,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
 
                     // The trailing comma left by the loop above is trimmed, so for example
                     // N'A',N'B', becomes N'A',N'B'.
-                    builder.AppendFormat("(u.NVTGC IN ({0}))", returner.ToString().TrimEnd(new char[] {','}));
+                    builder.AppendFormat("(u.NVTGC IN ({0}))", sitesToInclude.ToString().TrimEnd(new char[] {','}));
                 }
                 else
                 {
@@ -819,31 +819,31 @@ namespace RalbeTec.ILLiad.Reporting.Lending
             selectQuery.AppendLine("GROUP BY ReasonForCancellation, TransactionStatus ");
             selectQuery.AppendLine("order by Number DESC ");
 
-            StringBuilder selectQuery2 = new StringBuilder();
+            StringBuilder finishedCountQuery = new StringBuilder();
 
-            selectQuery2.AppendLine(" select Count(t.TransactionNumber) as FinishedNumber ");
-            selectQuery2.AppendLine(" from Transactions t, Users u ");
+            finishedCountQuery.AppendLine(" select Count(t.TransactionNumber) as FinishedNumber ");
+            finishedCountQuery.AppendLine(" from Transactions t, Users u ");
             if (request.Groups.Count > 0)
             {
-                selectQuery2.AppendLine(", groups g, groupslink gl ");
+                finishedCountQuery.AppendLine(", groups g, groupslink gl ");
             }
-            selectQuery2.AppendLine(" where t.Username = u.Username ");
-            selectQuery2.AppendLine(" and t.ProcessType = N'Lending'");
+            finishedCountQuery.AppendLine(" where t.Username = u.Username ");
+            finishedCountQuery.AppendLine(" and t.ProcessType = N'Lending'");
             if (request.RequestType != RequestsFilledAndUnfilledRequest.ReportRequestType.Both)
             {
-                selectQuery2.AppendLine(" and t.RequestType = '" + request.RequestType.ToString() + "'");
+                finishedCountQuery.AppendLine(" and t.RequestType = '" + request.RequestType.ToString() + "'");
             }
-            selectQuery2.AppendLine(" and ((t.TransactionStatus = N'Request Finished') or (t.TransactionStatus = N'Item Shipped'))");
+            finishedCountQuery.AppendLine(" and ((t.TransactionStatus = N'Request Finished') or (t.TransactionStatus = N'Item Shipped'))");
 
-            selectQuery2.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate ");
+            finishedCountQuery.AppendLine(" and t.CreationDate BETWEEN @beginDate AND @endDate ");
             if (request.Groups.Count > 0)
             {
-                selectQuery2.AppendLine(" and t.LendingLibrary = gl.LenderString and gl.groupnumber = g.groupnumber ");
-                AddGroupsCriteriaAdditions(selectQuery2, request.Groups);
+                finishedCountQuery.AppendLine(" and t.LendingLibrary = gl.LenderString and gl.groupnumber = g.groupnumber ");
+                AddGroupsCriteriaAdditions(finishedCountQuery, request.Groups);
             }
             if (request.Sites.Count > 0)
             {
-                AddSitesCriteriaAdditions(selectQuery2, request.Sites);
+                AddSitesCriteriaAdditions(finishedCountQuery, request.Sites);
             }
           
 
@@ -864,7 +864,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
                 // because ExecuteScalar needs an open connection.
                 connection.Open();
 
-                SqlCommand selectCommand = new SqlCommand(selectQuery2.ToString(), connection);
+                SqlCommand selectCommand = new SqlCommand(finishedCountQuery.ToString(), connection);
                 selectCommand.CommandTimeout = RalbeTec.ILLiad.Reporting.Properties.Settings.Default.QueryTimeout;
                 selectCommand.Parameters.Add(new SqlParameter("beginDate", System.Data.SqlDbType.DateTime)).Value = request.BeginDate.Date;
                 selectCommand.Parameters.Add(new SqlParameter("endDate", System.Data.SqlDbType.DateTime)).Value = request.EndDate.Date;
@@ -1954,7 +1954,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
 
                 bool firstTime = true;
 
-                int tempTotal = 0;
+                int lenderTotal = 0;
                 foreach (DataRow row in resultsTable.Rows)
                 {
                     if (firstTime)
@@ -1962,7 +1962,7 @@ namespace RalbeTec.ILLiad.Reporting.Lending
                         lendingLibrary = row["LendingLibrary"] as string ?? "";
                         lenderName = row["LibName"] as string ?? "";
 
-                        tempTotal = 0;
+                        lenderTotal = 0;
 
                         firstTime = false;
                     }
@@ -1972,21 +1972,21 @@ namespace RalbeTec.ILLiad.Reporting.Lending
                     // to the current library.
                     if (row["LendingLibrary"] != System.DBNull.Value && (string)row["LendingLibrary"] != lendingLibrary)
                     {
-                        report.ResultsTable.Rows.Add(new object[] { lendingLibrary, lenderName, tempTotal, ReportUtilities.GetPercentageString(tempTotal, total, 2) });
+                        report.ResultsTable.Rows.Add(new object[] { lendingLibrary, lenderName, lenderTotal, ReportUtilities.GetPercentageString(lenderTotal, total, 2) });
 
                         lendingLibrary = row["LendingLibrary"] as string ?? "";
                         lenderName = row["LibName"] as string ?? "";
 
-                        tempTotal = 0;
+                        lenderTotal = 0;
                     }
-                    tempTotal += (int)row["Number"];
+                    lenderTotal += (int)row["Number"];
                 }
 
                 // The last library is still pending after the loop and is written here, but only
                 // if any rows were read.
                 if (!firstTime)
                 {
-                    report.ResultsTable.Rows.Add(new object[] { lendingLibrary, lenderName, tempTotal, ReportUtilities.GetPercentageString(tempTotal, total, 2) });
+                    report.ResultsTable.Rows.Add(new object[] { lendingLibrary, lenderName, lenderTotal, ReportUtilities.GetPercentageString(lenderTotal, total, 2) });
                 }
             }
 
