@@ -123,14 +123,14 @@ namespace RalbeTec.Copyright.CCC
             Internal.Response r = gateway.search(product.ToString(), request.Title, request.StandardNumber, request.Publisher);
 
             Utility.ReportProgress(DoSearchProgress, asyncOp, "Processing search results", 2);
-            TypeConverter rights = TypeDescriptor.GetConverter(typeof(Right));
+            TypeConverter rightConverter = TypeDescriptor.GetConverter(typeof(Right));
             SearchResults results = new SearchResults { OriginalRequest = request, TotalMatchCount = r.SearchResults.totalMatchCount };
             foreach (Internal.work w in r.SearchResults.works ?? new Internal.work[0])
             {
                 Work work = new Work { WorkInst = w.workInst, Title = w.title, Author = w.author, StandardNumber = w.standardNumber, Edition = w.edition, Publisher = w.publisher };
                 foreach (Internal.WorkPermission p in w.permissions ?? new Internal.WorkPermission[0])
                 {
-                    work.WorkPermissions.Add(new RightsholderPermission { Rightsholder = p.RightsHolder, Year = p.Year, Right = (Right)rights.ConvertFrom(p.Right) });
+                    work.WorkPermissions.Add(new RightsholderPermission { Rightsholder = p.RightsHolder, Year = p.Year, Right = (Right)rightConverter.ConvertFrom(p.Right) });
                 }
                 results.Works.Add(work);
             }

@@ -124,8 +124,8 @@ namespace RalbeTec.ILLiad.WebPlatformInterface
         /// <param name="webAction">The webAction</param>
         public void ExecuteAction(IWebAction webAction)
         {
-            var task = GetResponse(webAction);
-            ProcessWebResponse(task);
+            var webResponse = GetResponse(webAction);
+            ProcessWebResponse(webResponse);
         }
 
         /// <summary>

@@ -8,10 +8,10 @@ namespace RalbeTec.ILLiad.DataInterfaces
         string GetDeliveryLocationCodeForTransaction( int transactionNumber );
         string GetDeliveryLocationCodeForTransaction( Transaction transaction );
         /// <summary>
-        /// When siteCode is null, no site filter is passed.
+        /// When childSites is null, no site filter is passed.
         /// </summary>
-        IList<Transaction> ListByTransactionStatus( string transactionStatus, List<string> siteCode = null );
-        IList<Transaction> ListByTransactionStatus( IList<string> transactionStatuses, IList<string> siteCode = null );
+        IList<Transaction> ListByTransactionStatus( string transactionStatus, List<string> childSites = null );
+        IList<Transaction> ListByTransactionStatus( IList<string> transactionStatuses, IList<string> childSites = null );
         /// <summary>
         /// additionCriteria is extra filter text, with its values supplied through additionParams.
         /// </summary>

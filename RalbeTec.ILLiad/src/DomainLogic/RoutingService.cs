@@ -266,16 +266,16 @@ namespace RalbeTec.ILLiad.DomainLogic
             // type and match string also fit wins; later rules are ignored.
             log.Debug("Applying custom routing rules.");
 
-            foreach (var tld in _activeRoutes.Where(rr => rr.TransactionStatus.Equals(transaction.TransactionStatus, StringComparison.OrdinalIgnoreCase)))
+            foreach (var routingRule in _activeRoutes.Where(rr => rr.TransactionStatus.Equals(transaction.TransactionStatus, StringComparison.OrdinalIgnoreCase)))
             {
                 // Process types are compared by enum name, ignoring case, so differing enum types
                 // with the same member names still match.
-                if (transaction.ProcessType.ToString().Equals(tld.ProcessType.ToString(), StringComparison.OrdinalIgnoreCase) && _unitOfWork.RoutingRules.ProcessMatchString(transaction, tld.MatchString))
+                if (transaction.ProcessType.ToString().Equals(routingRule.ProcessType.ToString(), StringComparison.OrdinalIgnoreCase) && _unitOfWork.RoutingRules.ProcessMatchString(transaction, routingRule.MatchString))
                 {
                     // Process type is changed before the nested Route so the re-route records the
                     // new process type in the same update.
-                    transaction.ProcessType = tld.NewProcessType;
-                    return Route(transaction, tld.NewTransactionStatus, changedBy, false);
+                    transaction.ProcessType = routingRule.NewProcessType;
+                    return Route(transaction, routingRule.NewTransactionStatus, changedBy, false);
                 }
             }
 

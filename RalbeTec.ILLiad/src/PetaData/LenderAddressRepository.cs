@@ -242,7 +242,7 @@ namespace RalbeTec.ILLiad.PetaData
                 nvtgc = Resources.DefaultSiteCode;
 
             // The flag is always read for the default site, whatever site code was passed in.
-            var sharedAddresses = new CustomizationKeyRepository(_database).ReadBoolean("SharedServerSupport", false, Resources.DefaultSiteCode);
+            var sharedServer = new CustomizationKeyRepository(_database).ReadBoolean("SharedServerSupport", false, Resources.DefaultSiteCode);
 
             var initialState = this._database.EnableNamedParams;
             _database.EnableNamedParams = false;
@@ -255,7 +255,7 @@ namespace RalbeTec.ILLiad.PetaData
 
                 // In shared mode the row takes the caller's site code; otherwise the literal
                 // "Lending" is stored as the site code.
-                var siteCodeColumnValue = sharedAddresses ? nvtgc : "Lending";
+                var siteCodeColumnValue = sharedServer ? nvtgc : "Lending";
                 var tableName = IsSharedAddresses() ? "LenderAddresses" : "LenderAddressesALL";
 
                 var sql = new Sql($"INSERT INTO {tableName} (LenderString, NVTGC, AddressNumber) VALUES (@0, @1, @2)", symbol, siteCodeColumnValue, nextAddressNumber);

@@ -16,10 +16,10 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Notification
             var type = typeof(ActivityType);
             // GetField returns null for combined or undefined values, and the next call would then
             // throw.
-            var enumName = type.GetField(activityType.ToString());
+            var enumField = type.GetField(activityType.ToString());
             // Being marked for any notification type counts as required.
             return
-                enumName.GetCustomAttributes(typeof(NotificationRequiredAttribute), true).Count() > 0;   
+                enumField.GetCustomAttributes(typeof(NotificationRequiredAttribute), true).Count() > 0;   
         }
 
         /// <summary>
@@ -32,10 +32,10 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations.Notification
         {
 
             var type = typeof(ActivityType);
-            var enumName = type.GetField(activityType.ToString());
+            var enumField = type.GetField(activityType.ToString());
             // AllowMultiple lets one activity carry several types, so the requested type need only
             // match one of them.
-            return enumName.GetCustomAttributes(typeof(NotificationRequiredAttribute), true).Any(eti => ((NotificationRequiredAttribute)eti).RequiredNotificationType == notificationType);
+            return enumField.GetCustomAttributes(typeof(NotificationRequiredAttribute), true).Any(attribute => ((NotificationRequiredAttribute)attribute).RequiredNotificationType == notificationType);
         }
     }
 }

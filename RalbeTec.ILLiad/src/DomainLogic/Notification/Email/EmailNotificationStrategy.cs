@@ -137,13 +137,13 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
             if (string.IsNullOrWhiteSpace(email.EMailTo))
             {
                 log.Warn("A To email address was not supplied. Using EmailNoAccountAddress.");
-                string noaccaddys = _unitOfWork.CustomizationKeys.ReadString("EmailNoAccountAddress", string.Empty, email.NVTGC).Trim();
+                string noAccountAddresses = _unitOfWork.CustomizationKeys.ReadString("EmailNoAccountAddress", string.Empty, email.NVTGC).Trim();
 
                 try
                 {
                     // Invalid entries are dropped without an exception; a key with no valid
                     // address leaves To empty and is rejected.
-                    email.EMailTo = HandleMultipleEmailAddress(noaccaddys);
+                    email.EMailTo = HandleMultipleEmailAddress(noAccountAddresses);
                     if (string.IsNullOrWhiteSpace(email.EMailTo))
                     {
                         throw new InvalidOperationException("Email does not have a valid ToAddress.");
@@ -151,7 +151,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
                 }
                 catch (Exception)
                 {
-                    log.ErrorFormat("Invalid EmailNoAccountAddress: {0}", noaccaddys);
+                    log.ErrorFormat("Invalid EmailNoAccountAddress: {0}", noAccountAddresses);
                     throw new InvalidOperationException("Email does not have a valid ToAddress.");
                 }
             }
@@ -164,18 +164,18 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.Email
             if (string.IsNullOrWhiteSpace(email.EMailFrom))
             {
                 log.Warn("An email address was not supplied. Using EmailNoAccountAddress.");
-                string myemail = _unitOfWork.CustomizationKeys.ReadString("EMailFromAddress", string.Empty, email.NVTGC).Trim();
-                string myname = _unitOfWork.CustomizationKeys.ReadString("EMailFromName", string.Empty, email.NVTGC).Trim();
+                string fromAddress = _unitOfWork.CustomizationKeys.ReadString("EMailFromAddress", string.Empty, email.NVTGC).Trim();
+                string fromName = _unitOfWork.CustomizationKeys.ReadString("EMailFromName", string.Empty, email.NVTGC).Trim();
                 try
                 {
                     // A blank or malformed configured address makes MailAddress throw, which
                     // becomes a missing From address error.
-                    var from = new MailAddress(myemail, myname);
+                    var from = new MailAddress(fromAddress, fromName);
                     email.EMailFrom = from.ToString();
                 }
                 catch (Exception)
                 {
-                    log.ErrorFormat("Invalid EMailFromAddress: {0}", myemail);
+                    log.ErrorFormat("Invalid EMailFromAddress: {0}", fromAddress);
                     throw new InvalidOperationException("Email does not have a valid From Address.");
                 }
             }

@@ -72,11 +72,11 @@ namespace RalbeTec.ILLiad.DomainLogic.Notification.SMS
         /// Validation has side effects: a blank Staff is set on the passed message even when this
         /// returns true.
         /// </summary>
-        public bool Validate(SMSCopy email)
+        public bool Validate(SMSCopy sms)
         {
             try
             {
-                ValidateMessage(email);
+                ValidateMessage(sms);
             }
             catch (Exception)
             {

@@ -78,12 +78,12 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
             }
 
             //Evaluate RequestElectronicDelivery
-            var ediMatch = Regex.Match(templateName,
+            var electronicDeliveryMatch = Regex.Match(templateName,
                 @"(?<ProcessType>(?<BorrowingPT>\b(Borrowing|Doc Del)\b)|((?<LendingPT>Lending)))\sElectronic Delivery",
                 RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture | RegexOptions.CultureInvariant);
-            if (ediMatch.Success)
+            if (electronicDeliveryMatch.Success)
             {
-                if (ediMatch.Groups["BorrowingPT"].Success)
+                if (electronicDeliveryMatch.Groups["BorrowingPT"].Success)
                 {
                     log.DebugFormat("{0} produces a RequestElectronicDelivery notification.", templateName);
                     return ActivityType.RequestElectronicDelivery;
@@ -94,17 +94,17 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
             }
 
             //Evaluate delivery or pickup ready
-            var dorMatch =
+            var deliveryOrPickupMatch =
                 Regex.Match(templateName,
                     @".+\s(?<ProcessType>(?<BorrowingPT>\b(Borrowing|Doc Del)\b)|((?<LendingPT>Lending)))\s\b(Article|Loan)\b\s(?<DeliveryType>\b(Delivery|Pickup)\b)",
                     RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture | RegexOptions.CultureInvariant);
-            if (dorMatch.Success)
+            if (deliveryOrPickupMatch.Success)
             {
-                if (dorMatch.Groups["BorrowingPT"].Success)
+                if (deliveryOrPickupMatch.Groups["BorrowingPT"].Success)
                 {
                     // The delivery group can hold only "Delivery" or "Pickup", so anything other
                     // than Delivery is Pickup.
-                    var type = (dorMatch.Groups["DeliveryType"].Value.Equals("Delivery", StringComparison.OrdinalIgnoreCase)) ? ActivityType.RequestDelivery : ActivityType.RequestPickup;
+                    var type = (deliveryOrPickupMatch.Groups["DeliveryType"].Value.Equals("Delivery", StringComparison.OrdinalIgnoreCase)) ? ActivityType.RequestDelivery : ActivityType.RequestPickup;
                     log.WarnFormat("{0} produces a {1} notification.", templateName, type.ConvertToString());
                     return type;
                 }
@@ -114,11 +114,11 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
             }
 
             //Evaluate for overdue request
-            var teOverdueMatch = Regex.Match(templateName, @"(?<ProcessType>(?<BorrowingPT>\b(Borrowing|Doc Del)\b)|((?<LendingPT>Lending)))\sOverdue\s\b(Reminder|1|2|3)\b",
+            var overdueMatch = Regex.Match(templateName, @"(?<ProcessType>(?<BorrowingPT>\b(Borrowing|Doc Del)\b)|((?<LendingPT>Lending)))\sOverdue\s\b(Reminder|1|2|3)\b",
                 RegexOptions.IgnoreCase | RegexOptions.ExplicitCapture | RegexOptions.CultureInvariant);
-            if (teOverdueMatch.Success)
+            if (overdueMatch.Success)
             {
-                if (teOverdueMatch.Groups["BorrowingPT"].Success)
+                if (overdueMatch.Groups["BorrowingPT"].Success)
                 {
                     log.DebugFormat("{0} produces a RequestOverdue notification.", templateName);
                     return ActivityType.RequestOverdue;

@@ -203,7 +203,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 			// a tag with no dot, or with nothing on one side of the dot, goes to the legacy path.
 			var tagParts = tagToReplace.Split(new[] { '.' }, 2, StringSplitOptions.RemoveEmptyEntries);
 
-			string cleanedTag = null;
+			string tagReplacementValue = null;
 			if (tagParts.Length == 2)
 			{
 				// Grab the table name and the field name
@@ -215,23 +215,23 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 				switch (tableToCheck.ToLower())
 				{
 					case "transaction":
-						cleanedTag = this.GetTransactionValue(field);
+						tagReplacementValue = this.GetTransactionValue(field);
 						break;
 					case "user":
-						cleanedTag = this.RetrieveIndexedDomainObjectValue(_user, field, this.PopulateUser);
+						tagReplacementValue = this.RetrieveIndexedDomainObjectValue(_user, field, this.PopulateUser);
 						break;
 					case "lenderaddress":
-						cleanedTag = this.GetLenderAddressValue(field);
+						tagReplacementValue = this.GetLenderAddressValue(field);
 						break;
 					case "localinfo":
-						cleanedTag = this.RetrieveIndexedDomainObjectValue(_localInfo, field, this.PopulateLocalInfo);
+						tagReplacementValue = this.RetrieveIndexedDomainObjectValue(_localInfo, field, this.PopulateLocalInfo);
 						break;
 				}
 
-				if (cleanedTag != null)
+				if (tagReplacementValue != null)
 				{
-					log.DebugFormat("Replacement value found for {0}: {1}", tagToReplace, cleanedTag);
-					return cleanedTag;
+					log.DebugFormat("Replacement value found for {0}: {1}", tagToReplace, tagReplacementValue);
+					return tagReplacementValue;
 				}
 			}
 			else
@@ -241,21 +241,21 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 				// several objects takes the transaction's value.
 				log.DebugFormat("The tag ({0}) does not match the Table.Field format. Attempting to use the legacy replacement style.", tagToReplace);
 
-				cleanedTag = this.GetTransactionValue(tagToReplace);
-				if (cleanedTag != null)
-					return cleanedTag;
+				tagReplacementValue = this.GetTransactionValue(tagToReplace);
+				if (tagReplacementValue != null)
+					return tagReplacementValue;
 
-				cleanedTag = this.RetrieveIndexedDomainObjectValue(_user, tagToReplace, this.PopulateUser);
-				if (cleanedTag != null)
-					return cleanedTag;
+				tagReplacementValue = this.RetrieveIndexedDomainObjectValue(_user, tagToReplace, this.PopulateUser);
+				if (tagReplacementValue != null)
+					return tagReplacementValue;
 
-				cleanedTag = this.RetrieveIndexedDomainObjectValue(_localInfo, tagToReplace, this.PopulateLocalInfo);
-				if (cleanedTag != null)
-					return cleanedTag;
+				tagReplacementValue = this.RetrieveIndexedDomainObjectValue(_localInfo, tagToReplace, this.PopulateLocalInfo);
+				if (tagReplacementValue != null)
+					return tagReplacementValue;
 
-				cleanedTag = this.GetLenderAddressValue(tagToReplace);
-				if (cleanedTag != null)
-					return cleanedTag;
+				tagReplacementValue = this.GetLenderAddressValue(tagToReplace);
+				if (tagReplacementValue != null)
+					return tagReplacementValue;
 			}
 
 			log.DebugFormat("A replacement was not found for {0}. Attempting to use base level replacements.", tagToReplace);

@@ -296,7 +296,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 
 		private User GetUserFromTemplateData(INotificationTemplateData templateData)
 		{
-			User sMSTarget = null;
+			User smsTarget = null;
 
 			// Staff are stored in the Customers table which may result in Requests with a username but no user
 			// to prevent Sending an SMS to the wrong customer
@@ -306,16 +306,16 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 				// Determine who the sms needs to be sent to 
 				if (templateData is RequestNotificationTemplateData)
 				{
-					sMSTarget = ((RequestNotificationTemplateData)templateData).User;
+					smsTarget = ((RequestNotificationTemplateData)templateData).User;
 				}
 				// Or in the case where the notifications are triggered by an event other than a Request (i.e. an event that inherits
 				// from the UserNotificationData class rather than the RequestNotificationData class)
 				else if (templateData is UserNotificationTemplateData)
 				{
-					sMSTarget = ((UserNotificationTemplateData)templateData).User;
+					smsTarget = ((UserNotificationTemplateData)templateData).User;
 				}
 			}
-			return sMSTarget;
+			return smsTarget;
 		}
 	}
 }

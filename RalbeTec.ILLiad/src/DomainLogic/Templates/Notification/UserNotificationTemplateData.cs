@@ -67,7 +67,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 		{
 			var tagParts = tagToReplace.Split(new[] { '.' }, 2, StringSplitOptions.RemoveEmptyEntries);
 
-			string cleanedTag = null;
+			string tagReplacementValue = null;
 			if (tagParts.Length == 2)
 			{
 				// Grab the table name and the field name
@@ -81,17 +81,17 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 					case "user":
 						// The user is always supplied to the constructor, so unlike local info it
 						// needs no loader.
-						cleanedTag = this.RetrieveIndexedDomainObjectValue(this.User, field);
+						tagReplacementValue = this.RetrieveIndexedDomainObjectValue(this.User, field);
 						break;
 					case "localinfo":
-						cleanedTag = this.RetrieveIndexedDomainObjectValue(this._localInfo, field, this.PopulateLocalInfo);
+						tagReplacementValue = this.RetrieveIndexedDomainObjectValue(this._localInfo, field, this.PopulateLocalInfo);
 						break;
 				}
 
-				if (cleanedTag != null)
+				if (tagReplacementValue != null)
 				{
-					log.DebugFormat("Replacement value found for {0}: {1}", tagToReplace, cleanedTag);
-					return cleanedTag;
+					log.DebugFormat("Replacement value found for {0}: {1}", tagToReplace, tagReplacementValue);
+					return tagReplacementValue;
 				}
 			}
 			else
@@ -100,16 +100,16 @@ namespace RalbeTec.ILLiad.DomainLogic.Templates.Notification
 
 				// In an undotted tag the user's fields are tried before local info, so a name
 				// found on both resolves to the user's value.
-				cleanedTag = this.RetrieveIndexedDomainObjectValue(this.User, tagToReplace);
-				if (cleanedTag != null)
+				tagReplacementValue = this.RetrieveIndexedDomainObjectValue(this.User, tagToReplace);
+				if (tagReplacementValue != null)
 				{
-					return cleanedTag;
+					return tagReplacementValue;
 				}
 
-				cleanedTag = this.RetrieveIndexedDomainObjectValue(this._localInfo, tagToReplace, this.PopulateLocalInfo);
-				if (cleanedTag != null)
+				tagReplacementValue = this.RetrieveIndexedDomainObjectValue(this._localInfo, tagToReplace, this.PopulateLocalInfo);
+				if (tagReplacementValue != null)
 				{
-					return cleanedTag;
+					return tagReplacementValue;
 				}
 			}
 
