@@ -663,7 +663,7 @@ namespace RalbeTec.Odyssey
 
             Status status = Networking.ReceiveStatus(remoteClient.NetworkStream);
 
-            if ((int)status.Code != 200)
+            if (status.Code != StatusCode.ReadyForHeader)
             {
                 log.ErrorFormat("GET failed.  Expected 'Ready for Header' status but received '{0}' (Code: {1}).", status.Message, status.Code);
 
@@ -676,7 +676,7 @@ namespace RalbeTec.Odyssey
 
             status = Networking.ReceiveStatus(remoteClient.NetworkStream);
 
-            if ((int)status.Code != 220)
+            if (status.Code != StatusCode.ReadyForDocument)
             {
                 log.ErrorFormat("GET failed.  Expected 'Ready for Document' status but received '{0}' (Code: {1}).", status.Message, status.Code);
 
