@@ -257,9 +257,9 @@ namespace RalbeTec.Odyssey
             writer.Flush();
             if (log.IsDebugEnabled)
             {
-                TextWriter writer2 = new StringWriter();
-                serializer.Serialize(writer2, header);
-                log.Debug(writer2.ToString());
+                TextWriter logWriter = new StringWriter();
+                serializer.Serialize(logWriter, header);
+                log.Debug(logWriter.ToString());
                 log.Debug(@"Header sent.");
             }
         }
@@ -298,9 +298,9 @@ namespace RalbeTec.Odyssey
 
             if (log.IsDebugEnabled)
             {
-                TextWriter writer2 = new StringWriter();
-                serializer.Serialize(writer2, status);
-                log.Debug(writer2.ToString());
+                TextWriter logWriter = new StringWriter();
+                serializer.Serialize(logWriter, status);
+                log.Debug(logWriter.ToString());
                 log.Debug(@"Status sent.");
             }
         }

@@ -183,7 +183,7 @@ namespace RalbeTec.Odyssey
             // Order: the stats file is reset at the source, then the header is pointed at the
             // destination and saved. Every file sharing the base name is then copied, and the
             // originals are deleted only after all copies succeed.
-            bool createdNewFiles = false;
+            bool moveFailed = false;
             // Taken from LocalPath before it is rewritten below, so the copy loop still finds the
             // old files.
             string sourceFilename = Path.GetFileNameWithoutExtension(header.Document.LocalPath);
@@ -263,7 +263,7 @@ namespace RalbeTec.Odyssey
                     }
                     catch
                     {
-                        createdNewFiles = true;
+                        moveFailed = true;
                         throw;
                     }
                     if (newfi != null)
@@ -273,7 +273,7 @@ namespace RalbeTec.Odyssey
                     }
                     else
                     {
-                        createdNewFiles = true;
+                        moveFailed = true;
                         break;
                     }
                 }
@@ -289,7 +289,7 @@ namespace RalbeTec.Odyssey
             }
             finally
             {
-                if (createdNewFiles)
+                if (moveFailed)
                 {
                     if (log.IsDebugEnabled)
                     {
