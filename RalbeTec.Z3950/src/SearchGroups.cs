@@ -42,13 +42,13 @@ namespace RalbeTec.Z3950 {
                     command.CommandText = "SELECT * FROM ZSearches ORDER BY SortOrder";
                 }
                 
-                DataTable countTable = new DataTable();
+                DataTable searchTable = new DataTable();
                 SqlDataAdapter adapter = new SqlDataAdapter(command);
-                adapter.Fill(countTable);
+                adapter.Fill(searchTable);
 
                 // Each group constructor may hit the database once to fill the shared server
                 // cache, while this connection is still open.
-                foreach (DataRow row in countTable.Rows)
+                foreach (DataRow row in searchTable.Rows)
                     this.Add(new SearchGroup(row));
             }
         }
