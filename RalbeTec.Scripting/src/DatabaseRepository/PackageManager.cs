@@ -561,13 +561,12 @@ namespace RalbeTec.Scripting.DatabaseRepository
             {
                 foreach (var setting in originalAddon.Settings)
                 {
-                    var setting1 = setting;
                     // A customised setting counts as carried over only if the name matches
                     // case-insensitively and the type is the same.
                     var matchingSetting =
                         newAddon.ScriptInfo.Settings.FirstOrDefault(
-                            s => s.Name.Equals(setting1.Name, StringComparison.OrdinalIgnoreCase) &&
-                                 s.Type.Equals(setting1.Type));
+                            s => s.Name.Equals(setting.Name, StringComparison.OrdinalIgnoreCase) &&
+                                 s.Type.Equals(setting.Type));
 
                     if (matchingSetting != null)
                         continue;

@@ -553,13 +553,12 @@ namespace RalbeTec.Scripting.LuaApi
             {
                if (i.Name.Equals(info.Name))
                {
-                  // firstVersion comes from secondList and secondVersion from firstList. With
-                  // findEarlierVersion true, an entry of firstList at 1.2 is returned when
+                  // With findEarlierVersion true, an entry of firstList at 1.2 is returned when
                   // secondList holds 1.3. With false, it is returned when firstList holds 1.3 and
                   // secondList holds 1.2.
-                  Version firstVersion = new Version(i.Version);
-                  Version secondVersion = new Version(info.Version);
-                  if ((findEarlierVersion && secondVersion < firstVersion) || (!findEarlierVersion && secondVersion > firstVersion))
+                  Version secondListVersion = new Version(i.Version);
+                  Version firstListVersion = new Version(info.Version);
+                  if ((findEarlierVersion && firstListVersion < secondListVersion) || (!findEarlierVersion && firstListVersion > secondListVersion))
                   {
                      different = true;
                   }
