@@ -435,7 +435,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
           try {
             // Matches by reference, not by name, so an item instance that has been replaced in the
             // collection is reported as not found.
-            foreach (BaseCustomizationItem baseCustomizationItem in _baseItemDictionary) {
+            foreach (BaseCustomizationItem baseCustomizationItem in _baseItemList) {
               if (ReferenceEquals(baseCustomizationItem, objectToLoad)) {
                 foundKey = true;
                 // The navigation tree below is updated whether or not this check lets the
@@ -471,7 +471,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
         public void LoadKeyByName(string keyName, BaseCustomizationItem.CustomizationItemType? customizationItemType = null) {
           Cursor = Cursors.WaitCursor;
           bool foundKey = false;
-          foreach (BaseCustomizationItem baseCustomizationItem in _baseItemDictionary) {
+          foreach (BaseCustomizationItem baseCustomizationItem in _baseItemList) {
             // Names match case-insensitively. When a type is given, items of other types with the
             // same name are skipped, and the first remaining match is used.
             if (baseCustomizationItem.ItemName.Equals(keyName, StringComparison.OrdinalIgnoreCase)) {
@@ -647,7 +647,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
         /// Empties the panel and sets the active customization item to null
         /// </summary>
         private void ClearDisplayPanelContents() {
-          // Items live in _baseItemDictionary and are reused, so only the reference is dropped.
+          // Items live in _baseItemList and are reused, so only the reference is dropped.
           // The history control is created per view and is disposed here.
           if (_activeCustomizationItem != null) {
             _activeCustomizationItem = null;

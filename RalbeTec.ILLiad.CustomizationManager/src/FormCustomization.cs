@@ -49,7 +49,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
 		private static FormCustomization MainApplicationInstance = null;
 		
 		// base items. contian key/values items, table objects, etc.
-		private List<BaseCustomizationItem> _baseItemDictionary;
+		private List<BaseCustomizationItem> _baseItemList;
 		
 		// a list containing all the defined tables in the default PCC customization portion of the db
 		// areas that allow custom editing, (ZSearch, ZServer)
@@ -290,7 +290,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
 			Utility.FormUtility.DisableRibbonAnimations(Ribbon);
 
 			// initialize main table containing items
-			_baseItemDictionary = new List<BaseCustomizationItem>();
+			_baseItemList = new List<BaseCustomizationItem>();
 
 			ResetDefaultButtonStates();
 
@@ -372,7 +372,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
 			treeListBasicDisplay.Nodes.Clear();
 			// Clearing the item list before rebuilding lets keys and tables for the current site
 			// replace those from the previous one instead of being merged into them.
-			_baseItemDictionary.Clear();
+			_baseItemList.Clear();
 			// Keys are added before tables, so when a table has the same name as a key, both are
 			// still kept because lookups filter by item type.
 			AddCustomizationKeysToBasicDisplay();
@@ -401,7 +401,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
                     BaseCustomizationItem item = null;
 
                     // first get it from list
-                    BaseCustomizationItem existingItem = _baseItemDictionary.FirstOrDefault(i => i.ItemName.Equals(customization.Key, StringComparison.OrdinalIgnoreCase)
+                    BaseCustomizationItem existingItem = _baseItemList.FirstOrDefault(i => i.ItemName.Equals(customization.Key, StringComparison.OrdinalIgnoreCase)
                         && i.ItemType == BaseCustomizationItem.CustomizationItemType.Key);
 
                     if (existingItem != null)
@@ -427,14 +427,14 @@ namespace RalbeTec.ILLiad.CustomizationManager
                             item = new CustomizationKeyStringItem(customization.Key, customization.Value, customization.Description, customization.AdminCat, customization.AdminKey);
                         }
 
-                        // add object to dictionary
-                        _baseItemDictionary.Add(item);
+                        // add object to list
+                        _baseItemList.Add(item);
                     }
 
                     // add our object
                     if (item is BaseCustomizationKeyItem)
                     {
-                        AddItemToNavBarDisplay((BaseCustomizationKeyItem)item, treeListBasicDisplay);
+                        AddItemToNavBarDisplay(item, treeListBasicDisplay);
                     }
                 }
                 catch (Exception ex)
@@ -460,14 +460,14 @@ namespace RalbeTec.ILLiad.CustomizationManager
                 {
                     // Table matching ignores case and only looks at Table entries, so a key with
                     // the same name as a table does not stop the table from being added.
-                    existingItem = _baseItemDictionary.FirstOrDefault(i => i.ItemName.Equals(item.ItemName, StringComparison.OrdinalIgnoreCase)
+                    existingItem = _baseItemList.FirstOrDefault(i => i.ItemName.Equals(item.ItemName, StringComparison.OrdinalIgnoreCase)
                         && i.ItemType == BaseCustomizationItem.CustomizationItemType.Table);
 
                     // Skipping known tables means a table listed twice is added once and the
                     // repeat is only logged.
                     if (existingItem == null)
                     {
-                        _baseItemDictionary.Add(item);
+                        _baseItemList.Add(item);
                         AddItemToNavBarDisplay(item, treeListBasicDisplay);
                     }
                     else
@@ -538,11 +538,11 @@ namespace RalbeTec.ILLiad.CustomizationManager
 			
 			// If we got here, we didn't find a category for this item. Need to add a Node
 			// also then add subcategory and this item
-			DevExpress.XtraTreeList.Nodes.TreeListNode reportNode = list.AppendNode(new Object[] { item.Category }, null);
+			DevExpress.XtraTreeList.Nodes.TreeListNode newCategoryNode = list.AppendNode(new Object[] { item.Category }, null);
 			// A new category always gets its subcategory node straight away, so items never sit
 			// directly under a category node.
-			DevExpress.XtraTreeList.Nodes.TreeListNode imexNode = list.AppendNode(new Object[] { item.SubCategory }, reportNode);
-			AddNavBarNode(item, imexNode);
+			DevExpress.XtraTreeList.Nodes.TreeListNode newSubCategoryNode = list.AppendNode(new Object[] { item.SubCategory }, newCategoryNode);
+			AddNavBarNode(item, newSubCategoryNode);
 		}
 
 		private void AddNavBarNode(BaseCustomizationItem item, DevExpress.XtraTreeList.Nodes.TreeListNode parentNode)
@@ -587,7 +587,7 @@ namespace RalbeTec.ILLiad.CustomizationManager
 			// if only item found goes directly to editor
 			BaseCustomizationItem singleItemToLoadDirectly = null;
 
-			foreach (BaseCustomizationItem item in _baseItemDictionary)
+			foreach (BaseCustomizationItem item in _baseItemList)
 			{
 				if (item.ItemType == BaseCustomizationItem.CustomizationItemType.Key)
 				{
