@@ -72,8 +72,7 @@ namespace RalbeTec.Scripting.LuaApi
 
 			try
 			{
-				Image image = Image.FromFile(absolutePath);
-				return image;
+				return Image.FromFile(absolutePath);
 			}
 			catch (FileNotFoundException)
 			{

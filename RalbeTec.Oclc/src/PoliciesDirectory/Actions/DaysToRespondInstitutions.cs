@@ -44,8 +44,7 @@ namespace RalbeTec.Oclc.PoliciesDirectory.Actions
         {
             // Days value is formatted straight into the query, e.g. 5 with a loan request gives
             // institutionsearch?q=loanDaysToRespond:5.
-            var msg = new HttpRequestMessage(HttpMethod.Get, baseUrl.Append(string.Format(PathFormat, _daysToRespond)));
-            return msg;
+            return new HttpRequestMessage(HttpMethod.Get, baseUrl.Append(string.Format(PathFormat, _daysToRespond)));
         }
 
         /// <summary>

@@ -32,9 +32,8 @@ namespace RalbeTec.Oclc.PoliciesDirectory.Actions
 
         public override HttpRequestMessage CreateRequestMessage(Uri baseUrl)
         {
-            var msg = new HttpRequestMessage(HttpMethod.Get,
+            return new HttpRequestMessage(HttpMethod.Get,
                 baseUrl.Append(string.Format(PathFormat, Uri.EscapeDataString(_symbol))));
-            return msg;
         }
 
         public override HttpContent GetContent()

@@ -46,9 +46,8 @@ namespace RalbeTec.Oclc.PoliciesDirectory.Actions
         {
             // Each symbol is escaped before joining so commas and spaces inside a symbol cannot
             // split it; e.g. "AB C" and "XYZ" give inst=AB%20C,XYZ.
-            var msg = new HttpRequestMessage(HttpMethod.Get,
+            return new HttpRequestMessage(HttpMethod.Get,
                 baseUrl.Append(string.Format(PathFormat, string.Join(",", _symbols.Select(s => Uri.EscapeDataString(s)).ToList()))));
-            return msg;
         }
 
         public override HttpContent GetContent()

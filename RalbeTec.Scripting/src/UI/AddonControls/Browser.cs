@@ -237,8 +237,7 @@ namespace RalbeTec.Scripting.UI.AddonControls
 
 			if (window != null)
 			{
-				HtmlElement element = window.Document.GetElementById(elementId);
-				return element;
+				return window.Document.GetElementById(elementId);
 			}
 			return null;
 		}
