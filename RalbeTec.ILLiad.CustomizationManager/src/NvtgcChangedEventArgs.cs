@@ -9,9 +9,9 @@ namespace RalbeTec.ILLiad.CustomizationManager
   {
     public string Nvtgc { get; private set; }
 
-    public NvtgcChangedEventArgs(string nvtc)
+    public NvtgcChangedEventArgs(string nvtgc)
     {
-      Nvtgc = nvtc;
+      Nvtgc = nvtgc;
     }
 
   }
