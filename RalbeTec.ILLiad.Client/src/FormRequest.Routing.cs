@@ -293,7 +293,7 @@ namespace RalbeTec.ILLiad.Client {
 				// resets the controls even if SetFieldValue throws.
 				this.formDetail.ModifiedFieldProvider.SuspendMonitoring();
 				try {
-					// Per Ticket #33626; if the shared server is not using a shared address book, we need to clear out the lender address. This allows
+					// If the shared server is not using a shared address book, we need to clear out the lender address. This allows
 					//	the address number options in TransactionRouter and the Client to consider using the ESPBillTo/ESPShipTo setting from the lender
 					//	without manually having to remove the address #.
 					if (this.customization.ReadBoolean("SSSLenderAddressesALL", true)) {
@@ -428,7 +428,7 @@ namespace RalbeTec.ILLiad.Client {
 
 			var configuration = RalbeTec.Configuration.Customization.Create(RalbeTec.Configuration.Settings.Site);
 
-			// Per Ticket #60028; If the call number was missing or blank, refuse to continue.
+			// If the call number was missing or blank, refuse to continue.
 			if ((this.currentRequest.Transaction.CallNumber == null || string.IsNullOrEmpty(this.currentRequest.Transaction.CallNumber))
 			    && configuration.ReadBoolean("LendingCallNumberRequired", false)) {
 				XtraMessageBox.Show(this, "A call number must be entered before processing this request.", "Missing Call Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -128,7 +128,7 @@ namespace RalbeTec.ILLiad.Client
                 return allowContinueWithoutSaving;
             }
             //If there are changes, prompt the user to save
-            if (currentRequest != null && currentRequest.Transaction != null) //AR9074
+            if (currentRequest != null && currentRequest.Transaction != null)
             {
                 if (currentRequest.Transaction.IsModified || (modifiedFieldExtenderProvider != null && modifiedFieldExtenderProvider.IsFormChanged()))
                 {
@@ -651,7 +651,7 @@ namespace RalbeTec.ILLiad.Client
         {
             // Runs only with a transaction present. It copies the value only when the
             // DeliveryMethodPerItem option is on and a value is chosen.
-            if (currentRequest == null || currentRequest.Transaction == null) //AR9074, AR9173
+            if (currentRequest == null || currentRequest.Transaction == null)
             {
                 return;
             }
@@ -670,7 +670,7 @@ namespace RalbeTec.ILLiad.Client
 
         private void textEditSite_EditValueChanged(object sender, EventArgs e)
         {
-            if (currentRequest == null || currentRequest.Transaction == null) //AR9074, AR9173
+            if (currentRequest == null || currentRequest.Transaction == null)
             {
                 return;
             }
@@ -697,7 +697,7 @@ namespace RalbeTec.ILLiad.Client
 
         private void buttonEditUsername_Validating(object sender, CancelEventArgs e)
         {
-            if (currentRequest == null || currentRequest.Transaction == null) //AR9074, AR9437
+            if (currentRequest == null || currentRequest.Transaction == null)
             {
                 return;
             }
