@@ -358,7 +358,7 @@ namespace RalbeTec.ILLiad.Client
 
             // The clicked item's Tag is expected to hold the EmailRouting template for this
             // notice.
-            var emailRouting = (DomainObjects.EmailRouting)e.Item.Tag;
+            var routing = (DomainObjects.EmailRouting)e.Item.Tag;
             try
             {
                 var unitOfWork = TypeResolver.Resolve<IUnitOfWork>();
@@ -378,19 +378,19 @@ namespace RalbeTec.ILLiad.Client
 
                 // GenerateNotification may return null when a customization chooses not to
                 // generate a notice.
-                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, routing: emailRouting);
+                var notification = customEmailRoutingService.GenerateNotification(transaction: transaction, routing: routing);
 
                 // If the custom email routing doesn't have a NotificationText, then do not show the
                 // edit form. The customization overrode the notification behavior and chose not to
                 // generate a notification.
                 if (notification != null)
                 {
-                    var frmDetail = new FormEditNotification(notificationService, notification, emailRouting, true);
+                    var editNotificationForm = new FormEditNotification(notificationService, notification, routing, true);
                     // The SMS option is hidden only for DocClientLending requests.
-                    frmDetail.SMSVisible = !(transaction.ProcessType == DomainObjects.Enumerations.ProcessType.DocClientLending);
-                    frmDetail.EmailSent += formEditNotification_NotificationSent;
-                    frmDetail.MdiParent = this;
-                    frmDetail.Show();
+                    editNotificationForm.SMSVisible = !(transaction.ProcessType == DomainObjects.Enumerations.ProcessType.DocClientLending);
+                    editNotificationForm.EmailSent += formEditNotification_NotificationSent;
+                    editNotificationForm.MdiParent = this;
+                    editNotificationForm.Show();
                 }
                 else
                 {
@@ -648,7 +648,7 @@ namespace RalbeTec.ILLiad.Client
         /// <summary>
         /// Event fires when the requests selected page is changed.
         /// </summary>
-        private void xtraTabbedMdiManager1_SelectedPageChanged(object sender, EventArgs e)
+        private void xtraTabbedMdiManager_SelectedPageChanged(object sender, EventArgs e)
         {
             // Button states are not updated while the request is still loading.
             if (requestLoading == false)

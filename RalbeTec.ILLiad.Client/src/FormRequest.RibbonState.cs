@@ -269,8 +269,8 @@ namespace RalbeTec.ILLiad.Client
                 // enabled for any request whose CccOrder is "Yes".
                 barButtonRemoveCopyrightPaymentInfo.Enabled = currentRequest.Transaction.CccOrder.Equals("Yes", StringComparison.OrdinalIgnoreCase)
                                                               && staffUser.CheckPermission(ClientPermission.BorrowingWrite);
-                long qID = copyrightStatus.OrderDetail;
-                barButtonCopyrightOrderStatus.Enabled = qID >= 0 && borrowingRequest;
+                long orderDetailId = copyrightStatus.OrderDetail;
+                barButtonCopyrightOrderStatus.Enabled = orderDetailId >= 0 && borrowingRequest;
                 barButtonCopyrightGatewaySearch.Enabled = currentRequest.Transaction.RequestType == RequestType.Article
                                                           && !barButtonCopyrightOrderStatus.Enabled && borrowingRequest;
                 barButtonRenewRequest.Enabled = (currentRequest.Transaction.DueDate != null) && borrowingRequest;

@@ -66,7 +66,7 @@ namespace RalbeTec.ILLiad.Client
             }
         }
 
-        private void xtraTabbedMdiManager1_BeginFloating(object sender, FloatingCancelEventArgs e)
+        private void xtraTabbedMdiManager_BeginFloating(object sender, FloatingCancelEventArgs e)
         {
             // Detail and History must stay docked as tabs, so attempts to float them are
             // cancelled. Other child forms may float.
