@@ -499,11 +499,11 @@ namespace RalbeTec.ILLiad.Client
                     // This write goes to the database straight away, not through the normal save,
                     // so the Billing row changes even if staff later discard their other edits.
                     var commandText = "UPDATE Billing SET InternalNo = @InternalNo WHERE TransactionNumber = @TransactionNumber";
-                    SqlCommand nameCommand = new SqlCommand(commandText, conn);
-                    nameCommand.Parameters.Add("@TransactionNumber", SqlDbType.Int).Value = currentRequest.Transaction.TransactionNumber;
-                    nameCommand.Parameters.AddWithValue("InternalNo", billingAccountText);
+                    SqlCommand updateCommand = new SqlCommand(commandText, conn);
+                    updateCommand.Parameters.Add("@TransactionNumber", SqlDbType.Int).Value = currentRequest.Transaction.TransactionNumber;
+                    updateCommand.Parameters.AddWithValue("InternalNo", billingAccountText);
 
-                    nameCommand.ExecuteNonQuery();
+                    updateCommand.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {

@@ -214,28 +214,28 @@ namespace RalbeTec.ILLiad.Client
             textEditOtherFees.Properties.ReadOnly = false;
             dateEditEntryDate.Properties.ReadOnly = false;
 
-            Invoice i = null;
+            Invoice invoice = null;
 
             try
             {
-                i = new Invoice(this.currentRequest.Transaction.TransactionNumber, this.currentRequest.DataSet);
+                invoice = new Invoice(this.currentRequest.Transaction.TransactionNumber, this.currentRequest.DataSet);
 
-                this.buttonEditInvoiceNumber.Text = i.InvoiceNumber;
-                this.textEditItemAmount.EditValue = i.ItemAmount;
-                this.textEditOtherFees.EditValue = i.OtherFees;
+                this.buttonEditInvoiceNumber.Text = invoice.InvoiceNumber;
+                this.textEditItemAmount.EditValue = invoice.ItemAmount;
+                this.textEditOtherFees.EditValue = invoice.OtherFees;
 
-                if (i.InvoiceDate != null)
+                if (invoice.InvoiceDate != null)
                 {
-                    this.dateEditInvoiceDate.DateTime = i.InvoiceDate.Value;
+                    this.dateEditInvoiceDate.DateTime = invoice.InvoiceDate.Value;
                 }
                 else
                 {
                     this.dateEditEntryDate.EditValue = null;
                 }
 
-                if (i.EntryDate != null)
+                if (invoice.EntryDate != null)
                 {
-                    this.dateEditEntryDate.DateTime = i.EntryDate.Value;
+                    this.dateEditEntryDate.DateTime = invoice.EntryDate.Value;
                 }
                 else
                 {

@@ -195,9 +195,9 @@ namespace RalbeTec.ILLiad.Client
 				try
 				{
 					var service = new RalbeTec.ILLiad.DomainLogic.ShippingAddressService(unitOfWork, GlobalSettings.StaffUser.Username);
-					var s = service.SplitFromSingleString(memoEditShippingAddress.Text);
-					s.TransactionNumber = currentRequest.TransactionNumber;
-					service.UpdateShippingAddress(s);
+					var shippingAddress = service.SplitFromSingleString(memoEditShippingAddress.Text);
+					shippingAddress.TransactionNumber = currentRequest.TransactionNumber;
+					service.UpdateShippingAddress(shippingAddress);
 				}
 				catch (Exception ex)
 				{
@@ -698,7 +698,7 @@ namespace RalbeTec.ILLiad.Client
 						comboBoxBillingAccount.Properties.ReadOnly = true;
 						// Monitoring is resumed only if it was active on entry, so a caller that
 						// had already suspended it keeps it suspended.
-						var suspendFlag = modifiedFieldExtenderProvider.MonitoringActive;
+						var monitoringActive = modifiedFieldExtenderProvider.MonitoringActive;
 						modifiedFieldExtenderProvider.SuspendMonitoring();
 						try
 						{
@@ -708,7 +708,7 @@ namespace RalbeTec.ILLiad.Client
 						}
 						finally
 						{
-							if (suspendFlag)
+							if (monitoringActive)
 							{
 								modifiedFieldExtenderProvider.ResumeMonitoring();
 							}
