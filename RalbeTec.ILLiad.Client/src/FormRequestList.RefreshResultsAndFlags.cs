@@ -460,11 +460,11 @@ namespace RalbeTec.ILLiad.Client {
                 foreach (int row in gridViewRequestList.GetSelectedRows()) {
                     transactionNumber = Convert.ToInt32(gridViewRequestList.GetRowCellValue(row, "TransactionNumber"));
                     try {
-                        Transaction umtrans = new Transaction(transactionNumber);
-                        umtrans.TransactionStatus = "Routed from Borrowing";
-                        umtrans.TransactionStatus = newStatus;
-                        umtrans.ProcessType = ProcessType.Document_Delivery;
-                        umtrans.Save();
+                        Transaction transaction = new Transaction(transactionNumber);
+                        transaction.TransactionStatus = "Routed from Borrowing";
+                        transaction.TransactionStatus = newStatus;
+                        transaction.ProcessType = ProcessType.Document_Delivery;
+                        transaction.Save();
                         sucessCount++;
                     }
                     catch (Exception ex) {

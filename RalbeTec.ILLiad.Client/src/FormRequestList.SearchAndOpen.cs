@@ -209,15 +209,15 @@ namespace RalbeTec.ILLiad.Client
             string citationInformation = this.SearchCitationInformation;
             if (!string.IsNullOrEmpty(citationInformation))
             {
-                List<string> citaionCriteriaSets = SearchHelper.ParseCriteria(citationInformation);
-                for (int i = 0; i < citaionCriteriaSets.Count; i++)
+                List<string> citationCriteriaSets = SearchHelper.ParseCriteria(citationInformation);
+                for (int i = 0; i < citationCriteriaSets.Count; i++)
                 {
-                    if (!string.IsNullOrEmpty(citaionCriteriaSets[i]))
+                    if (!string.IsNullOrEmpty(citationCriteriaSets[i]))
                     {
                         // Citation parameters follow the same per-index naming as the user
                         // parameters, so the two families never collide.
                         string paramName = $"@CitationInformation{i}";
-                        command.Parameters.Add(paramName, SqlDbType.NVarChar).Value = $"%{citaionCriteriaSets[i]}%";
+                        command.Parameters.Add(paramName, SqlDbType.NVarChar).Value = $"%{citationCriteriaSets[i]}%";
                         switch (this.criteriaSelectionCitation)
                         {
                             case "ALL":

@@ -282,17 +282,17 @@ namespace RalbeTec.ILLiad.Client
                 foreach (int rowHandle in gridViewRequestList.GetSelectedRows())
                 {
                     DataRow row = gridViewRequestList.GetDataRow(rowHandle);
-                    string printType = PrintRow(row);
+                    string fileName = PrintRow(row);
 
-                    if (!string.IsNullOrEmpty(printType))
+                    if (!string.IsNullOrEmpty(fileName))
                     {
-                        if (printCounts.ContainsKey(printType))
+                        if (printCounts.ContainsKey(fileName))
                         {
-                            printCounts[printType] += 1;
+                            printCounts[fileName] += 1;
                         }
                         else
                         {
-                            printCounts.Add(printType, 1);
+                            printCounts.Add(fileName, 1);
                         }
                     }
                 }
@@ -338,17 +338,17 @@ namespace RalbeTec.ILLiad.Client
                 // handler.
                 foreach (DataRow row in (gridControlRequestList.DataSource as DataTable).Rows)
                 {
-                    string printType = PrintRow(row);
+                    string fileName = PrintRow(row);
 
-                    if (!string.IsNullOrEmpty(printType))
+                    if (!string.IsNullOrEmpty(fileName))
                     {
-                        if (printCounts.ContainsKey(printType))
+                        if (printCounts.ContainsKey(fileName))
                         {
-                            printCounts[printType] += 1;
+                            printCounts[fileName] += 1;
                         }
                         else
                         {
-                            printCounts.Add(printType, 1);
+                            printCounts.Add(fileName, 1);
                         }
                     }
                 }
