@@ -1,3 +1,0 @@
-using System.Windows.Forms;
-using RalbeTec.ILLiad.DomainLogic;
-using RalbeTec.ILLiad.DomainObjects;
