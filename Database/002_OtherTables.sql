@@ -56,7 +56,7 @@ CREATE TABLE [dbo].[ZSearches] ([SearchNumber] int IDENTITY(1,1) NOT NULL PRIMAR
 CREATE TABLE [dbo].[ZProfiles] ([ProfileName] nvarchar(100) NOT NULL PRIMARY KEY, [Settings] nvarchar(max) NULL);
 CREATE TABLE [dbo].[CustomDropDown] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [CustDropDown] nvarchar(50) NULL, [NVTGC] nvarchar(20) NULL,
     [LabelName] nvarchar(255) NULL, [LabelValue] nvarchar(255) NULL, [SortOrder] int NULL);
--- Customization tables that 012 lists for editing (FormCustomization.2.cs) and reads with SELECT *; a table
+-- Customization tables that 012 lists for editing (FormCustomization.ItemsAndWizard.cs) and reads with SELECT *; a table
 -- whose rows start filtered by work group has an NVTGC column.
 CREATE TABLE [dbo].[ReasonsForCancellation] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
 CREATE TABLE [dbo].[DocDelNotFoundReasons] ([ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [NVTGC] nvarchar(20) NULL, [Reason] nvarchar(255) NULL, [Explanation] nvarchar(max) NULL);
