@@ -303,13 +303,13 @@ namespace RalbeTec.ILLiad.Client
 
             // Typing "IFM" into the amount moves it to the type combo. For example, "IFM 15"
             // becomes "15" with the type set to IFM. Only the first occurrence is removed.
-            int flag = this.textEditMaxCostAmount.Text.IndexOf("IFM", StringComparison.OrdinalIgnoreCase);
-            if (flag >= 0)
+            int ifmIndex = this.textEditMaxCostAmount.Text.IndexOf("IFM", StringComparison.OrdinalIgnoreCase);
+            if (ifmIndex >= 0)
             {
                 // Setting Text raises EditValueChanged again. The second pass finds no "IFM" at
                 // that position only if none remain, so the handler repeats once for each
                 // occurrence.
-                this.textEditMaxCostAmount.Text = this.textEditMaxCostAmount.Text.Remove(flag, 3).Trim();
+                this.textEditMaxCostAmount.Text = this.textEditMaxCostAmount.Text.Remove(ifmIndex, 3).Trim();
                 this.comboBoxMaxCostType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.Ifm;
             }
 
@@ -325,10 +325,10 @@ namespace RalbeTec.ILLiad.Client
         {
             // This works the same as the max cost handler: "IFM" in the amount selects the IFM
             // payment type and is stripped from the text.
-            int flag = this.textEditLendingChargeAmount.Text.IndexOf("IFM", StringComparison.OrdinalIgnoreCase);
-            if (flag >= 0)
+            int ifmIndex = this.textEditLendingChargeAmount.Text.IndexOf("IFM", StringComparison.OrdinalIgnoreCase);
+            if (ifmIndex >= 0)
             {
-                this.textEditLendingChargeAmount.Text = this.textEditLendingChargeAmount.Text.Remove(flag, 3).Trim();
+                this.textEditLendingChargeAmount.Text = this.textEditLendingChargeAmount.Text.Remove(ifmIndex, 3).Trim();
                 this.comboBoxLendingChargeType.EditValue = RalbeTec.Oclc.ResourceSharing.PaymentType.Ifm;
             }
 
@@ -472,9 +472,9 @@ namespace RalbeTec.ILLiad.Client
                             if (this.itemRequest.ElectronicDeliveryServices != null)
                             {
                                 List<string> electronicDeliveryServices = new List<string>();
-                                foreach (RalbeTec.Oclc.ResourceSharing.ElectronicDeliveryService request in this.itemRequest.ElectronicDeliveryServices)
+                                foreach (RalbeTec.Oclc.ResourceSharing.ElectronicDeliveryService deliveryService in this.itemRequest.ElectronicDeliveryServices)
                                 {
-                                    electronicDeliveryServices.Add(request.ToString());
+                                    electronicDeliveryServices.Add(deliveryService.ToString());
                                 }
                                 // Each delivery service goes on its own line. A null list shows as
                                 // empty rather than throwing.
