@@ -200,8 +200,8 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             }
             else if (!e.Cancelled)
             {
-                int tn;
-                if (Int32.TryParse(selectedTransaction.IllNumber, out tn) && e.UserState != null && (int)e.UserState == tn)
+                int illNumber;
+                if (Int32.TryParse(selectedTransaction.IllNumber, out illNumber) && e.UserState != null && (int)e.UserState == illNumber)
                 {
                     buttonEditOCLCStatus.Text = e.Result;
                     if (!e.Result.Equals("CONSIDERING", StringComparison.OrdinalIgnoreCase))
