@@ -46,10 +46,10 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             this.selectedTransaction.SpecialInstructions = this.textEditSpecialInstructions.Text;
             // int.Parse throws on non-numeric text. It relies on ValidateCheckIn having checked
             // the Pieces box.
-            this.selectedTransaction.Pieces = new int?(int.Parse(this.textEditPieces.Text));
-            this.selectedTransaction.LibraryUseOnly = new bool?(this.checkEditLibraryUseOnly.Checked);
-            this.selectedTransaction.AllowPhotocopies = new bool?(this.checkEditAllowPhotocopies.Checked);
-            this.selectedTransaction.RenewalsAllowed = new bool?(this.checkEditAllowRenewals.Checked);
+            this.selectedTransaction.Pieces = int.Parse(this.textEditPieces.Text);
+            this.selectedTransaction.LibraryUseOnly = this.checkEditLibraryUseOnly.Checked;
+            this.selectedTransaction.AllowPhotocopies = this.checkEditAllowPhotocopies.Checked;
+            this.selectedTransaction.RenewalsAllowed = this.checkEditAllowRenewals.Checked;
             this.selectedTransaction.HandleWithCare = this.checkEditHandleWithCare.Checked;
             this.selectedTransaction.CopyWithCare = this.checkEditCopyWithCare.Checked;
             this.selectedTransaction.RestrictedUse = this.checkEditRestrictedUse.Checked;
