@@ -224,7 +224,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
         /// <param name="e">the mouse event arguments associated with this event</param>
         private void treeListBasicDisplay_MouseUp(object sender, MouseEventArgs e) {
           TreeList treeList = sender as TreeList;
-          TreeListNode ccNode = treeList?.FocusedNode;
+          TreeListNode focusedNode = treeList?.FocusedNode;
 
           // The context menu appears only for a plain right-click with no modifier keys while the
           // tree is idle and no setup wizard is running. Any other mouse-up on a focused level-2
@@ -248,16 +248,16 @@ namespace RalbeTec.ILLiad.CustomizationManager {
                 menu.ShowPopup(Control.MousePosition);
               }
             }
-          } else if (ccNode != null && ccNode.Level == 2) {
-            UpdateDisplayedNode(ccNode, false);
+          } else if (focusedNode != null && focusedNode.Level == 2) {
+            UpdateDisplayedNode(focusedNode, false);
           }
         }
 
         private void treeListSearchDisplay_MouseUp(object sender, MouseEventArgs e) {
           TreeList treeList = sender as TreeList;
-          TreeListNode ccNode = treeList?.FocusedNode;
+          TreeListNode focusedNode = treeList?.FocusedNode;
 
-          if (ccNode != null) {
+          if (focusedNode != null) {
             Cursor = Cursors.WaitCursor;
             // If the active item's save check refuses, for example because the user cancels,
             // nothing changes and the current item stays shown.
@@ -265,11 +265,11 @@ namespace RalbeTec.ILLiad.CustomizationManager {
               ResetDefaultButtonStates();
               // Keeps the main navigation tree's selection in step with the item picked from the
               // search results.
-              SetActiveNode((BaseCustomizationItem)ccNode.Tag, null, treeListBasicDisplay);
-              ((BaseCustomizationItem)ccNode.Tag).InitializeControl();
+              SetActiveNode((BaseCustomizationItem)focusedNode.Tag, null, treeListBasicDisplay);
+              ((BaseCustomizationItem)focusedNode.Tag).InitializeControl();
               ClearDisplayPanelContents();
-              splitContainerControlMainView.Panel2.Controls.Add((BaseCustomizationItem)ccNode.Tag);
-              SetActiveCustomizationItem((BaseCustomizationItem)ccNode.Tag);
+              splitContainerControlMainView.Panel2.Controls.Add((BaseCustomizationItem)focusedNode.Tag);
+              SetActiveCustomizationItem((BaseCustomizationItem)focusedNode.Tag);
 
               // Switches back to the Home page so the save, cancel and delete buttons for the item
               // are visible.
@@ -727,9 +727,9 @@ namespace RalbeTec.ILLiad.CustomizationManager {
         private void SetWizardMode(bool visible, string featureName = null) {
           // The ribbon's pages are merged into the parent form's ribbon, so both this form's own
           // page and category and their merged copies must be toggled.
-          var ribbon = (ParentForm as DevExpress.XtraBars.Ribbon.RibbonForm).Ribbon;
+          var parentRibbon = (ParentForm as DevExpress.XtraBars.Ribbon.RibbonForm).Ribbon;
 
-          var mergedWizardsCategory = ribbon.MergedCategories.GetCategoryByName("ribbonPageCategoryWizards");
+          var mergedWizardsCategory = parentRibbon.MergedCategories.GetCategoryByName("ribbonPageCategoryWizards");
           var wizardPage = mergedWizardsCategory.Pages.GetPageByName("ribbonPageSetupWizard");
 
           ribbonPageCategoryWizards.Visible = visible;
@@ -740,7 +740,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
           ribbonPageSetupWizard.Text = featureName ?? "Setup Wizard";
           wizardPage.Text = featureName ?? "Setup Wizard";
 
-          var homePage = ribbon.Pages.GetPageByName("ribbonPageHome");
+          var homePage = parentRibbon.Pages.GetPageByName("ribbonPageHome");
           var searchGoup = homePage.GetGroupByName("ribbonPageGroupSearch");
           // Search is disabled while a wizard is active and re-enabled when it closes.
           foreach(DevExpress.XtraBars.BarItemLink link in searchGoup.ItemLinks) {
@@ -749,7 +749,7 @@ namespace RalbeTec.ILLiad.CustomizationManager {
 
           if (visible) {
             this.ribbon.SelectedPage = ribbonPageSetupWizard;
-            ribbon.SelectedPage = wizardPage;
+            parentRibbon.SelectedPage = wizardPage;
 
             // The search panel is hidden when the wizard starts and is not restored here on close.
             panelControlSearch.Visible = false;
