@@ -97,7 +97,7 @@ namespace RalbeTec.ILLiad.Client {
                                 if (siteChanged) {
                                     RalbeTec.ILLiad.Client.EmailRouting.EmailRouting.Reset();
                                     LoadWebPlatformConfiguration();
-                                    FormUtility.ResetRequestForms(2);
+                                    FormUtility.ResetRequestForms(initializeRequestFormCount);
                                 }
                             }
 

@@ -188,7 +188,7 @@ namespace RalbeTec.ILLiad.Client
                         }
 
                         FormSplash.SetStatus("Loading Forms...");
-                        FormUtility.InitializeRequestForms(2);
+                        FormUtility.InitializeRequestForms(initializeRequestFormCount);
 
                         LoadPersistedSearchSettings();
 
