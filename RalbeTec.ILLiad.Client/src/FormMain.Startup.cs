@@ -362,7 +362,7 @@ namespace RalbeTec.ILLiad.Client
                         // Override the method name with user-specified name
                         methodName = scriptAttr.Name;
                     }
-                    returnList.Add(new ClientScriptMethod(method, methodName, (object)this));
+                    returnList.Add(new ClientScriptMethod(method, methodName, this));
                 }
             }
             return returnList;
