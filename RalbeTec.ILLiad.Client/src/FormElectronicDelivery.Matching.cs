@@ -56,7 +56,7 @@ namespace RalbeTec.ILLiad.Client
         {
             // Task.Run keeps the form responsive while files are delivered. All UI feedback goes
             // through progressIndicator rather than touching controls from the worker.
-            var result = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 var localResult = new List<int>();
                 for (int i = 0; i < transactionNumbers.Count; i++)
@@ -82,7 +82,6 @@ namespace RalbeTec.ILLiad.Client
                 }
                 return localResult;
             });
-            return result;
         }
 
         /// <summary>
@@ -310,7 +309,6 @@ namespace RalbeTec.ILLiad.Client
                 Transaction.SetStatus(transactionNumber, "In Electronic Delivery Processing", Settings.StaffUsername);
                 SaveDocument(currentFileName);
                 bool lenderMatched = false;
-                bool automatched = false;
                 // Strips every '*' and splits on commas, dropping empty entries. For example,
                 // "AAA,*BBB,,CCC" becomes AAA, BBB and CCC.
                 List<string> lenderStrings = new List<string>(lendingString.Replace("*", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
@@ -765,8 +763,6 @@ namespace RalbeTec.ILLiad.Client
                             this.radioGroupLenderStrings.Properties.Items.Clear();
                         }
 
-                        int possibleMatchCount = 0;
-
                         var espSupport = cust.ReadBoolean("ESPSupport", false);
 
                         // Splits the comma list one symbol at a time. "AAA,BBB" gives two choices,
@@ -784,7 +780,6 @@ namespace RalbeTec.ILLiad.Client
                                 temp.Description = possibleMatches;
                                 possibleMatches = "";
                             }
-                            possibleMatchCount++;
                             temp.Value = temp.Description;
                             this.radioGroupLenderStrings.Properties.Items.Add(temp);
                         }
