@@ -68,23 +68,23 @@ namespace RalbeTec.ILLiad.Client
                 SqlDataReader reader = cmdSelect.ExecuteReader();
 
                 int transNumber;
-                string tmpIllNumber = string.Empty;
+                string illNumber = string.Empty;
                 while (reader.Read())
                 {
-                    // tmpIllNumber is overwritten on every row, including with an empty string for
+                    // illNumber is overwritten on every row, including with an empty string for
                     // NULL, so one transaction's ILL number never leaks into the next.
                     transNumber = Convert.ToInt32(reader["TransactionNumber"]);
                     if (reader["ILLNumber"] != DBNull.Value)
                     {
-                        tmpIllNumber = (string)reader["ILLNumber"];
+                        illNumber = (string)reader["ILLNumber"];
                     }
                     else
                     {
-                        tmpIllNumber = string.Empty;
+                        illNumber = string.Empty;
                     }
 
                     // Add the entry to the ESP Table
-                    RalbeTec.ILLiad.Utility.AddEspUpdate(transNumber, ProcessType.Borrowing, "OCLC", tmpIllNumber, "Renewal");
+                    RalbeTec.ILLiad.Utility.AddEspUpdate(transNumber, ProcessType.Borrowing, "OCLC", illNumber, "Renewal");
 
                     // Moving the transaction back to "Checked Out to Customer" takes it out of the
                     // selected statuses, so a second click does not queue the same renewal again.

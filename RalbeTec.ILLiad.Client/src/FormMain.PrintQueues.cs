@@ -417,10 +417,10 @@ namespace RalbeTec.ILLiad.Client
 							// The updates go through a second connection because the first is busy
 							// with the open reader. A connection without MARS allows only one
 							// active command per open reader.
-							using(SqlConnection conn2 = Settings.CreateConnection())
+							using(SqlConnection updateConnection = Settings.CreateConnection())
 							{
-								conn2.Open();
-								var sqlUpdate = new SqlCommand("UPDATE Transactions SET ProcessType = N'Borrowing' WHERE TransactionNumber = @TransactionNumber", conn2);
+								updateConnection.Open();
+								var sqlUpdate = new SqlCommand("UPDATE Transactions SET ProcessType = N'Borrowing' WHERE TransactionNumber = @TransactionNumber", updateConnection);
 								sqlUpdate.Parameters.Add("@TransactionNumber", SqlDbType.Int);
 								while(sqlDataReader.Read())
 								{

@@ -291,12 +291,12 @@ namespace RalbeTec.ILLiad.Client {
             if (Customization.Create().ReadBoolean("RequirePasswordOnStaffSwitch", true)) {
                 // Stays null when the entry has no logon account, so the login prompt is given no
                 // account name.
-                string completeUserName = null;
+                string logonAccountUsername = null;
 
                 if (fastSwitchUser.LogonAccount != null)
-                    completeUserName = fastSwitchUser.LogonAccount.Username;
+                    logonAccountUsername = fastSwitchUser.LogonAccount.Username;
 
-                PerformLogin(fastSwitchUser.StaffUser.Username, completeUserName, LogonType.SwitchStaff);
+                PerformLogin(fastSwitchUser.StaffUser.Username, logonAccountUsername, LogonType.SwitchStaff);
             } else {
                 // All three settings are set before UpdateLoggedInUser, which runs against the new
                 // user. CheckPermissions comes last, so it applies the new user's rights.
