@@ -58,14 +58,14 @@ namespace RalbeTec.ILLiad.Client
 		private void SetBlockedButtonTooltip()
 		{
 			string blockString = GetBlockReason();
-			SuperToolTip sb = new SuperToolTip();
-			sb.Items.AddTitle("Blocked");
+			SuperToolTip blockedToolTip = new SuperToolTip();
+			blockedToolTip.Items.AddTitle("Blocked");
 			if (!String.IsNullOrEmpty(blockString))
 			{
-				sb.Items.Add(blockString);
+				blockedToolTip.Items.Add(blockString);
 			}
 
-			barCheckBlocked.SuperTip = sb;
+			barCheckBlocked.SuperTip = blockedToolTip;
 		}
 
 		private void LoadUserDetails()
