@@ -69,10 +69,10 @@ namespace RalbeTec.ILLiad.Client
                             // parsed from those bytes only. The copy loop further down continues
                             // from the current stream position, so the saved .tif holds the file
                             // content after those first bytes.
-                            byte[] bt = new byte[2048];
-                            fs.Read(bt, 0, 2048);
+                            byte[] buffer = new byte[2048];
+                            fs.Read(buffer, 0, 2048);
 
-                            string fileContents = Encoding.ASCII.GetString(bt);
+                            string fileContents = Encoding.ASCII.GetString(buffer);
                             
                             // advance past rcnm
                             int digits;
@@ -88,7 +88,7 @@ namespace RalbeTec.ILLiad.Client
                             }
                             
                             string recNum = fileContents.Substring(fileContents.IndexOf("RCNM") + 8, digits);
-                            string recNum2 = "";
+                            string recNumDigits = "";
 
                             // Only digits are kept, plus hyphens when ElecDelAllowRapidMatch is
                             // on, so spacing or padding in the header does not stop the ILLNumber
@@ -97,10 +97,10 @@ namespace RalbeTec.ILLiad.Client
                             {
                                 if ((recNum[i] >= '0' && recNum[i] <= '9') || (allowRapidMatching && recNum[i] == '-'))
                                 {
-                                    recNum2 += recNum.Substring(i, 1);
+                                    recNumDigits += recNum.Substring(i, 1);
                                 }
                             }
-                            recNum = recNum2;
+                            recNum = recNumDigits;
 
                             string address = fileContents;
 
@@ -110,16 +110,16 @@ namespace RalbeTec.ILLiad.Client
                             address = address.Remove(0, 104);
                             address = address.Substring(address.IndexOf(";F=(A=") + 6, 15);
 
-                            string address2 = "";
+                            string addressDigits = "";
 
                             for (int i = 0; i < address.Length; i++)
                             {
                                 if ((address[i] >= '0' && address[i] <= '9') || address[i] == '.')
                                 {
-                                    address2 += address[i].ToString();
+                                    addressDigits += address[i].ToString();
                                 }
                             }
-                            address = address2;
+                            address = addressDigits;
 
                             string patronID = fileContents;
                             string patronIDnums = "";
@@ -276,9 +276,9 @@ namespace RalbeTec.ILLiad.Client
                             using (FileStream fsOutput = File.Open(savePath, FileMode.Create, FileAccess.Write))
                             {
                                 int bytesRead;
-                                while ((bytesRead = fs.Read(bt, 0, 2048)) > 0)
+                                while ((bytesRead = fs.Read(buffer, 0, 2048)) > 0)
                                 {
-                                    fsOutput.Write(bt, 0, bytesRead);
+                                    fsOutput.Write(buffer, 0, bytesRead);
                                 }
                             }
                             fs.Close();
@@ -563,10 +563,10 @@ namespace RalbeTec.ILLiad.Client
             {
                 SqlCommand cmd = new SqlCommand("SELECT Count(*) FROM OdysseyReceived WHERE Status = N'Unmatched' AND Receiver = @Receiver; " +
                     "SELECT * FROM OdysseyReceived WHERE Status = N'Unmatched' AND Receiver = @Receiver", conn);
-                string temp = cust.ReadString("OdysseySystemID", "");
+                string odysseySystemId = cust.ReadString("OdysseySystemID", "");
                 // Receiver values are compared in the normalized address:port/site form, so the
                 // configured ID has to be normalized the same way to match.
-                cmd.Parameters.Add("@Receiver", SqlDbType.NVarChar).Value = NormalizeOdysseyID(temp);
+                cmd.Parameters.Add("@Receiver", SqlDbType.NVarChar).Value = NormalizeOdysseyID(odysseySystemId);
                 conn.Open();
                 SqlDataReader reader = cmd.ExecuteReader();
                 if (reader.HasRows && reader.Read() && (int)reader[0] != 0)
@@ -705,7 +705,7 @@ namespace RalbeTec.ILLiad.Client
                 newDocumentID = fileName;
             }
 
-            string temp = Path.GetDirectoryName(header.Document.LocalPath);
+            string sourceDirectory = Path.GetDirectoryName(header.Document.LocalPath);
             string localPath = header.Document.LocalPath;
 
             if (File.Exists(header.Document.LocalPath))
@@ -727,7 +727,7 @@ namespace RalbeTec.ILLiad.Client
             }
 
             // Move all files that have the same base filename
-            foreach (string fullPath in Directory.GetFiles(temp, fileName + ".*"))
+            foreach (string fullPath in Directory.GetFiles(sourceDirectory, fileName + ".*"))
             {
                 string docFileName;
                 // ".stats" files keep that infix, so "x.stats.xml" becomes "<id>.stats.xml" rather
@@ -741,7 +741,7 @@ namespace RalbeTec.ILLiad.Client
                     docFileName = string.Format("{0}{1}", Path.Combine(destination, newDocumentID), Path.GetExtension(fullPath));
                 }
 
-                log.DebugFormat("Moving {0} to {1}", Path.Combine(temp, fullPath), docFileName);
+                log.DebugFormat("Moving {0} to {1}", Path.Combine(sourceDirectory, fullPath), docFileName);
                 
                 try
                 {
@@ -763,12 +763,12 @@ namespace RalbeTec.ILLiad.Client
                     // The target keeps the document ID's case, the name the header's LocalPath and
                     // the list of documents use. A failure is only logged, so the remaining files
                     // still move.
-                    File.Move(Path.Combine(temp, fullPath), Path.Combine(destination, Path.GetFileName(docFileName)));
-                    File.Delete(Path.Combine(temp, fullPath));
+                    File.Move(Path.Combine(sourceDirectory, fullPath), Path.Combine(destination, Path.GetFileName(docFileName)));
+                    File.Delete(Path.Combine(sourceDirectory, fullPath));
                 }
                 catch (Exception e)
                 {
-                    log.ErrorFormat("Error moving {0} to {1}", Path.Combine(temp, fullPath), docFileName);
+                    log.ErrorFormat("Error moving {0} to {1}", Path.Combine(sourceDirectory, fullPath), docFileName);
                     log.Error(e);
                 }
             }

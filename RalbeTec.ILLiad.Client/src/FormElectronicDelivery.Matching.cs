@@ -413,8 +413,8 @@ namespace RalbeTec.ILLiad.Client
                     selectedValue = selectedValue.Remove(0, selectedValue.IndexOf(" - ") + 3);
                     // The text before " - " is the key the temporary TIFF is named by. In the same
                     // example that key is "57".
-                    string oldSelectedIndex = ((string) listBoxControlNoIllMatch.SelectedValue).Substring(0, ((string) listBoxControlNoIllMatch.SelectedValue).IndexOf(" - "));
-                    string oldFileLocation = Path.Combine(edTempPath, oldSelectedIndex) + ".tif";
+                    string tempFileKey = ((string) listBoxControlNoIllMatch.SelectedValue).Substring(0, ((string) listBoxControlNoIllMatch.SelectedValue).IndexOf(" - "));
+                    string oldFileLocation = Path.Combine(edTempPath, tempFileKey) + ".tif";
                     string newFileLocation = Path.Combine(edTempPath, transactionNumber.ToString()) + ".tif";
                     // The image is renamed to the transaction number, so later steps find it
                     // through GetFilePath.
@@ -769,19 +769,19 @@ namespace RalbeTec.ILLiad.Client
                         // AAA and BBB.
                         while (possibleMatches != string.Empty)
                         {
-                            RadioGroupItem temp = new RadioGroupItem();
+                            RadioGroupItem lenderItem = new RadioGroupItem();
                             if (possibleMatches.Contains(","))
                             {
-                                temp.Description = possibleMatches.Substring(0, possibleMatches.IndexOf(","));
+                                lenderItem.Description = possibleMatches.Substring(0, possibleMatches.IndexOf(","));
                                 possibleMatches = possibleMatches.Remove(0, possibleMatches.IndexOf(",") + 1);
                             }
                             else
                             {
-                                temp.Description = possibleMatches;
+                                lenderItem.Description = possibleMatches;
                                 possibleMatches = "";
                             }
-                            temp.Value = temp.Description;
-                            this.radioGroupLenderStrings.Properties.Items.Add(temp);
+                            lenderItem.Value = lenderItem.Description;
+                            this.radioGroupLenderStrings.Properties.Items.Add(lenderItem);
                         }
                         // No lender is preselected, so staff must pick one.
                         this.radioGroupLenderStrings.SelectedIndex = -1;

@@ -202,9 +202,9 @@ namespace RalbeTec.ILLiad.Client
         /// </summary>
         private void SaveCurrentStatus(ElectronicDeliveryProcessFilesState state)
         {
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "NotMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "NotMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < state.NotMatchedList.Count; r++)
@@ -212,12 +212,12 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(state.NotMatchedList[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "NotAddressMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "NotAddressMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < state.NotAddressMatchedList.Count; r++)
@@ -225,12 +225,12 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(state.NotAddressMatchedList[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "Matched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "Matched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < state.MatchedList.Count; r++)
@@ -238,7 +238,7 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(state.MatchedList[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
             using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, @"PrintBox.txt"), FileMode.Create, FileAccess.ReadWrite))
@@ -261,9 +261,9 @@ namespace RalbeTec.ILLiad.Client
         /// </summary>
         private void SaveCurrentStatus()
         {
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "NotMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "NotMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < this.listBoxControlNoIllMatch.ItemCount; r++)
@@ -271,12 +271,12 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(this.listBoxControlNoIllMatch.Items[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "NotAddressMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "NotAddressMatched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < this.listBoxControlNoLenderMatch.ItemCount; r++)
@@ -284,12 +284,12 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(this.listBoxControlNoLenderMatch.Items[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
-            using (FileStream checkedOut = new FileStream(Path.Combine(this.edTempPath, "Matched.txt"), FileMode.Create, FileAccess.ReadWrite))
+            using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, "Matched.txt"), FileMode.Create, FileAccess.ReadWrite))
             {
-                StreamWriter writer = new StreamWriter(checkedOut);
+                StreamWriter writer = new StreamWriter(stream);
 
 
                 for (int r = 0; r < this.listBoxControlMatched.ItemCount; r++)
@@ -297,7 +297,7 @@ namespace RalbeTec.ILLiad.Client
                     writer.WriteLine(this.listBoxControlMatched.Items[r]);
                 }
                 writer.Flush();
-                checkedOut.Close();
+                stream.Close();
             }
 
             using (FileStream stream = new FileStream(Path.Combine(this.edTempPath, @"PrintBox.txt"), FileMode.Create, FileAccess.ReadWrite))
@@ -578,13 +578,13 @@ namespace RalbeTec.ILLiad.Client
             }
 
             SaveDocument(currentFileName);
-            string dataObject = (string)(this.listBoxControlNoLenderMatch).SelectedValue;
+            string selectedEntry = (string)(this.listBoxControlNoLenderMatch).SelectedValue;
 
-            string dataObject2 = dataObject.Substring(0, dataObject.IndexOf(" - "));
-            int transactionNumber = int.Parse(dataObject2);
+            string transactionNumberText = selectedEntry.Substring(0, selectedEntry.IndexOf(" - "));
+            int transactionNumber = int.Parse(transactionNumberText);
 
-            dataObject = dataObject.Remove(0, dataObject.IndexOf(" - ") + 3);
-            string senderAddress = dataObject;
+            selectedEntry = selectedEntry.Remove(0, selectedEntry.IndexOf(" - ") + 3);
+            string senderAddress = selectedEntry;
             string username;
             string systemId;
             using (SqlConnection sqlConnection = Configuration.Settings.CreateConnection())
@@ -615,14 +615,14 @@ namespace RalbeTec.ILLiad.Client
                 sqlCommand.Parameters.Add("@SystemID", SqlDbType.NVarChar).Value = systemId;
 
                 sqlConnection.Open();
-                SqlDataReader userReader = sqlCommand.ExecuteReader();
+                SqlDataReader addressReader = sqlCommand.ExecuteReader();
 
                 // A sender address that is new for this system is stored with the lender symbol
                 // typed in, so the same address can be matched later. A database error here is
                 // shown and logged, and the transaction update still goes ahead.
-                if (userReader.Read() == false)
+                if (addressReader.Read() == false)
                 {
-                    userReader.Close();
+                    addressReader.Close();
                     try
                     {
                         sqlCommand.CommandText = "INSERT INTO ElecDelAddresses (Address, Symbol, SystemID) VALUES (@Address, @Symbol, @SystemID)";
@@ -647,14 +647,14 @@ namespace RalbeTec.ILLiad.Client
                     // An existing mapping to a different symbol is replaced only when staff
                     // confirm it. The reader is closed before ExecuteNonQuery because the
                     // connection cannot run a command while a reader is open.
-                    if ((string)userReader["Symbol"] != this.textEditLender.Text)
+                    if ((string)addressReader["Symbol"] != this.textEditLender.Text)
                     {
-                        if (XtraMessageBox.Show(this, string.Format("An entry already exists for ElecDelAddresses for {0} ({1}) with the symbol {2}. \n\nDo you want to replace it with the symbol {3}?", senderAddress, systemId, userReader["Symbol"], this.textEditLender.Text), "Confirm Replace In ElecDelAddresses", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        if (XtraMessageBox.Show(this, string.Format("An entry already exists for ElecDelAddresses for {0} ({1}) with the symbol {2}. \n\nDo you want to replace it with the symbol {3}?", senderAddress, systemId, addressReader["Symbol"], this.textEditLender.Text), "Confirm Replace In ElecDelAddresses", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             sqlCommand.CommandText = "UPDATE ElecDelAddresses SET Symbol = @Symbol WHERE Address = @Address AND Symbol = @OldSymbol AND SystemID = @SystemID";
-                            sqlCommand.Parameters.Add("@OldSymbol", SqlDbType.NVarChar).Value = userReader["Symbol"];
+                            sqlCommand.Parameters.Add("@OldSymbol", SqlDbType.NVarChar).Value = addressReader["Symbol"];
                             sqlCommand.Parameters.Add("@Symbol", SqlDbType.NVarChar).Value = this.textEditLender.Text;
-                            userReader.Close();
+                            addressReader.Close();
 
                             sqlCommand.ExecuteNonQuery();
                         }
