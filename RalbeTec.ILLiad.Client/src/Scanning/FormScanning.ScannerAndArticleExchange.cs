@@ -362,9 +362,9 @@ namespace RalbeTec.ILLiad.Client.Scanning
 		{
 			try
 			{
-				using (RegistryKey partsKey = Registry.CurrentUser.OpenSubKey(ArticleExchangeRegistryKey))
+				using (RegistryKey articleExchangeKey = Registry.CurrentUser.OpenSubKey(ArticleExchangeRegistryKey))
 				{
-					var format = partsKey == null ? null : partsKey.GetValue("DefaultDocumentType") as string;
+					var format = articleExchangeKey == null ? null : articleExchangeKey.GetValue("DefaultDocumentType") as string;
 					foreach (var item in new[] { barCheckItemSendAsTiff, barCheckItemSendAsPDF })
 					{
 						if (format != null && format.Equals(item.Tag as string, StringComparison.OrdinalIgnoreCase)) item.Checked = true;
@@ -395,13 +395,13 @@ namespace RalbeTec.ILLiad.Client.Scanning
 			{
 				// CreateSubKey opens the key if it exists and creates it otherwise; a null result
 				// is only logged.
-				using (RegistryKey partsKey = Registry.CurrentUser.CreateSubKey(ArticleExchangeRegistryKey))
+				using (RegistryKey articleExchangeKey = Registry.CurrentUser.CreateSubKey(ArticleExchangeRegistryKey))
 				{
-					if (partsKey != null)
+					if (articleExchangeKey != null)
 					{
 						try
 						{
-							partsKey.SetValue("DefaultDocumentType", format);
+							articleExchangeKey.SetValue("DefaultDocumentType", format);
 						}
 						catch (Exception setValueException)
 						{
@@ -412,7 +412,7 @@ namespace RalbeTec.ILLiad.Client.Scanning
 							}
 						}
 
-						partsKey.Close();
+						articleExchangeKey.Close();
 					}
 					else
 					{

@@ -460,7 +460,7 @@ namespace RalbeTec.ILLiad.Client.Scanning
             UpdateButtonStates();
 
             string tempPath = GlobalSettings.ElectronicDeliveryTempPath;
-            string fileToBeSent = null;
+            string documentExtension = null;
 
             bool saveSuccess = false;
             try
@@ -476,17 +476,17 @@ namespace RalbeTec.ILLiad.Client.Scanning
                 // as TIFF.
                 if (scanningControl.FileType == FileType.PDF && string.IsNullOrWhiteSpace(documentTypePreference) || documentTypePreference.Equals("PDF", StringComparison.OrdinalIgnoreCase))
                 {
-                    fileToBeSent = ".pdf";
+                    documentExtension = ".pdf";
                     // The path is built by plain concatenation, so tempPath needs a trailing
                     // separator for the file to land inside it. For example, "C:\Temp\" plus
                     // "1234" plus ".pdf" gives "C:\Temp\1234.pdf".
-                    saveSuccess = scanningControl.ExportToPDF(tempPath + textEditTransactionNumber.Text + fileToBeSent);
+                    saveSuccess = scanningControl.ExportToPDF(tempPath + textEditTransactionNumber.Text + documentExtension);
                 }
 
                 else
                 {
-                    fileToBeSent = ".tif";
-                    saveSuccess = scanningControl.Save(tempPath + textEditTransactionNumber.Text + fileToBeSent);
+                    documentExtension = ".tif";
+                    saveSuccess = scanningControl.Save(tempPath + textEditTransactionNumber.Text + documentExtension);
                 }
             }
             catch (Exception ex)
@@ -504,17 +504,17 @@ namespace RalbeTec.ILLiad.Client.Scanning
             if (textEditNote.Text.Trim() != String.Empty)
                 Transaction.AddNote(int.Parse(textEditTransactionNumber.Text), textEditNote.Text, Settings.StaffUsername, "Staff");
 
-            // fileToBeSent holds only the extension (".pdf" or ".tif"), not a full path. The send
+            // documentExtension holds only the extension (".pdf" or ".tif"), not a full path. The send
             // methods receive just that extension.
             if (saveSuccess)
             {
                 switch (method)
                 {
                     case DeliveryMethod.Odyssey:
-                        this.SendViaOdyssey(fileToBeSent);
+                        this.SendViaOdyssey(documentExtension);
                         break;
                     case DeliveryMethod.ArticleExchange:
-                        this.SendViaArticleExchange(fileToBeSent);
+                        this.SendViaArticleExchange(documentExtension);
                         break;
                     default:
                         throw new ApplicationException("Invalid Delivery Method");
