@@ -146,7 +146,7 @@ namespace RalbeTec.ILLiad.Client {
                     // disabled, so no open session keeps working under it.
                     User.DeleteWebsessions(mergeFrom.Username);
 
-                    // COB-21178: ILLiad: Clean up user migration process to avoid lockouts
+                    // Clean up user migration process to avoid lockouts
                     mergeFrom.Cleared = "DIS";
                     mergeFrom.Save();
 
