@@ -696,7 +696,7 @@ namespace RalbeTec.ILLiad.Client
                     newSearchTypeBarItem = barButtonRequestsCriteriaLoanAuthor;
                     break;
                 case "JT":
-                    newSearchTypeBarItem = barButtonRequestsCriteriaFirstName;
+                    newSearchTypeBarItem = barButtonRequestsCriteriaJournalTitle;
                     break;
                 case "AT":
                     newSearchTypeBarItem = barButtonRequestsCriteriaArticleTitle;
