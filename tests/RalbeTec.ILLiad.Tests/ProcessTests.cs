@@ -56,6 +56,21 @@ namespace RalbeTec.ILLiad.Tests
         }
 
         [Fact]
+        public void RapidLenderShipped_FromAnotherLenderSavesTheConflictFlag()
+        {
+            using (var uow = Db.Open())
+            {
+                var request = Db.AddRequest(uow);
+                request.LendingLibrary = "ABC";
+                new RapidLenderShippedService(uow, "ILL").Process(new LenderShippedInfo(request, "XYZ", null));
+
+                var stored = uow.Transactions.Single(request.TransactionNumber);
+                Assert.Equal("System", stored.FlagType);
+                Assert.Equal("Lender Conflict", stored.FlagNote);
+            }
+        }
+
+        [Fact]
         public void EspUpdates_AreQueuedOnceForOclcReturns()
         {
             using (var uow = Db.Open())

@@ -141,6 +141,12 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Borrowing.LenderShipped
                         log.DebugFormat("Shipping address is not being updated for {0} due to invalid request type.", shippedInformation.LenderSymbol);
                     }
                 }
+                else
+                {
+                    // The conflict flag was set on the request in memory; it is saved with the list below.
+                    updatedFields.Add("FlagType");
+                    updatedFields.Add("FlagNote");
+                }
 
                 //Set the lending string while always including the raw Rapid symbol.
 
@@ -158,8 +164,7 @@ namespace RalbeTec.ILLiad.DomainLogic.Processes.Borrowing.LenderShipped
                 // LendingString is always saved, even when a conflict blocked the lender update.
                 updatedFields.Add("LendingString");
 
-                // Only the listed fields are written; the conflict flag fields are not in this
-                // list.
+                // Only the listed fields are written.
                 _unitOfWork.Transactions.Update(shippedInformation.Request, updatedFields);
                 return;
             }
