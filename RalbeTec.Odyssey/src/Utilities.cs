@@ -182,10 +182,12 @@ namespace RalbeTec.Odyssey
 
             // Order: the stats file is reset at the source, then the header is pointed at the
             // destination and saved. Every file sharing the base name is then copied, and the
-            // originals are deleted only after all copies succeed.
+            // originals are deleted only after all copies succeed; if a copy fails, the header
+            // is pointed back at the source and saved again.
             bool moveFailed = false;
             // Taken from LocalPath before it is rewritten below, so the copy loop still finds the
-            // old files.
+            // old files and a failed move can restore the header.
+            string sourcePath = header.Document.LocalPath;
             string sourceFilename = Path.GetFileNameWithoutExtension(header.Document.LocalPath);
             if (String.IsNullOrEmpty(newDocumentId))
             {
@@ -255,7 +257,8 @@ namespace RalbeTec.Odyssey
                         newDocumentName = Path.Combine(destination, String.Format("{0}{1}", newDocumentId, fi.Extension));
                     }
                     // CopyTo does not overwrite. An existing target throws out of the loop,
-                    // earlier copies are then removed and the originals left undeleted.
+                    // earlier copies are then removed, the header restored and the originals
+                    // left undeleted.
                     FileInfo newfi;
                     try
                     {
@@ -299,6 +302,12 @@ namespace RalbeTec.Odyssey
                     foreach (FileInfo nfi in newFiles)
                     {
                         nfi.Delete();
+                    }
+
+                    if (header.Document.LocalPath != sourcePath)
+                    {
+                        header.Document.LocalPath = sourcePath;
+                        header.Save();
                     }
                 }
             }

@@ -187,6 +187,20 @@ namespace RalbeTec.Odyssey.Tests
         }
 
         [Fact]
+        public void MoveOdysseyFiles_TargetAlreadyThere_LeavesTheHeaderPointingAtTheSource()
+        {
+            var header = NewHeader();
+            string source = header.Document.LocalPath;
+            header.Save(Path.ChangeExtension(source, ".xml"));
+            string destination = Dir("moved");
+            File.WriteAllText(Path.Combine(destination, "42.pdf"), "already here");
+
+            Assert.Throws<IOException>(() => Utilities.MoveOdysseyFiles(header, destination, "42", false));
+
+            Assert.Equal(source, Header.LoadFromXML(Path.ChangeExtension(source, ".xml")).Document.LocalPath);
+        }
+
+        [Fact]
         public void UnsupportedProtocolVersion_EndsWithVersionNotSupported()
         {
             var command = new Command(CommandType.Put, "42") { ProtocolVersion = "x1" };
