@@ -27,6 +27,11 @@ namespace RalbeTec.Z3950 {
         private static Dictionary<int, Server> allServers = new Dictionary<int, Server>();
 
         /// <summary>
+        /// The site <see cref="allServers"/> was filled for; a group of another site refills it.
+        /// </summary>
+        private static string allServersSite;
+
+        /// <summary>
         /// Gets or sets the search group number.
         /// </summary>
         /// <value>The search group number.</value>
@@ -83,7 +88,8 @@ namespace RalbeTec.Z3950 {
 
             serverConfigNumbers = dataRow.IsNull( "ServerConfigNumbers" ) ? string.Empty : (string)dataRow["ServerConfigNumbers"];
             // Must run before the loop below, which looks servers up in the shared dictionary.
-            InitializeServerList();
+            // The group's own site picks the servers on a shared server.
+            InitializeServerList( dataRow.IsNull( "NVTGC" ) ? Settings.Site : (string)dataRow["NVTGC"] );
 
             servers = new List<Server>();
             // The field is a comma-separated list of configuration numbers, e.g. "3,7,x" adds
@@ -102,19 +108,22 @@ namespace RalbeTec.Z3950 {
         /// <summary>
         /// Initializes the server list.
         /// </summary>
-        private void InitializeServerList() {
-            // The lock keeps concurrent constructors from filling the dictionary twice; the count
-            // check makes the load happen only once.
+        /// <param name="site">The site of the group the servers are for.</param>
+        private void InitializeServerList( string site ) {
+            // The lock keeps concurrent constructors from filling the dictionary twice; the checks
+            // make the load happen only once per site.
             lock( SearchGroup.allServers ) {
-                if( SearchGroup.allServers.Count == 0 ) {
+                if( SearchGroup.allServers.Count == 0 || SearchGroup.allServersSite != site ) {
+                    SearchGroup.allServers.Clear();
+                    SearchGroup.allServersSite = site;
                     using( SqlConnection connection = Settings.CreateConnection() ) {
                         SqlCommand command = connection.CreateCommand();
 
-                        // On a shared multi-site server only servers for the current site are
+                        // On a shared multi-site server only servers for the group's site are
                         // loaded, so the cache holds that site's servers only.
                         if( Settings.Product == Product.MultiSite && Settings.IsSharedServer ) {
                             command.CommandText = "SELECT * FROM ZServerConfig WHERE NVTGC = @NVTGC ORDER BY ServerConfigNumber";
-                            command.Parameters.AddWithValue( "@NVTGC" , Settings.Site );
+                            command.Parameters.AddWithValue( "@NVTGC" , site );
                         } else {
                             command.CommandText = "SELECT * FROM ZServerConfig ORDER BY ServerConfigNumber";
                         }

@@ -83,6 +83,41 @@ namespace RalbeTec.Z3950.Tests
             }
         }
 
+        [Fact]
+        public void SecondSiteGetsItsOwnServersAfterTheFirstSitesGroupsLoaded()
+        {
+            string first = UseNewSite(), second = null;
+            try
+            {
+                int firstServer, secondServer;
+                using (SqlConnection connection = Settings.CreateConnection())
+                {
+                    connection.Open();
+                    firstServer = AddServer(connection, first, "First", 210);
+                    AddSearch(connection, first, "First books", firstServer.ToString(), 1);
+                }
+                Assert.Equal(firstServer, Assert.Single(Assert.Single(new SearchGroups()).Servers).ConfigNumber);
+
+                second = UseNewSite();
+                using (SqlConnection connection = Settings.CreateConnection())
+                {
+                    connection.Open();
+                    secondServer = AddServer(connection, second, "Second", 211);
+                    AddSearch(connection, second, "Second books", secondServer.ToString(), 1);
+                }
+                Assert.Equal(secondServer, Assert.Single(Assert.Single(new SearchGroups()).Servers).ConfigNumber);
+            }
+            finally
+            {
+                using (SqlConnection connection = Settings.CreateConnection())
+                {
+                    connection.Open();
+                    Execute(connection, "DELETE FROM ZSearches WHERE NVTGC IN (@Site, @Name)", first, second ?? first, DBNull.Value);
+                    Execute(connection, "DELETE FROM ZServerConfig WHERE NVTGC IN (@Site, @Name)", first, second ?? first, DBNull.Value);
+                }
+            }
+        }
+
         /// <summary>Logs on to a new site of a shared server on the SQL Server stand-in.</summary>
         private static string UseNewSite()
         {
