@@ -588,7 +588,11 @@ namespace RalbeTec.Odyssey
             {
                 log.Debug("Closing connections.");
 
-                remoteClient.NetworkStream.Close();
+                // Null when GetStream failed above.
+                if (remoteClient.NetworkStream != null)
+                {
+                    remoteClient.NetworkStream.Close();
+                }
                 remoteClient.TcpClient.Close();
 
                 // Create the event args.
