@@ -43,16 +43,17 @@ namespace RalbeTec.Scripting.Utility
             }
 
             // This second pass catches top-level files and whatever survived a failed subfolder
-            // delete. Attributes are reset only where they differ from Normal.
+            // delete. Attributes are reset only where they differ from Normal, inside the entry's
+            // try, so a failed reset is logged like a failed delete.
             foreach (var info in directory.GetFileSystemInfos("*", SearchOption.AllDirectories))
             {
-                if (info.Attributes != FileAttributes.Normal)
-                {
-                    log.DebugFormat("Resetting file attributes on {0}", info.FullName);
-                    info.Attributes = FileAttributes.Normal;
-                }
                 try
                 {
+                    if (info.Attributes != FileAttributes.Normal)
+                    {
+                        log.DebugFormat("Resetting file attributes on {0}", info.FullName);
+                        info.Attributes = FileAttributes.Normal;
+                    }
                     info.Delete();
                 }
                 catch (Exception ex)
