@@ -991,11 +991,15 @@ namespace RalbeTec.ILLiad.Client
 
         private void FormSystemInformationNotification_Activated(object sender, EventArgs e)
         {
-            // Reloads on activation only when the last completed refresh is over two minutes old.
-            // This also restarts the timer through Refresh.
+            // Reloads on activation only when the last completed refresh is over two minutes old,
+            // which restarts the timer through Refresh; otherwise the timer is restarted here.
             if (DateTime.Now.Subtract(new TimeSpan(0, 2, 0)) > lastRefresh)
             {
                 Refresh();
+            }
+            else
+            {
+                refreshTimer.Start();
             }
         }
 

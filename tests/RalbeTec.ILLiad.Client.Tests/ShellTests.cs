@@ -217,6 +217,23 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void NotificationsKeepRefreshingAfterTheWindowIsLeftAndReturnedToSoonAfterARefresh()
+        {
+            using (FormSystemInformationNotification form = new FormSystemInformationNotification())
+            {
+                form.Show();
+                var timer = Field<System.Windows.Forms.Timer>(form, "refreshTimer");
+                ((IRefreshable)form).Refresh();
+                for (int i = 0; i < 300 && !timer.Enabled; i++) { Application.DoEvents(); Thread.Sleep(100); }
+                Assert.True(timer.Enabled);
+
+                foreach (string handler in new[] { "FormSystemInformationNotification_Deactivate", "FormSystemInformationNotification_Activated" })
+                    typeof(FormSystemInformationNotification).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.True(timer.Enabled);
+            }
+        }
+
+        [Fact]
         public void StaffWithOnlyLendingWriteMayNotDeleteALenderAddressWhichTheSeededAdminMay()
         {
             Lender lender = Lender.Create("P" + Guid.NewGuid().ToString("N").Substring(0, 8));
