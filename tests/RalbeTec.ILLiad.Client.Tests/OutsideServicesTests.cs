@@ -423,6 +423,25 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void LateCompletionOfACancelledZSearchDoesNotCountDownTheCurrentSearch()
+        {
+            using (var form = new FormZ3950Search())
+            {
+                Guid current = Guid.NewGuid();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(FormZ3950Search).GetField("searchIdentifier", flags).SetValue(form, current);
+                typeof(FormZ3950Search).GetField("activeSearchCount", flags).SetValue(form, 1);
+                var completed = typeof(FormZ3950Search).GetMethod("server_SearchCompleted", flags);
+                var server = new RalbeTec.Z3950.Server();
+
+                completed.Invoke(form, new object[] { server, new RalbeTec.Z3950.SearchCompletedEventArgs(null, null, true, Guid.NewGuid()) });
+                Assert.Equal(1, Field<int>(form, "activeSearchCount"));
+                completed.Invoke(form, new object[] { server, new RalbeTec.Z3950.SearchCompletedEventArgs(null, null, true, current) });
+                Assert.Equal(0, Field<int>(form, "activeSearchCount"));
+            }
+        }
+
+        [Fact]
         public void DoclineImportMarksTheRequestDoc()
         {
             // The request form hears the import set SystemId to DOC: a DOCLINE request can't be conditionalized.

@@ -158,6 +158,10 @@ namespace RalbeTec.ILLiad.Client.Z3950
                     // the old identifier stays, but results are still rejected because the
                     // handlers also require a current request.
                     this.searchIdentifier = Guid.NewGuid();
+                    // No search runs under the new identifier yet; the default search below
+                    // counts its own.
+                    this.activeSearchCount = 0;
+                    SetUiStateIdle();
                 }
             }
 
@@ -1201,13 +1205,16 @@ namespace RalbeTec.ILLiad.Client.Z3950
         private void server_SearchCompleted(object sender, SearchCompletedEventArgs e)
         {
             log.DebugFormat("Search Completed.  ID: {0}; Cancelled: {1}", e.UserState, e.Cancelled);
-            // The count goes down before the identifier check, so completions from cancelled older
-            // searches still bring the counter back toward zero.
-            this.activeSearchCount -= 1;
+            // Only completions of the current search count down, so late completions of cancelled
+            // older searches cannot bring a newer search's counter to zero early.
+            if (e.UserState.Equals(this.searchIdentifier))
+            {
+                this.activeSearchCount -= 1;
+            }
             Server server = (Server)sender;
-            // Completions are counted down for every search, but results and errors are only
-            // recorded when the completion carries the current search identifier, so a search left
-            // over from a previous request cannot put its totals or errors on this one.
+            // Results and errors are only recorded when the completion carries the current search
+            // identifier and there is a current request, so a search left over from a previous
+            // request cannot put its totals or errors on this one.
             if (currentRequest != null
                 && e.UserState.Equals(this.searchIdentifier))
             {
