@@ -154,15 +154,15 @@ namespace RalbeTec.ILLiad.Client.Controls
             // Paired with EndDataUpdate in the finally block, so the view is never left in update
             // mode if loading throws.
             gridViewExternalRequests.BeginDataUpdate();
-
-            // The unit of work is created on first refresh and reused by later refreshes.
-            if (_unitOfWork == null)
-            {
-                _unitOfWork = new PetaData.UnitOfWork(Settings.CreateConnection());
-            }
-            IList<ExternalRequest> externalRequests = _unitOfWork.ExternalRequests.GetByTransactionNumber(_transactionNumber);
             try
             {
+                // The unit of work is created on first refresh and reused by later refreshes.
+                if (_unitOfWork == null)
+                {
+                    _unitOfWork = new PetaData.UnitOfWork(Settings.CreateConnection());
+                }
+                IList<ExternalRequest> externalRequests = _unitOfWork.ExternalRequests.GetByTransactionNumber(_transactionNumber);
+
                 // Focus is captured before rebinding and restored only if that handle is still
                 // valid. At most one row is bound, so only handle 0 can qualify.
                 int focusedRow = gridViewExternalRequests.FocusedRowHandle;
