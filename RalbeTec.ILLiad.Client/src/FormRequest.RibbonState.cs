@@ -79,14 +79,17 @@ namespace RalbeTec.ILLiad.Client
                 else
                 {
                     // Each call opens its own unit of work on a fresh connection from
-                    // Configuration.Settings. Because UpdateMenus calls this on every refresh,
-                    // each refresh that reaches this branch costs a database round trip.
-                    var unitOfWork = new PetaData.UnitOfWork(Configuration.Settings.CreateConnection());
-                    var articleExchangeStrategy = new DomainLogic.RequestDelivery.ArticleExchangeDeliveryStrategy(unitOfWork);
-                    articleExchangeStrategy.ArticleExchangeServiceUrl = System.Configuration.ConfigurationManager.AppSettings["OclcArticleExchangeUrl"] ?? articleExchangeStrategy.ArticleExchangeServiceUrl;
-                    var returnValue = articleExchangeStrategy.IsEnabled(currentRequest.Transaction.TransactionNumber);
-                    log.DebugFormat("Article Exchange Configured: {0}", returnValue);
-                    return returnValue;
+                    // Configuration.Settings and disposes it when done. Because UpdateMenus calls
+                    // this on every refresh, each refresh that reaches this branch costs a
+                    // database round trip.
+                    using (var unitOfWork = new PetaData.UnitOfWork(Configuration.Settings.CreateConnection()))
+                    {
+                        var articleExchangeStrategy = new DomainLogic.RequestDelivery.ArticleExchangeDeliveryStrategy(unitOfWork);
+                        articleExchangeStrategy.ArticleExchangeServiceUrl = System.Configuration.ConfigurationManager.AppSettings["OclcArticleExchangeUrl"] ?? articleExchangeStrategy.ArticleExchangeServiceUrl;
+                        var returnValue = articleExchangeStrategy.IsEnabled(currentRequest.Transaction.TransactionNumber);
+                        log.DebugFormat("Article Exchange Configured: {0}", returnValue);
+                        return returnValue;
+                    }
                 }
             }
             else
