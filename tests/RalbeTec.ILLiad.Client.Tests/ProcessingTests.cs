@@ -229,6 +229,25 @@ namespace RalbeTec.ILLiad.Client.Tests
             Assert.Equal(new[] { "Status Changed: This item has been set to \"Received Partial/Incorrect Item\" status." }, messages);
         }
         [Fact]
+        public void CheckInFromLibraryNotifyElectronicDeliveryWithAnEmptyPagesFieldSaves()
+        {
+            var messages = WatchMessages();
+            int article = NewRequest("Borrowing", "Article", "Request Sent");
+            Scalar("UPDATE Transactions SET LendingString = N'AAA', LendingLibrary = N'AAA' WHERE TransactionNumber = @p0", article);
+            using (var form = new Borrowing.FormCheckInFromLibrary())
+            {
+                IntPtr window = form.Handle;
+                Field<BarEditItem>(form, "barEditSearchTransactionNumber").EditValue = article.ToString();
+                Field<BarButtonItem>(form, "barButtonSearch").PerformClick();
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditPages").Text = string.Empty;
+                Field<DevExpress.XtraEditors.TextEdit>(form, "textEditPieces").Text = "3";
+                // The watcher answers No to "not requested"; the request is saved all the same.
+                Field<BarButtonItem>(form, "barButtonNotifyElectronicDelivery").PerformClick();
+            }
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT Pieces FROM Transactions WHERE TransactionNumber = @p0", article)));
+            Assert.Equal(new[] { "Electronic Delivery Not Requested: This customer has not requested Electronic Delivery. Are you sure you want to do this?" }, messages);
+        }
+        [Fact]
         public void CheckInFromLibraryOfAPartialLoanWarnsAndMovesTheDueDateOnADayFirstWorkstation()
         {
             // A loan marked partial/incorrect is found again and scanned later under en-GB: the earlier status is told,

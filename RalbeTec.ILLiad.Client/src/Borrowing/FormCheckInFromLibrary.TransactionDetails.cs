@@ -653,7 +653,11 @@ namespace RalbeTec.ILLiad.Client.Borrowing
 
 				this.selectedTransaction.SpecialInstructions = this.textEditSpecialInstructions.Text;
 				this.selectedTransaction.Pieces = int.Parse(this.textEditPieces.Text);
-                this.selectedTransaction.Pages = int.Parse(this.textEditPages.Text);
+                int pages;
+                if (int.TryParse(this.textEditPages.Text, out pages))
+                {
+                    this.selectedTransaction.Pages = pages;
+                }
 				this.selectedTransaction.LibraryUseOnly = this.checkEditLibraryUseOnly.Checked;
 				this.selectedTransaction.AllowPhotocopies = this.checkEditAllowPhotocopies.Checked;
 				this.selectedTransaction.RenewalsAllowed = this.checkEditAllowRenewals.Checked;

@@ -481,10 +481,14 @@ namespace RalbeTec.ILLiad.Client.Borrowing
             }
 
             selectedTransaction.SpecialInstructions = textEditSpecialInstructions.Text;
-            // Unlike CheckIn, both Pieces and Pages are parsed with no guard. Either field being
-            // empty or non-numeric throws before any notification is sent or anything is saved.
+            // ValidateCheckIn has checked Pieces; as in CheckIn, an empty or non-numeric Pages
+            // field leaves Pages unchanged.
             selectedTransaction.Pieces = Int32.Parse(textEditPieces.Text);
-            selectedTransaction.Pages = Int32.Parse(textEditPages.Text);
+            int tempInt;
+            if (Int32.TryParse(textEditPages.Text, out tempInt))
+            {
+                selectedTransaction.Pages = tempInt;
+            }
             selectedTransaction.LibraryUseOnly = checkEditLibraryUseOnly.Checked;
             selectedTransaction.AllowPhotocopies = checkEditAllowPhotocopies.Checked;
             selectedTransaction.RenewalsAllowed = checkEditAllowRenewals.Checked;
