@@ -198,6 +198,25 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void CopyrightUpdateLetsABorrowingWriterSaveABorrowingRequest()
+        {
+            string staff = "copyright" + new Random().Next(100000, 999999);
+            Transaction.Execute("INSERT INTO Staff (Username, NVTGC, ClientAccess, ClientPermissions) VALUES (@p0, 'ILL', 'Yes', @p1)", staff,
+                (int)(RalbeTec.ILLiad.DomainObjects.Enumerations.ClientPermission.BorrowingRead | RalbeTec.ILLiad.DomainObjects.Enumerations.ClientPermission.BorrowingWrite));
+            Settings.StaffUsername = staff;
+            try
+            {
+                int number = NewArticle("Awaiting Copyright Clearance", "ISSN, PhotoJournalInclusivePages, PhotoJournalYear", "1234-5678", "1-10", "2005");
+                using (var form = new RalbeTec.ILLiad.Client.Borrowing.FormCopyrightUpdate(new Transaction(number)))
+                    Assert.True(Field<bool>(form, "writePermission"));
+            }
+            finally
+            {
+                Settings.StaffUsername = "admin";
+            }
+        }
+
+        [Fact]
         public void StopDuringACopyrightSubmitPlacesNoFurtherOrders()
         {
             Properties.Settings.Default.CccCatalogGatewayUrl = Ccc + "catalogWS";

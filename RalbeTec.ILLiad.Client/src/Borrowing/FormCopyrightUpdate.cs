@@ -49,10 +49,10 @@ namespace RalbeTec.ILLiad.Client.Borrowing
                     switch (transaction.ProcessType)
                     {
                         case ProcessType.Borrowing:
-                            p = ClientPermission.Lendable;
+                            p = ClientPermission.Borrowing;
                             break;
                         case ProcessType.Lending:
-                            p = ClientPermission.Borrowing;
+                            p = ClientPermission.Lending;
                             break;
                         case ProcessType.ReceivedDocDel:
                             p = ClientPermission.ProcessCopyright;

@@ -345,7 +345,7 @@ namespace RalbeTec.ILLiad.DomainObjects.Enumerations
         Lending = LendingWrite,
 
         /// <summary>
-        /// Permission to update the copyright of borrowing requests (Lendable).
+        /// Lendable permission, a flag of its own.
         /// </summary>
         Lendable = 65536,
 
