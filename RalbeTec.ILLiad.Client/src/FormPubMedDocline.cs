@@ -1634,6 +1634,7 @@ namespace RalbeTec.ILLiad.Client
 				if (DevExpress.XtraEditors.XtraMessageBox.Show("The transaction must be saved before importing.  Would you like to save now?\nNot saving will cancel the import process.", "Save transaction?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 				{
 					e.Cancel = true;
+					return;
 				}
 			}
             //  Copy Title if setting is configured and Original title field doesn't already contain data.

@@ -483,6 +483,30 @@ namespace RalbeTec.ILLiad.Client.Tests
         }
 
         [Fact]
+        public void DoclineImportOfAnUnsavedChangeAnsweredNoIsCancelled()
+        {
+            // Answering No to saving a modified request cancels the import: the request is neither marked DOC nor saved.
+            Settings.StaffUsername = "admin";
+            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
+            IoCInitialization.Initialize();
+            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
+            Transaction.Execute("UPDATE Transactions SET SystemID = 'OCLC' WHERE TransactionNumber = @p0", number);
+            using (var form = new FormRequest(number))
+            {
+                form.Show();
+                System.Windows.Forms.Application.DoEvents();
+                Transaction transaction = Field<RequestData>(form, "currentRequest").Transaction;
+                transaction.PhotoJournalYear = "2020";
+                var args = new RalbeTec.ILLiad.Client.Controls.ScriptedBrowser.TransactionImportStartedEventArgs(1);
+                Answer(System.Windows.Forms.DialogResult.No, () => typeof(FormPubMedDocline).GetMethod("scriptedBrowserDocline_ImportStarted", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Field<FormPubMedDocline>(form, "formPubMedDocline"), new object[] { null, args }));
+                Assert.True(args.Cancel);
+                Assert.Equal("OCLC", transaction.SystemId);
+            }
+            Assert.Equal("OCLC", new Transaction(number).SystemId);
+        }
+
+        [Fact]
         public void ChosenConstantDataProfileReachesTheWorkForm()
         {
             // The Constant Data menu's check items share a GroupIndex: choosing one releases DEFAULT, and the work form takes it.
