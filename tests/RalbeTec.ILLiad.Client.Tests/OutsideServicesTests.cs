@@ -460,19 +460,26 @@ namespace RalbeTec.ILLiad.Client.Tests
             }
         }
 
-        [Fact]
-        public void DoclineImportMarksTheRequestDoc()
+        /// <summary>Opens a new OCLC article request as admin, as the DOCLINE import tests need it.</summary>
+        private static FormRequest OpenOclcArticleRequest()
         {
-            // The request form hears the import set SystemId to DOC: a DOCLINE request can't be conditionalized.
             Settings.StaffUsername = "admin";
             GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
             IoCInitialization.Initialize();
             int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
             Transaction.Execute("UPDATE Transactions SET SystemID = 'OCLC' WHERE TransactionNumber = @p0", number);
-            using (var form = new FormRequest(number))
+            var form = new FormRequest(number);
+            form.Show();
+            System.Windows.Forms.Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void DoclineImportMarksTheRequestDoc()
+        {
+            // The request form hears the import set SystemId to DOC: a DOCLINE request can't be conditionalized.
+            using (var form = OpenOclcArticleRequest())
             {
-                form.Show();
-                System.Windows.Forms.Application.DoEvents();
                 var conditionalize = Field<DevExpress.XtraBars.BarItem>(form, "barButtonConditionalizeRequest");
                 Assert.True(conditionalize.Enabled);
                 var pubMed = Field<FormPubMedDocline>(form, "formPubMedDocline");
@@ -486,15 +493,8 @@ namespace RalbeTec.ILLiad.Client.Tests
         public void DoclineImportOfAnUnsavedChangeAnsweredNoIsCancelled()
         {
             // Answering No to saving a modified request cancels the import: the request is neither marked DOC nor saved.
-            Settings.StaffUsername = "admin";
-            GlobalSettings.StaffUser = new StaffUser { Username = "admin", ClientPermissions = -1, CanAccessClient = true };
-            IoCInitialization.Initialize();
-            int number = NewArticle("Awaiting Request Processing", "PhotoArticleAuthor, PhotoJournalInclusivePages, PhotoJournalYear", "Smith J", "45-51", "2019");
-            Transaction.Execute("UPDATE Transactions SET SystemID = 'OCLC' WHERE TransactionNumber = @p0", number);
-            using (var form = new FormRequest(number))
+            using (var form = OpenOclcArticleRequest())
             {
-                form.Show();
-                System.Windows.Forms.Application.DoEvents();
                 Transaction transaction = Field<RequestData>(form, "currentRequest").Transaction;
                 transaction.PhotoJournalYear = "2020";
                 var args = new RalbeTec.ILLiad.Client.Controls.ScriptedBrowser.TransactionImportStartedEventArgs(1);
@@ -502,8 +502,8 @@ namespace RalbeTec.ILLiad.Client.Tests
                     .Invoke(Field<FormPubMedDocline>(form, "formPubMedDocline"), new object[] { null, args }));
                 Assert.True(args.Cancel);
                 Assert.Equal("OCLC", transaction.SystemId);
+                Assert.Equal("OCLC", new Transaction(transaction.TransactionNumber).SystemId);
             }
-            Assert.Equal("OCLC", new Transaction(number).SystemId);
         }
 
         [Fact]
